@@ -34,8 +34,8 @@ namespace JalmeMex {
 
           // Each PC page list is compared with its own device list; the playlist tab's page list
           // is compared with the device playlist pages.
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Pages_Pages_Files, ref listView_Device_Pages_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "pages");
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Playlists_Page_Files, ref listView_Device_Playlist_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "pages");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Pages_Pages_Files, ref listView_Device_Pages_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "pages");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Playlists_Page_Files, ref listView_Device_Playlist_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "pages");
           this.listView_PC_Playlists_Page_Files.Invalidate();
           // Restores the page selection after the lists have been rebuilt.
           ShowLastPageSelected();
@@ -44,7 +44,7 @@ namespace JalmeMex {
         if (mbPlaylistChanged) {
           mbPlaylistChanged = false;
           mPlaylist.Refresh(ref listView_PC_Playlist_Files, comboBox_ProjectFolders.Text);
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Playlists_Page_Files, ref listView_Device_Playlist_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "pages");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Playlists_Page_Files, ref listView_Device_Playlist_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "pages");
           this.listView_PC_Playlist_Files.Invalidate();
         }
 
@@ -66,28 +66,28 @@ namespace JalmeMex {
         if (mbAudioChanged) {
           mbAudioChanged = false;
           mAudio.OpenProjectAudioClips(ref listView_PC_AudioClip_Files, comboBox_ProjectFolders.Text);
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_AudioClip_Files, ref listView_Device_Audio_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "audio");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_AudioClip_Files, ref listView_Device_Audio_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "audio");
           this.listView_PC_AudioClip_Files.Invalidate();
         }
 
         if (mbFlipbooksChanged) {
           mbFlipbooksChanged = false;
           mFlipbooks.OpenProjectFlipbookFiles(ref listView_PC_Flipbook_Files, comboBox_ProjectFolders.Text);
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Flipbook_Files, ref listView_Device_Flipbooks_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "flipbooks");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Flipbook_Files, ref listView_Device_Flipbooks_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "flipbooks");
           this.listView_PC_Flipbook_Files.Invalidate();
         }
 
         if (mbLogosChanged) {
           mbLogosChanged = false;
           mLogos.OpenProjectLogoFiles(ref listView_PC_Logo_Files, comboBox_ProjectFolders.Text);
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Logo_Files, ref listView_Device_Logos_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "logos");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Logo_Files, ref listView_Device_Logos_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "logos");
           this.listView_PC_Logo_Files.Invalidate();
         }
 
         if (mbTextChanged) {
           mbTextChanged = false;
           mText.OpenProjectText(ref listView_PC_Text_Files, comboBox_ProjectFolders.Text);
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "text");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "text");
           this.listView_PC_Text_Files.Invalidate();
           // Reopens the file that was being edited so the text box shows the reread contents, then
           // scrolls the list back to that file.
@@ -105,7 +105,7 @@ namespace JalmeMex {
         if (mbVClipsChanged) {
           mbVClipsChanged = false;
           mVClips.OpenProjectVideoClips(ref listView_PC_VideoClip_Files, comboBox_ProjectFolders.Text);
-          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_VideoClip_Files, ref listView_Device_VideoClips_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "vclips");
+          mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_VideoClip_Files, ref listView_Device_VideoClips_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "vclips");
           this.listView_PC_VideoClip_Files.Invalidate();
         }
 
@@ -121,11 +121,11 @@ namespace JalmeMex {
 
     #region === Form Events ===
     void SaveQuaveZaToolsScreenSettings() {
-      mSettings.SaveQuaveZaToolsGUISettings(this);
+      mSettings.SaveChyTVToolsGUISettings(this);
     }
 
     void GetQuaveZaToolsScreenSettings() {
-      mSettings.GetQuaveZaToolsGUISettings(this);
+      mSettings.GetChyTVToolsGUISettings(this);
     }
 
     /// <summary>
@@ -186,7 +186,7 @@ namespace JalmeMex {
     }
 
     void Form_Shown(object sender, EventArgs e) {
-      mSettings.GetQuaveZaToolsGUISettings(this);
+      mSettings.GetChyTVToolsGUISettings(this);
     }
 
     void DoubleClick_PC_VideoClip_Files(object sender, EventArgs e) {
@@ -199,7 +199,7 @@ namespace JalmeMex {
     /// </summary>
     void clearQuaveZaCardToolStripMenuItem_Click(object sender, EventArgs e) {
       Cursor.Current = Cursors.WaitCursor;
-      mDevices.ClearQuaveZaProject(sender, e, comboBox_CurrentDeviceProject.Text);
+      mDevices.ClearBridarixTVProject(sender, e, comboBox_CurrentDeviceProject.Text);
       mDevices.comboBox_CurrentProject_SelectedIndexChanged(sender, e, ref comboBox_CurrentDeviceProject);
       mbReLoadAD = true;
       PopulateDeviceDataArea(false);
@@ -384,7 +384,7 @@ namespace JalmeMex {
     void copyPlaylistToQuaveZaToolStripMenuItem_Click(object sender, EventArgs e) {
       // The device is restarted after the copy, presumably to load the new playlist, and then the
       // device playlist view is refreshed.
-      mDevices.copyPlaylistToQuaveZaToolStripMenuItem_Click(sender, e, ref comboBox_ProjectFolders);
+      mDevices.copyPlaylistToBridarixTVToolStripMenuItem_Click(sender, e, ref comboBox_ProjectFolders);
       mDevices.button_Devices_Restart_Click(null, null);
       PopulateDevice_Playlist();
     }
@@ -441,7 +441,7 @@ namespace JalmeMex {
     }
 
     void toolStripMenuItem_PlayList_Pages_Convert_Click(object sender, EventArgs e) {
-      Form_CreateQuaveZaFile formCreateQuaveZaFile = new Form_CreateQuaveZaFile(ref mSettings, ref mUtil, this);
+      Form_CreateBridarixTVFile formCreateQuaveZaFile = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, this);
       formCreateQuaveZaFile.test();
     }
 
@@ -628,7 +628,7 @@ namespace JalmeMex {
         // again with the device, so the edited file shows its new match state.
         mDevices.EditMenuCSVFile(ref listView_Device_Text_Pages, comboBox_ProjectFolders.Text, listView_Device_Text_Pages.SelectedItems[0].Text, ref mSettings, ref mDevices);
         mDevices.listView_Device_Text_Pages_SelectedIndexChanged(sender, e, ref listView_Device_Text_Pages, ref textBox_Device_Text, ref listView_Device_Logos_Pages);
-        mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_QuaveZa_Units, "text");
+        mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "text");
       }
       else {
         MessageBox.Show("Please Select a CSV (comma separated values) File on the Left Panel.");

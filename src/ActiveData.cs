@@ -238,9 +238,10 @@ namespace JalmeMex
                         Byte[] sb;
                         if (Util.Unicode)
                         {
-                            // This encoder writes UTF-16 with its byte order mark.
-                            UnicodeEncoding uencoding = new UnicodeEncoding(true, true);
-                            sb = uencoding.GetBytes(s);
+                            // UTF-16 little-endian after the FF FE mark that GetActiveData
+                            // looks for (GetBytes itself writes no mark).
+                            UnicodeEncoding uencoding = new UnicodeEncoding(false, true);
+                            sb = uencoding.GetPreamble().Concat(uencoding.GetBytes(s)).ToArray();
                         }
                         else
                             sb = Encoding.UTF8.GetBytes(s);

@@ -42,13 +42,13 @@ namespace JalmeMex
          DisplayNameAttribute("Width")]
         [ReadOnlyAttribute(true)]
 
-        public string StartEntry { get { return (mTag.BridarixTVWidth.ToString()); } set { return; } }
+        public string StartEntry { get { return (mTag.ChyTVWidth.ToString()); } set { return; } }
 
         [CategoryAttribute("Data"),
          DisplayNameAttribute("Height")]
         [ReadOnlyAttribute(true)]
 
-        public string EndField { get { return (mTag.BridarixTVHeight.ToString()); } set { return; } }
+        public string EndField { get { return (mTag.ChyTVHeight.ToString()); } set { return; } }
         
         public BackgroundTagProperties( BackgroundTag tag )
         {

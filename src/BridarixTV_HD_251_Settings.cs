@@ -261,11 +261,11 @@ namespace JalmeMex
                 // the reply, so a failed connection affects only that one setting.
                 if (sBridarixTVIP.Length > 0)
                 {
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\MSGLOG_ON\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         if (STemp.StartsWith("MSGLOG_ON") == true)
@@ -277,11 +277,11 @@ namespace JalmeMex
                     // Each field is cleared before its query, so a failed connection leaves it
                     // blank or false as both the current and the original value.
                     InfoDisplayTime = InfoDisplayTime_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\DSPINF\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         if (STemp.StartsWith("DSPINF") == true)
@@ -297,11 +297,11 @@ namespace JalmeMex
                     }
 
                     Unicode = Unicode_Org = false;
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\CP=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         if (STemp.StartsWith("CP=UNICODE") == true)
@@ -312,11 +312,11 @@ namespace JalmeMex
 
 
                     BAUD = BAUD_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\BAUD=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         BAUDTemp = "";
@@ -331,11 +331,11 @@ namespace JalmeMex
 
 
                     STOPBITS = STOPBITS_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\STOPBITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         STOPBITSTemp = "";
@@ -348,11 +348,11 @@ namespace JalmeMex
 
 
                     BITS = BITS_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\BITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         BITSTemp = "";
@@ -364,11 +364,11 @@ namespace JalmeMex
                     }
 
                     PARITY = PARITY_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\PARITY=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         PARITYTemp = "";
@@ -396,11 +396,11 @@ namespace JalmeMex
                     Landscape = Landscape_Org = false;
                     PortraitRight = PortraitRight_Org = false;
                     PortraitLeft = PortraitLeft_Org = false;
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\PORTRAIT=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         PORTRAITTemp = "";
@@ -427,11 +427,11 @@ namespace JalmeMex
 
 
                     ScreenSize = ScreenSize_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\SCREEN_SIZE=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         SCREENSIZETemp = "";
@@ -445,11 +445,11 @@ namespace JalmeMex
 
 
                     AlwaysLoadADFiles = AlwaysLoadADFiles_Org = false;
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\LOADAD=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         // Any non-empty value after "LOADAD=" turns the option on, including "0".
@@ -461,11 +461,11 @@ namespace JalmeMex
 
 
                     ScreenSizeA = ScreenSizeA_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\SCREEN_SIZE_A=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         SCREENSIZE_ATemp = "";
@@ -481,12 +481,12 @@ namespace JalmeMex
                     // replies below. Either an "ON" from SLOG or a reply starting with MSGLOG_ON
                     // is enough to set it true.
                     SystemLogActive = SystemLogActive_Org = false;
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         string sTempB;
                         sResp = "\\GI\\SLOG=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        sTempB = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        sTempB = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTempA = "";
@@ -500,11 +500,11 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\MSGLOG_ON\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         if (STemp.StartsWith("MSGLOG_ON") == true)
@@ -517,12 +517,12 @@ namespace JalmeMex
                     PlaylistLogActive = PlaylistLogActive_Org = false;
                     PlaylistLogActive_CSV = PlaylistLogActive_CSV_Org = false;
                     ALERT_PageLog = ALERT_PageLog_Org = false;
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         string sTempB;
                         sResp = "\\GI\\LOG=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        sTempB = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        sTempB = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTempA = "";
@@ -546,12 +546,12 @@ namespace JalmeMex
                     }
 
                     DotNetServer = DotNetServer_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         string sTempB;
                         sResp = "\\GI\\FTP-SERVER=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        sTempB = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        sTempB = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTempA = "";
@@ -564,12 +564,12 @@ namespace JalmeMex
 
 
                     FontSpaceWidthAdjust = FontSpaceWidthAdjust_Org = "";
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         string sTempB;
                         sResp = "\\GI\\SWA=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        sTempB = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        sTempB = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTempA = "";
@@ -631,11 +631,11 @@ namespace JalmeMex
                 VideoInAudioSrc_HDMI = VideoInAudioSrc_HDMI_Org = false;
                 if (sBridarixTVIP.Length > 0)
                 {
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\VOLUME=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         // The volumes are only written when the reply is non-empty. An empty reply
@@ -693,11 +693,11 @@ namespace JalmeMex
                             HDMI_SDI_Volume_Org = HDMI_SDI_Volume = HDMISDIVOL;
                         }
                     }
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\MUTE=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         if (STemp.Length > 0)
@@ -717,11 +717,11 @@ namespace JalmeMex
 
 
 
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\USE_LINE_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         if (STemp.Length > 0)
@@ -739,11 +739,11 @@ namespace JalmeMex
                     }
 
 
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\USELINEINAUDIO\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         // This second query can turn the flag on but never off. So a "1" from
@@ -756,11 +756,11 @@ namespace JalmeMex
                     }
 
 
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\USELININAUDIO_FORVIDEOIN=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         // Only a reply starting with "USELININAUDIO_FORVIDEOIN=TRUE" selects
@@ -1324,7 +1324,7 @@ namespace JalmeMex
                 // Nothing is sent and false is returned when the connection fails. The originals
                 // are only updated after their message has been sent, so a throw part way leaves
                 // the later settings still marked as changed.
-                if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                 {
 
                     // The volumes are joined as "line-in,MPEG,HDMI/SDI", the same order that
@@ -1418,11 +1418,11 @@ namespace JalmeMex
             {
                 if (sBridarixTVIP.Length > 0)
                 {
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\BMTV_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         HDMI_Org = HDMI = false;
@@ -1447,11 +1447,11 @@ namespace JalmeMex
                             }
                         }
                     }
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP) == true)
                     {
                         sResp = "\\GI\\BMTV=\\\\";
                         mUtil.LclEthernetIO.SendText(sResp);
-                        STemp = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         words = STemp.Split(delimiterChars);

@@ -145,7 +145,7 @@ namespace JalmeMex
                     // ConnectToBridarixTV is expected to leave an open link in
                     // mUtil.LclEthernetIO. Every path below clears that field so the next call
                     // starts from a fresh connection.
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP))
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP))
                     {
                         String sMessage = String.Format(@"\VG\\");
 
@@ -161,7 +161,7 @@ namespace JalmeMex
                             Settings.UpdateStatus_PleaseWait(false);
                         }
 
-                        String sValues = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        String sValues = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
 
@@ -264,7 +264,7 @@ namespace JalmeMex
             bool bRetVal = false;
             try
             {
-                if (sBridarixTVIP.Length > 0 && mUtil.ConnectToBridarixTV(sBridarixTVIP))
+                if (sBridarixTVIP.Length > 0 && mUtil.ConnectToQuaveZa(sBridarixTVIP))
                 {
                     // Wire format: a leading backslash, then the permanent-save flag, then the
                     // seven values in the same order as the read reply, ending with a double
@@ -304,14 +304,14 @@ namespace JalmeMex
             {
                 if (sBridarixTVIP.Length > 0)
                 {
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP))
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP))
                     {
                         String sMessage = String.Format(@"\VI\G\\");
                         mUtil.LclEthernetIO.SendText(sMessage);
 
                         // Sets the working value and the original copy together, so Changed()
                         // ignores the input until the user edits it.
-                        m_iVideoIn_Org = VideoIn = mUtil.LclEthernetIO.GetInt32FromBridarixTV();
+                        m_iVideoIn_Org = VideoIn = mUtil.LclEthernetIO.GetInt32FromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -344,14 +344,14 @@ namespace JalmeMex
             {
                 if (sBridarixTVIP.Length > 0)
                 {
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP))
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP))
                     {
                         String sMessage = String.Format(@"\UV\\");
                         mUtil.LclEthernetIO.SendText(sMessage);
 
                         // Same as the input read: both copies get the reply, so a fresh read never
                         // counts as a change.
-                        m_iVideo_NTSC_PAL_Org = m_iVideo_NTSC_PAL = mUtil.LclEthernetIO.GetInt32FromBridarixTV();
+                        m_iVideo_NTSC_PAL_Org = m_iVideo_NTSC_PAL = mUtil.LclEthernetIO.GetInt32FromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;

@@ -708,7 +708,7 @@ namespace JalmeMex
         /// per-file totals, then reports progress with state 2 after every chunk. For iSize 5000
         /// the chunks are 2048, 2048 and 904.
         /// </summary>
-        public void SendBytes_WithProgress(byte[] byteBuffer, int iSize, ref CChyTVFileUpdateInfo ChyTVPort2002UpdateInfo)
+        public void SendBytes_WithProgress(byte[] byteBuffer, int iSize, ref CBridarixTVFileUpdateInfo ChyTVPort2002UpdateInfo)
         {
             if (m_socClient == null)
             {
@@ -761,7 +761,7 @@ namespace JalmeMex
         /// per piece. It stops early on a closed socket or a zero-byte read and returns the count
         /// actually received.
         /// </summary>
-        public int GetBytesFromChyTV_WithProgress(int iNumberOfBytes, ref byte[] byteData, ref CChyTVFileUpdateInfo ChyTVPort2002UpdateInfo)
+        public int GetBytesFromChyTV_WithProgress(int iNumberOfBytes, ref byte[] byteData, ref CBridarixTVFileUpdateInfo ChyTVPort2002UpdateInfo)
         {
             int iBytesReceived = 0;
             int iRecvOffset = 0;

@@ -1199,9 +1199,9 @@ if (!string.IsNullOrEmpty(strFileName)) {
 	hUncompressedData = GCHandle.Alloc(bytUncompressedData, GCHandleType.Pinned);
 	hLength= GCHandle.Alloc(iDataLength, GCHandleType.Pinned);
 
-	ZLib.uncompress((uint)hUncompressedData.AddrOfPinnedObject().ToInt32(),
-	(uint)hLength.AddrOfPinnedObject().ToInt32(),
-	(uint)hCompressedData.AddrOfPinnedObject().ToInt32(),
+	ZLib.uncompress(hUncompressedData.AddrOfPinnedObject(),
+	hLength.AddrOfPinnedObject(),
+	hCompressedData.AddrOfPinnedObject(),
 	(uint)bytCompressedData.Length);
 	 
 	hCompressedData.Free();

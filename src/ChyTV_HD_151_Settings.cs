@@ -484,7 +484,7 @@ namespace JalmeMex
                 if (sChyTVIP.Length > 0)
                 {
                     //Get Volume
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         string sCmd = "\\GI\\VOLUME=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -533,7 +533,7 @@ namespace JalmeMex
                     }
                     
                     //Get Mute
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         string sCmd = "\\GI\\MUTE=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -555,7 +555,7 @@ namespace JalmeMex
                     }
 
                     //Get Line in when play audio
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         string sCmd = "\\GI\\USE_LINE_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -575,7 +575,7 @@ namespace JalmeMex
                     }
 
                     //Get Video in audio source(Line in)
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         string sCmd = "\\GI\\LINE_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -666,7 +666,7 @@ namespace JalmeMex
                     string sCmd;
                     string sReply;
                     //Get Display info time
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         //Get Information display time
                         sCmd = "\\GI\\DSPINF\\\\";
@@ -684,7 +684,7 @@ namespace JalmeMex
                     }
 
                     //Get character page
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\CP=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -700,7 +700,7 @@ namespace JalmeMex
                     }
 
                     //Get serial port baud
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\BAUD=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -719,7 +719,7 @@ namespace JalmeMex
                     }
 
                     //Get serial port stop bits
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\STOPBITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -735,7 +735,7 @@ namespace JalmeMex
                     }
 
                     //Get serial port bits
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\BITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -751,7 +751,7 @@ namespace JalmeMex
                     }
 
                     //Get serial port parity
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\PARITY=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -781,7 +781,7 @@ namespace JalmeMex
                     }
 
                     //Get portrait setting
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\PORTRAIT=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -811,7 +811,7 @@ namespace JalmeMex
                     }
 
                     //Get screen size
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\SCREEN_SIZE=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -827,7 +827,7 @@ namespace JalmeMex
                     }
 
                     //Get always load ad screen setting
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\LOADAD=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -843,7 +843,7 @@ namespace JalmeMex
                     }
 
                     //Get aux screen size
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\SCREEN_SIZE_A=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -859,7 +859,7 @@ namespace JalmeMex
                     }
                     
                     //Get System Log setting
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\SLOG=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -878,7 +878,7 @@ namespace JalmeMex
                     }
                     // A second query can also turn system logging on. Either an SLOG=ON reply or
                     // an exact MSGLOG_ON reply is enough, and neither can turn it off again.
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\MSGLOG_ON\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -891,7 +891,7 @@ namespace JalmeMex
                         }
                     }
                     //Get Playlist Log setting
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\LOG=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -917,7 +917,7 @@ namespace JalmeMex
                     }
 
                     //Get FTP Server IP address for .Net
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\FTP-SERVER=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -933,7 +933,7 @@ namespace JalmeMex
                     }
 
                     //Get font space width adjust
-                    if (mUtil.ConnectToChyTV(sChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP) == true)
                     {
                         sCmd = "\\GI\\SWA=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);

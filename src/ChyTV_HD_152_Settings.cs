@@ -416,7 +416,7 @@ namespace JalmeMex
 
             try
             {
-                if (mUtil.ConnectToChyTV(sChyTVIP))
+                if (mUtil.ConnectToQuaveZa(sChyTVIP))
                 {
                     String SendString = "";
 
@@ -506,7 +506,7 @@ namespace JalmeMex
                 // default, and the method returns false.
                 if (sChyTVIP.Length > 0)
                 {
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\VOLUME=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -580,7 +580,7 @@ namespace JalmeMex
 
                     // Each setting is read over its own connection, one query per connect. A
                     // failed connect just leaves that setting at its reset value and moves on.
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\MUTE=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -602,7 +602,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\USE_LINE_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -622,7 +622,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\LINE_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -703,7 +703,7 @@ namespace JalmeMex
 
                 if (sChyTVIP.Length > 0)
                 {
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\DSPINF\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -724,7 +724,7 @@ namespace JalmeMex
                     }
 
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\CP=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -739,7 +739,7 @@ namespace JalmeMex
                     }
 
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BAUD=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -757,7 +757,7 @@ namespace JalmeMex
                         BAUD = BAUD_Org = sBAUD;
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\STOPBITS=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -773,7 +773,7 @@ namespace JalmeMex
                         STOPBITS = STOPBITS_Org = sSTOPBITS;
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BITS=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -789,7 +789,7 @@ namespace JalmeMex
                         BITS = BITS_Org = sBITS;
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\PARITY=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -819,7 +819,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\PORTRAIT=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -851,7 +851,7 @@ namespace JalmeMex
                     }
 
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\SCREEN_SIZE=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -867,7 +867,7 @@ namespace JalmeMex
                         ScreenSize = ScreenSize_Org = sSCREEN_SIZE;
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\LOADAD=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -882,7 +882,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\SCREEN_SIZE_A=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -898,7 +898,7 @@ namespace JalmeMex
                         ScreenSizeA = ScreenSizeA_Org = sSCREEN_SIZE_A;
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\SLOG=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -917,7 +917,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\LOG=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -944,7 +944,7 @@ namespace JalmeMex
                     }
 
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\FTP-SERVER=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -960,7 +960,7 @@ namespace JalmeMex
                         DotNetServer = DotNetServer_Org = sFTPServer;
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\SWA=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -1277,7 +1277,7 @@ namespace JalmeMex
                     ComponentChromaRedGain = ComponentChromaRedGain_Org = 0;
 
                     string[] sSplitStrings;
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BMTV_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -1309,7 +1309,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BMTV=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -1334,7 +1334,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BMTV_LUMA_GAIN=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -1359,7 +1359,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BMTV_CHROMA_GAIN=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -1380,7 +1380,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BMTV_COMPONENT_CHROMA_BLUE_GAIN=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);
@@ -1401,7 +1401,7 @@ namespace JalmeMex
                         }
                     }
 
-                    if (mUtil.ConnectToChyTV(sChyTVIP))
+                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string SendString = "\\GI\\BMTV_COMPONENT_CHROMA_RED_GAIN=\\\\";
                         mUtil.LclEthernetIO.SendText(SendString);

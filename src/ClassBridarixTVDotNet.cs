@@ -419,9 +419,9 @@ namespace JalmeMex
 
                 ASCIIEncoding asc = new ASCIIEncoding();
                 // With no stored password, the Password property keeps its previous value.
-                if (Settings.BridarixTVNet_Password.Length > 0)
+                if (Settings.ChyTVNet_Password.Length > 0)
                 {
-                    Password = ClassAES.Decrypt(Settings.BridarixTVNet_Password, asc.GetBytes(sKey));
+                    Password = ClassAES.Decrypt(Settings.ChyTVNet_Password, asc.GetBytes(sKey));
                 }
 
                 if (ftpConnection.Mode == FTPMode.Active)
@@ -436,13 +436,13 @@ namespace JalmeMex
                 }
 
                 // Every login except "feeduser" gets the "www_" prefix added to its FTP user name.
-                if (Settings.BridarixTVNet_Login != "feeduser")
+                if (Settings.ChyTVNet_Login != "feeduser")
                 {
-                    ftpConnection.Open(Settings.BridarixTVNet_URL, "www_" + Settings.BridarixTVNet_Login, Password);
+                    ftpConnection.Open(Settings.ChyTVNet_URL, "www_" + Settings.ChyTVNet_Login, Password);
                 }
                 else
                 {
-                    ftpConnection.Open(Settings.BridarixTVNet_URL, Settings.BridarixTVNet_Login, Password);
+                    ftpConnection.Open(Settings.ChyTVNet_URL, Settings.ChyTVNet_Login, Password);
                 }
 
                 bRetVal = true;
@@ -466,7 +466,7 @@ namespace JalmeMex
         {
             if (BridarixTVDotNetUpdateInfo.m_backgroundWorker1 != null)
             {
-                Main.BridarixTVDotNetStatus = sStatus;
+                Main.ChyTVDotNetStatus = sStatus;
                 BridarixTVDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);
                 Main.WaitFor_BridarixTVDotNetStatus();
             }

@@ -1104,7 +1104,7 @@ namespace JalmeMex
                             //
                             // delete the partial file
                             //
-                            string sBridarixTVFilePath = m_FormUpdateAll.GetBridarixTVFilePath(m_sPCFileFullPath, sFilename);
+                            string sBridarixTVFilePath = m_FormUpdateAll.GetChyTVFilePath(m_sPCFileFullPath, sFilename);
                             m_FormUpdateAll.DeletePartialFile(sBridarixTVFilePath, sFilename);
                         }
                         m_sPCFileFullPath = "";

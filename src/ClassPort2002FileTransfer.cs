@@ -26,7 +26,7 @@ namespace JalmeMex
         private ClassNewProgressBar m_totalProgressBar;
         private int m_iTotalFilesToCopy;
         private bool m_bCancelThisUpload;
-        private CQuaveZaFileUpdateInfo m_QuaveZaPort2002UpdateInfo = null;
+        private CBridarixTVFileUpdateInfo m_QuaveZaPort2002UpdateInfo = null;
 
         private string m_sChyTVIP = "";
         private string m_sCurrentDeviceProjectFolder = "";
@@ -110,7 +110,7 @@ namespace JalmeMex
             {
                 if (e.UserState != null)
                 {
-                    CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo = (CQuaveZaFileUpdateInfo)e.UserState;
+                    CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.UserState;
                     // The cancel notice is shown once and then its flag is cleared.
                     if (QuaveZaPort2002UpdateInfo.m_bCancelThisUploadMessage)
                     {
@@ -190,14 +190,14 @@ namespace JalmeMex
         {
             try
             {
-                CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo = null;
+                CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo = null;
                 if (e.Argument != null)
                 {
-                    QuaveZaPort2002UpdateInfo = (CQuaveZaFileUpdateInfo)e.Argument;
+                    QuaveZaPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.Argument;
                 }
                 else
                 {
-                    QuaveZaPort2002UpdateInfo = new CQuaveZaFileUpdateInfo();
+                    QuaveZaPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 }
                 QuaveZaPort2002UpdateInfo.m_iCurrentFile = 0;
                 QuaveZaPort2002UpdateInfo.m_iFilesCopied = 0;
@@ -228,7 +228,7 @@ namespace JalmeMex
                     {
                         if (m_FormUpdateAll != null)
                         {
-                            string sQuaveZaFilePath = m_FormUpdateAll.GetQuaveZaFilePath(m_sPCFileFullPath, QuaveZaPort2002UpdateInfo.m_sThisFileName);
+                            string sQuaveZaFilePath = m_FormUpdateAll.GetChyTVFilePath(m_sPCFileFullPath, QuaveZaPort2002UpdateInfo.m_sThisFileName);
                             m_FormUpdateAll.DeletePartialFile(sQuaveZaFilePath, QuaveZaPort2002UpdateInfo.m_sThisFileName);
                         }
                         QuaveZaPort2002UpdateInfo.m_sPCFileFullPath = "";
@@ -268,10 +268,10 @@ namespace JalmeMex
         {
             try
             {
-                CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo = null;                
+                CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo = null;                
                 if (e.Argument != null)
                 {
-                    QuaveZaPort2002UpdateInfo = (CQuaveZaFileUpdateInfo)e.Argument;
+                    QuaveZaPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.Argument;
                     QuaveZaPort2002UpdateInfo.m_iCurrentFile = 0;
                     QuaveZaPort2002UpdateInfo.m_iFilesCopied = 0;
                     QuaveZaPort2002UpdateInfo.m_lTotalTransferSize = 0;
@@ -302,7 +302,7 @@ namespace JalmeMex
                         if (QuaveZaPort2002UpdateInfo.m_bCancelThisUpload)
                         {
                             string fileName = Path.GetFileName(csedFileTransferTo.PCFileFullPath);
-                            string sQuaveZaFilePath = m_FormUpdateAll.GetQuaveZaFilePath(csedFileTransferTo.PCFileFullPath, fileName);
+                            string sQuaveZaFilePath = m_FormUpdateAll.GetChyTVFilePath(csedFileTransferTo.PCFileFullPath, fileName);
                             if (m_FormUpdateAll != null)
                             {
                                 m_FormUpdateAll.DeletePartialFile(sQuaveZaFilePath, fileName);
@@ -343,7 +343,7 @@ namespace JalmeMex
         /// This uploads one file in chunks, opening a fresh connection for each chunk. It returns
         /// true only when the user cancelled.
         /// </summary>
-        public bool TransferFileToDevice_2002(ClassFileToTransfer FileTo_Transfer, ref CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo)
+        public bool TransferFileToDevice_2002(ClassFileToTransfer FileTo_Transfer, ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo)
         {
             bool bCanceled = false;
             FileStream m_fstream = null;
@@ -390,7 +390,7 @@ namespace JalmeMex
                 }
 
                 string sCommand;
-                string sCurrentDeviceFile = mMain.mDevices.GetQuaveZaFilePath(FileTo_Transfer.PCFileFullPath, FileTo_Transfer.DeviceFile);
+                string sCurrentDeviceFile = mMain.mDevices.GetBridarixTVFilePath(FileTo_Transfer.PCFileFullPath, FileTo_Transfer.DeviceFile);
 
                 long lTransferSize = m_iMaxBufferSizeToTransfer;
                 long lBytesRemaining = fi_PC_File.Length;
@@ -493,12 +493,12 @@ namespace JalmeMex
                         bReceiveProgress = true;
                     }
                   
-                    if (!mMain.mDevices.ConnectToQuaveZa(m_sChyTVIP))
+                    if (!mMain.mDevices.ConnectToBridarixTV(m_sChyTVIP))
                     {
                         break;
                     }
                     mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                    int iReadBytes = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromQuaveZa();
+                    int iReadBytes = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                     // The device must answer 1 before any data is sent. On any other answer the
                     // link is dropped and the loop retries. lBytesRemaining is unchanged at that
                     // point, so the same chunk is offered again.
@@ -528,7 +528,7 @@ namespace JalmeMex
                             // timeout or an error.
                             while ((m_iStatusValue < 5000) && (m_bD1DA || bReceiveProgress))
                             {
-                                m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromQuaveZa(
+                                m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromChyTV(
                                     mMain.mDevices.Settings.EthernetTimeoutSeconds);
                                 if (m_iStatusValue <= 0)
                                 {
@@ -538,7 +538,7 @@ namespace JalmeMex
                         }
                         else if (bReceiveStatus)
                         {
-                            int m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromQuaveZa(
+                            int m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromChyTV(
                                     mMain.mDevices.Settings.EthernetTimeoutSeconds);
                             if (m_iStatusValue <= 0)
                             {
@@ -745,7 +745,7 @@ namespace JalmeMex
             {
                 if (e.UserState != null)
                 {
-                    CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo = (CQuaveZaFileUpdateInfo)e.UserState;
+                    CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.UserState;
                     if (QuaveZaPort2002UpdateInfo.m_bCancelThisUploadMessage)
                     {
                         if (m_textBox_Update_All_Status != null)
@@ -947,7 +947,7 @@ namespace JalmeMex
             try
             {
                 m_QuaveZaPort2002UpdateInfo = null;
-                m_QuaveZaPort2002UpdateInfo = new CQuaveZaFileUpdateInfo();
+                m_QuaveZaPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_QuaveZaPort2002UpdateInfo.m_bCancelThisUpload = false;
                 m_QuaveZaPort2002UpdateInfo.m_iCurrentFile = 0;
 
@@ -1026,7 +1026,7 @@ namespace JalmeMex
         /// This downloads one device file to the PC in blocks of up to 25,000,000 bytes. It returns
         /// true only when cancellation is pending.
         /// </summary>
-        public bool TransferFileToPC_2002(ClassFileToTransfer FileTo_TransferTo, ref CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo)
+        public bool TransferFileToPC_2002(ClassFileToTransfer FileTo_TransferTo, ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo)
         {
             bool m_bBreakout = false;
             FileStream RxFile = null;
@@ -1036,7 +1036,7 @@ namespace JalmeMex
             long iGetBlockToRead = 0;
             try
             {
-                if (mMain.mDevices.ConnectToQuaveZa(m_sChyTVIP) == true)
+                if (mMain.mDevices.ConnectToBridarixTV(m_sChyTVIP) == true)
                 {
                     QuaveZaPort2002UpdateInfo.m_sThisFileName = Path.GetFileName(FileTo_TransferTo.PCFileFullPath);
                     QuaveZaPort2002UpdateInfo.m_lTotalTransferSizeThisFile = FileTo_TransferTo.FileSize;
@@ -1053,19 +1053,19 @@ namespace JalmeMex
                     string sCommand = string.Format(@"\GG\O\[{0}]\\", FileTo_TransferTo.DeviceFileFullPath);
                     mMain.mDevices.LclEthernetIO.SendText(sCommand);
 
-                    iResult = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromQuaveZa();
+                    iResult = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                     // A reply of -5 means the size is too large for 32 bits and follows as a
                     // 64-bit value. A reply of -1 falls back to the size shown in the device's
                     // file listing.
                     if (iResult == -5)
                     {
 
-                        iGetBlockToRead = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromQuaveZa64();
+                        iGetBlockToRead = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromChyTV64();
                     }
                     else if (iResult == -1)
                     {
-                        string m_sDeviceSubFolder = mMain.mDevices.GetQuaveZaSubFolderPath(FileTo_TransferTo.DeviceFileFullPath);
-                        FileEntry m_feEntry = mMain.mDevices.findQuaveZaFile(QuaveZaPort2002UpdateInfo.m_sThisFileName, m_sDeviceSubFolder);
+                        string m_sDeviceSubFolder = mMain.mDevices.GetChyTVSubFolderPath(FileTo_TransferTo.DeviceFileFullPath);
+                        FileEntry m_feEntry = mMain.mDevices.findBridarixTVFile(QuaveZaPort2002UpdateInfo.m_sThisFileName, m_sDeviceSubFolder);
                         if (m_feEntry != null)
                         {
                             // If TryParse fails, it sets iGetBlockToRead to 0. The read loop then
@@ -1088,7 +1088,7 @@ namespace JalmeMex
                     {
                         // The buffer holds one 25,000,000-byte block with room to spare.
                         byte[] data = new byte[50001000];
-                        uiHandle = (uint)mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                        uiHandle = (uint)mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                         long l_lBytesTransferred = 0;
                         bool bExit = false;
 
@@ -1115,7 +1115,7 @@ namespace JalmeMex
 
                             // A zero return from the read is turned into a TimeoutException. The
                             // general catch then deletes the partial PC file.
-                            if (mMain.mDevices.LclEthernetIO.GetBytesFromQuaveZa_WithProgress(iBytes, ref data, ref QuaveZaPort2002UpdateInfo) == 0)
+                            if (mMain.mDevices.LclEthernetIO.GetBytesFromChyTV_WithProgress(iBytes, ref data, ref QuaveZaPort2002UpdateInfo) == 0)
                             {
                                 throw new System.TimeoutException();
                             }
@@ -1136,7 +1136,7 @@ namespace JalmeMex
                         {
                             sCommand = string.Format(@"\GG\C\{0}\\", uiHandle);
                             mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                            mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                            mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                         }
                     }
                     RxFile.Close();
@@ -1173,7 +1173,7 @@ namespace JalmeMex
                     {
                         string sCommand = string.Format(@"\GG\C\{0}\\", uiHandle);
                         mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                        mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                        mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                     }
                 }
                 if (mMain.mDevices.LclEthernetIO != null)
@@ -1206,7 +1206,7 @@ namespace JalmeMex
                     {
                         string sCommand = string.Format(@"\GG\C\{0}\\", uiHandle);
                         mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                        mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                        mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                     }
                 }
                 if (mMain.mDevices.LclEthernetIO != null)
@@ -1252,7 +1252,7 @@ namespace JalmeMex
             try
             {
                 m_QuaveZaPort2002UpdateInfo = null;
-                m_QuaveZaPort2002UpdateInfo = new CQuaveZaFileUpdateInfo();
+                m_QuaveZaPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_QuaveZaPort2002UpdateInfo.m_bCancelThisUpload = false;
                 m_QuaveZaPort2002UpdateInfo.m_iCurrentFile = 0;
 
@@ -1290,7 +1290,7 @@ namespace JalmeMex
         /// object for cancel checks and progress reports. It returns true when a file reports
         /// cancel.
         /// </summary>
-        public bool StartBatchFilesTransferPort2002ToPC_DragDrop(ref CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo)
+        public bool StartBatchFilesTransferPort2002ToPC_DragDrop(ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo)
         {
             bool flag = false;
             try
@@ -1341,7 +1341,7 @@ namespace JalmeMex
                         {
                             if (m_FormUpdateAll != null)
                             {
-                                string sQuaveZaFilePath = m_FormUpdateAll.GetQuaveZaFilePath(m_sPCFileFullPath, sFileName);
+                                string sQuaveZaFilePath = m_FormUpdateAll.GetChyTVFilePath(m_sPCFileFullPath, sFileName);
                                 m_FormUpdateAll.DeletePartialFile(sQuaveZaFilePath, sFileName);
                             }
                             QuaveZaPort2002UpdateInfo.m_sPCFileFullPath = "";
@@ -1405,7 +1405,7 @@ namespace JalmeMex
                         string fileName = Path.GetFileName(sPCFile);
                         if (m_FormUpdateAll != null)
                         {
-                            string sQuaveZaFilePath = m_FormUpdateAll.GetQuaveZaFilePath(m_sPCFileFullPath, fileName);
+                            string sQuaveZaFilePath = m_FormUpdateAll.GetChyTVFilePath(m_sPCFileFullPath, fileName);
                             m_FormUpdateAll.DeletePartialFile(sQuaveZaFilePath, fileName);
                         }
                         m_sPCFileFullPath = "";
@@ -1514,7 +1514,7 @@ namespace JalmeMex
                 long lTransferSize = iMaxBufferSizeToTransfer;
                 long lBytesRemaining = fi_PC_File.Length;
                 string sDeviceFileName = Path.GetFileName(FileTo_Transfer.DeviceFile);
-                string sCurrentDeviceFile = mMain.mDevices.GetQuaveZaFilePath(FileTo_Transfer.PCFileFullPath, sDeviceFileName);
+                string sCurrentDeviceFile = mMain.mDevices.GetBridarixTVFilePath(FileTo_Transfer.PCFileFullPath, sDeviceFileName);
 
                 if (lBytesRemaining <= iBytesToSend)
                 {
@@ -1582,10 +1582,10 @@ namespace JalmeMex
                         bReceiveProgress = true;
                     }
                     
-                    if (mMain.mDevices.ConnectToQuaveZa(m_sChyTVIP))
+                    if (mMain.mDevices.ConnectToBridarixTV(m_sChyTVIP))
                     {
                         mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                        if (mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromQuaveZa() == 1)
+                        if (mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromChyTV() == 1)
                         {
                             int iBytes = m_fstream.Read(data, 0, (int)lTransferSize);
                             lBytesRemaining -= iBytes;
@@ -1605,7 +1605,7 @@ namespace JalmeMex
                                 int m_iStatusValue = 0;
                                 while ((m_iStatusValue < 5000) && (m_bD1DA || bReceiveProgress))
                                 {
-                                    m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromQuaveZa(
+                                    m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromChyTV(
                                         mMain.mDevices.Settings.EthernetTimeoutSeconds);
                                     if (m_iStatusValue <= 0)
                                     {
@@ -1673,7 +1673,7 @@ namespace JalmeMex
         /// This runs a device-bound batch on the calling thread and returns true when a file
         /// reports cancel.
         /// </summary>
-        internal bool StartBatchFilesTransferToDevice_2002_DragDrop(ref CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo)
+        internal bool StartBatchFilesTransferToDevice_2002_DragDrop(ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo)
         {
             bool flag = false;
             try
@@ -1719,7 +1719,7 @@ namespace JalmeMex
                         {
                             if (m_FormUpdateAll != null)
                             {
-                                string sQuaveZaFilePath = m_FormUpdateAll.GetQuaveZaFilePath(QuaveZaPort2002UpdateInfo.m_sPCFileFullPath, fileName);
+                                string sQuaveZaFilePath = m_FormUpdateAll.GetChyTVFilePath(QuaveZaPort2002UpdateInfo.m_sPCFileFullPath, fileName);
                                 m_FormUpdateAll.DeletePartialFile(sQuaveZaFilePath, fileName);
                             }
                             QuaveZaPort2002UpdateInfo.m_sPCFileFullPath = "";
@@ -1865,10 +1865,10 @@ namespace JalmeMex
                         bReceiveProgress = true;
                     }
 
-                    if (mMain.mDevices.ConnectToQuaveZa(m_sChyTVIP))
+                    if (mMain.mDevices.ConnectToBridarixTV(m_sChyTVIP))
                     {
                         mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                        int iReadBytes = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromQuaveZa();
+                        int iReadBytes = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                         if (iReadBytes == 1)
                         {
                             int iBytes = m_fstream.Read(data, 0, (int)lTransferSize);
@@ -1888,7 +1888,7 @@ namespace JalmeMex
                                 int m_iStatusValue = 0;
                                 while ((m_iStatusValue < 5000) && (m_bD1DA || bReceiveProgress))
                                 {
-                                    m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromQuaveZa(mMain.mDevices.Settings.EthernetTimeoutSeconds);
+                                    m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromChyTV(mMain.mDevices.Settings.EthernetTimeoutSeconds);
                                     if (m_iStatusValue <= 0)
                                     {
                                         break;
@@ -1897,7 +1897,7 @@ namespace JalmeMex
                             }
                             else if (bReceiveStatus)
                             {
-                                int m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromQuaveZa(mMain.mDevices.Settings.EthernetTimeoutSeconds);
+                                int m_iStatusValue = mMain.mDevices.LclEthernetIO.GetStatusFromChyTV(mMain.mDevices.Settings.EthernetTimeoutSeconds);
                                 if (m_iStatusValue <= 0)
                                 {
                                     break;
@@ -1950,7 +1950,7 @@ namespace JalmeMex
         /// This downloads one file to the PC in the same way as TransferFileToPC_2002, but without
         /// the initial progress report.
         /// </summary>
-        public bool TransferFileToPC_2002_NP(ClassFileToTransfer FileTo_TransferTo, ref CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo)
+        public bool TransferFileToPC_2002_NP(ClassFileToTransfer FileTo_TransferTo, ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo)
         {
             bool m_bBreakout = false;
             FileStream RxFile = null;
@@ -1960,7 +1960,7 @@ namespace JalmeMex
             long iGetBlockToRead = 0;
             try
             {
-                if (mMain.mDevices.ConnectToQuaveZa(m_sChyTVIP) == true)
+                if (mMain.mDevices.ConnectToBridarixTV(m_sChyTVIP) == true)
                 {
                     QuaveZaPort2002UpdateInfo.m_sThisFileName = Path.GetFileName(FileTo_TransferTo.PCFileFullPath);
                     QuaveZaPort2002UpdateInfo.m_lTotalTransferSizeThisFile = FileTo_TransferTo.FileSize;
@@ -1972,16 +1972,16 @@ namespace JalmeMex
                     string sCommand = string.Format(@"\GG\O\[{0}]\\", FileTo_TransferTo.DeviceFileFullPath);
                     mMain.mDevices.LclEthernetIO.SendText(sCommand);
 
-                    iResult = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromQuaveZa();
+                    iResult = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                     if (iResult == -5)
                     {
 
-                        iGetBlockToRead = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromQuaveZa64();
+                        iGetBlockToRead = mMain.mDevices.LclEthernetIO.GetNumberofByteToReadFromChyTV64();
                     }
                     else if (iResult == -1)
                     {
-                        string m_sDeviceSubFolder = mMain.mDevices.GetQuaveZaSubFolderPath(FileTo_TransferTo.DeviceFileFullPath);
-                        FileEntry m_feEntry = mMain.mDevices.findQuaveZaFile(QuaveZaPort2002UpdateInfo.m_sThisFileName, m_sDeviceSubFolder);
+                        string m_sDeviceSubFolder = mMain.mDevices.GetChyTVSubFolderPath(FileTo_TransferTo.DeviceFileFullPath);
+                        FileEntry m_feEntry = mMain.mDevices.findBridarixTVFile(QuaveZaPort2002UpdateInfo.m_sThisFileName, m_sDeviceSubFolder);
                         if (m_feEntry != null)
                         {
                             if (!Int64.TryParse(m_feEntry.FileSize, out iGetBlockToRead))
@@ -2006,7 +2006,7 @@ namespace JalmeMex
                     if (iGetBlockToRead >= 0)
                     {
                         byte[] data = new byte[50001000];
-                        uiHandle = (uint)mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                        uiHandle = (uint)mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                         long l_lBytesTransferred = 0;
                         bool bExit = false;
 
@@ -2029,7 +2029,7 @@ namespace JalmeMex
 
                             // A zero return from the read becomes a timeout, which deletes the
                             // partial PC file in the general catch.
-                            if (mMain.mDevices.LclEthernetIO.GetBytesFromQuaveZa_WithProgress(iBytes, ref data, ref QuaveZaPort2002UpdateInfo) == 0)
+                            if (mMain.mDevices.LclEthernetIO.GetBytesFromChyTV_WithProgress(iBytes, ref data, ref QuaveZaPort2002UpdateInfo) == 0)
                             {
                                 throw new System.TimeoutException();
                             }
@@ -2046,7 +2046,7 @@ namespace JalmeMex
                         {
                             sCommand = string.Format(@"\GG\C\{0}\\", uiHandle);
                             mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                            mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                            mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                         }
                     }
                     RxFile.Close();
@@ -2081,7 +2081,7 @@ namespace JalmeMex
                     {
                         string sCommand = string.Format(@"\GG\C\{0}\\", uiHandle);
                         mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                        mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                        mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                     }
                 }
                 if (mMain.mDevices.LclEthernetIO != null)
@@ -2117,7 +2117,7 @@ namespace JalmeMex
                     {
                         string sCommand = string.Format(@"\GG\C\{0}\\", uiHandle);
                         mMain.mDevices.LclEthernetIO.SendText(sCommand);
-                        mMain.mDevices.LclEthernetIO.GetInt32FromQuaveZa();
+                        mMain.mDevices.LclEthernetIO.GetInt32FromChyTV();
                     }
                 }
                 if (mMain.mDevices.LclEthernetIO != null)

@@ -420,7 +420,7 @@ namespace JalmeMex
         /// Will convert this Tag object to a CHYTV formatted String.
         /// </summary>
         /// <returns></returns>
-        public override string ToBridarixTVString()
+        public override string ToChyTVString()
         {
             try
             {

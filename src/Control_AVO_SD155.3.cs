@@ -198,15 +198,15 @@ namespace JalmeMex
                 {
                     // The device token depends on the current input source. With HDMI as the
                     // source, none of these branches match and nothing is sent.
-                    if (ChyTV_SD_155_Settings.VideoInSource == "COMPOSITE")
+                    if (BridarixTV_SD_155_Settings.VideoInSource == "COMPOSITE")
                     {
                         this.UpdateChyTV_SD155("BMTV_COMPOSITE_IN_LUMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value.ToString());
                     }
-                    else if (ChyTV_SD_155_Settings.VideoInSource == "COMPONENT")
+                    else if (BridarixTV_SD_155_Settings.VideoInSource == "COMPONENT")
                     {
                         this.UpdateChyTV_SD155("BMTV_COMPONENT_IN_LUMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value.ToString());
                     }
-                    else if (ChyTV_SD_155_Settings.VideoInSource == "SVIDEO")
+                    else if (BridarixTV_SD_155_Settings.VideoInSource == "SVIDEO")
                     {
                         this.UpdateChyTV_SD155("BMTV_SVIDEO_IN_LUMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value.ToString());
                     }
@@ -486,10 +486,10 @@ namespace JalmeMex
                     string sToken = "";
                     // The NumericUpDown value is a decimal, and the cast to int drops any
                     // fraction.
-                    ChyTV_SD_155_Settings.LiveVideoTransitionSpeed = (int)numericUpDown_SD155_VideoTransitionSpeed.Value;
+                    BridarixTV_SD_155_Settings.LiveVideoTransitionSpeed = (int)numericUpDown_SD155_VideoTransitionSpeed.Value;
                     // The doubled backslashes in the C# literal produce single ones in the text. A
                     // speed of 5 becomes \UI\LIVE_VIDEO_TRANSITION_SPEED\5\\.
-                    sToken = String.Format("\\UI\\LIVE_VIDEO_TRANSITION_SPEED\\{0}\\\\",ChyTV_SD_155_Settings.LiveVideoTransitionSpeed);
+                    sToken = String.Format("\\UI\\LIVE_VIDEO_TRANSITION_SPEED\\{0}\\\\",BridarixTV_SD_155_Settings.LiveVideoTransitionSpeed);
                     mFormSettings.SendText(sToken);
                 }
             }
@@ -539,11 +539,11 @@ namespace JalmeMex
                 // The token is chosen by input source. Only COMPOSITE and SVIDEO are matched here.
                 if (checkBox_VideoIn_InterActiveUpdate.Checked)
                 {
-                    if (ChyTV_SD_155_Settings.VideoInSource == "COMPOSITE")
+                    if (BridarixTV_SD_155_Settings.VideoInSource == "COMPOSITE")
                     {
                         this.UpdateChyTV_SD155("BMTV_COMPOSITE_IN_CHROMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoIn_Chroma.Value.ToString());
                     }
-                    else if (ChyTV_SD_155_Settings.VideoInSource == "SVIDEO")
+                    else if (BridarixTV_SD_155_Settings.VideoInSource == "SVIDEO")
                     {
                         this.UpdateChyTV_SD155("BMTV_SVIDEO_IN_CHROMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoIn_Chroma .Value.ToString());
                     }           
@@ -601,15 +601,15 @@ namespace JalmeMex
                 // input source.
                 if (checkBox_VideoOut_InterActiveUpdate.Checked)
                 {
-                    if (ChyTV_SD_155_Settings.VideoInSource == "COMPOSITE")
+                    if (BridarixTV_SD_155_Settings.VideoInSource == "COMPOSITE")
                     {
                         this.UpdateChyTV_SD155("BMTV_COMPOSITE_OUT_LUMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value.ToString());
                     }
-                    else if (ChyTV_SD_155_Settings.VideoInSource == "COMPONENT")
+                    else if (BridarixTV_SD_155_Settings.VideoInSource == "COMPONENT")
                     {
                         this.UpdateChyTV_SD155("BMTV_COMPONENT_OUT_LUMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value.ToString());
                     }
-                    else if (ChyTV_SD_155_Settings.VideoInSource == "SVIDEO")
+                    else if (BridarixTV_SD_155_Settings.VideoInSource == "SVIDEO")
                     {
                         this.UpdateChyTV_SD155("BMTV_SVIDEO_OUT_LUMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value.ToString());
                     }                      
@@ -629,11 +629,11 @@ namespace JalmeMex
                 // Only COMPOSITE and SVIDEO are matched for the output chroma gain.
                 if (checkBox_VideoOut_InterActiveUpdate.Checked)
                 {
-                    if (ChyTV_SD_155_Settings.VideoInSource == "COMPOSITE")
+                    if (BridarixTV_SD_155_Settings.VideoInSource == "COMPOSITE")
                     {
                         this.UpdateChyTV_SD155("BMTV_COMPOSITE_OUT_CHROMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoOut_Chroma .Value.ToString());
                     }
-                    else if (ChyTV_SD_155_Settings.VideoInSource == "SVIDEO")
+                    else if (BridarixTV_SD_155_Settings.VideoInSource == "SVIDEO")
                     {
                         this.UpdateChyTV_SD155("BMTV_SVIDEO_OUT_CHROMA_GAIN", this.trackBar_Settings_SD155_AVO_VideoOut_Chroma.Value.ToString());
                     }             
@@ -694,49 +694,49 @@ namespace JalmeMex
                     // If neither format button is checked, Video_Format keeps its previous value.
                     if (this.radioButton_Settings_SD155_AVO_Video_Format_NTSC.Checked)
                     {
-                        ChyTV_SD_155_Settings.Video_Format = "NTSC";
+                        BridarixTV_SD_155_Settings.Video_Format = "NTSC";
                     }
                     else if(this.radioButton_Settings_SD155_AVO_Video_Format_PAL.Checked)
                     {
-                        ChyTV_SD_155_Settings.Video_Format = "PAL";
+                        BridarixTV_SD_155_Settings.Video_Format = "PAL";
                     }
                     
                     // The transition speed is copied on every GUI update, not only when its own
                     // control changes.
-                    ChyTV_SD_155_Settings.LiveVideoTransitionSpeed = (int)this.numericUpDown_SD155_VideoTransitionSpeed.Value;
+                    BridarixTV_SD_155_Settings.LiveVideoTransitionSpeed = (int)this.numericUpDown_SD155_VideoTransitionSpeed.Value;
                     
                     // The source string set here is what the ValueChanged handlers compare against
                     // when picking a device token. It must stay one of COMPOSITE, COMPONENT,
                     // SVIDEO or HDMI for those comparisons to match.
                     if(this.radioButton_Settings_SD155_AVO_VideoIn_Source_Composite.Checked)
                     {
-                        ChyTV_SD_155_Settings.VideoInSource = "COMPOSITE";
-                        ChyTV_SD_155_Settings.VideoIn_Composite_Luma = this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value;
-                        ChyTV_SD_155_Settings.VideoOut_Composite_Luma = this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value;
-                        ChyTV_SD_155_Settings.VideoIn_Composite_Chroma = this.trackBar_Settings_SD155_AVO_VideoIn_Chroma.Value;
-                        ChyTV_SD_155_Settings.VideoOut_Composite_Chroma = this.trackBar_Settings_SD155_AVO_VideoOut_Chroma.Value;
+                        BridarixTV_SD_155_Settings.VideoInSource = "COMPOSITE";
+                        BridarixTV_SD_155_Settings.VideoIn_Composite_Luma = this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value;
+                        BridarixTV_SD_155_Settings.VideoOut_Composite_Luma = this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value;
+                        BridarixTV_SD_155_Settings.VideoIn_Composite_Chroma = this.trackBar_Settings_SD155_AVO_VideoIn_Chroma.Value;
+                        BridarixTV_SD_155_Settings.VideoOut_Composite_Chroma = this.trackBar_Settings_SD155_AVO_VideoOut_Chroma.Value;
                     }
                     else if (this.radioButton_Settings_SD155_AVO_VideoIn_Source_YUV.Checked)
                     {
-                        ChyTV_SD_155_Settings.VideoInSource = "COMPONENT";
-                        ChyTV_SD_155_Settings.VideoIn_Component_Luma = this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value;
-                        ChyTV_SD_155_Settings.VideoOut_Component_Luma = this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value;
-                        ChyTV_SD_155_Settings.VideoIn_Component_Chroma_Red = this.trackBar_Settings_SD155_AVO_VideoIn_Red_Chroma.Value;
-                        ChyTV_SD_155_Settings.VideoOut_Component_Chroma_Red = this.trackBar_Settings_SD155_AVO_VideoOut_Red_Chroma.Value;
-                        ChyTV_SD_155_Settings.VideoIn_Component_Chroma_Blue = this.trackBar_Settings_SD155_AVO_VideoIn_Blue_Chroma.Value;
-                        ChyTV_SD_155_Settings.VideoOut_Component_Chroma_Blue = this.trackBar_Settings_SD155_AVO_VideoOut_Blue_Chroma.Value;
+                        BridarixTV_SD_155_Settings.VideoInSource = "COMPONENT";
+                        BridarixTV_SD_155_Settings.VideoIn_Component_Luma = this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value;
+                        BridarixTV_SD_155_Settings.VideoOut_Component_Luma = this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value;
+                        BridarixTV_SD_155_Settings.VideoIn_Component_Chroma_Red = this.trackBar_Settings_SD155_AVO_VideoIn_Red_Chroma.Value;
+                        BridarixTV_SD_155_Settings.VideoOut_Component_Chroma_Red = this.trackBar_Settings_SD155_AVO_VideoOut_Red_Chroma.Value;
+                        BridarixTV_SD_155_Settings.VideoIn_Component_Chroma_Blue = this.trackBar_Settings_SD155_AVO_VideoIn_Blue_Chroma.Value;
+                        BridarixTV_SD_155_Settings.VideoOut_Component_Chroma_Blue = this.trackBar_Settings_SD155_AVO_VideoOut_Blue_Chroma.Value;
                     }
                     else if(this.radioButton_Settings_SD155_AVO_VideoIn_Source_SVideo.Checked)
                     {
-                        ChyTV_SD_155_Settings.VideoInSource = "SVIDEO";
-                        ChyTV_SD_155_Settings.VideoIn_SVideo_Luma = this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value;
-                        ChyTV_SD_155_Settings.VideoOut_SVideo_Luma = this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value;
-                        ChyTV_SD_155_Settings.VideoIn_SVideo_Chroma = this.trackBar_Settings_SD155_AVO_VideoIn_Chroma.Value;
-                        ChyTV_SD_155_Settings.VideoOut_SVideo_Chroma = this.trackBar_Settings_SD155_AVO_VideoOut_Chroma.Value;                    
+                        BridarixTV_SD_155_Settings.VideoInSource = "SVIDEO";
+                        BridarixTV_SD_155_Settings.VideoIn_SVideo_Luma = this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value;
+                        BridarixTV_SD_155_Settings.VideoOut_SVideo_Luma = this.trackBar_Settings_SD155_AVO_VideoOut_Luma.Value;
+                        BridarixTV_SD_155_Settings.VideoIn_SVideo_Chroma = this.trackBar_Settings_SD155_AVO_VideoIn_Chroma.Value;
+                        BridarixTV_SD_155_Settings.VideoOut_SVideo_Chroma = this.trackBar_Settings_SD155_AVO_VideoOut_Chroma.Value;                    
                     }
                     else if (this.radioButton_Settings_SD155_AVO_VideoIn_Source_HDMI.Checked)
                     {
-                        ChyTV_SD_155_Settings.VideoInSource = "HDMI";
+                        BridarixTV_SD_155_Settings.VideoInSource = "HDMI";
                     }
 
                 }
@@ -762,7 +762,7 @@ namespace JalmeMex
                     // Nothing is sent unless the stored address is longer than six characters and
                     // a connection opens. Because the && short-circuits, an address of six
                     // characters or fewer never triggers a connection attempt.
-                    if ((msChyTVIP.Length > 6) && (mUtil.ConnectToChyTV(msChyTVIP)))
+                    if ((msBridarixTVIP.Length > 6) && (mUtil.ConnectToQuaveZa(msBridarixTVIP)))
                     {
                         // The message frames the token and value with single backslashes and ends
                         // with two, for example token BMTV_COMPONENT_IN_LUMA_GAIN and value 12

@@ -190,7 +190,7 @@ namespace JalmeMex
             {
                 // A successful video save clears the restart flag. An exception skips this, so the
                 // flag keeps its value.
-                BridarixTV_SD_155_Settings.SaveVideoSettingsToBridarixTV(ref mUtil, msBridarixTVIP, 1);
+                BridarixTV_SD_155_Settings.SaveVideoSettingsToQuaveZa(ref mUtil, msBridarixTVIP, 1);
                 mFormSettings.m_bBridarixTVRestartNeeded = false;
             }
             catch (Exception ex)
@@ -207,7 +207,7 @@ namespace JalmeMex
                 // Copy the current control values first so that edits not yet stored by a handler
                 // are included in the save.
                 UpdateOtherValuesFromGUI_SD155();
-                BridarixTV_SD_155_Settings.SaveOtherSettingsToBridarixTV(msBridarixTVIP, ref mUtil);
+                BridarixTV_SD_155_Settings.SaveOtherSettingsToQuaveZa(msBridarixTVIP, ref mUtil);
                 // After the other settings are sent, a restart is always flagged, whatever the
                 // flag held before.
                 mFormSettings.m_bBridarixTVRestartNeeded = true;

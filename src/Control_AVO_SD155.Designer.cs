@@ -8,6 +8,8 @@ namespace JalmeMex
 
     public partial class Control_AVO_SD155 : UserControl
     {
+        // Repeat of the field block in Control_AVO_SD155.cs (the built copy).
+#if REPEAT_OUT_OF_BUILD
         private IContainer components;
         private TabControl tabControl_AVO_SD155;
         private TabPage tabPage_FormSettings_SD155_Audio;
@@ -126,6 +128,7 @@ namespace JalmeMex
         private TextBox textBox_AVO_SD155_Infor_Display_Time_Value;
         private TabPage SD155;
         private ToolTip toolTip1;
+#endif
 
         private void InitializeComponent()
         {
@@ -231,8 +234,8 @@ namespace JalmeMex
             this.label119 = new System.Windows.Forms.Label();
             this.textBox_AVO_SD155_Font_Space_Width_Adjust = new System.Windows.Forms.TextBox();
             this.label_FormSettings_SD155_AVO_SD_Other_Baud_Font_Space_Width_Adjust = new System.Windows.Forms.Label();
-            this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server = new System.Windows.Forms.Label();
-            this.textBox_AVO_SD155_ChyTV_Dot_Net_Server = new System.Windows.Forms.TextBox();
+            this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server = new System.Windows.Forms.Label();
+            this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server = new System.Windows.Forms.TextBox();
             this.checkBox_AVO_SD155_Always_Load_AD_Files = new System.Windows.Forms.CheckBox();
             this.groupBox_FormSettings_SD155_AVO_SD_RS232 = new System.Windows.Forms.GroupBox();
             this.label122 = new System.Windows.Forms.Label();
@@ -1460,8 +1463,8 @@ namespace JalmeMex
             this.tabPage_FormSettings_SD155_Other.Controls.Add(this.label119);
             this.tabPage_FormSettings_SD155_Other.Controls.Add(this.textBox_AVO_SD155_Font_Space_Width_Adjust);
             this.tabPage_FormSettings_SD155_Other.Controls.Add(this.label_FormSettings_SD155_AVO_SD_Other_Baud_Font_Space_Width_Adjust);
-            this.tabPage_FormSettings_SD155_Other.Controls.Add(this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server);
-            this.tabPage_FormSettings_SD155_Other.Controls.Add(this.textBox_AVO_SD155_ChyTV_Dot_Net_Server);
+            this.tabPage_FormSettings_SD155_Other.Controls.Add(this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server);
+            this.tabPage_FormSettings_SD155_Other.Controls.Add(this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server);
             this.tabPage_FormSettings_SD155_Other.Controls.Add(this.checkBox_AVO_SD155_Always_Load_AD_Files);
             this.tabPage_FormSettings_SD155_Other.Controls.Add(this.groupBox_FormSettings_SD155_AVO_SD_RS232);
             this.tabPage_FormSettings_SD155_Other.Controls.Add(this.label_FormSettings_SD155_AVO_SD_Other_Info_Display_Time);
@@ -1482,7 +1485,7 @@ namespace JalmeMex
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.TabIndex = 67;
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.Text = "PlayList Log Active CSV";
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.UseVisualStyleBackColor = true;
-            this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_SD155_ChyTV_Dot_Net_Server);
+            this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_SD155_BridarixTV_Dot_Net_Server);
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.Click += new System.EventHandler(this.Click_checkBox_AVO_SD155_Playlist_Log_Active_CSV);
             // 
             // checkBox_AVO_SD155_System_Log_Active
@@ -1559,19 +1562,19 @@ namespace JalmeMex
             // 
             // label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server
             // 
-            this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server.AutoSize = true;
-            this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server.Location = new System.Drawing.Point(60, 274);
-            this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server.Name = "label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server";
-            this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server.Size = new System.Drawing.Size(94, 13);
-            this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server.TabIndex = 51;
-            this.label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server.Text = "ChyTV.net Server:";
+            this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server.AutoSize = true;
+            this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server.Location = new System.Drawing.Point(60, 274);
+            this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server.Name = "label_FormSettings_SD155_AVO_SD_ChyTV_Dot_Net_Server";
+            this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server.Size = new System.Drawing.Size(94, 13);
+            this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server.TabIndex = 51;
+            this.label_FormSettings_SD155_AVO_SD_BridarixTV_Dot_Net_Server.Text = "ChyTV.net Server:";
             // 
             // textBox_AVO_SD155_ChyTV_Dot_Net_Server
             // 
-            this.textBox_AVO_SD155_ChyTV_Dot_Net_Server.Location = new System.Drawing.Point(169, 271);
-            this.textBox_AVO_SD155_ChyTV_Dot_Net_Server.Name = "textBox_AVO_SD155_ChyTV_Dot_Net_Server";
-            this.textBox_AVO_SD155_ChyTV_Dot_Net_Server.Size = new System.Drawing.Size(262, 20);
-            this.textBox_AVO_SD155_ChyTV_Dot_Net_Server.TabIndex = 50;
+            this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.Location = new System.Drawing.Point(169, 271);
+            this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.Name = "textBox_AVO_SD155_ChyTV_Dot_Net_Server";
+            this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.Size = new System.Drawing.Size(262, 20);
+            this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.TabIndex = 50;
             // 
             // checkBox_AVO_SD155_Always_Load_AD_Files
             // 

@@ -27,7 +27,7 @@ namespace JalmeMex
             set { msBridarixTVIP = value; }
         }
 
-        public BridarixTV_SD155_Settings BridarixTV_SD_155_Settings
+        public QuaveZa_SD155_Settings BridarixTV_SD_155_Settings
         {
             get { return mBridarixTV_SD_155_Settings; }
             set { mBridarixTV_SD_155_Settings = value; }
@@ -37,7 +37,7 @@ namespace JalmeMex
 
         #region Private Members
         private string msBridarixTVIP = "";
-        private BridarixTV_SD155_Settings mBridarixTV_SD_155_Settings;
+        private QuaveZa_SD155_Settings mBridarixTV_SD_155_Settings;
         private Utilities mUtil;
 
         #endregion
@@ -230,7 +230,7 @@ namespace JalmeMex
             {
                 InternalChange = true;
 
-                if (BridarixTV_SD_155_Settings.GetVideoSettingsFromBridarixTV(ref mUtil, msBridarixTVIP, mFormSettings))
+                if (BridarixTV_SD_155_Settings.GetVideoSettingsFromQuaveZa(ref mUtil, msBridarixTVIP, mFormSettings))
                 {
                     UpdateGUI_SD155();   
                 }
@@ -389,7 +389,7 @@ namespace JalmeMex
                     track_AVO_SD155_MicIn_Volume.Value = 0;
                     label_AVO_SD155_MicIn_Volume_Amt.Text = track_AVO_SD155_MicIn_Volume.Value.ToString() + "%";
 
-                    if (BridarixTV_SD_155_Settings.GetAudioSettingsFromBridarixTV(msBridarixTVIP, ref mUtil))
+                    if (BridarixTV_SD_155_Settings.GetAudioSettingsFromQuaveZa(msBridarixTVIP, ref mUtil))
                     {
                         // Each volume is shown both as a label and as a track bar position, for
                         // example a LineIn_Volume of 75 gives "75%" and a bar value of 75. The
@@ -462,7 +462,7 @@ namespace JalmeMex
                     textBox_AVO_SD155_Font_Space_Width_Adjust.Text = "";
                     // The result of this call is not checked. The fields below are copied from the
                     // settings object whatever the read did.
-                    BridarixTV_SD_155_Settings.GetOtherSettingsFromBridarixTV(msBridarixTVIP, ref mUtil);
+                    BridarixTV_SD_155_Settings.GetOtherSettingsFromQuaveZa(msBridarixTVIP, ref mUtil);
                     textBox_AVO_SD155_Infor_Display_Time_Value.Text = BridarixTV_SD_155_Settings.InfoDisplayTime;
                     checkBox_AVO_SD155_Always_Load_AD_Files.Checked = BridarixTV_SD_155_Settings.AlwaysLoadADFiles;
                     checkBox_AVO_SD155_System_Log_Active.Checked = BridarixTV_SD_155_Settings.SystemLogActive;

@@ -84,7 +84,7 @@ namespace JalmeMex
                 // InternalChange is set are ignored.
                 if (mControl_EAS.InternalChange == false)
                 {
-                    mControl_EAS.mFormSettings.mQuaveZa_HD_250_Settings.QuaveZa_TTY = comboBox_QuaveZa_TTY.Text;
+                    mControl_EAS.mFormSettings.mBridarixTV_HD_250_Settings.QuaveZa_TTY = comboBox_QuaveZa_TTY.Text;
                     mControl_EAS.mFormSettings.ItemChanged_250();
                 }
             }
@@ -100,13 +100,13 @@ namespace JalmeMex
             {
                 // Only these models accept the mode command, and HD250BB also needs minor version
                 // 50 or above. Other devices get a logged error and nothing is sent.
-                if ((mControl_EAS.mFormSettings.QuaveZa_MajorVer == Utilities.HD250BB && mControl_EAS.mFormSettings.QuaveZa_MinorVer >= 50) ||
-                    mControl_EAS.mFormSettings.QuaveZa_MajorVer == Utilities.HD250ALERT ||
-                    mControl_EAS.mFormSettings.QuaveZa_MajorVer == Utilities.HD300 ||
-                    mControl_EAS.mFormSettings.QuaveZa_MajorVer == Utilities.HD300ALERT ||
-                    mControl_EAS.mFormSettings.QuaveZa_MajorVer == Utilities.HD257BB ||
-                    mControl_EAS.mFormSettings.QuaveZa_MajorVer == Utilities.HD258BB ||
-                    mControl_EAS.mFormSettings.QuaveZa_MajorVer == Utilities.HD308)
+                if ((mControl_EAS.mFormSettings.BridarixTV_MajorVer == Utilities.HD250BB && mControl_EAS.mFormSettings.BridarixTV_MinorVer >= 50) ||
+                    mControl_EAS.mFormSettings.BridarixTV_MajorVer == Utilities.HD250ALERT ||
+                    mControl_EAS.mFormSettings.BridarixTV_MajorVer == Utilities.HD300 ||
+                    mControl_EAS.mFormSettings.BridarixTV_MajorVer == Utilities.HD300ALERT ||
+                    mControl_EAS.mFormSettings.BridarixTV_MajorVer == Utilities.HD257BB ||
+                    mControl_EAS.mFormSettings.BridarixTV_MajorVer == Utilities.HD258BB ||
+                    mControl_EAS.mFormSettings.BridarixTV_MajorVer == Utilities.HD308)
                 {
                     string value;
 
@@ -119,7 +119,7 @@ namespace JalmeMex
 
                     //Connect to the EAS Ethernet port of the device
 
-                    if (mControl_EAS.mUtil.ConnectToQuaveZa_EAS(mControl_EAS.msChyTVIP))
+                    if (mControl_EAS.mUtil.ConnectToBridarixTV_EAS(mControl_EAS.msBridarixTVIP))
                     {
                         //Send the text
                         mControl_EAS.mUtil.LclEthernetIO_EAS.SendText(value);
@@ -171,7 +171,7 @@ namespace JalmeMex
         {
             try
             {
-                string buffer = Utilities.GetQuaveZaDiagnosticItem(mControl_EAS.mUtil, mControl_EAS.msChyTVIP, "m_EAS_SAGE_Data");
+                string buffer = Utilities.GetBridarixTVDiagnosticItem(mControl_EAS.mUtil, mControl_EAS.msBridarixTVIP, "m_EAS_SAGE_Data");
 
                 textBox_SAGE_EAS_Message_Validation.Text = buffer;
 
@@ -209,7 +209,7 @@ namespace JalmeMex
 
                 //load the value from the box
 
-                string buffer = Utilities.GetQuaveZaDiagnosticItem(mControl_EAS.mUtil, mControl_EAS.msChyTVIP, "m_bEASActive");
+                string buffer = Utilities.GetBridarixTVDiagnosticItem(mControl_EAS.mUtil, mControl_EAS.msBridarixTVIP, "m_bEASActive");
 
                 // Only the exact reply "true" checks the box; anything else, including "True",
                 // clears it.
@@ -239,7 +239,7 @@ namespace JalmeMex
                 string strReturnFolders = "";
 
                 //retrieve the system devices
-                mControl_EAS.mFormSettings.GetQuaveZa_Folder(strDevice, ref strReturnFolders);
+                mControl_EAS.mFormSettings.GetBridarixTV_Folder(strDevice, ref strReturnFolders);
 
                 //parse the device list
                 string[] strSplitDevices = strReturnFolders.Split('\0');
@@ -256,7 +256,7 @@ namespace JalmeMex
                 }
 
                 //select the SAGE tty port
-                comboBox_QuaveZa_TTY.Text = mControl_EAS.mFormSettings.mQuaveZa_HD_250_Settings.QuaveZa_TTY;
+                comboBox_QuaveZa_TTY.Text = mControl_EAS.mFormSettings.mBridarixTV_HD_250_Settings.QuaveZa_TTY;
             }
             catch (Exception ex)
             {

@@ -23,7 +23,7 @@ namespace JalmeMex
                 string sChyTVData = "";
 
                 TextFileList.Clear();
-                if (!GetChyTV_Folder("TEXT", ref sChyTVData))
+                if (!GetBridarixTV_Folder("TEXT", ref sChyTVData))
                     return false;
 
                 // The reply is NUL-separated entries of the form "name*time*size", where time is
@@ -85,7 +85,7 @@ namespace JalmeMex
                 string sChyTVData = "";
 
                 FlipbookFileList.Clear();
-                if (!GetChyTV_Folder("FLIPBOOKS", ref sChyTVData))
+                if (!GetBridarixTV_Folder("FLIPBOOKS", ref sChyTVData))
                     return false;
 
                 foreach (string s2 in sChyTVData.Split(new char[] { '\0' }))
@@ -136,7 +136,7 @@ namespace JalmeMex
                 string sChyTVData = "";
 
                 LogoFileList.Clear();
-                if (!GetChyTV_Folder("LOGOS", ref sChyTVData))
+                if (!GetBridarixTV_Folder("LOGOS", ref sChyTVData))
                     return false;
 
                 foreach (string s2 in sChyTVData.Split(new char[] { '\0' }))
@@ -193,7 +193,7 @@ namespace JalmeMex
                 string sChyTVData = "";
 
                 VClipFileList.Clear();
-                if (!GetChyTV_Folder("VCLIPS", ref sChyTVData))
+                if (!GetBridarixTV_Folder("VCLIPS", ref sChyTVData))
                     return false;
 
                 foreach (string s2 in sChyTVData.Split(new char[] { '\0' }))
@@ -253,13 +253,13 @@ namespace JalmeMex
 
                 string sComboString = comboBox_ChyTV_Units.SelectedItem.ToString();
 
-                ChyTVUnit = sComboString;
+                BridarixTVUnit = sComboString;
 
                 // The offline entry clears the address, so code that checks for an empty
                 // m_sChyTVIP treats the tool as having no unit.
                 if (sComboString.Contains("Work Offline"))
                 {
-                    m_sChyTVIP = "";
+                    m_sBridarixTVIP = "";
                     return false;
                 }
 
@@ -274,7 +274,7 @@ namespace JalmeMex
                 {
                     DeviceJustSelected = true;
 
-                    m_sChyTVIP = sComboString.Substring(iStartIndex, iEndIndex - iStartIndex);
+                    m_sBridarixTVIP = sComboString.Substring(iStartIndex, iEndIndex - iStartIndex);
 
                     bSuccess = false;
 
@@ -290,7 +290,7 @@ namespace JalmeMex
                     // This first call also fills m_iType, which decides below whether projects and
                     // video clips are loaded. When it fails, all other steps are skipped, but the
                     // bar still goes to 12 and "-- Done --" replaces the failure text.
-                    bSuccess = Util.SyncIfSD_ChyTV(m_sChyTVIP, ref m_iType, null);
+                    bSuccess = Util.SyncIfSD_ChyTV(m_sBridarixTVIP, ref m_iType, null);
                     if (!bSuccess)
                     {
                         textBox_Progress_Folder.Text = "Connection Failed - Try Again";
@@ -304,8 +304,8 @@ namespace JalmeMex
                         // Each step runs only while every earlier step succeeded. After the first
                         // failure, the rest of the lists keep their old contents, but the progress
                         // text still moves on.
-                        if (bSuccess) bSuccess = GetChyTV_Version();
-                        if (bSuccess) bSuccess = GetChyTV_Type();
+                        if (bSuccess) bSuccess = GetBridarixTV_Version();
+                        if (bSuccess) bSuccess = GetBridarixTV_Type();
                         progressBar_Progress.Value = 2;
                         progressBar_Progress.Refresh();
 
@@ -315,7 +315,7 @@ namespace JalmeMex
                         {
                             textBox_Progress_Folder.Text = "Loading Projects";
                             textBox_Progress_Folder.Refresh();
-                            if (bSuccess) bSuccess = GetChyTV_Projects();
+                            if (bSuccess) bSuccess = GetBridarixTV_Projects();
                             progressBar_Progress.Value = 3;
                             progressBar_Progress.Refresh();
                         }
@@ -323,35 +323,35 @@ namespace JalmeMex
                         // The combo box and the project paths are refreshed even when an earlier
                         // step failed.
                         PopulateProjectsComboBox(ref comboBox_CurrentDeviceProject);
-                        LoadChyTVProjectFilePaths();
+                        LoadBridarixTVProjectFilePaths();
 
                         textBox_Progress_Folder.Text = "Loading Page Files";
                         textBox_Progress_Folder.Refresh();
-                        if (bSuccess) bSuccess = GetChyTV_Pages();
+                        if (bSuccess) bSuccess = GetBridarixTV_Pages();
                         progressBar_Progress.Value = 4;
                         progressBar_Progress.Refresh();
 
                         textBox_Progress_Folder.Text = "Loading Active Data Files";
                         textBox_Progress_Folder.Refresh();
-                        if (bSuccess) bSuccess = GetChyTV_AD();
+                        if (bSuccess) bSuccess = GetBridarixTV_AD();
                         progressBar_Progress.Value = 5;
                         progressBar_Progress.Refresh();
 
                         textBox_Progress_Folder.Text = "Loading Audio Files";
                         textBox_Progress_Folder.Refresh();
-                        if (bSuccess) bSuccess = GetChyTV_Audio();
+                        if (bSuccess) bSuccess = GetBridarixTV_Audio();
                         progressBar_Progress.Value = 6;
                         progressBar_Progress.Refresh();
 
                         textBox_Progress_Folder.Text = "Loading Font Files";
                         textBox_Progress_Folder.Refresh();
-                        if (bSuccess) bSuccess = GetChyTV_Fonts();
+                        if (bSuccess) bSuccess = GetBridarixTV_Fonts();
                         progressBar_Progress.Value = 7;
                         progressBar_Progress.Refresh();
 
                         textBox_Progress_Folder.Text = "Loading Playlist Files";
                         textBox_Progress_Folder.Refresh();
-                        if (bSuccess) bSuccess = GetChyTV_Playlists();
+                        if (bSuccess) bSuccess = GetBridarixTV_Playlists();
                         progressBar_Progress.Value = 8;
                         progressBar_Progress.Refresh();
 
@@ -418,7 +418,7 @@ namespace JalmeMex
 
         public void button_SelectChyTV_Click(object sender, EventArgs e, ref Panel panel_Devices_Left, ref Panel panel_Devices_Right, ref ComboBox comboBox_ChyTV_Units, ref ComboBox comboBox_CurrentProject, ref EvreBexSettings Settings)
         {
-            FormEnterChyTVIPs formEnterChyTVIPs = new FormEnterChyTVIPs(ref Settings);
+            FormEnterBridarixTVIPs formEnterChyTVIPs = new FormEnterBridarixTVIPs(ref Settings);
             formEnterChyTVIPs.ShowDialog();
 
             LoadChyTVIPs(ref comboBox_ChyTV_Units);
@@ -474,7 +474,7 @@ namespace JalmeMex
             return iLoadSuccess;
         }
 
-        public void PopulateProjectPlaylistFilesList(ref ListView listView_Device_Playlist_Files, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectPlaylistFilesList(ref ListView listView_Device_Playlist_Files, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             try
             {
@@ -488,7 +488,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         // Files are sorted into categories by a folder name inside the remote
                         // path. Matching is case-sensitive.
@@ -603,7 +603,7 @@ namespace JalmeMex
             }
         }
 
-        public void PopulateProjectPagesFilesList(ref ListView listView_Device_Pages_Pages, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectPagesFilesList(ref ListView listView_Device_Pages_Pages, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             try
             {
@@ -615,7 +615,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/pages/"))
                         {
@@ -658,7 +658,7 @@ namespace JalmeMex
             }
         }
 
-        public void PopulateProjectTextFilesList(ref ListView listView_Device_Text_Pages, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectTextFilesList(ref ListView listView_Device_Text_Pages, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             try
             {
@@ -670,7 +670,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/text/"))
                         {
@@ -713,7 +713,7 @@ namespace JalmeMex
             }
         }
 
-        public void PopulateProjectAudioFilesList(ref ListView listView_Device_Audio_Pages, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectAudioFilesList(ref ListView listView_Device_Audio_Pages, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             try
             {
@@ -725,7 +725,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/audio/"))
                         {
@@ -768,7 +768,7 @@ namespace JalmeMex
             }
         }
 
-        public void PopulateProjectLogosFilesList(ref ListView listView_Device_Logos_Pages, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectLogosFilesList(ref ListView listView_Device_Logos_Pages, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             try
             {
@@ -780,7 +780,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/logos/"))
                         {
@@ -823,7 +823,7 @@ namespace JalmeMex
             }
         }
 
-        public void PopulateProjectFlipbooksFilesList(ref ListView listView_Device_Flipbooks_Pages, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectFlipbooksFilesList(ref ListView listView_Device_Flipbooks_Pages, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             try
             {
@@ -835,7 +835,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/flipbooks/"))
                         {
@@ -874,7 +874,7 @@ namespace JalmeMex
             }
         }
 
-        public void PopulateProjectVideoClipsFilesList(ref ListView listView_Device_VideoClips_Pages, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectVideoClipsFilesList(ref ListView listView_Device_VideoClips_Pages, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             try
             {
@@ -886,7 +886,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/vclips/"))
                         {
@@ -925,7 +925,7 @@ namespace JalmeMex
             }
         }
 
-        public void PopulateProjectADFilesList(ref ListView listView_Device_AD_Files, CChyTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
+        public void PopulateProjectADFilesList(ref ListView listView_Device_AD_Files, CBridarixTVDotNetUpdateInfo ChyTVDotNetUpdateInfo)
         {
             // This filter sits outside the try, so an exception while building ADFileList reaches
             // the caller.
@@ -935,7 +935,7 @@ namespace JalmeMex
 
                 for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                 {
-                    FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                    FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                     if (currentFileObj.remoteName.Contains("/ad/"))
                     {
@@ -987,7 +987,7 @@ namespace JalmeMex
         {
             int ADCount = 100;
 
-            if (m_sChyTVIP.Length == 0)
+            if (m_sBridarixTVIP.Length == 0)
                 return;
 
             UTF8Encoding e = new UTF8Encoding();
@@ -1089,7 +1089,7 @@ namespace JalmeMex
                             {
                                 byte[] bUnifiedAD = new byte[17384];
 
-                                if (GetChyTV_File(currentFileEntry.FileName, "ad", ref bUnifiedAD))
+                                if (GetBridarixTV_File(currentFileEntry.FileName, "ad", ref bUnifiedAD))
                                 {
                                     int iStartADLine = iOffset;
                                     // This always equals iEndOfBlock, so a block spans 32 records

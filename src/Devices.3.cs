@@ -114,18 +114,18 @@ namespace JalmeMex
                         bResult = GetBridarixTV_Playlists();
 
                     if (bResult)
-                        bResult = GetBridarixTV_Text();
+                        bResult = GetChyTV_Text();
 
                     if (bResult)
-                        bResult = GetBridarixTV_Flipbooks();
+                        bResult = GetChyTV_Flipbooks();
 
                     if (bResult)
-                        bResult = GetBridarixTV_Logos();
+                        bResult = GetChyTV_Logos();
 
                     // Video clips are fetched only for device types of 100 and above.
                     if (m_iType >= 100)
                         if (bResult)
-                            bResult = GetBridarixTV_VClips();
+                            bResult = GetChyTV_VClips();
 
                     // The project name is recorded once the switch command succeeds, even when a
                     // later list load fails.
@@ -438,7 +438,7 @@ namespace JalmeMex
                 {
                     string sSend = string.Format("\\DH\\D\\[{0}]\\\\", sBridarixTVPath);
                     m_lclEthernetIO.SendText(sSend);
-                    var iResult = m_lclEthernetIO.GetInt32FromBridarixTV();
+                    var iResult = m_lclEthernetIO.GetInt32FromChyTV();
                     m_lclEthernetIO.DisConnect();
                     m_lclEthernetIO = null;
 
@@ -485,7 +485,7 @@ namespace JalmeMex
             bool bResult = false;
             try
             {
-                bResult = GetBridarixTV_Text();
+                bResult = GetChyTV_Text();
                 if (bResult)
                     PopulateProjectTextFilesList(ref listView_Device_Text_Pages, null);
             }
@@ -515,7 +515,7 @@ namespace JalmeMex
         {
             try
             {
-                GetBridarixTV_Logos();
+                GetChyTV_Logos();
                 PopulateProjectLogosFilesList(ref listView_Device_Logos_Pages, null);
             }
             catch (Exception ex)
@@ -528,7 +528,7 @@ namespace JalmeMex
         {
             try
             {
-                GetBridarixTV_Flipbooks();
+                GetChyTV_Flipbooks();
                 PopulateProjectFlipbooksFilesList(ref listView_Device_Flipbooks_Pages, null);
             }
             catch (Exception ex)
@@ -541,7 +541,7 @@ namespace JalmeMex
         {
             try
             {
-                GetBridarixTV_VClips();
+                GetChyTV_VClips();
                 PopulateProjectVideoClipsFilesList(ref listView_Device_VideoClips_Pages, null);
             }
             catch (Exception ex)
@@ -561,7 +561,7 @@ namespace JalmeMex
 
         public bool Refresh_Device_VideoClip_Files(ref ListView listView_Device_VideoClips_Pages)
         {
-            bool bResult = GetBridarixTV_VClips();
+            bool bResult = GetChyTV_VClips();
             if (bResult)
                 PopulateProjectVideoClipsFilesList(ref listView_Device_VideoClips_Pages, null);
 
@@ -570,7 +570,7 @@ namespace JalmeMex
 
         public bool Refresh_Device_Flipbook_Files(ref ListView listView_Device_Flipbooks_Pages)
         {
-            bool bResult = GetBridarixTV_Flipbooks();
+            bool bResult = GetChyTV_Flipbooks();
             if (bResult)
                 PopulateProjectFlipbooksFilesList(ref listView_Device_Flipbooks_Pages, null);
 
@@ -579,7 +579,7 @@ namespace JalmeMex
 
         public bool Refresh_Device_Logo_Files(ref ListView listView_Device_Logos_Pages)
         {
-            bool bResult = GetBridarixTV_Logos();
+            bool bResult = GetChyTV_Logos();
             if (bResult)
                 PopulateProjectLogosFilesList(ref listView_Device_Logos_Pages, null);
 
@@ -630,7 +630,7 @@ namespace JalmeMex
                     m_lclEthernetIO.SendText(sSend);
                     // The reply is read to keep the exchange in step, but it is not checked, so an
                     // existing folder still returns true.
-                    var iResult = m_lclEthernetIO.GetInt32FromBridarixTV();
+                    var iResult = m_lclEthernetIO.GetInt32FromChyTV();
                     m_lclEthernetIO.DisConnect();
                     m_lclEthernetIO = null;
                     return true;
@@ -1078,12 +1078,12 @@ namespace JalmeMex
                         string sSend = string.Format("\\GG\\O\\[A:\\{0}\\{1}]\\\\", sBridarixTVFolder, sFile);
 
                         m_lclEthernetIO.SendText(sSend);
-                        int iFileSize = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                        int iFileSize = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
                         // A size of zero skips the read loop but still closes the handle and
                         // counts as success.
                         if (iFileSize >= 0)
                         {
-                            iFileId = (uint)m_lclEthernetIO.GetInt32FromBridarixTV();
+                            iFileId = (uint)m_lclEthernetIO.GetInt32FromChyTV();
                             int iPosition = 0;
                             // Pulls the file in chunks of at most 16 KB, e.g. a 40,000 byte file
                             // is read as 16,384 + 16,384 + 7,232 with positions 0, 16384 and
@@ -1097,7 +1097,7 @@ namespace JalmeMex
                                 m_lclEthernetIO.SendText(sSend);
                                 // A short read is treated as a timeout so the caller never works
                                 // on a partly filled buffer.
-                                if (m_lclEthernetIO.GetBytesFromBridarixTV(iBytesToRead, ref returnedData) != iBytesToRead)
+                                if (m_lclEthernetIO.GetBytesFromChyTV(iBytesToRead, ref returnedData) != iBytesToRead)
                                     throw new TimeoutException();
                                 iPosition += iBytesToRead;
                                 iFileSize -= iBytesToRead;
@@ -1107,7 +1107,7 @@ namespace JalmeMex
                         // the id is still 0.
                         sSend = string.Format("\\GG\\C\\{0}\\\\", iFileId);
                         m_lclEthernetIO.SendText(sSend);
-                        m_lclEthernetIO.GetInt32FromBridarixTV();
+                        m_lclEthernetIO.GetInt32FromChyTV();
                         m_lclEthernetIO.DisConnect();
                         m_lclEthernetIO = null;
                         retVal = true;

@@ -71,7 +71,7 @@ namespace JalmeMex
                     string sCmd = String.Format("\\DD\\{0}\\[{1}]\\{2}\\{3}\\{4}\\{5}\\{6}\\{7}\\\\", lTotalSize,
                         sPagePath, hh, mm, ss, mo, dd, yy);                             
 					m_lclEthernetIO.SendText(sCmd);
-                    int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
                     // The file bytes are sent only when the device answers 1 to the header. Any
                     // other answer is read once more and nothing is sent.
                     if (iCheck == 1)
@@ -110,7 +110,7 @@ namespace JalmeMex
                     }
                     else
                     {
-						iCheck = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+						iCheck = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
                     }
 
                     // The connection is closed and the field cleared on every path, so the next
@@ -252,10 +252,10 @@ namespace JalmeMex
                         // \GD\ with that length fetches exactly that many bytes as a string.
                         msg = "\\GN\\\\";
 						m_lclEthernetIO.SendText(msg);
-						int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+						int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
 						msg = "\\GD\\" + iCheck.ToString() + "\\\\";
 						m_lclEthernetIO.SendText(msg);
-						string sRslt = m_lclEthernetIO.GetStringFromBridarixTV2(iCheck);
+						string sRslt = m_lclEthernetIO.GetStringFromChyTV2(iCheck);
                         m_lclEthernetIO.DisConnect();
                         m_lclEthernetIO = null;
 
@@ -291,10 +291,10 @@ namespace JalmeMex
 						m_lclEthernetIO.SendText(msg);
 						// Older firmware reports total and free block counts as separate 32-bit
 						// replies.
-						m_iBlocks = (ulong)m_lclEthernetIO.GetInt32FromBridarixTV();
+						m_iBlocks = (ulong)m_lclEthernetIO.GetInt32FromChyTV();
 						msg = "\\DH\\F\\\\";
 						m_lclEthernetIO.SendText(msg);
-						m_iBlocksFree = (ulong)m_lclEthernetIO.GetInt32FromBridarixTV();                        
+						m_iBlocksFree = (ulong)m_lclEthernetIO.GetInt32FromChyTV();                        
                         m_lclEthernetIO.DisConnect();
                         m_lclEthernetIO = null;
 
@@ -366,7 +366,7 @@ namespace JalmeMex
                     {
 						string msg = "\\DH\\N\\\\";
 						m_lclEthernetIO.SendText(msg);
-						int iCheck = m_lclEthernetIO.GetInt32FromBridarixTV();
+						int iCheck = m_lclEthernetIO.GetInt32FromChyTV();
                         m_lclEthernetIO.DisConnect();
                         m_lclEthernetIO = null;
 
@@ -412,7 +412,7 @@ namespace JalmeMex
 
 						msg = String.Format("\\DH\\P\\C\\{0}\\\\", sProjectName);
 						m_lclEthernetIO.SendText(msg);
-						m_lclEthernetIO.GetInt32FromBridarixTV();
+						m_lclEthernetIO.GetInt32FromChyTV();
 
 						// On these firmware versions the new /data folder is opened up with a
 						// shell command. The trailing & runs it in the background on the device.
@@ -499,7 +499,7 @@ namespace JalmeMex
                     // greate the command to send now:
                     string msg = String.Format("\\DH\\P\\D\\{0}\\\\", sProjectName);
 					m_lclEthernetIO.SendText(msg);
-					m_lclEthernetIO.GetInt32FromBridarixTV();                    
+					m_lclEthernetIO.GetInt32FromChyTV();                    
                     m_lclEthernetIO.DisConnect();
                     m_lclEthernetIO = null;                    
                 }
@@ -733,11 +733,11 @@ namespace JalmeMex
                 if (bOK)
                     bOK = GetBridarixTV_Audio();
                 if (bOK)
-                    bOK = GetBridarixTV_Flipbooks();
+                    bOK = GetChyTV_Flipbooks();
                 if (bOK)
                     bOK = GetBridarixTV_Fonts();
                 if (bOK)
-                    bOK = GetBridarixTV_Logos();
+                    bOK = GetChyTV_Logos();
                 if (bOK)
                     bOK = GetBridarixTV_Pages();
                 // The single-folder branch below has no entry for projects, so projects are
@@ -747,9 +747,9 @@ namespace JalmeMex
                 if (bOK)
                     bOK = GetBridarixTV_Projects();
                 if (bOK)
-                    bOK = GetBridarixTV_Text();
+                    bOK = GetChyTV_Text();
                 if (bOK)
-                    bOK = GetBridarixTV_VClips();
+                    bOK = GetChyTV_VClips();
             }
             else
             {
@@ -758,19 +758,19 @@ namespace JalmeMex
                 else if (sFolder == "audio")
                     bOK = GetBridarixTV_Audio();
                 else if (sFolder == "flipbooks")
-                    bOK = GetBridarixTV_Flipbooks();
+                    bOK = GetChyTV_Flipbooks();
                 else if (sFolder == "fonts")
                     bOK = GetBridarixTV_Fonts();
                 else if (sFolder == "logos")
-                    bOK = GetBridarixTV_Logos();
+                    bOK = GetChyTV_Logos();
                 else if (sFolder == "pages")
                     bOK = GetBridarixTV_Pages();
                 else if (sFolder == "playlist")
                     bOK = GetBridarixTV_Playlists();
                 else if (sFolder == "text")
-                    bOK = GetBridarixTV_Text();
+                    bOK = GetChyTV_Text();
                 else if (sFolder == "vclips")
-                    bOK = GetBridarixTV_VClips();
+                    bOK = GetChyTV_VClips();
             }
             return bOK;
         }
@@ -803,10 +803,10 @@ namespace JalmeMex
 							m_lclEthernetIO.SendText(msg);
 							msg = "\\GN\\\\";
 							m_lclEthernetIO.SendText(msg);
-							int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+							int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
 							msg = "\\GD\\" + iCheck.ToString() + "\\\\";
 							m_lclEthernetIO.SendText(msg);
-							sPageName = m_lclEthernetIO.GetStringFromBridarixTV2(iCheck);
+							sPageName = m_lclEthernetIO.GetStringFromChyTV2(iCheck);
                             if (m_lclEthernetIO != null)
                             {
                                 m_lclEthernetIO.DisConnect();
@@ -1040,10 +1040,10 @@ namespace JalmeMex
 						m_lclEthernetIO.SendText(msg);
 						msg = "\\GN\\\\";
   						m_lclEthernetIO.SendText(msg);
-                        int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                        int iCheck = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
 						msg = "\\GD\\" + iCheck.ToString() + "\\\\";
 						m_lclEthernetIO.SendText(msg);
-						sStatus = m_lclEthernetIO.GetStringFromBridarixTV2(iCheck);
+						sStatus = m_lclEthernetIO.GetStringFromChyTV2(iCheck);
                         if (m_lclEthernetIO != null)
                         {
                             m_lclEthernetIO.DisConnect();

@@ -22,7 +22,7 @@ namespace JalmeMex
         {
             try
             {
-                FileEntry foundDeviceItem = findChyTVFile(sFileName, "text");
+                FileEntry foundDeviceItem = findBridarixTVFile(sFileName, "text");
                 if (foundDeviceItem != null)
                 {
                     // FileSize is held as a string. A non-numeric value makes Convert throw, and
@@ -35,7 +35,7 @@ namespace JalmeMex
                         // The buffer is 1000 bytes larger than the reported size, so the text
                         // decoded below runs to the end of the buffer, not to the file's real
                         // length.
-                        GetChyTV_File(sFileName, "TEXT", ref dataToRead);
+                        GetBridarixTV_File(sFileName, "TEXT", ref dataToRead);
                         string sCSVText = "";
                         if (Unicode == true)
                         {
@@ -131,7 +131,7 @@ namespace JalmeMex
                 dataToWrite = Encoding.UTF8.GetBytes(sUpdatedCSVFileText);
             }
 
-            UpLoadDataToChyTVFile(sDestination, now, dataToWrite);
+            UpLoadDataToBridarixTVFile(sDestination, now, dataToWrite);
         }
         #endregion
 
@@ -144,7 +144,7 @@ namespace JalmeMex
             bool result = false;
             try
             {
-                if (ConnectToChyTV(m_sChyTVIP))
+                if (ConnectToBridarixTV(m_sBridarixTVIP))
                 {
                     // Commands use the form \XX\arg\...\\. As a regular C# string this literal is
                     // sent as \MU\\.
@@ -306,7 +306,7 @@ namespace JalmeMex
 
             try
             {
-                foundDeviceItem = findChyTVFile(sFilename, sChyTVFolder);
+                foundDeviceItem = findBridarixTVFile(sFilename, sChyTVFolder);
                 if (foundDeviceItem != null)
                 {
                     DateTime pcfileTimeDateStamp = File.GetLastWriteTime(sPagePath);
@@ -380,7 +380,7 @@ namespace JalmeMex
 
             try
             {
-                foundDeviceItem = findChyTVFile(sFilename, sChyTVFolder);
+                foundDeviceItem = findBridarixTVFile(sFilename, sChyTVFolder);
                 if (foundDeviceItem != null)
                 {
                     // Only files present on the device are classified. A device name missing
@@ -435,7 +435,7 @@ namespace JalmeMex
 
             try
             {
-                if (ConnectToChyTV(m_sChyTVIP))
+                if (ConnectToBridarixTV(m_sBridarixTVIP))
                 {
                     // An empty value is replaced by one space, so the field argument between the
                     // backslashes is never empty.
@@ -490,12 +490,12 @@ namespace JalmeMex
                             // sPath is built up across the loop but is never sent.
                             sPath = sPath + "\\CF\\" + sChyTVFolder + "\\" + selectedPage.Text;
 
-                            FileEntry found = findChyTVFile(selectedPage.Text, sChyTVFolder);
+                            FileEntry found = findBridarixTVFile(selectedPage.Text, sChyTVFolder);
                             if (found != null)
                             {
                                 // \\MD\\{o,10,250,500}{S 2}{XY 200,200}{w 24}{c FFFF00,0000FF}{T Hello}\\\\
 
-                                if (ConnectToChyTV(m_sChyTVIP))
+                                if (ConnectToBridarixTV(m_sBridarixTVIP))
                                 {
                                     string msg;
                                     // A newline counts only after the first character (IndexOf >
@@ -528,7 +528,7 @@ namespace JalmeMex
                         // folder name sends the command with no P part.
                         if (sChyTVFolder.Length > 0)
                         {
-                            if (ConnectToChyTV(m_sChyTVIP))
+                            if (ConnectToBridarixTV(m_sBridarixTVIP))
                             {
                                 string sTestline = string.Format(@"\\MD\\{{{0},{1},250,110}}{{P [{2}]}}{{S {3}}}{{XY 20,30}}{{C FFFF00,0000FF}}{{T {4}}}\\\\", left, iOverlayHeight, sChyTVFolder, iSeconds, sText);
                                 m_lclEthernetIO.SendText(sTestline);
@@ -539,7 +539,7 @@ namespace JalmeMex
                         }
                         else
                         {
-                            if (ConnectToChyTV(m_sChyTVIP))
+                            if (ConnectToBridarixTV(m_sBridarixTVIP))
                             {
                                 string sTestline = string.Format(@"\\MD\\{{{0},{1},250,110}}{{S {2}}}{{XY 20,30}}{{C FFFF00,0000FF}}{{T {3}}}\\\\", left, iOverlayHeight, iSeconds, sText);
                                 m_lclEthernetIO.SendText(sTestline);
@@ -584,7 +584,7 @@ namespace JalmeMex
                     try
                     {
                         string filename = Path.GetFileNameWithoutExtension(listView_Device_Files.SelectedItems[0].Text.ToString());
-                        if (ConnectToChyTV(m_sChyTVIP))
+                        if (ConnectToBridarixTV(m_sBridarixTVIP))
                         {
                             // For example, "Arial.ttf" produces \RX\1\[Arial]\\.
                             string sCmd = string.Format(@"\\RX\\1\\[{0}]\\\\", filename);
@@ -623,7 +623,7 @@ namespace JalmeMex
         {
             try
             {
-                if (ConnectToChyTV(m_sChyTVIP))
+                if (ConnectToBridarixTV(m_sBridarixTVIP))
                 {
                     if (m_iMajorVer == 9 && m_iMinorVer >= 32 && m_iType == 782)
                     {
@@ -711,11 +711,11 @@ namespace JalmeMex
                         {
                             sPath = sPath + "\\CF\\" + sChyTVFolder + "\\" + selectedPage.Text;
 
-                            FileEntry found = findChyTVFile(selectedPage.Text, sChyTVFolder);
+                            FileEntry found = findBridarixTVFile(selectedPage.Text, sChyTVFolder);
                             if (found != null)
                             {
                                 // \\MD\\{o,10,250,500}{S 2}{XY 200,200}{w 24}{c FFFF00,0000FF}{T Hello}\\\\
-                                if (ConnectToChyTV(m_sChyTVIP))
+                                if (ConnectToBridarixTV(m_sBridarixTVIP))
                                 {
                                     string msg;
                                     // Both branches build the same string, so the newline test has
@@ -741,7 +741,7 @@ namespace JalmeMex
                     {
                         if (sChyTVFolder.Length > 0)
                         {
-                            if (ConnectToChyTV(m_sChyTVIP))
+                            if (ConnectToBridarixTV(m_sBridarixTVIP))
                             {
                                 string sTestline = string.Format(@"\\MD\\{{{0},{1},450,170}}{{P [{2}]}}{{S {3}}}{{XY 20,20}}{{C FFFF00,0000FF}}{{T {4}}}\\\\", iOverlayWidth, iOverlayHeight, sChyTVFolder, iSeconds, sText);
                                 m_lclEthernetIO.SendText(sTestline);
@@ -752,7 +752,7 @@ namespace JalmeMex
                         }
                         else
                         {
-                            if (ConnectToChyTV(m_sChyTVIP))
+                            if (ConnectToBridarixTV(m_sBridarixTVIP))
                             {
                                 string sTestline = string.Format(@"\\MD\\{{{0},{1},450,170}}{{S {2}}}{{XY 20,20}}{{C FFFF00,0000FF}}{{T {3}}}\\\\", iOverlayWidth, iOverlayHeight, iSeconds, sText);
                                 m_lclEthernetIO.SendText(sTestline);
@@ -797,10 +797,10 @@ namespace JalmeMex
                 // 0.0 means the version has not been read yet.
                 if (m_iMajorVer == 0 && m_iMinorVer == 0)  // Major version is not set until after Windows Shows up.
                 {
-                    GetChyTV_Version();
+                    GetBridarixTV_Version();
                 }
 
-                if (ConnectToChyTV(sChyTVIP))
+                if (ConnectToBridarixTV(sChyTVIP))
                 {
                     string s1;
                     // Versions 4.x up to .985 take \LX\ with the bare command. All later versions
@@ -852,7 +852,7 @@ namespace JalmeMex
             bool bTransfer = false;
             try
             {
-                foundDeviceItem = findChyTVFile(sFilename, sChyTVFolder);
+                foundDeviceItem = findBridarixTVFile(sFilename, sChyTVFolder);
                 if (foundDeviceItem != null)
                 {
                     DateTime pcfileTimeDateStamp = File.GetLastWriteTime(sPCFileToTransfer);
@@ -907,7 +907,7 @@ namespace JalmeMex
         {
             try
             {
-                IssueLinuxCommand(m_sChyTVIP, sTouch);
+                IssueLinuxCommand(m_sBridarixTVIP, sTouch);
             }
             catch (Exception ex)
             {
@@ -935,7 +935,7 @@ namespace JalmeMex
                 {
                     // This uses the mUtil connection, not m_lclEthernetIO, so that connection is
                     // closed only at line 819.
-                    if (mUtil.ConnectToChyTV(ChyTVIP) == true)
+                    if (mUtil.ConnectToQuaveZa(BridarixTVIP) == true)
                     {
                         // Use GI = Get ini  PROJBASE=   to get PROJECT BASE name.
                         string s1 = @"\\GI\\PROJBASE=\\\\";
@@ -978,7 +978,7 @@ namespace JalmeMex
         {
             try
             {
-                if (ConnectToChyTV(m_sChyTVIP))
+                if (ConnectToBridarixTV(m_sBridarixTVIP))
                 {
                     // DH with D deletes the bracketed path on the device. For example, /x/y.ses
                     // produces \DH\D\[/x/y.ses]\\.
@@ -1030,7 +1030,7 @@ namespace JalmeMex
 
                     long pc_fileSize = new System.IO.FileInfo(sPagePath).Length;
 
-                    foundDeviceItem = findChyTVFile(sFilename, sChyTVFolder);
+                    foundDeviceItem = findBridarixTVFile(sFilename, sChyTVFolder);
                     if (foundDeviceItem != null)
                     {
                         DateTime devicefileTimeDateStamp = foundDeviceItem.FileModTime;

@@ -126,10 +126,10 @@ namespace JalmeMex
                                     || String.Compare(sFileExt, ".targa", true) == 0
                                     || String.Compare(sFileExt, ".png", true) == 0)
                                 {
-                                    Form_CreateChyTVFile myCreate = new Form_CreateChyTVFile(ref mSettings, ref mUtil, m_main);
+                                    Form_CreateBridarixTVFile myCreate = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, m_main);
                                     // The flag tells the page creator whether a page was already
                                     // made earlier in this same drop.
-                                    bool bRVTmp = myCreate.CreateChyTVPage(s, sDstFolder, sChyTVFolder, bCreatedAtLeastOneChyTVPage);
+                                    bool bRVTmp = myCreate.CreateBridarixTVPage(s, sDstFolder, sChyTVFolder, bCreatedAtLeastOneChyTVPage);
                                     if (!bRVTmp)
                                     {
                                         // cancel the rest of the copy operations
@@ -161,8 +161,8 @@ namespace JalmeMex
                                     || String.Compare(sFileExt, ".m2v", true) == 0
                                     || String.Compare(sFileExt, ".VOB", true) == 0)
                                 {
-                                    Form_CreateChyTVFile myCreate = new Form_CreateChyTVFile(ref mSettings, ref mUtil, m_main);
-                                    bool bRVTmp = myCreate.CreateChyTVPagesForVideos(s, sDstFolder, sChyTVFolder);
+                                    Form_CreateBridarixTVFile myCreate = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, m_main);
+                                    bool bRVTmp = myCreate.CreateBridarixTVPagesForVideos(s, sDstFolder, sChyTVFolder);
                                     if (!bRVTmp)
                                     {
                                         // cancel the rest of the copy operations
@@ -183,8 +183,8 @@ namespace JalmeMex
                                     || String.Compare(sFileExt, ".ogg", true) == 0
                                     || String.Compare(sFileExt, ".m4a", true) == 0)
                                 {
-                                    Form_CreateChyTVFile myCreate = new Form_CreateChyTVFile(ref mSettings, ref mUtil, m_main);
-                                    bool bRVTmp = myCreate.CreateChyTVPagesForAudios(s, sDstFolder, sChyTVFolder);
+                                    Form_CreateBridarixTVFile myCreate = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, m_main);
+                                    bool bRVTmp = myCreate.CreateBridarixTVPagesForAudios(s, sDstFolder, sChyTVFolder);
                                     if (!bRVTmp)
                                     {
                                         // cancel the rest of the copy operations
@@ -279,7 +279,7 @@ namespace JalmeMex
                                 // The destination is <sDstFolder>\CF\<folder>\<name>, so each
                                 // entry must be a bare file name, not a path.
                                 string sDstFile = sDstFileName + "\\CF\\" + sChyTVFolder + "\\" + s;
-                                CopyFileFrom_ChyTV_To_PC(s, sDstFile, sChyTVFolder);
+                                CopyFileFrom_BridarixTV_To_PC(s, sDstFile, sChyTVFolder);
                                 fProcessed += fEachSegmentIs;
                                 backgroundWorker_AutoCreatePages.ReportProgress((int)fProcessed);
                             }
@@ -308,43 +308,43 @@ namespace JalmeMex
             try
             {
                 // File to validate chytv
-                bSuccess = GetChyTV_Type();
+                bSuccess = GetBridarixTV_Type();
                 // GetChyTV_Type sets m_iType, so it has to run before both type checks below.
                 if (m_iType >= 100)
                 {
                     // Load Project Files
                     if (bSuccess)
                     {
-                        bSuccess = GetChyTV_Projects();
+                        bSuccess = GetBridarixTV_Projects();
                     }
                 }
 
                 // Load Page Files
                 if (bSuccess)
                 {
-                    bSuccess = GetChyTV_Pages();
+                    bSuccess = GetBridarixTV_Pages();
                 }
 
                 if (bSuccess)
                 {
-                    bSuccess = GetChyTV_AD();
+                    bSuccess = GetBridarixTV_AD();
                 }
 
                 // Load Audio files
                 if (bSuccess)
                 {
-                    bSuccess = GetChyTV_Audio();
+                    bSuccess = GetBridarixTV_Audio();
                 }
 
                 // Load FONT Files
                 if (bSuccess)
                 {
-                    bSuccess = GetChyTV_Fonts();
+                    bSuccess = GetBridarixTV_Fonts();
                 }
 
                 if (bSuccess)
                 {
-                    bSuccess = GetChyTV_Playlists();
+                    bSuccess = GetBridarixTV_Playlists();
                 }
 
                 // load Text files
@@ -406,7 +406,7 @@ namespace JalmeMex
         /// closes the connection. Does nothing if there is no file list. Errors are logged and
         /// rethrown with the message only, so the original stack trace is lost.
         /// </summary>
-        internal void DragDrop_Files_FromChyTVDotNet(ref CChyTVDotNetUpdateInfo chyTVDotNetUpdateInfo)
+        internal void DragDrop_Files_FromChyTVDotNet(ref CBridarixTVDotNetUpdateInfo chyTVDotNetUpdateInfo)
         {
             try
             {
@@ -417,7 +417,7 @@ namespace JalmeMex
                 // ************************
                 // LOGIN
                 // ************************
-                bool bVal = chyTVDotNetUpdateInfo.m_CChyTVDotNet.LoginToServer(ref chyTVDotNetUpdateInfo);
+                bool bVal = chyTVDotNetUpdateInfo.m_CBridarixTVDotNet.LoginToServer(ref chyTVDotNetUpdateInfo);
                 if(bVal)
                 {
 
@@ -447,13 +447,13 @@ namespace JalmeMex
                         System.Threading.Thread.Sleep(15);  // give it a moment to show 
 
                         // download the file
-                        chyTVDotNetUpdateInfo.m_CChyTVDotNet.CopyFileFromServer(ref chyTVDotNetUpdateInfo, fileobj);
+                        chyTVDotNetUpdateInfo.m_CBridarixTVDotNet.CopyFileFromServer(ref chyTVDotNetUpdateInfo, fileobj);
                     }
 
                     // *************
                     // LOGOUT
                     // *************
-                    chyTVDotNetUpdateInfo.m_CChyTVDotNet.CloseConnection(ref chyTVDotNetUpdateInfo);
+                    chyTVDotNetUpdateInfo.m_CBridarixTVDotNet.CloseConnection(ref chyTVDotNetUpdateInfo);
                 }
             }
             catch (Exception _ex)
@@ -519,7 +519,7 @@ namespace JalmeMex
         /// Background variant of the Explorer drop. The folder name is lowercased, and extensions
         /// are lowercased before the checks. Logos and flipbooks can also be converted here.
         /// </summary>
-        public void DragDrop_Files_From_Windows_Explorer_BW(ref CChyTVFileUpdateInfo ChyTVIngestToPCUpdateInfo)
+        public void DragDrop_Files_From_Windows_Explorer_BW(ref CBridarixTVFileUpdateInfo ChyTVIngestToPCUpdateInfo)
         {
             if (ChyTVIngestToPCUpdateInfo != null && ChyTVIngestToPCUpdateInfo.m_aFromExplorerFiles != null)
             {
@@ -609,8 +609,8 @@ namespace JalmeMex
                                  || string.Compare(sFileExt, ".targa", true) == 0
                                  || string.Compare(sFileExt, ".png", true) == 0)
                             {
-                                Form_CreateChyTVFile myCreate = new Form_CreateChyTVFile(ref mSettings, ref mUtil, m_main);
-                                myCreate.CreateChyTVPage(fileName, s, sChyTVFolder, bCreatedAtLeastOneChyTVPage);
+                                Form_CreateBridarixTVFile myCreate = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, m_main);
+                                myCreate.CreateBridarixTVPage(fileName, s, sChyTVFolder, bCreatedAtLeastOneChyTVPage);
                                 bCreatedAtLeastOneChyTVPage = true;
                                 // Each converted page uses a new creator that is disposed at once.
                                 // The logo and flipbook branches reuse m_myCreate instead.
@@ -623,8 +623,8 @@ namespace JalmeMex
                         {
                             if (sFileExt == ".avi" || sFileExt == ".mp4" || sFileExt == ".mov" || sFileExt == ".mpg" || sFileExt == ".m2v" || sFileExt == ".vob")
                             {
-                                Form_CreateChyTVFile myCreate = new Form_CreateChyTVFile(ref mSettings, ref mUtil, m_main);
-                                myCreate.CreateChyTVPagesForVideos(fileName, s, sChyTVFolder);
+                                Form_CreateBridarixTVFile myCreate = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, m_main);
+                                myCreate.CreateBridarixTVPagesForVideos(fileName, s, sChyTVFolder);
                                 // A video dropped on pages gets its page created and is also
                                 // copied into vclips, overwriting any file already there.
                                 CopyFileFromWindowsExplorer(fileName, s, "vclips", true); continue;
@@ -644,9 +644,9 @@ namespace JalmeMex
                             {
                                 if (m_myCreate == null)
                                 {
-                                    m_myCreate = new Form_CreateChyTVFile(ref mSettings, ref mUtil, m_main);
+                                    m_myCreate = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, m_main);
                                 }
-                                m_myCreate.CreateChyTVLogo(fileName, s, sChyTVFolder);
+                                m_myCreate.CreateBridarixTVLogo(fileName, s, sChyTVFolder);
                                 continue;
                             }
                         }
@@ -657,13 +657,13 @@ namespace JalmeMex
                             {
                                 if (m_myCreate == null)
                                 {
-                                    m_myCreate = new Form_CreateChyTVFile(ref mSettings, ref mUtil, m_main);
+                                    m_myCreate = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, m_main);
                                 }
                                 // The flipbook is always built from the first file in the list,
                                 // and the method returns at once, so the rest of the files are
                                 // never processed.
                                 ChyTVIngestToPCUpdateInfo.m_sSrcPCFileFullPath = ChyTVIngestToPCUpdateInfo.m_aFromExplorerFiles[0].ToString();
-                                m_myCreate.CreateChyTVFlipbook_BW(ref ChyTVIngestToPCUpdateInfo);
+                                m_myCreate.CreateBridarixTVFlipbook_BW(ref ChyTVIngestToPCUpdateInfo);
                                 return;
                             }
                         }
@@ -683,7 +683,7 @@ namespace JalmeMex
             try
             {
                 string sLocalTempPath = Path.GetTempPath();
-                if (ConnectToChyTV(sChyTVIP))
+                if (ConnectToBridarixTV(sChyTVIP))
                 {
                     // scan for the wireless networks in range
                     string s = string.Format("\\SC\\[sudo iwlist wlan0 scan > /tmp/iwlist.tmp]\\\\");
@@ -759,7 +759,7 @@ namespace JalmeMex
             {
              
 
-                if (ConnectToChyTV(sChyTVIP) == true)
+                if (ConnectToBridarixTV(sChyTVIP) == true)
                 {
                     // FileMode.Create truncates any existing local file.
                     objfilestream = new FileStream(sTo_PCFilePathName, FileMode.Create);
@@ -900,7 +900,7 @@ namespace JalmeMex
                 iDay = dt.Day;
                 iYear = dt.Year;
 
-                if (ConnectToChyTV(sChyTVIP) == true)
+                if (ConnectToBridarixTV(sChyTVIP) == true)
                 {
                     // tell the ChyTV we are sending the file
                     string s = string.Format("\\DD\\{0}\\[{1}]\\{2}\\{3}\\{4}\\{5}\\{6}\\{7}\\\\", len, sTo_ChyTVFilePathName, iHour, iMinute, iSeconds, iMonth, iDay, iYear);
@@ -973,7 +973,7 @@ namespace JalmeMex
             try
             {
                 // set up the backup file name
-                if (ConnectToChyTV(sChyTVIP))
+                if (ConnectToBridarixTV(sChyTVIP))
                 {
 
                     DateTime getdate = DateTime.Now;  // get what is on the PC now
@@ -1033,7 +1033,7 @@ namespace JalmeMex
             try
             {
                 string sLocalTempPath = Path.GetTempPath();
-                if (ConnectToChyTV(sChyTVIP))
+                if (ConnectToBridarixTV(sChyTVIP))
                 {
                     // dump the routing table on the device
                     string s = string.Format("\\SC\\[sudo route -n> /tmp/IPRoutingTable.tmp]\\\\");
@@ -1082,7 +1082,7 @@ namespace JalmeMex
             try
             {
                 string sLocalTempPath = Path.GetTempPath();
-                if (ConnectToChyTV(sChyTVIP))
+                if (ConnectToBridarixTV(sChyTVIP))
                 {
                     // dump the interface configuration on the device
                     string s = string.Format("\\SC\\[sudo ifconfig > /tmp/IFConfigTable.tmp]\\\\");
@@ -1132,7 +1132,7 @@ namespace JalmeMex
             bool bEasActive = false;
             try
             {
-                if (ConnectToChyTV(ChyTVIP))
+                if (ConnectToBridarixTV(BridarixTVIP))
                 {
                     string s = string.Format("\\GE\\\\");
                     m_lclEthernetIO.SendText(s);
@@ -1172,7 +1172,7 @@ namespace JalmeMex
                 {
                     // GetEASActive disconnects itself before returning, so a new connection is
                     // opened here to send the cancel.
-                    if ((GetEASActive() == true) && (ConnectToChyTV(m_sChyTVIP) == true))
+                    if ((GetEASActive() == true) && (ConnectToBridarixTV(m_sBridarixTVIP) == true))
                     {
                         string s = "\\TE\\-2\\\\";
                         m_lclEthernetIO.SendText(s);
@@ -1232,7 +1232,7 @@ namespace JalmeMex
             {
 
                 // send the command;
-                if (ConnectToChyTV(ChyTVIP))
+                if (ConnectToBridarixTV(BridarixTVIP))
                 {
                     string s = string.Format("\\DP\\\\");
                     m_lclEthernetIO.SendText(s);

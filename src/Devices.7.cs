@@ -77,17 +77,17 @@ namespace JalmeMex
                             m_iMajorVer == JalmeMex.Utilities.HD308
                             )
                         {
-                            sFolderName = m_lclEthernetIO.GetStringFromBridarixTV();
+                            sFolderName = m_lclEthernetIO.GetStringFromChyTV();
                         }
                         else
                         {
                             String szNBytes = "\\GN\\\\";
                             String sz = "\\GD\\{0}\\\\";
                             m_lclEthernetIO.SendText(szNBytes);
-                            int nBytes = m_lclEthernetIO.GetInt32FromBridarixTV();
+                            int nBytes = m_lclEthernetIO.GetInt32FromChyTV();
                             String szCommand = String.Format(sz, nBytes);
                             m_lclEthernetIO.SendText(szCommand);
-                            sFolderName = m_lclEthernetIO.GetStringFromBridarixTV2(nBytes);
+                            sFolderName = m_lclEthernetIO.GetStringFromChyTV2(nBytes);
 
                             // A null or empty reply falls back to the token itself, so the caller
                             // always gets a usable folder name.
@@ -294,12 +294,12 @@ namespace JalmeMex
                     
                     m_lclEthernetIO.SendText(szCommand);
 
-                    int nBytes = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    int nBytes = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
                     // sProjectSubFolders is left as passed in when the device reports no bytes, so
                     // callers should start with an empty string.
                     if(nBytes > 0)
                     {
-                        sProjectSubFolders = m_lclEthernetIO.GetStringFromBridarixTV2(nBytes);
+                        sProjectSubFolders = m_lclEthernetIO.GetStringFromChyTV2(nBytes);
                     }
 
                     m_lclEthernetIO.DisConnect();
@@ -453,7 +453,7 @@ namespace JalmeMex
                 if (this.Settings != null)
                 {
                     this.Settings.DEVICES_CustomColorsString = CreateCustomColorString(customColors);
-                    this.Settings.SaveBridarixTVTools_Settings();
+                    this.Settings.SaveChyTVTools_Settings();
                 }
             }
             catch (Exception ex)
@@ -606,16 +606,16 @@ namespace JalmeMex
             string sPath = "";
             try
             {
-                if (mUtil.ConnectToBridarixTV(sIP))
+                if (mUtil.ConnectToQuaveZa(sIP))
                 {
                     string szDI_Command = string.Format("\\DI\\{0}\\\\", sDI_Item);
                     mUtil.LclEthernetIO.SendText(szDI_Command);
                     szDI_Command = "\\GN\\\\";
                     mUtil.LclEthernetIO.SendText(szDI_Command);
-                    int nBytes = mUtil.LclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    int nBytes = mUtil.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                     szDI_Command = "\\GD\\" + nBytes.ToString() + "\\\\";
                     mUtil.LclEthernetIO.SendText(szDI_Command);
-                    string szReturn = mUtil.LclEthernetIO.GetStringFromBridarixTV2(nBytes);
+                    string szReturn = mUtil.LclEthernetIO.GetStringFromChyTV2(nBytes);
                     mUtil.LclEthernetIO.DisConnect();
 
                     if (szReturn != null)
@@ -660,11 +660,11 @@ namespace JalmeMex
 
                     szCommand = "\\GN\\\\";
                     m_lclEthernetIO.SendText(szCommand);
-                    int nBytes = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    int nBytes = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
 
                     szCommand = "\\GD\\" + nBytes.ToString() + "\\\\";
                     m_lclEthernetIO.SendText(szCommand);
-                    string szReturn = m_lclEthernetIO.GetStringFromBridarixTV2(nBytes);
+                    string szReturn = m_lclEthernetIO.GetStringFromChyTV2(nBytes);
 
                     m_lclEthernetIO.DisConnect();
                     m_lclEthernetIO = null;
@@ -726,7 +726,7 @@ namespace JalmeMex
                     String szGetToken = "\\GI\\" + sToken + "\\\\";
                     this.LclEthernetIO.SendText(szGetToken);
 
-                    String szToken = this.LclEthernetIO.GetStringFromBridarixTV();
+                    String szToken = this.LclEthernetIO.GetStringFromChyTV();
 
                     // The check is on the requested token, not on the reply; when the token holds
                     // an equals sign the result stays empty.
@@ -811,7 +811,7 @@ namespace JalmeMex
 
                     // A count of zero or less skips the read loop but still returns true, meaning
                     // connected with an empty listing.
-                    int nBytes = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV(string.Format("GetBridarixTV_Folder({0})", sFolder));
+                    int nBytes = m_lclEthernetIO.GetNumberofByteToReadFromChyTV(string.Format("GetBridarixTV_Folder({0})", sFolder));
 
                     if (nBytes > 0)
                     {
@@ -832,7 +832,7 @@ namespace JalmeMex
                             m_lclEthernetIO.SendText(szDevice_Get_Folder);
                             // Each slice is appended to whatever szData already held, so the
                             // caller must pass an empty string to get only this listing.
-                            szData += m_lclEthernetIO.GetStringFromBridarixTV2(nSendBytesAmount);
+                            szData += m_lclEthernetIO.GetStringFromChyTV2(nSendBytesAmount);
                 
                             nOffset += nSendBytesAmount;
                             nBytes -= nSendBytesAmount;

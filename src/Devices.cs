@@ -635,7 +635,7 @@ namespace JalmeMex
                         // The address is remembered only after a successful connect, and the other
                         // requests reconnect with it.
                         m_sBridarixTVIP = sBridarixTVIP;
-                        m_lclEthernetIO.ClearBytesFromBridarixTV(0);
+                        m_lclEthernetIO.ClearBytesFromChyTV(0);
                     }
                 }
                 else
@@ -703,7 +703,7 @@ namespace JalmeMex
                             // The player's Int32 reply is read to finish the exchange, and its
                             // value is not checked; success here means only that the command was
                             // sent.
-                            m_lclEthernetIO.GetInt32FromBridarixTV();
+                            m_lclEthernetIO.GetInt32FromChyTV();
                             m_lclEthernetIO.DisConnect();
                             m_lclEthernetIO = null;
                             return true;
@@ -760,10 +760,10 @@ namespace JalmeMex
                     m_lclEthernetIO.SendText(sData);
                     // Reading a reply takes two steps: GN asks how many bytes are waiting, then GD
                     // asks for exactly that many.
-                    int i = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    int i = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
                     sData = "\\GD\\" + i.ToString() + "\\\\";
                     m_lclEthernetIO.SendText(sData);
-                    String sResult = m_lclEthernetIO.GetStringFromBridarixTV2(i);
+                    String sResult = m_lclEthernetIO.GetStringFromChyTV2(i);
                     sResult = sResult.Trim();
 
                     m_lclEthernetIO.DisConnect();
@@ -830,7 +830,7 @@ namespace JalmeMex
                     m_lclEthernetIO.SendText(sData);
                     // The type comes back as a single number and is read with the same call that
                     // reads byte counts.
-                    m_iType = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    m_iType = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
 
                     m_lclEthernetIO.DisConnect();
                     m_lclEthernetIO = null;
@@ -870,12 +870,12 @@ namespace JalmeMex
                     // Get back how many bytes is readable
                     sData = "\\GN\\\\";
                     m_lclEthernetIO.SendText(sData);
-                    int iNoOfBytes = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    int iNoOfBytes = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
 
                     // Read how many bytes the BridarixTV has to return
                     sData = "\\GD\\" + iNoOfBytes.ToString() + "\\\\";
                     m_lclEthernetIO.SendText(sData);
-                    String sResult = m_lclEthernetIO.GetStringFromBridarixTV2(iNoOfBytes);
+                    String sResult = m_lclEthernetIO.GetStringFromChyTV2(iNoOfBytes);
 
                     m_lclEthernetIO.DisConnect();
                     m_lclEthernetIO = null;
@@ -944,7 +944,7 @@ namespace JalmeMex
                     // \GF\xxx\S\ <= query the Folder xxx's size
                     String sData = String.Format("\\GF\\{0}\\S\\\\", sFolder);
                     m_lclEthernetIO.SendText(sData);
-                    int iTotal = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV(String.Format("GetBridarixTV_Folder({0})", sFolder));
+                    int iTotal = m_lclEthernetIO.GetNumberofByteToReadFromChyTV(String.Format("GetBridarixTV_Folder({0})", sFolder));
 
                     // A size of zero or less skips reading, leaves szData unchanged and still
                     // returns true.
@@ -964,7 +964,7 @@ namespace JalmeMex
                             // \GF\x\y\ <= starting at index x, read y amount of bytes
                             sData = String.Format("\\GF\\{0}\\{1}\\\\", iStart, iBytes);
                             m_lclEthernetIO.SendText(sData);
-                            szData += m_lclEthernetIO.GetStringFromBridarixTV2(iBytes);
+                            szData += m_lclEthernetIO.GetStringFromChyTV2(iBytes);
                             iStart += iBytes;
                             iTotal -= iBytes;
                         }
@@ -1388,12 +1388,12 @@ namespace JalmeMex
                             m_lclEthernetIO.SendText(szData);
                             // Opening the file replies with two numbers in turn: first the size,
                             // then the handle.
-                            int iSize = m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                            int iSize = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
                             // With a size of 0 the loop does not run, but the handle is still
                             // closed and an empty playlist is stored.
                             if (iSize >= 0)
                             {
-                                uint iHandle = (uint)m_lclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                                uint iHandle = (uint)m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
                                 int iStart = 0;
                                 while (iSize > 0)
                                 {
@@ -1407,7 +1407,7 @@ namespace JalmeMex
                                     // \GG\X\z\x\y\ <= starting at index x, read y amount of bytes from file handle z
                                     szData = String.Format("\\GG\\X\\{0}\\{1}\\{2}\\\\", iHandle, iStart, iBytes);
                                     m_lclEthernetIO.SendText(szData);
-                                    sValue += m_lclEthernetIO.GetStringFromBridarixTV2(iBytes);
+                                    sValue += m_lclEthernetIO.GetStringFromChyTV2(iBytes);
                                     iStart += iBytes;
                                     iSize -= iBytes;
                                 }
@@ -1417,7 +1417,7 @@ namespace JalmeMex
                                 m_lclEthernetIO.SendText(szData);
                                 // The reply to the close request is read so that it does not stay
                                 // unread on the connection.
-                                m_lclEthernetIO.GetInt32FromBridarixTV();
+                                m_lclEthernetIO.GetInt32FromChyTV();
                             }
 
                             m_lclEthernetIO.DisConnect();

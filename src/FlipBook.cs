@@ -747,13 +747,10 @@ namespace JalmeMex
                 srcBuffer = GCHandle.Alloc(bytRGBA, GCHandleType.Pinned);
                 dstBuffer = GCHandle.Alloc(bytOrder, GCHandleType.Pinned);
 
-                int sys = srcBuffer.AddrOfPinnedObject().ToInt32();
-                uint dys = (uint)dstBuffer.AddrOfPinnedObject().ToInt32();
-
                 sxf = 4;
                 dstBuffSize = (uint)this.m_iWidth * sxf;
 
-                ISource30._IS3ReorderChannels((uint)sys, (uint)(this.m_iWidth), (uint)(this.m_iHeight), sxf, dstBuffSize, 0, (uint)dstBuffSize, (uint)dys, sxf);
+                Utilities.ChannelReorderS(ref bytRGBA, bytOrder);
 
                 bmp = new Bitmap(m_iWidth, m_iHeight);
 
@@ -1152,7 +1149,7 @@ namespace JalmeMex
                                 lcSource = GCHandle.Alloc(srcBuffer, GCHandleType.Pinned);
                                 lcDestination = GCHandle.Alloc(dump, GCHandleType.Pinned);
 
-                                ZLib.uncompress((uint)lcDestination.AddrOfPinnedObject().ToInt32(), (uint)lcBuffer.AddrOfPinnedObject().ToInt32(), (uint)lcSource.AddrOfPinnedObject().ToInt32(), (uint)srcBuffer.Length);
+                                ZLib.uncompress(lcDestination.AddrOfPinnedObject(), lcBuffer.AddrOfPinnedObject(), lcSource.AddrOfPinnedObject(), (uint)srcBuffer.Length);
                                 dstBuffer = new byte[iDataLength];
                                 Marshal.Copy(lcDestination.AddrOfPinnedObject(), dstBuffer, 0, dstBuffer.Length);
 
@@ -1743,7 +1740,7 @@ namespace JalmeMex
                         lcDestination = GCHandle.Alloc(iDataLength, GCHandleType.Pinned);
                         lcReorder = GCHandle.Alloc(dstBuffer, GCHandleType.Pinned);
 
-                        ZLib.compress((uint)lcSource.AddrOfPinnedObject().ToInt32(), (uint)lcDestination.AddrOfPinnedObject().ToInt32(), (uint)lcReorder.AddrOfPinnedObject().ToInt32(), (uint)dstBuffer.Length);
+                        ZLib.compress(lcSource.AddrOfPinnedObject(), lcDestination.AddrOfPinnedObject(), lcReorder.AddrOfPinnedObject(), (uint)dstBuffer.Length);
 
                         iDataLength = (int)lcDestination.Target;
                         endPos = bw.Seek(0, SeekOrigin.Current);

@@ -239,7 +239,7 @@ namespace JalmeMex
                             gcWriteHandle = GCHandle.Alloc(arrTempWriteBuffer, GCHandleType.Pinned);
                             HandleOut = GCHandle.Alloc(temparr, GCHandleType.Pinned);
 
-                            ZLib.uncompress((System.UInt32)(HandleOut.AddrOfPinnedObject().ToInt32()), (System.UInt32)(gcReadHandle.AddrOfPinnedObject().ToInt32()), (System.UInt32)(gcWriteHandle.AddrOfPinnedObject().ToInt32()), (System.UInt32)arrTempWriteBuffer.Length);
+                            ZLib.uncompress(HandleOut.AddrOfPinnedObject(), gcReadHandle.AddrOfPinnedObject(), gcWriteHandle.AddrOfPinnedObject(), (System.UInt32)arrTempWriteBuffer.Length);
 
                             tempBuffer = new byte[(Width * Height) * 4];
                             Marshal.Copy(HandleOut.AddrOfPinnedObject(), tempBuffer, 0, tempBuffer.Length);

@@ -21,7 +21,7 @@ namespace JalmeMex
         List<CMultiUnitStatusColumnInfo> statusColumnInfoList = new List<CMultiUnitStatusColumnInfo>();
 
         System.IO.DriveInfo mSelectedDrive;
-        CQuaveZaDotNetUpdateInfo m_QuaveZaDotNetUpdateInfo;
+        CBridarixTVDotNetUpdateInfo m_QuaveZaDotNetUpdateInfo;
         int m_iNumberOfProjectFilesTransferred = 0;
         int m_iNumberOfProjectsTransferred = 0;
 
@@ -29,7 +29,7 @@ namespace JalmeMex
         int m_iProgress = 0;
 
         ClassPort2002FileTransfer m_Port2002FileTransfer;
-        CQuaveZaFileUpdateInfo m_QuaveZaPort2002UpdateInfo;
+        CBridarixTVFileUpdateInfo m_QuaveZaPort2002UpdateInfo;
 
         string m_sInfoLine = "";
         /// <summary>
@@ -122,14 +122,14 @@ namespace JalmeMex
             // Any failure here is logged and the dialog still opens, possibly with an empty grid.
             try
             {
-                m_QuaveZaDotNetUpdateInfo = new CQuaveZaDotNetUpdateInfo();
+                m_QuaveZaDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
 
                 Main = mainForm;
 
                 mSelectedDrive = selectedDrive;
                 labelUSBThumbdriveSelected.Text = mSelectedDrive.Name;
 
-                label_Device.Text = mainForm.comboBox_QuaveZa_Units.Text;
+                label_Device.Text = mainForm.comboBox_ChyTV_Units.Text;
 
                 // Device Instance
                 this.Devices = mainForm.mDevices;
@@ -207,7 +207,7 @@ namespace JalmeMex
             // comes from the fields filled by buttonStartCopy_Click.
             try
             {
-                CQuaveZaDotNetUpdateInfo QuaveZaDotNetUpdateInfo = (CQuaveZaDotNetUpdateInfo)ea.Argument;
+                CBridarixTVDotNetUpdateInfo QuaveZaDotNetUpdateInfo = (CBridarixTVDotNetUpdateInfo)ea.Argument;
 
                 // With nothing ticked the worker returns at once, and the Completed handler still
                 // turns the buttons back on.
@@ -280,7 +280,7 @@ namespace JalmeMex
         /// Makes sPCProjectName the device's current project, then rebuilds the transfer info for
         /// it: the file total, reset byte counters and a fresh file list.
         /// </summary>
-        void BuildCopyProjectList(ref CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo, string sPCProjectName)
+        void BuildCopyProjectList(ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo, string sPCProjectName)
         {
             // Need to get the local Devices files because mMain.mDevices is changed all the time
             mMain.mDevices.ChangeCurrentProject(sPCProjectName);
@@ -337,7 +337,7 @@ namespace JalmeMex
         /// the device drive A:, and the destination is the drive, project and subfolder path on the
         /// thumbdrive.
         /// </summary>
-        void BuildCopyFileListFromChyTVNEC(ref CQuaveZaFileUpdateInfo QuaveZaPort2002UpdateInfo, string subfolder, string sPCProjectName)
+        void BuildCopyFileListFromChyTVNEC(ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo, string subfolder, string sPCProjectName)
         {
             try
             {
@@ -427,7 +427,7 @@ namespace JalmeMex
 
                     FileEntry newestFileEntry = null;
                     // A file the device lookup does not return is skipped silently.
-                    newestFileEntry = mMain.mDevices.findQuaveZaFile(fe.FileName, QuaveZaPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    newestFileEntry = mMain.mDevices.findBridarixTVFile(fe.FileName, QuaveZaPort2002UpdateInfo.m_sDeviceProjectSubFolder);
                     if (newestFileEntry != null)
                     {
                         System.DateTime dtModifiedFile = newestFileEntry.FileModTime;
@@ -475,7 +475,7 @@ namespace JalmeMex
                 {
                     // Any non-null UserState must be a CQuaveZaFileUpdateInfo. Any other type
                     // makes this cast throw, and the rest of this report is skipped.
-                    CQuaveZaFileUpdateInfo FileUpdateInfo = (CQuaveZaFileUpdateInfo)e.UserState;
+                    CBridarixTVFileUpdateInfo FileUpdateInfo = (CBridarixTVFileUpdateInfo)e.UserState;
                     m_NewProgressBar.OverlayString = FileUpdateInfo.m_sThisFileName;
                     if (FileUpdateInfo.m_lTotalTransferSizeThisFile > 0)
                     {
@@ -572,10 +572,10 @@ namespace JalmeMex
                 m_QuaveZaDotNetUpdateInfo.m_aDataGridRowIndex = new System.Collections.ArrayList();
                 m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1 = this.BW_CopyProjectsToUSBThumbdrive;
 
-                m_Port2002FileTransfer = new ClassPort2002FileTransfer(mMain.mDevices.ChyTVIP, ref mMain); // Send IP address
+                m_Port2002FileTransfer = new ClassPort2002FileTransfer(mMain.mDevices.BridarixTVIP, ref mMain); // Send IP address
 
                 m_QuaveZaPort2002UpdateInfo = null;
-                m_QuaveZaPort2002UpdateInfo = new CQuaveZaFileUpdateInfo();
+                m_QuaveZaPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_QuaveZaPort2002UpdateInfo.m_aProjectsToUpload = new System.Collections.ArrayList();
                 m_QuaveZaPort2002UpdateInfo.m_backgroundWorker_TransferFiles = this.BW_CopyProjectsToUSBThumbdrive;
 

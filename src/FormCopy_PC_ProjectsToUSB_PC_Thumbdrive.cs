@@ -41,7 +41,7 @@ namespace JalmeMex
 
 		private System.Windows.Forms.TextBox textBox_Update_All_Status;
 		
-		private CQuaveZaDotNetUpdateInfo m_QuaveZaDotNetUpdateInfo;
+		private CBridarixTVDotNetUpdateInfo m_QuaveZaDotNetUpdateInfo;
 		private System.Windows.Forms.PictureBox pictureBox_FileProgress;
 		private int m_iNumberOfProjectFilesTransferred = 0;
 		private int m_iNumberOfProjectsTransferred = 0;
@@ -82,7 +82,7 @@ namespace JalmeMex
 			
 			try
 			{
-				this.m_QuaveZaDotNetUpdateInfo = new CQuaveZaDotNetUpdateInfo();
+				this.m_QuaveZaDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
 				
 				Main = mainForm;
 				mSelectedDrive = selectedDrive;

@@ -283,15 +283,15 @@ namespace JalmeMex
 
             // A URL of only whitespace counts as empty. The default address is then stored in the
             // settings and saved, so it is used next time.
-            if ( mSettings.BridarixTVNet_URL.Trim().Length == 0 )
+            if ( mSettings.ChyTVNet_URL.Trim().Length == 0 )
             {
                 dataRow.Cells [ 1 ].Value = "203.0.113.10";
-                mSettings.BridarixTVNet_URL = "203.0.113.10";
-                mSettings.SaveBridarixTVTools_Settings ();
+                mSettings.ChyTVNet_URL = "203.0.113.10";
+                mSettings.SaveChyTVTools_Settings ();
             }
             else
             {
-                dataRow.Cells [ 1 ].Value = mSettings.BridarixTVNet_URL.Trim ();
+                dataRow.Cells [ 1 ].Value = mSettings.ChyTVNet_URL.Trim ();
             }
 
             dataGridView_Devices_EnterBridarixTVIPs.Rows.Add ( dataRow );

@@ -36,12 +36,12 @@ namespace JalmeMex
                     checkBox_AVO_HDmini_OMX_PlayerLog.Checked = false;
                     checkBox_AVO_HDmini_Playlist_Log_Active.Checked = false;
                     checkBox_AVO_HDmini_Playlist_Log_Active_CSV.Checked = false;
-                    textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.Text = "";
+                    textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.Text = "";
                     textBox_AVO_HDmini_Font_Space_Width_Adjust.Text = "";
 
                     // This call may throw when the connection or read fails. Control then jumps to
                     // the catch block, and the fields cleared above stay empty.
-                    mBridarixTV_HD_mini_Settings.GetOtherSettingsFromBridarixTV(msBridarixTVIP, ref mUtil);
+                    mBridarixTV_HD_mini_Settings.GetOtherSettingsFromQuaveZa(msBridarixTVIP, ref mUtil);
 
                     textBox_AVO_HDmini_Infor_Display_Time_Value.Text = mBridarixTV_HD_mini_Settings.InfoDisplayTime;
 
@@ -71,7 +71,7 @@ namespace JalmeMex
                     checkBox_AVO_HDmini_OMX_PlayerLog.Checked = mBridarixTV_HD_mini_Settings.OMXPlayerLog;
                     checkBox_AVO_HDmini_Playlist_Log_Active.Checked = mBridarixTV_HD_mini_Settings.PlaylistLogActive;
                     checkBox_AVO_HDmini_Playlist_Log_Active_CSV.Checked = mBridarixTV_HD_mini_Settings.PlaylistLogActive_CSV;
-                    textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.Text = mBridarixTV_HD_mini_Settings.DotNetServer;
+                    textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.Text = mBridarixTV_HD_mini_Settings.DotNetServer;
                     textBox_AVO_HDmini_Font_Space_Width_Adjust.Text = mBridarixTV_HD_mini_Settings.FontSpaceWidthAdjust;
 
                     InternalChange = false;
@@ -174,7 +174,7 @@ namespace JalmeMex
                 // would mark the settings dirty and request a restart.
                 if (!mbChangedByLoading)
                 {
-                    mBridarixTV_HD_mini_Settings.DotNetServer = textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.Text;
+                    mBridarixTV_HD_mini_Settings.DotNetServer = textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.Text;
                     ItemChanged_mini();
                     m_bBridarixTVRestartNeeded = true;
                 }
@@ -277,7 +277,7 @@ namespace JalmeMex
         {
             try
             {
-                mBridarixTV_HD_mini_Settings.SaveOtherSettingsToBridarixTV(msBridarixTVIP, ref mUtil);
+                mBridarixTV_HD_mini_Settings.SaveOtherSettingsToQuaveZa(msBridarixTVIP, ref mUtil);
                 m_bBridarixTVRestartNeeded = true;
             }
             catch (Exception ex)
@@ -450,7 +450,7 @@ namespace JalmeMex
                     {
                         // The connection is opened only for this one command and closed right
                         // after it.
-                        if (mUtil.ConnectToBridarixTV(msBridarixTVIP))
+                        if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                         {
                             // The fields are line in, MPEG and line out, in that order, each
                             // ending with a backslash, and the command ends with a double
@@ -518,10 +518,10 @@ namespace JalmeMex
                 checkBox_AVO_HD151_System_Log_Active.Checked = false;
                 checkBox_AVO_HD151_Playlist_Log_Active.Checked = false;
                 checkBox_AVO_HD151_ALERT_PageLog.Checked = false;
-                textBox_AVO_HD151_BridarixTV_Dot_Net_Server.Text = "";
+                textBox_AVO_HD151_QuaveZa_Dot_Net_Server.Text = "";
                 textBox_AVO_HD151_Font_Space_Width_Adjust.Text = "";
 
-                mBridarixTV_HD_151_Settings.GetOtherSettingsFromBridarixTV(msBridarixTVIP, ref mUtil);
+                mBridarixTV_HD_151_Settings.GetOtherSettingsFromChyTV(msBridarixTVIP, ref mUtil);
 
                 textBox_AVO_HD151_Infor_Display_Time_Value.Text = mBridarixTV_HD_151_Settings.InfoDisplayTime;
                 checkBox_AVO_HD151_Unicode.Checked = mBridarixTV_HD_151_Settings.Unicode;
@@ -556,7 +556,7 @@ namespace JalmeMex
 
                 checkBox_AVO_HD151_ALERT_PageLog.Checked = mBridarixTV_HD_151_Settings.ALERT_PageLog;
 
-                textBox_AVO_HD151_BridarixTV_Dot_Net_Server.Text = mBridarixTV_HD_151_Settings.DotNetServer;
+                textBox_AVO_HD151_QuaveZa_Dot_Net_Server.Text = mBridarixTV_HD_151_Settings.DotNetServer;
                 textBox_AVO_HD151_Font_Space_Width_Adjust.Text = mBridarixTV_HD_151_Settings.FontSpaceWidthAdjust;
 
                 InternalChange = false;
@@ -580,7 +580,7 @@ namespace JalmeMex
             {
                 // The HD250 save receives both version numbers. The HDmini save receives the major
                 // version and m_iType instead.
-                mBridarixTV_HD_250_Settings.SaveVideoSettingsToBridarixTV(msBridarixTVIP, ref mUtil, m_iMajorVer, m_iMinorVer);
+                mBridarixTV_HD_250_Settings.SaveVideoSettingsToQuaveZa(msBridarixTVIP, ref mUtil, m_iMajorVer, m_iMinorVer);
                 // Each save sets the restart flag only when it returns without an exception. A
                 // failure shows a message box but leaves the connection state as it was.
                 m_bBridarixTVRestartNeeded = true;
@@ -596,7 +596,7 @@ namespace JalmeMex
         {
             try
             {
-                mBridarixTV_HD_mini_Settings.SaveVideoSettingsToBridarixTV(msBridarixTVIP, ref mUtil, m_iMajorVer, m_iType);
+                mBridarixTV_HD_mini_Settings.SaveVideoSettingsToQuaveZa(msBridarixTVIP, ref mUtil, m_iMajorVer, m_iType);
                 m_bBridarixTVRestartNeeded = true;
             }
             catch (Exception ex)
@@ -610,7 +610,7 @@ namespace JalmeMex
         {
             try
             {
-                mBridarixTV_HD_151_Settings.SaveVideoSettingsToBridarixTV(msBridarixTVIP, ref mUtil);
+                mBridarixTV_HD_151_Settings.SaveVideoSettingsToChyTV(msBridarixTVIP, ref mUtil);
                 m_bBridarixTVRestartNeeded = true;
             }
             catch (Exception ex)
@@ -638,7 +638,7 @@ namespace JalmeMex
         {
             try
             {
-                mBridarixTV_HD_152_Settings.SaveVideoSettingsToBridarixTV(msBridarixTVIP, ref mUtil);
+                mBridarixTV_HD_152_Settings.SaveVideoSettingsToChyTV(msBridarixTVIP, ref mUtil);
                 m_bBridarixTVRestartNeeded = true;
             }
             catch (Exception ex)
@@ -670,7 +670,7 @@ namespace JalmeMex
                     comboBox_AVO_HDmini_Background_Adjust_Height.Text = "";
 
                     // The minor version is passed so the read can depend on the firmware level.
-                    mBridarixTV_HD_mini_Settings.GetVideoSettingsFromBridarixTV(msBridarixTVIP, ref mUtil, m_iMinorVer);
+                    mBridarixTV_HD_mini_Settings.GetVideoSettingsFromQuaveZa(msBridarixTVIP, ref mUtil, m_iMinorVer);
 
                     radioButton_AVO_HDmini_Portrait_Left.Checked = mBridarixTV_HD_mini_Settings.PortraitLeft;
                     radioButton_AVO_HDmini_Portrait_Right.Checked = mBridarixTV_HD_mini_Settings.PortraitRight;

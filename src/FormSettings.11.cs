@@ -16,8 +16,8 @@ namespace JalmeMex
         /// </summary>
         private void MouseUp_track_AVO_HD153_HDMI_SDI_Volume(object sender, MouseEventArgs e)
         {
-            this.mChyTV_HD_153_Settings.HDMI_SDI_Volume = track_AVO_HD153_HDMI_SDI_Volume.Value;
-            this.mChyTV_HD_153_Settings.SetAudio_HDMI_SDI_Settings(this.msChyTVIP, ref this.mUtil);
+            this.mBridarixTV_HD_153_Settings.HDMI_SDI_Volume = track_AVO_HD153_HDMI_SDI_Volume.Value;
+            this.mBridarixTV_HD_153_Settings.SetAudio_HDMI_SDI_Settings(this.msBridarixTVIP, ref this.mUtil);
             ItemChanged_153();
         }
         /// <summary>
@@ -29,27 +29,27 @@ namespace JalmeMex
         }
         private void Click_radioButton_AVO_HD153_VideoInAudioSrc_Line(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.VideoInAudioSrc_Line = true;
-            this.mChyTV_HD_153_Settings.VideoInAudioSrc_HDMI = false;
-            this.mChyTV_HD_153_Settings.SetVideoInAudioSrc_Line(this.msChyTVIP, ref this.mUtil);
+            this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_Line = true;
+            this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_HDMI = false;
+            this.mBridarixTV_HD_153_Settings.SetVideoInAudioSrc_Line(this.msBridarixTVIP, ref this.mUtil);
             ItemChanged_153();
         }
         private void Click_radioButton_AVO_HD153_VideoInAudioSrc_HDMI(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.VideoInAudioSrc_Line = false;
-            this.mChyTV_HD_153_Settings.VideoInAudioSrc_HDMI = true;
+            this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_Line = false;
+            this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_HDMI = true;
             // The same setter is used for both source buttons; the settings object holds both
             // flags, so one call sends the chosen source.
-            this.mChyTV_HD_153_Settings.SetVideoInAudioSrc_Line(this.msChyTVIP, ref this.mUtil);
+            this.mBridarixTV_HD_153_Settings.SetVideoInAudioSrc_Line(this.msBridarixTVIP, ref this.mUtil);
             ItemChanged_153();
             // Switching to HDMI audio also marks the player for restart; switching to line-in does
             // not.
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void Click_checkBox_AVO_HD153_Use_Line_In_On_Non_AV_Pages(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.Use_Line_In_On_Non_AV_Pages = this.checkBox_AVO_HD153_Use_Line_In_On_Non_AV_Pages.Checked;
-            this.mChyTV_HD_153_Settings.SetUseLineInAudio(this.msChyTVIP, ref this.mUtil);
+            this.mBridarixTV_HD_153_Settings.Use_Line_In_On_Non_AV_Pages = this.checkBox_AVO_HD153_Use_Line_In_On_Non_AV_Pages.Checked;
+            this.mBridarixTV_HD_153_Settings.SetUseLineInAudio(this.msBridarixTVIP, ref this.mUtil);
             ItemChanged_153();
         }
         /// <summary>
@@ -58,23 +58,23 @@ namespace JalmeMex
         /// </summary>
         private void Click_radioButton_AVO_HD153_Landscape(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.Landscape = this.radioButton_AVO_HD153_Landscape.Checked;
-            this.mChyTV_HD_153_Settings.PortraitLeft = this.radioButton_AVO_HD153_Portrait_Left.Checked;
-            this.mChyTV_HD_153_Settings.PortraitRight = this.radioButton_AVO_HD153_Portrait_Right.Checked;
+            this.mBridarixTV_HD_153_Settings.Landscape = this.radioButton_AVO_HD153_Landscape.Checked;
+            this.mBridarixTV_HD_153_Settings.PortraitLeft = this.radioButton_AVO_HD153_Portrait_Left.Checked;
+            this.mBridarixTV_HD_153_Settings.PortraitRight = this.radioButton_AVO_HD153_Portrait_Right.Checked;
             ItemChanged_153();
         }
         private void Click_radioButton_AVO_HD153_Portrait_Right(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.Landscape = this.radioButton_AVO_HD153_Landscape.Checked;
-            this.mChyTV_HD_153_Settings.PortraitLeft = this.radioButton_AVO_HD153_Portrait_Left.Checked;
-            this.mChyTV_HD_153_Settings.PortraitRight = this.radioButton_AVO_HD153_Portrait_Right.Checked;
+            this.mBridarixTV_HD_153_Settings.Landscape = this.radioButton_AVO_HD153_Landscape.Checked;
+            this.mBridarixTV_HD_153_Settings.PortraitLeft = this.radioButton_AVO_HD153_Portrait_Left.Checked;
+            this.mBridarixTV_HD_153_Settings.PortraitRight = this.radioButton_AVO_HD153_Portrait_Right.Checked;
             ItemChanged_153();
         }
         private void CLick_radioButton_AVO_HD153_Portrait_Left(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.Landscape = this.radioButton_AVO_HD153_Landscape.Checked;
-            this.mChyTV_HD_153_Settings.PortraitLeft = this.radioButton_AVO_HD153_Portrait_Left.Checked;
-            this.mChyTV_HD_153_Settings.PortraitRight = this.radioButton_AVO_HD153_Portrait_Right.Checked;
+            this.mBridarixTV_HD_153_Settings.Landscape = this.radioButton_AVO_HD153_Landscape.Checked;
+            this.mBridarixTV_HD_153_Settings.PortraitLeft = this.radioButton_AVO_HD153_Portrait_Left.Checked;
+            this.mBridarixTV_HD_153_Settings.PortraitRight = this.radioButton_AVO_HD153_Portrait_Right.Checked;
             ItemChanged_153();
         }
         private void TextChanged_textBox_AVO_HD153_Infor_Display_Time_Value(object sender, EventArgs e)
@@ -82,117 +82,117 @@ namespace JalmeMex
             // Skips updates while the form fills the controls from the player, so a load is not
             // counted as a user change.
             if (this.mbChangedByLoading) return;
-            this.mChyTV_HD_153_Settings.InfoDisplayTime = this.textBox_AVO_HD153_Infor_Display_Time_Value.Text.Trim();
+            this.mBridarixTV_HD_153_Settings.InfoDisplayTime = this.textBox_AVO_HD153_Infor_Display_Time_Value.Text.Trim();
             ItemChanged_153();
 
         }
         private void Click_checkBox_AVO_HD153_Always_Load_AD_Files(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.AlwaysLoadADFiles = this.checkBox_AVO_HD153_Always_Load_AD_Files.Checked;
+            this.mBridarixTV_HD_153_Settings.AlwaysLoadADFiles = this.checkBox_AVO_HD153_Always_Load_AD_Files.Checked;
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void SelectionChangeCommitted_comboBox_AVO_HD153_Baud(object sender, EventArgs e)
         {
             // Cleared first so that no selection stores an empty value instead of the old one. The
             // same pattern is used for stop bits, data bits and parity.
-            this.mChyTV_HD_153_Settings.BAUD = "";
+            this.mBridarixTV_HD_153_Settings.BAUD = "";
             if (this.comboBox_AVO_HD153_Baud.SelectedItem != null)
             {
-                this.mChyTV_HD_153_Settings.BAUD = this.comboBox_AVO_HD153_Baud.SelectedItem.ToString();
+                this.mBridarixTV_HD_153_Settings.BAUD = this.comboBox_AVO_HD153_Baud.SelectedItem.ToString();
             }
             ItemChanged_153();
         }
         private void SelectionChangeCommitted_comboBox_AVO_HD153_StopBits(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.STOPBITS = "";
+            this.mBridarixTV_HD_153_Settings.STOPBITS = "";
             if (this.comboBox_AVO_HD153_StopBits.SelectedItem != null)
             {
-                this.mChyTV_HD_153_Settings.STOPBITS = this.comboBox_AVO_HD153_StopBits.SelectedItem.ToString();
+                this.mBridarixTV_HD_153_Settings.STOPBITS = this.comboBox_AVO_HD153_StopBits.SelectedItem.ToString();
             }
             ItemChanged_153();
         }
         private void SelectionChangeCommitted_comboBox_AVO_HD153_Bits(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.BITS = "";
+            this.mBridarixTV_HD_153_Settings.BITS = "";
             if (this.comboBox_AVO_HD153_Bits.SelectedItem != null)
             {
-                this.mChyTV_HD_153_Settings.BITS = this.comboBox_AVO_HD153_Bits.SelectedItem.ToString();
+                this.mBridarixTV_HD_153_Settings.BITS = this.comboBox_AVO_HD153_Bits.SelectedItem.ToString();
             }
             ItemChanged_153();
         }
         private void SelectionChangeCommitted_comboBox_AVO_HD153_Parity(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.PARITY = "";
+            this.mBridarixTV_HD_153_Settings.PARITY = "";
             if (this.comboBox_AVO_HD153_Parity.SelectedItem != null)
             {
-                this.mChyTV_HD_153_Settings.PARITY = this.comboBox_AVO_HD153_Parity.SelectedItem.ToString();
+                this.mBridarixTV_HD_153_Settings.PARITY = this.comboBox_AVO_HD153_Parity.SelectedItem.ToString();
             }
             ItemChanged_153();
         }
         private void TextChanged_textBox_AVO_HD153_Screen_Size(object sender, EventArgs e)
         {
             if (this.mbChangedByLoading) return;
-            this.mChyTV_HD_153_Settings.ScreenSize = this.textBox_AVO_HD153_Screen_Size.Text.Trim();
+            this.mBridarixTV_HD_153_Settings.ScreenSize = this.textBox_AVO_HD153_Screen_Size.Text.Trim();
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void TextChanged_textBox_AVO_HD153_Screen_Size_Aspect(object sender, EventArgs e)
         {
             if (this.mbChangedByLoading) return;
-            this.mChyTV_HD_153_Settings.ScreenSizeA = this.textBox_AVO_HD153_Screen_Size_Aspect.Text.Trim();
+            this.mBridarixTV_HD_153_Settings.ScreenSizeA = this.textBox_AVO_HD153_Screen_Size_Aspect.Text.Trim();
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void Click_checkBox_AVO_HD153_System_Log_Active(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.SystemLogActive = this.checkBox_AVO_HD153_System_Log_Active.Checked;
+            this.mBridarixTV_HD_153_Settings.SystemLogActive = this.checkBox_AVO_HD153_System_Log_Active.Checked;
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void Click_checkBox_AVO_HD153_Playlist_Log_Active(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.PlaylistLogActive = this.checkBox_AVO_HD153_Playlist_Log_Active.Checked;
+            this.mBridarixTV_HD_153_Settings.PlaylistLogActive = this.checkBox_AVO_HD153_Playlist_Log_Active.Checked;
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void Click_checkBox_AVO_HD153_ALERT_PageLog(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.ALERT_PageLog = this.checkBox_AVO_HD153_ALERT_PageLog.Checked;
+            this.mBridarixTV_HD_153_Settings.ALERT_PageLog = this.checkBox_AVO_HD153_ALERT_PageLog.Checked;
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void Click_checkBox_AVO_HD153_Playlist_Log_Active_CSV(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.PlaylistLogActive_CSV = this.checkBox_AVO_HD153_Playlist_Log_Active_CSV.Checked;
+            this.mBridarixTV_HD_153_Settings.PlaylistLogActive_CSV = this.checkBox_AVO_HD153_Playlist_Log_Active_CSV.Checked;
             // Choosing CSV playlist logging always clears plain playlist logging, in both the
             // settings object and the checkbox, whichever way the CSV box was toggled.
-            this.mChyTV_HD_153_Settings.PlaylistLogActive = this.checkBox_AVO_HD153_Playlist_Log_Active.Checked = false;
+            this.mBridarixTV_HD_153_Settings.PlaylistLogActive = this.checkBox_AVO_HD153_Playlist_Log_Active.Checked = false;
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void TextChanged_textBox_AVO_HD153_ChyTV_Dot_Net_Server(object sender, EventArgs e)
         {
             if (this.mbChangedByLoading) return;
-            this.mChyTV_HD_153_Settings.DotNetServer = this.textBox_AVO_HD153_ChyTV_Dot_Net_Server.Text;
+            this.mBridarixTV_HD_153_Settings.DotNetServer = this.textBox_AVO_HD153_QuaveZa_Dot_Net_Server.Text;
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void TextChanged_textBox_AVO_HD153_Font_Space_Width_Adjust(object sender, EventArgs e)
         {
             if (this.mbChangedByLoading) return;
-            this.mChyTV_HD_153_Settings.FontSpaceWidthAdjust = this.textBox_AVO_HD153_Font_Space_Width_Adjust.Text;
+            this.mBridarixTV_HD_153_Settings.FontSpaceWidthAdjust = this.textBox_AVO_HD153_Font_Space_Width_Adjust.Text;
             ItemChanged_153();
-            this.m_bChyTVRestartNeeded = true;
+            this.m_bBridarixTVRestartNeeded = true;
         }
         private void Click_checkBox_AVO_HD153_Unicode(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.Unicode = this.checkBox_AVO_HD153_Unicode.Checked;
+            this.mBridarixTV_HD_153_Settings.Unicode = this.checkBox_AVO_HD153_Unicode.Checked;
             ItemChanged_153();
         }
         private void Click_checkBox_AVO_HD153_Mute_Audio(object sender, EventArgs e)
         {
-            this.mChyTV_HD_153_Settings.MUTE = this.checkBox_AVO_HD153_Mute_Audio.Checked;
+            this.mBridarixTV_HD_153_Settings.MUTE = this.checkBox_AVO_HD153_Mute_Audio.Checked;
             ItemChanged_153();
         }
         private void Click_radioButton_FormSettings_Authoring_720p_Portrait(object sender, EventArgs e)
@@ -238,25 +238,25 @@ namespace JalmeMex
                 this.track_AVO_HD153_HDMI_SDI_Volume.Value = 0;
                 this.checkBox_AVO_HD153_Mute_Audio.Checked = false;
 
-                if (this.mChyTV_HD_153_Settings.GetAudioSettingsFromChyTV(this.msChyTVIP, ref this.mUtil))
+                if (this.mBridarixTV_HD_153_Settings.GetAudioSettingsFromQuaveZa(this.msBridarixTVIP, ref this.mUtil))
                 {
-                    this.label_AVO_HD153_LineIn_Volume_Value.Text      = mChyTV_HD_153_Settings.LineIn_Volume.ToString() + "%";
-                    this.label_AVO_HD153_MPEG_Volume_Value.Text        = mChyTV_HD_153_Settings.MPEG_Volume.ToString() + "%";
-                    this.label_AVO_HD153_HDMI_SDI_Volume_Value.Text    = mChyTV_HD_153_Settings.HDMI_SDI_Volume.ToString() + "%";
+                    this.label_AVO_HD153_LineIn_Volume_Value.Text      = mBridarixTV_HD_153_Settings.LineIn_Volume.ToString() + "%";
+                    this.label_AVO_HD153_MPEG_Volume_Value.Text        = mBridarixTV_HD_153_Settings.MPEG_Volume.ToString() + "%";
+                    this.label_AVO_HD153_HDMI_SDI_Volume_Value.Text    = mBridarixTV_HD_153_Settings.HDMI_SDI_Volume.ToString() + "%";
                     // TrackBar.Value throws ArgumentOutOfRangeException if the player reports a
                     // level outside the slider range; the catch below then reports it and
                     // disconnects.
-                    this.track_AVO_HD153_LineIn_Volume.Value    = this.mChyTV_HD_153_Settings.LineIn_Volume;
-                    this.track_AVO_HD153_MPEG_Volume.Value      = this.mChyTV_HD_153_Settings.MPEG_Volume;
-                    this.track_AVO_HD153_HDMI_SDI_Volume.Value = this.mChyTV_HD_153_Settings.HDMI_SDI_Volume;
-                    this.radioButton_AVO_HD153_VideoInAudioSrc_Line.Checked = this.mChyTV_HD_153_Settings.VideoInAudioSrc_Line;
-                    this.radioButton_AVO_HD153_VideoInAudioSrc_HDMI.Checked = this.mChyTV_HD_153_Settings.VideoInAudioSrc_HDMI;
-                    this.checkBox_AVO_HD153_Mute_Audio.Checked = this.mChyTV_HD_153_Settings.MUTE;
-                    this.checkBox_AVO_HD153_Use_Line_In_On_Non_AV_Pages.Checked = this.mChyTV_HD_153_Settings.Use_Line_In_On_Non_AV_Pages;
+                    this.track_AVO_HD153_LineIn_Volume.Value    = this.mBridarixTV_HD_153_Settings.LineIn_Volume;
+                    this.track_AVO_HD153_MPEG_Volume.Value      = this.mBridarixTV_HD_153_Settings.MPEG_Volume;
+                    this.track_AVO_HD153_HDMI_SDI_Volume.Value = this.mBridarixTV_HD_153_Settings.HDMI_SDI_Volume;
+                    this.radioButton_AVO_HD153_VideoInAudioSrc_Line.Checked = this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_Line;
+                    this.radioButton_AVO_HD153_VideoInAudioSrc_HDMI.Checked = this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_HDMI;
+                    this.checkBox_AVO_HD153_Mute_Audio.Checked = this.mBridarixTV_HD_153_Settings.MUTE;
+                    this.checkBox_AVO_HD153_Use_Line_In_On_Non_AV_Pages.Checked = this.mBridarixTV_HD_153_Settings.Use_Line_In_On_Non_AV_Pages;
                     // The two source radio buttons are set a second time with the same values; an
                     // earlier loop already put them in their final checked state.
-                    this.radioButton_AVO_HD153_VideoInAudioSrc_Line.Checked = this.mChyTV_HD_153_Settings.VideoInAudioSrc_Line;
-                    this.radioButton_AVO_HD153_VideoInAudioSrc_HDMI.Checked = this.mChyTV_HD_153_Settings.VideoInAudioSrc_HDMI;
+                    this.radioButton_AVO_HD153_VideoInAudioSrc_Line.Checked = this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_Line;
+                    this.radioButton_AVO_HD153_VideoInAudioSrc_HDMI.Checked = this.mBridarixTV_HD_153_Settings.VideoInAudioSrc_HDMI;
                     bResult = true;
                 }
                 this.InternalChange = false;
@@ -281,7 +281,7 @@ namespace JalmeMex
         /// </summary>
         private void ItemChanged_153()
         {
-            if (this.mChyTV_HD_153_Settings.IsDifferent())
+            if (this.mBridarixTV_HD_153_Settings.IsDifferent())
             {
                 this.textBox_AVO_HD153_Status_Other.Text = this.m_sSaveAndRestartMsg;
                 this.textBox_AVO_HD153_Status_Audio.Text = this.m_sSaveAndRestartMsg;
@@ -289,7 +289,7 @@ namespace JalmeMex
                 this.m_bSettings_Saved = false;
 
             }
-            else if (this.m_bChyTVRestartNeeded)
+            else if (this.m_bBridarixTVRestartNeeded)
             {
                 this.textBox_AVO_HD153_Status_Other.Text = this.m_sRestartMsg;
                 this.textBox_AVO_HD153_Status_Audio.Text = this.m_sRestartMsg;
@@ -304,10 +304,10 @@ namespace JalmeMex
         {
             try
             {
-                this.mChyTV_HD_153_Settings.SaveVideoSettingsToChyTV(this.msChyTVIP, ref this.mUtil);
+                this.mBridarixTV_HD_153_Settings.SaveVideoSettingsToQuaveZa(this.msBridarixTVIP, ref this.mUtil);
                 
                 // After a save the player must be restarted for the new values to apply.
-                m_bChyTVRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch (System.Exception ex)
             {
@@ -331,8 +331,8 @@ namespace JalmeMex
             try
             {
 
-                this.mChyTV_HD_153_Settings.SaveOtherSettingsToChyTV(this.msChyTVIP, ref this.mUtil);
-                m_bChyTVRestartNeeded = true;
+                this.mBridarixTV_HD_153_Settings.SaveOtherSettingsToQuaveZa(this.msBridarixTVIP, ref this.mUtil);
+                m_bBridarixTVRestartNeeded = true;
             }
             catch (System.Exception ex)
             {
@@ -348,9 +348,9 @@ namespace JalmeMex
                 // ends with a double backslash like every command on this screen. Levels 50, 75,
                 // 100 give "\AV\S\50\75\100\\".
                 string sSetAudioLevelMsg = String.Format("\\AV\\S\\{0}\\{1}\\{2}\\\\"
-                    , this.mChyTV_HD_153_Settings.LineIn_Volume
-                    , this.mChyTV_HD_153_Settings.MPEG_Volume
-                    , this.mChyTV_HD_153_Settings.HDMI_SDI_Volume);
+                    , this.mBridarixTV_HD_153_Settings.LineIn_Volume
+                    , this.mBridarixTV_HD_153_Settings.MPEG_Volume
+                    , this.mBridarixTV_HD_153_Settings.HDMI_SDI_Volume);
                 this.SendText(sSetAudioLevelMsg);
             }
             catch (System.Exception ex)
@@ -369,7 +369,7 @@ namespace JalmeMex
             try
             {
                 // Nothing is read or reset when no player address is set.
-                if (this.msChyTVIP.Length > 0)
+                if (this.msBridarixTVIP.Length > 0)
                 {
                     this.InternalChange = true;
                     this.OtherSettingsLoaded = false;
@@ -394,44 +394,44 @@ namespace JalmeMex
                     this.checkBox_AVO_HD153_Playlist_Log_Active.Checked = false;
                     this.checkBox_AVO_HD153_Playlist_Log_Active_CSV.Checked = false;
                     this.checkBox_AVO_HD153_ALERT_PageLog.Checked = false;
-                    this.textBox_AVO_HD153_ChyTV_Dot_Net_Server.Text = "";
+                    this.textBox_AVO_HD153_QuaveZa_Dot_Net_Server.Text = "";
                     this.textBox_AVO_HD153_Font_Space_Width_Adjust.Text = "";
 
 
-                    this.mChyTV_HD_153_Settings.GetOtherSettingsFromChyTV(this.msChyTVIP, ref this.mUtil);
-                    this.textBox_AVO_HD153_Infor_Display_Time_Value.Text = this.mChyTV_HD_153_Settings.InfoDisplayTime;
-                    this.checkBox_AVO_HD153_Unicode.Checked = this.mChyTV_HD_153_Settings.Unicode;
+                    this.mBridarixTV_HD_153_Settings.GetOtherSettingsFromQuaveZa(this.msBridarixTVIP, ref this.mUtil);
+                    this.textBox_AVO_HD153_Infor_Display_Time_Value.Text = this.mBridarixTV_HD_153_Settings.InfoDisplayTime;
+                    this.checkBox_AVO_HD153_Unicode.Checked = this.mBridarixTV_HD_153_Settings.Unicode;
                     // A combo box is only filled when the player's value is one of its items;
                     // otherwise it stays blank.
-                    if (this.comboBox_AVO_HD153_Baud.Items.Contains(this.mChyTV_HD_153_Settings.BAUD) == true)
+                    if (this.comboBox_AVO_HD153_Baud.Items.Contains(this.mBridarixTV_HD_153_Settings.BAUD) == true)
                     {
-                        this.comboBox_AVO_HD153_Baud.Text = this.mChyTV_HD_153_Settings.BAUD;
+                        this.comboBox_AVO_HD153_Baud.Text = this.mBridarixTV_HD_153_Settings.BAUD;
                     }
-                    if (this.comboBox_AVO_HD153_StopBits.Items.Contains(this.mChyTV_HD_153_Settings.STOPBITS) == true)
+                    if (this.comboBox_AVO_HD153_StopBits.Items.Contains(this.mBridarixTV_HD_153_Settings.STOPBITS) == true)
                     { 
-                        this.comboBox_AVO_HD153_StopBits.Text = this.mChyTV_HD_153_Settings.STOPBITS;
+                        this.comboBox_AVO_HD153_StopBits.Text = this.mBridarixTV_HD_153_Settings.STOPBITS;
                     }
-                    if (this.comboBox_AVO_HD153_Bits.Items.Contains(this.mChyTV_HD_153_Settings.BITS) == true)
+                    if (this.comboBox_AVO_HD153_Bits.Items.Contains(this.mBridarixTV_HD_153_Settings.BITS) == true)
                     {
-                        this.comboBox_AVO_HD153_Bits.Text = this.mChyTV_HD_153_Settings.BITS;
+                        this.comboBox_AVO_HD153_Bits.Text = this.mBridarixTV_HD_153_Settings.BITS;
                     }
-                    if (this.comboBox_AVO_HD153_Parity.Items.Contains(this.mChyTV_HD_153_Settings.PARITY) == true)
+                    if (this.comboBox_AVO_HD153_Parity.Items.Contains(this.mBridarixTV_HD_153_Settings.PARITY) == true)
                     {
-                        this.comboBox_AVO_HD153_Parity.Text = this.mChyTV_HD_153_Settings.PARITY;
+                        this.comboBox_AVO_HD153_Parity.Text = this.mBridarixTV_HD_153_Settings.PARITY;
                     }
-                    this.radioButton_AVO_HD152_Landscape.Checked = this.mChyTV_HD_153_Settings.Landscape;
-                    this.radioButton_AVO_HD153_Portrait_Right.Checked = this.mChyTV_HD_153_Settings.PortraitRight;
-                    this.radioButton_AVO_HD153_Portrait_Left.Checked = this.mChyTV_HD_153_Settings.PortraitLeft;
+                    this.radioButton_AVO_HD152_Landscape.Checked = this.mBridarixTV_HD_153_Settings.Landscape;
+                    this.radioButton_AVO_HD153_Portrait_Right.Checked = this.mBridarixTV_HD_153_Settings.PortraitRight;
+                    this.radioButton_AVO_HD153_Portrait_Left.Checked = this.mBridarixTV_HD_153_Settings.PortraitLeft;
                    
-                    this.textBox_AVO_HD153_Screen_Size.Text = this.mChyTV_HD_153_Settings.ScreenSize;
-                    this.checkBox_AVO_HD153_Always_Load_AD_Files.Checked = this.mChyTV_HD_153_Settings.AlwaysLoadADFiles;
-                    this.textBox_AVO_HD153_Screen_Size_Aspect.Text = this.mChyTV_HD_153_Settings.ScreenSizeA;
-                    this.checkBox_AVO_HD153_System_Log_Active.Checked = this.mChyTV_HD_153_Settings.SystemLogActive;
-                    this.checkBox_AVO_HD153_Playlist_Log_Active.Checked = this.mChyTV_HD_153_Settings.PlaylistLogActive;
-                    this.checkBox_AVO_HD153_Playlist_Log_Active_CSV.Checked = this.mChyTV_HD_153_Settings.PlaylistLogActive_CSV;
-                    this.checkBox_AVO_HD153_ALERT_PageLog.Checked = this.mChyTV_HD_153_Settings.ALERT_PageLog;
-                    this.textBox_AVO_HD153_ChyTV_Dot_Net_Server.Text = this.mChyTV_HD_153_Settings.DotNetServer;
-                    this.textBox_AVO_HD153_Font_Space_Width_Adjust.Text = this.mChyTV_HD_153_Settings.FontSpaceWidthAdjust;
+                    this.textBox_AVO_HD153_Screen_Size.Text = this.mBridarixTV_HD_153_Settings.ScreenSize;
+                    this.checkBox_AVO_HD153_Always_Load_AD_Files.Checked = this.mBridarixTV_HD_153_Settings.AlwaysLoadADFiles;
+                    this.textBox_AVO_HD153_Screen_Size_Aspect.Text = this.mBridarixTV_HD_153_Settings.ScreenSizeA;
+                    this.checkBox_AVO_HD153_System_Log_Active.Checked = this.mBridarixTV_HD_153_Settings.SystemLogActive;
+                    this.checkBox_AVO_HD153_Playlist_Log_Active.Checked = this.mBridarixTV_HD_153_Settings.PlaylistLogActive;
+                    this.checkBox_AVO_HD153_Playlist_Log_Active_CSV.Checked = this.mBridarixTV_HD_153_Settings.PlaylistLogActive_CSV;
+                    this.checkBox_AVO_HD153_ALERT_PageLog.Checked = this.mBridarixTV_HD_153_Settings.ALERT_PageLog;
+                    this.textBox_AVO_HD153_QuaveZa_Dot_Net_Server.Text = this.mBridarixTV_HD_153_Settings.DotNetServer;
+                    this.textBox_AVO_HD153_Font_Space_Width_Adjust.Text = this.mBridarixTV_HD_153_Settings.FontSpaceWidthAdjust;
                     
                     this.InternalChange = false;
                     this.OtherSettingsLoaded = true;
@@ -458,7 +458,7 @@ namespace JalmeMex
             string sResult = "";
             try
             {
-                if (this.mUtil.ConnectToChyTV(sIP))
+                if (this.mUtil.ConnectToQuaveZa(sIP))
                 {
                     // Diagnostic exchange: request the item, ask how many bytes are pending, then
                     // fetch exactly that many. The size must be read before the GD request,
@@ -503,8 +503,8 @@ namespace JalmeMex
                 if (this.mbChangedByLoading == false)
                 {
                     string sMsg = "";
-                    this.mChyTV_HD_250_Settings.HD300_LiveVideoTransitionSpeed = (int)this.numericUpDown__HD300_VideoTransitionSpeed.Value;
-                    sMsg = String.Format("\\UI\\LIVE_VIDEO_TRANSITION_SPEED\\{0}\\\\", this.mChyTV_HD_250_Settings.HD300_LiveVideoTransitionSpeed);
+                    this.mBridarixTV_HD_250_Settings.HD300_LiveVideoTransitionSpeed = (int)this.numericUpDown__HD300_VideoTransitionSpeed.Value;
+                    sMsg = String.Format("\\UI\\LIVE_VIDEO_TRANSITION_SPEED\\{0}\\\\", this.mBridarixTV_HD_250_Settings.HD300_LiveVideoTransitionSpeed);
                     SendText(sMsg);
                 }
             }
@@ -529,7 +529,7 @@ namespace JalmeMex
         {
             try
             {
-                Form_Audiotest FormAudiotest = new Form_Audiotest(this.mUtil, this.msChyTVIP, this.msChyTV_Type, this);
+                Form_Audiotest FormAudiotest = new Form_Audiotest(this.mUtil, this.msBridarixTVIP, this.msBridarixTV_Type, this);
                 FormAudiotest.ShowDialog();
             }
             catch (System.Exception ex)
@@ -541,10 +541,10 @@ namespace JalmeMex
         {
             try
             {
-                this.mChyTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages = this.checkBox_AVO_HD250_Use_Mic_In_On_Non_AV_Pages.Checked;
+                this.mBridarixTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages = this.checkBox_AVO_HD250_Use_Mic_In_On_Non_AV_Pages.Checked;
                 ItemChanged_250();
 
-                if (this.mChyTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages == true)
+                if (this.mBridarixTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages == true)
                 {
                     SendText("\\SD\\m_bUseMicInAudio\\true\\\\");
                 }
@@ -554,9 +554,9 @@ namespace JalmeMex
                 }
                 // Mic-in and line-in on non-AV pages exclude each other: turning mic-in on clears
                 // line-in locally. Only the mic-in state is sent to the player here.
-                if (this.mChyTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages == true)
+                if (this.mBridarixTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages == true)
                 {
-                    this.mChyTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages = false;
+                    this.mBridarixTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages = false;
                     this.checkBox_AVO_HD250_Use_Line_In_On_Non_AV_Pages.Checked = false;
 
                 }
@@ -575,12 +575,12 @@ namespace JalmeMex
             try
             {
 
-                this.mChyTV_HD_250_Settings.MicIn_Volume = this.track_AVO_HD250_MicIn_Volume.Value;
+                this.mBridarixTV_HD_250_Settings.MicIn_Volume = this.track_AVO_HD250_MicIn_Volume.Value;
                 this.label_AVO_HD250_MicIn_Volume_Amt.Text = this.track_AVO_HD250_MicIn_Volume.Value.ToString() + "%";
                 ItemChanged_250();
                 // Releasing the mic sliders only flags a restart; the level was already sent while
                 // scrolling.
-                m_bChyTVRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch (System.Exception ex)
             {
@@ -596,10 +596,10 @@ namespace JalmeMex
             try
             {
                 this.m_bStopClock = true;
-                this.mChyTV_HD_250_Settings.MicIn_Volume = this.track_AVO_HD250_MicIn_Volume.Value;
+                this.mBridarixTV_HD_250_Settings.MicIn_Volume = this.track_AVO_HD250_MicIn_Volume.Value;
                 this.label_AVO_HD250_MicIn_Volume_Amt.Text = this.track_AVO_HD250_MicIn_Volume.Value.ToString() + "%";
                 ItemChanged_250();
-                string sMsg = String.Format("\\SD\\m_iMicInVolume\\{0}\\\\", this.mChyTV_HD_250_Settings.MicIn_Volume);
+                string sMsg = String.Format("\\SD\\m_iMicInVolume\\{0}\\\\", this.mBridarixTV_HD_250_Settings.MicIn_Volume);
                 this.SendText(sMsg);
                 this.m_bStopClock = false;
             }
@@ -612,10 +612,10 @@ namespace JalmeMex
         {
             try
             {
-                this.mChyTV_HD_250_Settings.MicInBoost_Volume = this.track_AVO_HD250_MicIn_Boost_Volume.Value;
+                this.mBridarixTV_HD_250_Settings.MicInBoost_Volume = this.track_AVO_HD250_MicIn_Boost_Volume.Value;
                 this.label_AVO_HD250_MicIn_Boost_Volume_Amt.Text = this.track_AVO_HD250_MicIn_Boost_Volume.Value.ToString() + "%";
                 ItemChanged_250();
-                string sMsg = String.Format("\\SD\\m_iMicInVolume_Boost\\{0}\\\\", this.mChyTV_HD_250_Settings.MicInBoost_Volume);
+                string sMsg = String.Format("\\SD\\m_iMicInVolume_Boost\\{0}\\\\", this.mBridarixTV_HD_250_Settings.MicInBoost_Volume);
                 this.SendText(sMsg);
             }
             catch (System.Exception ex)
@@ -627,10 +627,10 @@ namespace JalmeMex
         {
             try
             {
-                this.mChyTV_HD_250_Settings.MicInBoost_Volume = this.track_AVO_HD250_MicIn_Boost_Volume.Value;
+                this.mBridarixTV_HD_250_Settings.MicInBoost_Volume = this.track_AVO_HD250_MicIn_Boost_Volume.Value;
                 this.label_AVO_HD250_MicIn_Boost_Volume_Amt.Text = this.track_AVO_HD250_MicIn_Boost_Volume.Value.ToString() + "%";
                 ItemChanged_250();
-                m_bChyTVRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch (System.Exception ex)
             {
@@ -728,7 +728,7 @@ namespace JalmeMex
                 // The in-progress flag lets the timer append an "x" to the status label each tick
                 // while the test runs.
                 TestSocketRecovery_InProgress = true;
-                mUtil.ConnectToChyTV(msChyTVIP);
+                mUtil.ConnectToQuaveZa(msBridarixTVIP);
                 // Sends a request and then closes the socket without reading the reply, then
                 // reconnects and asks for the version. This checks that the player still answers
                 // on a new connection after an abandoned one.
@@ -736,7 +736,7 @@ namespace JalmeMex
                     "CONF");
                 mUtil.LclEthernetIO.SendText(sMsg);
                 mUtil.LclEthernetIO.closeSocket();
-                mUtil.ConnectToChyTV(msChyTVIP);
+                mUtil.ConnectToQuaveZa(msBridarixTVIP);
                 sMsg = "\\GV\\\\";
                 mUtil.LclEthernetIO.SendText(sMsg);
                 int iSize = mUtil.LclEthernetIO.GetNumberofByteToReadFromChyTV();

@@ -325,7 +325,7 @@ namespace JalmeMex
             this.tabPage6.Controls.Add(this.textBox_AVO_HD251_Font_Space_Width_Adjust);
             this.tabPage6.Controls.Add(this.label86);
             this.tabPage6.Controls.Add(this.label87);
-            this.tabPage6.Controls.Add(this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server);
+            this.tabPage6.Controls.Add(this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server);
             this.tabPage6.Controls.Add(this.checkBox_AVO_HD251_Playlist_Log_Active);
             this.tabPage6.Controls.Add(this.label88);
             this.tabPage6.Controls.Add(this.textBox_AVO_HD251_Screen_Size_Aspect);
@@ -432,14 +432,14 @@ namespace JalmeMex
             // 
             // textBox_AVO_HD251_BridarixTV_Dot_Net_Server
             // 
-            this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server.Location = new System.Drawing.Point(254, 442);
-            this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server.Name = "textBox_AVO_HD251_BridarixTV_Dot_Net_Server";
-            this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
-            this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server.TabIndex = 50;
-            this.toolTip1.SetToolTip(this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server, "If the BridarixTV.net system is used enter the\r\nIP Address of the BridarixTV.net server. \r\n" +
+            this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server.Location = new System.Drawing.Point(254, 442);
+            this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server.Name = "textBox_AVO_HD251_BridarixTV_Dot_Net_Server";
+            this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
+            this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server.TabIndex = 50;
+            this.toolTip1.SetToolTip(this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server, "If the BridarixTV.net system is used enter the\r\nIP Address of the BridarixTV.net server. \r\n" +
         "\r\n");
-            this.textBox_AVO_HD251_BridarixTV_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD251_BridarixTV_Dot_Net_Server);
+            this.textBox_AVO_HD251_QuaveZa_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD251_BridarixTV_Dot_Net_Server);
             // 
             // checkBox_AVO_HD251_Playlist_Log_Active
             // 

@@ -702,7 +702,7 @@ namespace JalmeMex
             this.tabPage_FormSettings_PI_Other.Controls.Add(this.checkBox_AVO_HDmini_OMX_PlayerLog);
             this.tabPage_FormSettings_PI_Other.Controls.Add(this.label62);
             this.tabPage_FormSettings_PI_Other.Controls.Add(this.textBox_AVO_HDmini_Font_Space_Width_Adjust);
-            this.tabPage_FormSettings_PI_Other.Controls.Add(this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server);
+            this.tabPage_FormSettings_PI_Other.Controls.Add(this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server);
             this.tabPage_FormSettings_PI_Other.Controls.Add(this.textBox_AVO_HDmini_Infor_Display_Time_Value);
             this.tabPage_FormSettings_PI_Other.Controls.Add(this.label39);
             this.tabPage_FormSettings_PI_Other.Controls.Add(this.label40);
@@ -798,14 +798,14 @@ namespace JalmeMex
             // 
             // textBox_AVO_HDmini_BridarixTV_Dot_Net_Server
             // 
-            this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.Location = new System.Drawing.Point(222, 249);
-            this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.Name = "textBox_AVO_HDmini_BridarixTV_Dot_Net_Server";
-            this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
-            this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.TabIndex = 50;
-            this.toolTip1.SetToolTip(this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server, "If BridarixTV.net is to be used for loading Project Data this\r\nis the URL for the BridarixT" +
+            this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.Location = new System.Drawing.Point(222, 249);
+            this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.Name = "textBox_AVO_HDmini_BridarixTV_Dot_Net_Server";
+            this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
+            this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.TabIndex = 50;
+            this.toolTip1.SetToolTip(this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server, "If BridarixTV.net is to be used for loading Project Data this\r\nis the URL for the BridarixT" +
         "V.net Server.\r\n\r\n");
-            this.textBox_AVO_HDmini_BridarixTV_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HDmini_BridarixTV_Dot_Net_Server);
+            this.textBox_AVO_HDmini_QuaveZa_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HDmini_BridarixTV_Dot_Net_Server);
             // 
             // textBox_AVO_HDmini_Infor_Display_Time_Value
             // 
@@ -816,7 +816,7 @@ namespace JalmeMex
             this.textBox_AVO_HDmini_Infor_Display_Time_Value.TabIndex = 40;
             this.toolTip1.SetToolTip(this.textBox_AVO_HDmini_Infor_Display_Time_Value, "Changes the amount of time in seconds the Information Gray screen appears at star" +
         "tup.\r\n\r\n");
-            this.textBox_AVO_HDmini_Infor_Display_Time_Value.TextChanged += new System.EventHandler(this.TextChanged_textBox_BridarixTV_Mini_NEC_Info_Display_Time);
+            this.textBox_AVO_HDmini_Infor_Display_Time_Value.TextChanged += new System.EventHandler(this.TextChanged_textBox_ChyTV_Mini_NEC_Info_Display_Time);
             // 
             // label39
             // 
@@ -1005,7 +1005,7 @@ namespace JalmeMex
             this.tabPage_FormSettings_Authoring.Controls.Add(this.textBox_Authoring_Status);
             this.tabPage_FormSettings_Authoring.Controls.Add(this.radioButton_FormSettings_Authoring_1080p_Portrait);
             this.tabPage_FormSettings_Authoring.Controls.Add(this.radioButton_FormSettings_Authoring_1080p);
-            this.tabPage_FormSettings_Authoring.Controls.Add(this.label_FormSettings_Authoring_BridarixTVTools_Settings_File);
+            this.tabPage_FormSettings_Authoring.Controls.Add(this.label_FormSettings_Authoring_QuaveZaTools_Settings_File);
             this.tabPage_FormSettings_Authoring.Controls.Add(this.radioButton_FormSettings_Authoring_None);
             this.tabPage_FormSettings_Authoring.Controls.Add(this.panel_FormSettings_Authoring_Font_Edge);
             this.tabPage_FormSettings_Authoring.Controls.Add(this.button_FormSettings_Authoring_Default);
@@ -1085,13 +1085,13 @@ namespace JalmeMex
             // 
             // label_FormSettings_Authoring_BridarixTVTools_Settings_File
             // 
-            this.label_FormSettings_Authoring_BridarixTVTools_Settings_File.AutoSize = true;
-            this.label_FormSettings_Authoring_BridarixTVTools_Settings_File.Location = new System.Drawing.Point(0, 672);
-            this.label_FormSettings_Authoring_BridarixTVTools_Settings_File.Margin = new System.Windows.Forms.Padding(0);
-            this.label_FormSettings_Authoring_BridarixTVTools_Settings_File.Name = "label_FormSettings_Authoring_BridarixTVTools_Settings_File";
-            this.label_FormSettings_Authoring_BridarixTVTools_Settings_File.Size = new System.Drawing.Size(21, 20);
-            this.label_FormSettings_Authoring_BridarixTVTools_Settings_File.TabIndex = 30;
-            this.label_FormSettings_Authoring_BridarixTVTools_Settings_File.Text = "...";
+            this.label_FormSettings_Authoring_QuaveZaTools_Settings_File.AutoSize = true;
+            this.label_FormSettings_Authoring_QuaveZaTools_Settings_File.Location = new System.Drawing.Point(0, 672);
+            this.label_FormSettings_Authoring_QuaveZaTools_Settings_File.Margin = new System.Windows.Forms.Padding(0);
+            this.label_FormSettings_Authoring_QuaveZaTools_Settings_File.Name = "label_FormSettings_Authoring_BridarixTVTools_Settings_File";
+            this.label_FormSettings_Authoring_QuaveZaTools_Settings_File.Size = new System.Drawing.Size(21, 20);
+            this.label_FormSettings_Authoring_QuaveZaTools_Settings_File.TabIndex = 30;
+            this.label_FormSettings_Authoring_QuaveZaTools_Settings_File.Text = "...";
             // 
             // radioButton_FormSettings_Authoring_None
             // 

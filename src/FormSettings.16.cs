@@ -26,13 +26,13 @@ namespace JalmeMex
             // 
             // button_BuildBridarixTVCommand
             // 
-            this.button_BuildBridarixTVCommand.Location = new System.Drawing.Point(3, 503);
-            this.button_BuildBridarixTVCommand.Name = "button_BuildBridarixTVCommand";
-            this.button_BuildBridarixTVCommand.Size = new System.Drawing.Size(110, 32);
-            this.button_BuildBridarixTVCommand.TabIndex = 13;
-            this.button_BuildBridarixTVCommand.Text = "Build Cmd";
-            this.button_BuildBridarixTVCommand.UseVisualStyleBackColor = true;
-            this.button_BuildBridarixTVCommand.Click += new System.EventHandler(this.Click_button_BuildBridarixTVCommand);
+            this.button_BuildQuaveZaCommand.Location = new System.Drawing.Point(3, 503);
+            this.button_BuildQuaveZaCommand.Name = "button_BuildBridarixTVCommand";
+            this.button_BuildQuaveZaCommand.Size = new System.Drawing.Size(110, 32);
+            this.button_BuildQuaveZaCommand.TabIndex = 13;
+            this.button_BuildQuaveZaCommand.Text = "Build Cmd";
+            this.button_BuildQuaveZaCommand.UseVisualStyleBackColor = true;
+            this.button_BuildQuaveZaCommand.Click += new System.EventHandler(this.Click_button_BuildBridarixTVCommand);
             // 
             // buttonDynamicTrace
             // 
@@ -100,15 +100,15 @@ namespace JalmeMex
             // 
             // button_Read_BridarixTV_Cmd
             // 
-            this.button_Read_BridarixTV_Cmd.Location = new System.Drawing.Point(302, 501);
-            this.button_Read_BridarixTV_Cmd.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_Read_BridarixTV_Cmd.Name = "button_Read_BridarixTV_Cmd";
-            this.button_Read_BridarixTV_Cmd.Size = new System.Drawing.Size(65, 35);
-            this.button_Read_BridarixTV_Cmd.TabIndex = 6;
-            this.button_Read_BridarixTV_Cmd.Text = "Read";
-            this.toolTip2.SetToolTip(this.button_Read_BridarixTV_Cmd, "Read the text file that contains the BridarixTV Commands.\r\n");
-            this.button_Read_BridarixTV_Cmd.UseVisualStyleBackColor = true;
-            this.button_Read_BridarixTV_Cmd.Click += new System.EventHandler(this.Click_button_Read_BridarixTV_Cmd);
+            this.button_Read_QuaveZa_Cmd.Location = new System.Drawing.Point(302, 501);
+            this.button_Read_QuaveZa_Cmd.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_Read_QuaveZa_Cmd.Name = "button_Read_BridarixTV_Cmd";
+            this.button_Read_QuaveZa_Cmd.Size = new System.Drawing.Size(65, 35);
+            this.button_Read_QuaveZa_Cmd.TabIndex = 6;
+            this.button_Read_QuaveZa_Cmd.Text = "Read";
+            this.toolTip2.SetToolTip(this.button_Read_QuaveZa_Cmd, "Read the text file that contains the BridarixTV Commands.\r\n");
+            this.button_Read_QuaveZa_Cmd.UseVisualStyleBackColor = true;
+            this.button_Read_QuaveZa_Cmd.Click += new System.EventHandler(this.Click_button_Read_ChyTV_Cmd);
             // 
             // label52
             // 
@@ -122,36 +122,36 @@ namespace JalmeMex
             // 
             // numericUpDown_SendToBridarixTV
             // 
-            this.numericUpDown_SendToBridarixTV.Location = new System.Drawing.Point(645, 500);
-            this.numericUpDown_SendToBridarixTV.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.numericUpDown_SendToBridarixTV.Name = "numericUpDown_SendToBridarixTV";
-            this.numericUpDown_SendToBridarixTV.Size = new System.Drawing.Size(63, 26);
-            this.numericUpDown_SendToBridarixTV.TabIndex = 4;
-            this.toolTip2.SetToolTip(this.numericUpDown_SendToBridarixTV, "Enter the number of time the command is to be sent.");
+            this.numericUpDown_SendToQuaveZa.Location = new System.Drawing.Point(645, 500);
+            this.numericUpDown_SendToQuaveZa.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.numericUpDown_SendToQuaveZa.Name = "numericUpDown_SendToBridarixTV";
+            this.numericUpDown_SendToQuaveZa.Size = new System.Drawing.Size(63, 26);
+            this.numericUpDown_SendToQuaveZa.TabIndex = 4;
+            this.toolTip2.SetToolTip(this.numericUpDown_SendToQuaveZa, "Enter the number of time the command is to be sent.");
             // 
             // button_Send_Cmd_String_To_BridarixTV
             // 
-            this.button_Send_Cmd_String_To_BridarixTV.Location = new System.Drawing.Point(436, 502);
-            this.button_Send_Cmd_String_To_BridarixTV.Margin = new System.Windows.Forms.Padding(0, 5, 0, 5);
-            this.button_Send_Cmd_String_To_BridarixTV.Name = "button_Send_Cmd_String_To_BridarixTV";
-            this.button_Send_Cmd_String_To_BridarixTV.Size = new System.Drawing.Size(129, 35);
-            this.button_Send_Cmd_String_To_BridarixTV.TabIndex = 3;
-            this.button_Send_Cmd_String_To_BridarixTV.Text = "Send To BridarixTV";
-            this.toolTip2.SetToolTip(this.button_Send_Cmd_String_To_BridarixTV, "Sends the BridarixTV commands entered in the \r\ntop panel to the BridarixTV.\r\n");
-            this.button_Send_Cmd_String_To_BridarixTV.UseVisualStyleBackColor = true;
-            this.button_Send_Cmd_String_To_BridarixTV.Click += new System.EventHandler(this.Click_button_Send_Cmd_String_To_BridarixTV);
+            this.button_Send_Cmd_String_To_QuaveZa.Location = new System.Drawing.Point(436, 502);
+            this.button_Send_Cmd_String_To_QuaveZa.Margin = new System.Windows.Forms.Padding(0, 5, 0, 5);
+            this.button_Send_Cmd_String_To_QuaveZa.Name = "button_Send_Cmd_String_To_BridarixTV";
+            this.button_Send_Cmd_String_To_QuaveZa.Size = new System.Drawing.Size(129, 35);
+            this.button_Send_Cmd_String_To_QuaveZa.TabIndex = 3;
+            this.button_Send_Cmd_String_To_QuaveZa.Text = "Send To BridarixTV";
+            this.toolTip2.SetToolTip(this.button_Send_Cmd_String_To_QuaveZa, "Sends the BridarixTV commands entered in the \r\ntop panel to the BridarixTV.\r\n");
+            this.button_Send_Cmd_String_To_QuaveZa.UseVisualStyleBackColor = true;
+            this.button_Send_Cmd_String_To_QuaveZa.Click += new System.EventHandler(this.Click_button_Send_Cmd_String_To_ChyTV);
             // 
             // button_Save_BridarixTV_Cmd_String
             // 
-            this.button_Save_BridarixTV_Cmd_String.Location = new System.Drawing.Point(375, 501);
-            this.button_Save_BridarixTV_Cmd_String.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_Save_BridarixTV_Cmd_String.Name = "button_Save_BridarixTV_Cmd_String";
-            this.button_Save_BridarixTV_Cmd_String.Size = new System.Drawing.Size(55, 35);
-            this.button_Save_BridarixTV_Cmd_String.TabIndex = 2;
-            this.button_Save_BridarixTV_Cmd_String.Text = "Save";
-            this.toolTip2.SetToolTip(this.button_Save_BridarixTV_Cmd_String, "Save the BridarixTV Commands entered\r\nabove into a text file.\r\n");
-            this.button_Save_BridarixTV_Cmd_String.UseVisualStyleBackColor = true;
-            this.button_Save_BridarixTV_Cmd_String.Click += new System.EventHandler(this.Click_button_Save_BridarixTV_Cmd_String);
+            this.button_Save_QuaveZa_Cmd_String.Location = new System.Drawing.Point(375, 501);
+            this.button_Save_QuaveZa_Cmd_String.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_Save_QuaveZa_Cmd_String.Name = "button_Save_BridarixTV_Cmd_String";
+            this.button_Save_QuaveZa_Cmd_String.Size = new System.Drawing.Size(55, 35);
+            this.button_Save_QuaveZa_Cmd_String.TabIndex = 2;
+            this.button_Save_QuaveZa_Cmd_String.Text = "Save";
+            this.toolTip2.SetToolTip(this.button_Save_QuaveZa_Cmd_String, "Save the BridarixTV Commands entered\r\nabove into a text file.\r\n");
+            this.button_Save_QuaveZa_Cmd_String.UseVisualStyleBackColor = true;
+            this.button_Save_QuaveZa_Cmd_String.Click += new System.EventHandler(this.Click_button_Save_ChyTV_Cmd_String);
             // 
             // textBox_SW_Test
             // 
@@ -166,16 +166,16 @@ namespace JalmeMex
             // 
             // button_Format_BridarixTV_Cmd_List
             // 
-            this.button_Format_BridarixTV_Cmd_List.Location = new System.Drawing.Point(122, 500);
-            this.button_Format_BridarixTV_Cmd_List.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_Format_BridarixTV_Cmd_List.Name = "button_Format_BridarixTV_Cmd_List";
-            this.button_Format_BridarixTV_Cmd_List.Size = new System.Drawing.Size(174, 35);
-            this.button_Format_BridarixTV_Cmd_List.TabIndex = 0;
-            this.button_Format_BridarixTV_Cmd_List.Text = "Format Command List";
-            this.toolTip2.SetToolTip(this.button_Format_BridarixTV_Cmd_List, "If commands are contained in a text file\r\nthis will format that text so that it ca" +
+            this.button_Format_QuaveZa_Cmd_List.Location = new System.Drawing.Point(122, 500);
+            this.button_Format_QuaveZa_Cmd_List.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_Format_QuaveZa_Cmd_List.Name = "button_Format_BridarixTV_Cmd_List";
+            this.button_Format_QuaveZa_Cmd_List.Size = new System.Drawing.Size(174, 35);
+            this.button_Format_QuaveZa_Cmd_List.TabIndex = 0;
+            this.button_Format_QuaveZa_Cmd_List.Text = "Format Command List";
+            this.toolTip2.SetToolTip(this.button_Format_QuaveZa_Cmd_List, "If commands are contained in a text file\r\nthis will format that text so that it ca" +
                     "n be\r\nsent as BridarixTV Commands.\r\n");
-            this.button_Format_BridarixTV_Cmd_List.UseVisualStyleBackColor = true;
-            this.button_Format_BridarixTV_Cmd_List.Click += new System.EventHandler(this.Click_button_Format_BridarixTV_Cmd);
+            this.button_Format_QuaveZa_Cmd_List.UseVisualStyleBackColor = true;
+            this.button_Format_QuaveZa_Cmd_List.Click += new System.EventHandler(this.Click_button_Format_ChyTV_Cmd);
             // 
             // tabPagetabPage_FormSettings_EAS_Test
             // 

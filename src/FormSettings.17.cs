@@ -347,8 +347,8 @@ namespace JalmeMex
             this.tabPage_FormSettings_HD250_Other.Controls.Add(this.checkBox_AVO_HD250_ALERT_PageLog);
             this.tabPage_FormSettings_HD250_Other.Controls.Add(this.textBox_AVO_HD250_Font_Space_Width_Adjust);
             this.tabPage_FormSettings_HD250_Other.Controls.Add(this.lbl_SpaceWidthAdjust);
-            this.tabPage_FormSettings_HD250_Other.Controls.Add(this.lbl_ChyTVNetServer);
-            this.tabPage_FormSettings_HD250_Other.Controls.Add(this.textBox_AVO_HD250_ChyTV_Dot_Net_Server);
+            this.tabPage_FormSettings_HD250_Other.Controls.Add(this.lbl_QuaveZaNetServer);
+            this.tabPage_FormSettings_HD250_Other.Controls.Add(this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server);
             this.tabPage_FormSettings_HD250_Other.Controls.Add(this.checkBox_AVO_HD250_Playlist_Log_Active);
             this.tabPage_FormSettings_HD250_Other.Controls.Add(this.lbl_ScreenSizeA);
             this.tabPage_FormSettings_HD250_Other.Controls.Add(this.textBox_AVO_HD250_Screen_Size_Aspect);
@@ -444,24 +444,24 @@ namespace JalmeMex
             // 
             // lbl_ChyTVNetServer
             // 
-            this.lbl_ChyTVNetServer.AutoSize = true;
-            this.lbl_ChyTVNetServer.Location = new System.Drawing.Point(90, 442);
-            this.lbl_ChyTVNetServer.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.lbl_ChyTVNetServer.Name = "lbl_ChyTVNetServer";
-            this.lbl_ChyTVNetServer.Size = new System.Drawing.Size(137, 20);
-            this.lbl_ChyTVNetServer.TabIndex = 51;
-            this.lbl_ChyTVNetServer.Text = "ChyTV.net Server:";
+            this.lbl_QuaveZaNetServer.AutoSize = true;
+            this.lbl_QuaveZaNetServer.Location = new System.Drawing.Point(90, 442);
+            this.lbl_QuaveZaNetServer.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.lbl_QuaveZaNetServer.Name = "lbl_ChyTVNetServer";
+            this.lbl_QuaveZaNetServer.Size = new System.Drawing.Size(137, 20);
+            this.lbl_QuaveZaNetServer.TabIndex = 51;
+            this.lbl_QuaveZaNetServer.Text = "ChyTV.net Server:";
             // 
             // textBox_AVO_HD250_ChyTV_Dot_Net_Server
             // 
-            this.textBox_AVO_HD250_ChyTV_Dot_Net_Server.Location = new System.Drawing.Point(254, 437);
-            this.textBox_AVO_HD250_ChyTV_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.textBox_AVO_HD250_ChyTV_Dot_Net_Server.Name = "textBox_AVO_HD250_ChyTV_Dot_Net_Server";
-            this.textBox_AVO_HD250_ChyTV_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
-            this.textBox_AVO_HD250_ChyTV_Dot_Net_Server.TabIndex = 50;
-            this.toolTip1.SetToolTip(this.textBox_AVO_HD250_ChyTV_Dot_Net_Server, "If the ChyTV.net system is used enter the\r\nIP Address of the ChyTV.net server. \r" +
+            this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server.Location = new System.Drawing.Point(254, 437);
+            this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server.Name = "textBox_AVO_HD250_ChyTV_Dot_Net_Server";
+            this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
+            this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server.TabIndex = 50;
+            this.toolTip1.SetToolTip(this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server, "If the ChyTV.net system is used enter the\r\nIP Address of the ChyTV.net server. \r" +
         "\n\r\n\r\n");
-            this.textBox_AVO_HD250_ChyTV_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD250_ChyTV_Dot_Net_Server);
+            this.textBox_AVO_HD250_QuaveZa_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD250_BridarixTV_Dot_Net_Server);
             // 
             // checkBox_AVO_HD250_Playlist_Log_Active
             // 
@@ -764,15 +764,15 @@ namespace JalmeMex
             // 
             // button_AVO_Video_Restart_ChyTV
             // 
-            this.button_AVO_Video_Restart_ChyTV.Location = new System.Drawing.Point(626, 762);
-            this.button_AVO_Video_Restart_ChyTV.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_AVO_Video_Restart_ChyTV.Name = "button_AVO_Video_Restart_ChyTV";
-            this.button_AVO_Video_Restart_ChyTV.Size = new System.Drawing.Size(171, 35);
-            this.button_AVO_Video_Restart_ChyTV.TabIndex = 52;
-            this.button_AVO_Video_Restart_ChyTV.Text = "Restart ChyTV App";
-            this.toolTip2.SetToolTip(this.button_AVO_Video_Restart_ChyTV, "Restarts the ChyTV App");
-            this.button_AVO_Video_Restart_ChyTV.UseVisualStyleBackColor = true;
-            this.button_AVO_Video_Restart_ChyTV.Click += new System.EventHandler(this.Click_button_AVO_Video_Restart_ChyTV);
+            this.button_AVO_Video_Restart_QuaveZa.Location = new System.Drawing.Point(626, 762);
+            this.button_AVO_Video_Restart_QuaveZa.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_AVO_Video_Restart_QuaveZa.Name = "button_AVO_Video_Restart_ChyTV";
+            this.button_AVO_Video_Restart_QuaveZa.Size = new System.Drawing.Size(171, 35);
+            this.button_AVO_Video_Restart_QuaveZa.TabIndex = 52;
+            this.button_AVO_Video_Restart_QuaveZa.Text = "Restart ChyTV App";
+            this.toolTip2.SetToolTip(this.button_AVO_Video_Restart_QuaveZa, "Restarts the ChyTV App");
+            this.button_AVO_Video_Restart_QuaveZa.UseVisualStyleBackColor = true;
+            this.button_AVO_Video_Restart_QuaveZa.Click += new System.EventHandler(this.Click_button_AVO_Video_Restart_ChyTV);
             // 
             // label_FormSettings_AvailableDevices
             // 
@@ -833,27 +833,27 @@ namespace JalmeMex
             // 
             // button_Shutdown_ChyTV
             // 
-            this.button_Shutdown_ChyTV.Location = new System.Drawing.Point(280, 762);
-            this.button_Shutdown_ChyTV.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_Shutdown_ChyTV.Name = "button_Shutdown_ChyTV";
-            this.button_Shutdown_ChyTV.Size = new System.Drawing.Size(168, 35);
-            this.button_Shutdown_ChyTV.TabIndex = 53;
-            this.button_Shutdown_ChyTV.Text = "Shutdown ChyTV";
-            this.toolTip2.SetToolTip(this.button_Shutdown_ChyTV, "Powers Down the ChyTV Device\r\n");
-            this.button_Shutdown_ChyTV.UseVisualStyleBackColor = true;
-            this.button_Shutdown_ChyTV.Click += new System.EventHandler(this.Click_button_Shutdown_ChyTV);
+            this.button_Shutdown_QuaveZa.Location = new System.Drawing.Point(280, 762);
+            this.button_Shutdown_QuaveZa.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_Shutdown_QuaveZa.Name = "button_Shutdown_ChyTV";
+            this.button_Shutdown_QuaveZa.Size = new System.Drawing.Size(168, 35);
+            this.button_Shutdown_QuaveZa.TabIndex = 53;
+            this.button_Shutdown_QuaveZa.Text = "Shutdown ChyTV";
+            this.toolTip2.SetToolTip(this.button_Shutdown_QuaveZa, "Powers Down the ChyTV Device\r\n");
+            this.button_Shutdown_QuaveZa.UseVisualStyleBackColor = true;
+            this.button_Shutdown_QuaveZa.Click += new System.EventHandler(this.Click_button_Shutdown_ChyTV);
             // 
             // button_Reboot_ChyTV
             // 
-            this.button_Reboot_ChyTV.Location = new System.Drawing.Point(458, 762);
-            this.button_Reboot_ChyTV.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_Reboot_ChyTV.Name = "button_Reboot_ChyTV";
-            this.button_Reboot_ChyTV.Size = new System.Drawing.Size(159, 35);
-            this.button_Reboot_ChyTV.TabIndex = 55;
-            this.button_Reboot_ChyTV.Text = "ReBoot ChyTV";
-            this.toolTip2.SetToolTip(this.button_Reboot_ChyTV, "ReBoots the ChyTV Device.\r\n");
-            this.button_Reboot_ChyTV.UseVisualStyleBackColor = true;
-            this.button_Reboot_ChyTV.Click += new System.EventHandler(this.button_Reboot_ChyTV_Click);
+            this.button_Reboot_QuaveZa.Location = new System.Drawing.Point(458, 762);
+            this.button_Reboot_QuaveZa.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_Reboot_QuaveZa.Name = "button_Reboot_ChyTV";
+            this.button_Reboot_QuaveZa.Size = new System.Drawing.Size(159, 35);
+            this.button_Reboot_QuaveZa.TabIndex = 55;
+            this.button_Reboot_QuaveZa.Text = "ReBoot ChyTV";
+            this.toolTip2.SetToolTip(this.button_Reboot_QuaveZa, "ReBoots the ChyTV Device.\r\n");
+            this.button_Reboot_QuaveZa.UseVisualStyleBackColor = true;
+            this.button_Reboot_QuaveZa.Click += new System.EventHandler(this.button_Reboot_ChyTV_Click);
             // 
             // button_WatchDogEnd
             // 
@@ -923,7 +923,7 @@ namespace JalmeMex
             this.ClientSize = new System.Drawing.Size(1005, 865);
             this.Controls.Add(this.button_SaveAndRestart);
             this.Controls.Add(this.button_WatchDogEnd);
-            this.Controls.Add(this.button_Reboot_ChyTV);
+            this.Controls.Add(this.button_Reboot_QuaveZa);
         }
     }
 }

@@ -259,7 +259,7 @@ namespace JalmeMex
                 {
                     // Unlike the size fields, this value is stored untrimmed. It also marks the
                     // device as needing a restart.
-                    mBridarixTV_HD_250_Settings.DotNetServer = textBox_AVO_HD250_BridarixTV_Dot_Net_Server.Text;
+                    mBridarixTV_HD_250_Settings.DotNetServer = textBox_AVO_HD250_QuaveZa_Dot_Net_Server.Text;
                     ItemChanged_250();
                     m_bBridarixTVRestartNeeded = true;
                 }
@@ -353,7 +353,7 @@ namespace JalmeMex
             {
                 // Drop is enabled on the target list only when a drag starts. The selected items
                 // are handed over as the drag data.
-                listView_SWUpdate_To_BridarixTV.AllowDrop = true;
+                listView_SWUpdate_To_QuaveZa.AllowDrop = true;
                 DoDragDrop(listView_SWUpdate_From_PC_Files.SelectedItems, DragDropEffects.Copy);
             }
             catch (Exception ex)
@@ -431,7 +431,7 @@ namespace JalmeMex
             Boolean bRet = false;
             try
             {
-                if (mUtil.ConnectToBridarixTV(msBridarixTVIP))
+                if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                 {
                     bRet = true;
                     String sCommand = "";
@@ -447,7 +447,7 @@ namespace JalmeMex
                     // The device first answers with the total size of the listing. Zero or less
                     // means nothing is read, but the call still returns true because the
                     // connection succeeded.
-                    int iTotalSize = mUtil.LclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    int iTotalSize = mUtil.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                     if (iTotalSize > 0)
                     {
                         int iOffset = 0;
@@ -463,7 +463,7 @@ namespace JalmeMex
                             //\GF\Offset\N\
                             sCommand = String.Format("\\GF\\{0}\\{1}\\\\", iOffset, iFrameSize);
                             mUtil.LclEthernetIO.SendText(sCommand);
-                            szData += mUtil.LclEthernetIO.GetStringFromBridarixTV2(iFrameSize);
+                            szData += mUtil.LclEthernetIO.GetStringFromChyTV2(iFrameSize);
                             iOffset += iFrameSize;
                             iTotalSize -= iFrameSize;
                         }
@@ -504,8 +504,8 @@ namespace JalmeMex
             int iYearModified;
             try
             {
-                textBox_SWUpdate_To_From_BridarixTV.AppendText("To BridarixTV:    " + Path.GetFileName(sPC_FilePathName) + "\r\n");
-                textBox_SWUpdate_To_From_BridarixTV.Update();
+                textBox_SWUpdate_To_From_QuaveZa.AppendText("To BridarixTV:    " + Path.GetFileName(sPC_FilePathName) + "\r\n");
+                textBox_SWUpdate_To_From_QuaveZa.Update();
 
                 FileInfo info = new FileInfo(sPC_FilePathName);
                 lFileLength = info.Length;
@@ -528,8 +528,8 @@ namespace JalmeMex
                     sTo_BridarixTVFilePathName = "/etc/chytv/" + Path.GetFileName(sPC_FilePathName);
                 else if (sPC_FilePathName.Contains("\\LOG\\"))
                 {
-                    textBox_SWUpdate_To_From_BridarixTV.AppendText("** Protected - Cannot copy file to LOG folder.\r\n");
-                    textBox_SWUpdate_To_From_BridarixTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("** Protected - Cannot copy file to LOG folder.\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return (false);
                 }
                 else if (sPC_FilePathName.Contains("\\PLOG\\"))
@@ -540,8 +540,8 @@ namespace JalmeMex
                     sTo_BridarixTVFilePathName = "/etc/chytv/" + Path.GetFileName(sPC_FilePathName);
                 else if (radioButton_SWUpdate_Logs.Checked)
                 {
-                    textBox_SWUpdate_To_From_BridarixTV.AppendText("** Protected - Cannot copy file to LOG folder.\r\n");
-                    textBox_SWUpdate_To_From_BridarixTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("** Protected - Cannot copy file to LOG folder.\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return (false);
                 }
                 else
@@ -554,8 +554,8 @@ namespace JalmeMex
                     // the file name goes into shell commands on the device
                     if (Path.GetFileName(sPC_FilePathName).IndexOfAny(" ;&|`$<>()'\"\\*?!{}[]\r\n\t".ToCharArray()) >= 0)
                     {
-                        textBox_SWUpdate_To_From_BridarixTV.AppendText("** Invalid file name.\r\n");
-                        textBox_SWUpdate_To_From_BridarixTV.Update();
+                        textBox_SWUpdate_To_From_QuaveZa.AppendText("** Invalid file name.\r\n");
+                        textBox_SWUpdate_To_From_QuaveZa.Update();
                         return (false);
                     }
                     // Before writing under /usr/local/chytv, the set-id bits are cleared and
@@ -614,7 +614,7 @@ namespace JalmeMex
                     String sAdminCommand3 = String.Format("/bin/rm {0}", sTo_BridarixTVFilePathName); // make sure the file doesn't already exist
                     mUtil.Main.mDevices.IssueLinuxCommand(msBridarixTVIP, sAdminCommand3);
 
-                    if (mUtil.ConnectToBridarixTV(msBridarixTVIP))
+                    if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                     {
                         // The DD request carries the length, the bracketed device path and the
                         // hour, minute, second, month, day and year of the file time. The device
@@ -623,7 +623,7 @@ namespace JalmeMex
                         String sCommand = String.Format("\\DD\\{0}\\[{1}]\\{2}\\{3}\\{4}\\{5}\\{6}\\{7}\\\\"
                             , lFileLength, sTo_BridarixTVFilePathName, iHourModified, iMinuteModified, iSecondModified, iMonthModified, iDayModified, iYearModified);
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        if (mUtil.LclEthernetIO.GetNumberofByteToReadFromBridarixTV() == 1)
+                        if (mUtil.LclEthernetIO.GetNumberofByteToReadFromChyTV() == 1)
                         {
                             lFileLength = lFileLength;
                             // iScaleBytes is the power of ten that brings the length into int
@@ -666,8 +666,8 @@ namespace JalmeMex
                             String sAdminCommand = String.Format("/bin/chmod a+x {0}", sTo_BridarixTVFilePathName); // add execute property      
                             mUtil.Main.mDevices.IssueLinuxCommand(msBridarixTVIP, sAdminCommand);
                         }
-                        textBox_SWUpdate_To_From_BridarixTV.AppendText("=== Done ===\r\n");
-                        textBox_SWUpdate_To_From_BridarixTV.Update();
+                        textBox_SWUpdate_To_From_QuaveZa.AppendText("=== Done ===\r\n");
+                        textBox_SWUpdate_To_From_QuaveZa.Update();
                         return (true);
                     }
                 }
@@ -684,7 +684,7 @@ namespace JalmeMex
         private void ItemDrag_From_BridarixTV_Files(object sender, ItemDragEventArgs e)
         {
             listView_SWUpdate_From_PC_Files.AllowDrop = true;
-            DoDragDrop(listView_SWUpdate_To_BridarixTV.SelectedItems, DragDropEffects.Copy);
+            DoDragDrop(listView_SWUpdate_To_QuaveZa.SelectedItems, DragDropEffects.Copy);
         }
         private void DragOver_SWUpdate_To_PC(object sender, DragEventArgs e)
         {
@@ -699,9 +699,9 @@ namespace JalmeMex
         {
             String sBridarixFolder = "";
             string sFilePathName = "";
-            if (listView_SWUpdate_To_BridarixTV.SelectedItems.Count > 0)
+            if (listView_SWUpdate_To_QuaveZa.SelectedItems.Count > 0)
             {
-                foreach (ListViewItem li in listView_SWUpdate_To_BridarixTV.SelectedItems)
+                foreach (ListViewItem li in listView_SWUpdate_To_QuaveZa.SelectedItems)
                 {
                     String sName = li.Text;
                     if (radioButton_SWUpdate_EXE.Checked)
@@ -734,10 +734,10 @@ namespace JalmeMex
             int iTotal = 0;
             try
             {
-                if (mUtil.ConnectToBridarixTV(msBridarixTVIP))
+                if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                 {
-                    textBox_SWUpdate_To_From_BridarixTV.AppendText("From BridarixTV: " + sFrom_BridarixTVFilePathName + "\r\n");
-                    textBox_SWUpdate_To_From_BridarixTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("From BridarixTV: " + sFrom_BridarixTVFilePathName + "\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
 
                     fs = new FileStream(sTo_PCFilePathName, FileMode.Create);
                     bw = new BinaryWriter(fs);
@@ -747,14 +747,14 @@ namespace JalmeMex
                     mUtil.LclEthernetIO.SendText(sCommand);
                     // A reported size of zero still opens a handle and sends the close request,
                     // which leaves an empty file on the PC. A negative size skips both.
-                    iTotal = mUtil.LclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    iTotal = mUtil.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                     if (iTotal >= 0)
                     {
                         // The buffer is 1000 bytes larger than the largest request of 1500000
                         // bytes.
                         Byte[] dataBuffer = new byte[1501000];
                         {
-                            uiFileHandle = (UInt32)mUtil.LclEthernetIO.GetInt32FromBridarixTV();
+                            uiFileHandle = (UInt32)mUtil.LclEthernetIO.GetInt32FromChyTV();
                             int iOffset = 0;
                             while (iTotal > 0)
                             {
@@ -772,7 +772,7 @@ namespace JalmeMex
                                 // A short read ends the transfer with a TimeoutException. Only
                                 // whole pieces are written to disk, so the file then holds every
                                 // piece that arrived before the failure.
-                                if (mUtil.LclEthernetIO.GetBytesFromBridarixTV(iFrameSize, ref dataBuffer) != iFrameSize)
+                                if (mUtil.LclEthernetIO.GetBytesFromChyTV(iFrameSize, ref dataBuffer) != iFrameSize)
                                 {
                                     throw new TimeoutException();
                                 }
@@ -784,14 +784,14 @@ namespace JalmeMex
                         //\GG\C\File#\	Normal Close file
                         sCommand = String.Format("\\GG\\C\\{0}\\\\", uiFileHandle);
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        mUtil.LclEthernetIO.GetInt32FromBridarixTV();
+                        mUtil.LclEthernetIO.GetInt32FromChyTV();
                     }
                     fs.Close();
                     bw.Close();
                     mUtil.LclEthernetIO.DisConnect();
                     mUtil.LclEthernetIO = null;
-                    textBox_SWUpdate_To_From_BridarixTV.AppendText("=== Done ===\r\n");
-                    textBox_SWUpdate_To_From_BridarixTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("=== Done ===\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                 }
             }
             catch (Exception ex)
@@ -804,7 +804,7 @@ namespace JalmeMex
                 {
                     String sCommand = String.Format("\\GG\\C\\{0}\\\\", uiFileHandle);
                     if (mUtil.LclEthernetIO != null)
-                        mUtil.LclEthernetIO.GetInt32FromBridarixTV();
+                        mUtil.LclEthernetIO.GetInt32FromChyTV();
                     fs.Close();
                     bw.Close();
                 }
@@ -860,7 +860,7 @@ namespace JalmeMex
         {
             try
             {
-                if (mUtil.ConnectToBridarixTV(msBridarixTVIP))
+                if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                 {
                     // SR is sent without waiting for a reply, and the connection is closed right
                     // away.

@@ -57,7 +57,7 @@ namespace JalmeMex
             this.contextMenuStrip_Settings_FileOperations_Device.SuspendLayout();
             this.contextMenuStrip_Settings_FileOperations.SuspendLayout();
             this.tabPagetabPage_FormSettings_SoftwareTest.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_SendToChyTV)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_SendToQuaveZa)).BeginInit();
             this.tabPagetabPage_FormSettings_EAS_Test.SuspendLayout();
             this.tabControl_AVO_HD250.SuspendLayout();
             this.tabPage_FormSettings_HD250_Audio.SuspendLayout();
@@ -119,13 +119,13 @@ namespace JalmeMex
             this.tabPage_FormSettings_General.Controls.Add(this.label_EASEthernetPort);
             this.tabPage_FormSettings_General.Controls.Add(this.maskedTextBox_FormSettings_General_Ethernet_Port);
             this.tabPage_FormSettings_General.Controls.Add(this.label15);
-            this.tabPage_FormSettings_General.Controls.Add(this.button_FormSettings_General_Refresh_ChyTV_Clock);
-            this.tabPage_FormSettings_General.Controls.Add(this.dateTimePicker_FormSettings_General_From_ChyTV_Clock);
+            this.tabPage_FormSettings_General.Controls.Add(this.button_FormSettings_General_Refresh_QuaveZa_Clock);
+            this.tabPage_FormSettings_General.Controls.Add(this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock);
             this.tabPage_FormSettings_General.Controls.Add(this.button_FormSettings_General_Save_Clock);
             this.tabPage_FormSettings_General.Controls.Add(this.button_FormSettings_General_Sync_To_PC_FormSettings_General_);
-            this.tabPage_FormSettings_General.Controls.Add(this.dateTimePicker_FormSettings_General_ChyTV_Clock);
+            this.tabPage_FormSettings_General.Controls.Add(this.dateTimePicker_FormSettings_General_QuaveZa_Clock);
             this.tabPage_FormSettings_General.Controls.Add(this.dateTimePicker_FormSettings_General_PC_Clock);
-            this.tabPage_FormSettings_General.Controls.Add(this.label_FormSettings_General_ChyTV_Clock);
+            this.tabPage_FormSettings_General.Controls.Add(this.label_FormSettings_General_QuaveZa_Clock);
             this.tabPage_FormSettings_General.Controls.Add(this.label_FormSettings_General_PC_Clock);
             this.tabPage_FormSettings_General.Controls.Add(this.label1);
             this.tabPage_FormSettings_General.Controls.Add(this.label2);
@@ -207,28 +207,28 @@ namespace JalmeMex
             // 
             // button_FormSettings_General_Refresh_ChyTV_Clock
             // 
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.Location = new System.Drawing.Point(554, 618);
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.Name = "button_FormSettings_General_Refresh_ChyTV_Clock";
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.Size = new System.Drawing.Size(112, 35);
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.TabIndex = 20;
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.Text = "Refresh";
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.UseVisualStyleBackColor = true;
-            this.button_FormSettings_General_Refresh_ChyTV_Clock.Click += new System.EventHandler(this.button_FormSettings_General_Refresh_ChyTV_Clock_Click);
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.Location = new System.Drawing.Point(554, 618);
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.Name = "button_FormSettings_General_Refresh_ChyTV_Clock";
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.Size = new System.Drawing.Size(112, 35);
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.TabIndex = 20;
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.Text = "Refresh";
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.UseVisualStyleBackColor = true;
+            this.button_FormSettings_General_Refresh_QuaveZa_Clock.Click += new System.EventHandler(this.button_FormSettings_General_Refresh_ChyTV_Clock_Click);
             // 
             // dateTimePicker_FormSettings_General_From_ChyTV_Clock
             // 
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.CalendarFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Checked = false;
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.CustomFormat = "M/dd/yyyy    h:mm:ss  tt";
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Enabled = false;
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Location = new System.Drawing.Point(266, 572);
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Name = "dateTimePicker_FormSettings_General_From_ChyTV_Clock";
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.Size = new System.Drawing.Size(319, 23);
-            this.dateTimePicker_FormSettings_General_From_ChyTV_Clock.TabIndex = 19;
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.CalendarFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Checked = false;
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.CustomFormat = "M/dd/yyyy    h:mm:ss  tt";
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Enabled = false;
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Location = new System.Drawing.Point(266, 572);
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Name = "dateTimePicker_FormSettings_General_From_ChyTV_Clock";
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Size = new System.Drawing.Size(319, 23);
+            this.dateTimePicker_FormSettings_General_From_QuaveZa_Clock.TabIndex = 19;
             // 
             // button_FormSettings_General_Save_Clock
             // 
@@ -254,13 +254,13 @@ namespace JalmeMex
             // 
             // dateTimePicker_FormSettings_General_ChyTV_Clock
             // 
-            this.dateTimePicker_FormSettings_General_ChyTV_Clock.CustomFormat = "M/dd/yyyy    h:mm:ss  tt";
-            this.dateTimePicker_FormSettings_General_ChyTV_Clock.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
-            this.dateTimePicker_FormSettings_General_ChyTV_Clock.Location = new System.Drawing.Point(266, 532);
-            this.dateTimePicker_FormSettings_General_ChyTV_Clock.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.dateTimePicker_FormSettings_General_ChyTV_Clock.Name = "dateTimePicker_FormSettings_General_ChyTV_Clock";
-            this.dateTimePicker_FormSettings_General_ChyTV_Clock.Size = new System.Drawing.Size(319, 26);
-            this.dateTimePicker_FormSettings_General_ChyTV_Clock.TabIndex = 16;
+            this.dateTimePicker_FormSettings_General_QuaveZa_Clock.CustomFormat = "M/dd/yyyy    h:mm:ss  tt";
+            this.dateTimePicker_FormSettings_General_QuaveZa_Clock.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dateTimePicker_FormSettings_General_QuaveZa_Clock.Location = new System.Drawing.Point(266, 532);
+            this.dateTimePicker_FormSettings_General_QuaveZa_Clock.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.dateTimePicker_FormSettings_General_QuaveZa_Clock.Name = "dateTimePicker_FormSettings_General_ChyTV_Clock";
+            this.dateTimePicker_FormSettings_General_QuaveZa_Clock.Size = new System.Drawing.Size(319, 26);
+            this.dateTimePicker_FormSettings_General_QuaveZa_Clock.TabIndex = 16;
             // 
             // dateTimePicker_FormSettings_General_PC_Clock
             // 
@@ -274,13 +274,13 @@ namespace JalmeMex
             // 
             // label_FormSettings_General_ChyTV_Clock
             // 
-            this.label_FormSettings_General_ChyTV_Clock.AutoSize = true;
-            this.label_FormSettings_General_ChyTV_Clock.Location = new System.Drawing.Point(98, 543);
-            this.label_FormSettings_General_ChyTV_Clock.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label_FormSettings_General_ChyTV_Clock.Name = "label_FormSettings_General_ChyTV_Clock";
-            this.label_FormSettings_General_ChyTV_Clock.Size = new System.Drawing.Size(103, 20);
-            this.label_FormSettings_General_ChyTV_Clock.TabIndex = 14;
-            this.label_FormSettings_General_ChyTV_Clock.Text = "ChyTV Clock:";
+            this.label_FormSettings_General_QuaveZa_Clock.AutoSize = true;
+            this.label_FormSettings_General_QuaveZa_Clock.Location = new System.Drawing.Point(98, 543);
+            this.label_FormSettings_General_QuaveZa_Clock.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_FormSettings_General_QuaveZa_Clock.Name = "label_FormSettings_General_ChyTV_Clock";
+            this.label_FormSettings_General_QuaveZa_Clock.Size = new System.Drawing.Size(103, 20);
+            this.label_FormSettings_General_QuaveZa_Clock.TabIndex = 14;
+            this.label_FormSettings_General_QuaveZa_Clock.Text = "ChyTV Clock:";
             // 
             // label_FormSettings_General_PC_Clock
             // 
@@ -429,7 +429,7 @@ namespace JalmeMex
             this.panel_FormSettings_AVO.Controls.Add(this.tabControl_AVO_HD153);
             this.panel_FormSettings_AVO.Controls.Add(this.tabControl_AVO_HD250);
             this.panel_FormSettings_AVO.Controls.Add(this.tabControl_AVO_HD152);
-            this.panel_FormSettings_AVO.Controls.Add(this.label_PleaseSelectChyTV);
+            this.panel_FormSettings_AVO.Controls.Add(this.label_PleaseSelectQuaveZa);
             this.panel_FormSettings_AVO.Controls.Add(this.tabControl_AVO_HD151);
             this.panel_FormSettings_AVO.Controls.Add(this.tabControl_AVO_HD251);
             this.panel_FormSettings_AVO.Controls.Add(this.tabControl_AVO_782);
@@ -478,8 +478,8 @@ namespace JalmeMex
             // 
             // tabPage_FormSettings_SD_Video
             // 
-            this.tabPage_FormSettings_SD_Video.Controls.Add(this.button_Settings_AVO_Video_In_Update_ChyTV);
-            this.tabPage_FormSettings_SD_Video.Controls.Add(this.button_Settings_AVO_Video_Out_Update_ChyTV);
+            this.tabPage_FormSettings_SD_Video.Controls.Add(this.button_Settings_AVO_Video_In_Update_QuaveZa);
+            this.tabPage_FormSettings_SD_Video.Controls.Add(this.button_Settings_AVO_Video_Out_Update_QuaveZa);
             this.tabPage_FormSettings_SD_Video.Controls.Add(this.radioButton_Settings_AVO_Video_Out_PAL);
             this.tabPage_FormSettings_SD_Video.Controls.Add(this.radioButton_Settings_AVO_Video_Out_NTSC);
             this.tabPage_FormSettings_SD_Video.Controls.Add(this.groupBox_Settings_AVO_VideoIn_Video);
@@ -536,26 +536,26 @@ namespace JalmeMex
             // 
             // button_Settings_AVO_Video_In_Update_ChyTV
             // 
-            this.button_Settings_AVO_Video_In_Update_ChyTV.Location = new System.Drawing.Point(290, 611);
-            this.button_Settings_AVO_Video_In_Update_ChyTV.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_Settings_AVO_Video_In_Update_ChyTV.Name = "button_Settings_AVO_Video_In_Update_ChyTV";
-            this.button_Settings_AVO_Video_In_Update_ChyTV.Size = new System.Drawing.Size(135, 35);
-            this.button_Settings_AVO_Video_In_Update_ChyTV.TabIndex = 68;
-            this.button_Settings_AVO_Video_In_Update_ChyTV.Text = "Update ChyTV";
-            this.button_Settings_AVO_Video_In_Update_ChyTV.UseVisualStyleBackColor = true;
-            this.button_Settings_AVO_Video_In_Update_ChyTV.Click += new System.EventHandler(this.Click_button_Settings_AVO_Video_In_Update_ChyTV);
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.Location = new System.Drawing.Point(290, 611);
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.Name = "button_Settings_AVO_Video_In_Update_ChyTV";
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.Size = new System.Drawing.Size(135, 35);
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.TabIndex = 68;
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.Text = "Update ChyTV";
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.UseVisualStyleBackColor = true;
+            this.button_Settings_AVO_Video_In_Update_QuaveZa.Click += new System.EventHandler(this.Click_button_Settings_AVO_Video_In_Update_BridarixTV);
             // 
             // button_Settings_AVO_Video_Out_Update_ChyTV
             // 
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.Location = new System.Drawing.Point(290, 294);
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.Name = "button_Settings_AVO_Video_Out_Update_ChyTV";
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.Size = new System.Drawing.Size(135, 35);
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.TabIndex = 67;
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.Text = "Update ChyTV";
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.UseVisualStyleBackColor = true;
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.Visible = false;
-            this.button_Settings_AVO_Video_Out_Update_ChyTV.Click += new System.EventHandler(this.button_Settings_AVO_Video_Out_Update_ChyTV_Click);
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Location = new System.Drawing.Point(290, 294);
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Name = "button_Settings_AVO_Video_Out_Update_ChyTV";
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Size = new System.Drawing.Size(135, 35);
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.TabIndex = 67;
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Text = "Update ChyTV";
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.UseVisualStyleBackColor = true;
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Visible = false;
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Click += new System.EventHandler(this.button_Settings_AVO_Video_Out_Update_ChyTV_Click);
             // 
             // radioButton_Settings_AVO_Video_Out_PAL
             // 

@@ -28,54 +28,54 @@ namespace JalmeMex
                 // appended without clearing, so repeated calls stack it.
                 if(m_iMajorVer <0)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Please Change to GENERAL Tab and Select ChyTV Unit ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Please Change to GENERAL Tab and Select ChyTV Unit ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
 
-                textBox_SWUpdate_To_From_ChyTV.Clear();
+                textBox_SWUpdate_To_From_QuaveZa.Clear();
                 // Each unit family, identified by major version, has its own minimum minor version
                 // for this page. Each check returns before any PC or unit folder is read.
                 if (m_iMajorVer == 4 && m_iMinorVer < 981)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Version 4.981 or Higher is Needed for this feature. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Version 4.981 or Higher is Needed for this feature. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
                 if (m_iMajorVer == Utilities.HD250 && m_iMinorVer < 24)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Version 5.24 or Higher is Needed for this feature. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Version 5.24 or Higher is Needed for this feature. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
                 if (m_iMajorVer == Utilities.HD250ALERT && m_iMinorVer < 16)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Version 6.16 or Higher is Needed for this feature. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Version 6.16 or Higher is Needed for this feature. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
                 if (m_iMajorVer == Utilities.HD151 && m_iMinorVer < 9)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Version 7.09 or Higher is Needed for this feature. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Version 7.09 or Higher is Needed for this feature. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
                 if (m_iMajorVer == Utilities.HD250BB && m_iMinorVer < 17)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Version 8.17 or Higher is Needed for this feature. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Version 8.17 or Higher is Needed for this feature. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
                 if (m_iMajorVer == Utilities.HDmini && m_iMinorVer < 0)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Version 9.00 or Higher is Needed for this feature. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Version 9.00 or Higher is Needed for this feature. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
                 if(m_iMajorVer == Utilities.HDmini_3B && m_iMinorVer < 0)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** Version 20.00 or Higher is Needed for this feature. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** Version 20.00 or Higher is Needed for this feature. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }
                 
@@ -83,8 +83,8 @@ namespace JalmeMex
                 // refused whatever its minor version.
                 if(m_iMajorVer < 4)
                 {
-                    textBox_SWUpdate_To_From_ChyTV.AppendText("*** This feature is not available on SD ChyTV Devices. ***\r\n");
-                    textBox_SWUpdate_To_From_ChyTV.Update();
+                    textBox_SWUpdate_To_From_QuaveZa.AppendText("*** This feature is not available on SD ChyTV Devices. ***\r\n");
+                    textBox_SWUpdate_To_From_QuaveZa.Update();
                     return;
                 }              
 
@@ -153,23 +153,23 @@ namespace JalmeMex
                 string sFilenames = "";
                 if (radioButton_SWUpdate_EXE.Checked)
                 {
-                    GetChyTV_Folder("ROOT", ref sFilenames);
+                    GetBridarixTV_Folder("ROOT", ref sFilenames);
                 }
                 else if(radioButton_SWUpdate_Conf.Checked)
                 {
-                    GetChyTV_Folder("CONF", ref sFilenames);
+                    GetBridarixTV_Folder("CONF", ref sFilenames);
                 }
                 else if(radioButton_SWUpdate_Logs.Checked)
                 {
-                    GetChyTV_Folder("LOG", ref sFilenames);
+                    GetBridarixTV_Folder("LOG", ref sFilenames);
                 }
                 else
                 {
-                    GetChyTV_Folder("PLOG", ref sFilenames);
+                    GetBridarixTV_Folder("PLOG", ref sFilenames);
                 }
 
 
-                listView_SWUpdate_To_ChyTV.Items.Clear();
+                listView_SWUpdate_To_QuaveZa.Items.Clear();
                 // The unit reply is a NUL-separated list of entries shaped "name*priv*rest".
                 // Entries without exactly three '*'-separated fields, including the empty piece
                 // after a trailing NUL, are skipped.
@@ -192,7 +192,7 @@ namespace JalmeMex
                         // not displayed.
                         string[] aPriv = sPriv.Split('\\');
                         ListViewItem lvi = new ListViewItem(sFilename);
-                        listView_SWUpdate_To_ChyTV.Items.Add(lvi);
+                        listView_SWUpdate_To_QuaveZa.Items.Add(lvi);
                     }
                 }
                 // This is reached only when every step above succeeded and no early return was
@@ -280,25 +280,25 @@ namespace JalmeMex
         /// </summary>
         private void MouseUp_track_AVO_HD250_LineIn_Volume(object sender, MouseEventArgs e)
         {
-            mChyTV_HD_250_Settings.LineIn_Volume = track_AVO_HD250_LineIn_Volume.Value;
+            mBridarixTV_HD_250_Settings.LineIn_Volume = track_AVO_HD250_LineIn_Volume.Value;
             ItemChanged_250();
-            m_bChyTVRestartNeeded = true;
+            m_bBridarixTVRestartNeeded = true;
         }
 
         private void MouseUp_track_AVO_HD250_MPEG_Volume(object sender, MouseEventArgs e)
         {
-            mChyTV_HD_250_Settings.MPEG_Volume = track_AVO_HD250_MPEG_Volume.Value;
-            SendAudioMPEGSetText_HD250();
+            mBridarixTV_HD_250_Settings.MPEG_Volume = track_AVO_HD250_MPEG_Volume.Value;
+            SetAudioVolumeSettings_HD250();
             ItemChanged_250();
-            m_bChyTVRestartNeeded = true;
+            m_bBridarixTVRestartNeeded = true;
         }
 
         private void MouseUp_track_AVO_HD250_LineOut_Volume(object sender, MouseEventArgs e)
         {
-            mChyTV_HD_250_Settings.LineOut_Volume = track_AVO_HD250_LineOut_Volume.Value;
-            SetAudioLineOutSetText_HD250();
+            mBridarixTV_HD_250_Settings.LineOut_Volume = track_AVO_HD250_LineOut_Volume.Value;
+            SetAudioVolumeSettings_HD250();
             ItemChanged_250();
-            m_bChyTVRestartNeeded = true;
+            m_bBridarixTVRestartNeeded = true;
         }
 
         private void SaveAndRestartMessage()
@@ -330,7 +330,7 @@ namespace JalmeMex
 
         private void Click_button_AVO_Video_Restart_ChyTV(object sender, EventArgs e)
         {
-            Restart_ChyTV(msChyTVIP, Settings.Port);
+            Restart_ChyTV(msBridarixTVIP, Settings.Port);
         }
 
         /// <summary>
@@ -430,7 +430,7 @@ namespace JalmeMex
                         UpdateStatus_SelectDevice();
                         // The restart request has been sent, so the pending-restart flag is
                         // cleared even though the unit has not come back yet.
-                        m_bChyTVRestartNeeded = false;
+                        m_bBridarixTVRestartNeeded = false;
                         MessageBox.Show("Please Wait for ChyTV to Restart Before Continuing. Thank You.");
                     }
                 }
@@ -531,7 +531,7 @@ namespace JalmeMex
             try
             {
                 label_AVO_HD151_Hue_Value.Text = track_AVO_HD151_Hue.Value.ToString();
-                mChyTV_HD_151_Settings.Hue = track_AVO_HD151_Hue.Value;
+                mBridarixTV_HD_151_Settings.Hue = track_AVO_HD151_Hue.Value;
                 SetHue_151();
             }
             catch (Exception ex)
@@ -544,7 +544,7 @@ namespace JalmeMex
             try
             {
                 label_AVO_HD151_Saturation_Value.Text = track_AVO_HD151_Saturation.Value.ToString();
-                mChyTV_HD_151_Settings.Saturation = track_AVO_HD151_Saturation.Value;
+                mBridarixTV_HD_151_Settings.Saturation = track_AVO_HD151_Saturation.Value;
                 SetSaturation_151();
             }
             catch (Exception ex)
@@ -558,7 +558,7 @@ namespace JalmeMex
             try
             {
                 label_AVO_HD151_Contrast_Value.Text = track_AVO_HD151_Contrast.Value.ToString();
-                mChyTV_HD_151_Settings.Contrast = track_AVO_HD151_Contrast.Value;
+                mBridarixTV_HD_151_Settings.Contrast = track_AVO_HD151_Contrast.Value;
                 SetContrast_151();
             }
             catch (Exception ex)
@@ -572,7 +572,7 @@ namespace JalmeMex
             try
             {
                 label_AVO_HD151_Brightness_Value.Text = track_AVO_HD151_Brightness.Value.ToString();
-                mChyTV_HD_151_Settings.Brightness = track_AVO_HD151_Brightness.Value;
+                mBridarixTV_HD_151_Settings.Brightness = track_AVO_HD151_Brightness.Value;
                 SetBrightness_151();
             }
             catch (Exception ex)
@@ -606,8 +606,8 @@ namespace JalmeMex
             // loaded values from being sent back to the unit.
             if(!InternalChange)
             {
-                mChyTV_HD_mini_Settings.Width_Scale_Value = listBox_AVO_HDmini_Width_Scale_Value.Text;
-                string command = "\\UI\\SCALEW\\" + mChyTV_HD_mini_Settings.Width_Scale_Value + "\\\\";
+                mBridarixTV_HD_mini_Settings.Width_Scale_Value = listBox_AVO_HDmini_Width_Scale_Value.Text;
+                string command = "\\UI\\SCALEW\\" + mBridarixTV_HD_mini_Settings.Width_Scale_Value + "\\\\";
                 SendText(command);
                 ItemChanged_mini();
             }
@@ -621,7 +621,7 @@ namespace JalmeMex
         {
             try
             {
-                if (mUtil.ConnectToChyTV(msChyTVIP))
+                if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                 {
                     mUtil.LclEthernetIO.SendText(s);
                     mUtil.LclEthernetIO.DisConnect(); mUtil.LclEthernetIO = null;
@@ -654,9 +654,9 @@ namespace JalmeMex
 
             // Once the unit is off, these buttons could not reach it, so they stay disabled until
             // the form is set up again.
-            button_Reboot_ChyTV.Enabled = false;
-            button_AVO_Video_Restart_ChyTV.Enabled = false;
-            button_Shutdown_ChyTV.Enabled = false;
+            button_Reboot_QuaveZa.Enabled = false;
+            button_AVO_Video_Restart_QuaveZa.Enabled = false;
+            button_Shutdown_QuaveZa.Enabled = false;
             button_SaveAndRestart.Enabled = false;
             button_FormSettings_Save.Enabled = false;
 
@@ -685,13 +685,13 @@ namespace JalmeMex
         {
             try
             {
-                if (listView_SWUpdate_To_ChyTV.SelectedItems.Count > 0)
+                if (listView_SWUpdate_To_QuaveZa.SelectedItems.Count > 0)
                 {
                     string sPath = "";
                     // The unit path uses forward slashes and a fixed folder per file type. A
                     // separate connection is made and closed for each file, and a reply of 0 means
                     // the unit did not delete that file.
-                    foreach (var selectedItem in listView_SWUpdate_To_ChyTV.SelectedItems)
+                    foreach (var selectedItem in listView_SWUpdate_To_QuaveZa.SelectedItems)
                     {
                         string sFile = ((ListViewItem)selectedItem).Text;
                         
@@ -714,7 +714,7 @@ namespace JalmeMex
                         }
 
                         sPath = sPath + sFile;
-                        if (mUtil.ConnectToChyTV(msChyTVIP))
+                        if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                         {
                             string command = string.Format("\\DH\\D\\[{0}]\\\\", sPath);
                             mUtil.LclEthernetIO.SendText(command);
@@ -747,14 +747,14 @@ namespace JalmeMex
         {
             try
             {
-                if (listView_SWUpdate_To_ChyTV.SelectedItems.Count > 0)
+                if (listView_SWUpdate_To_QuaveZa.SelectedItems.Count > 0)
                 {
                     string sOldName;
                     EnterFileName efn = new EnterFileName();
                     // The rename command carries both the old and the new full path on the unit,
                     // in brackets. A reply of 0 means the rename did not happen.
-                    sOldName = listView_SWUpdate_To_ChyTV.SelectedItems[0].Text;
-                    ListViewItem item = listView_SWUpdate_To_ChyTV.SelectedItems[0];
+                    sOldName = listView_SWUpdate_To_QuaveZa.SelectedItems[0].Text;
+                    ListViewItem item = listView_SWUpdate_To_QuaveZa.SelectedItems[0];
 
                     efn.FileName = sOldName;
                     efn.Text = "Rename the File";
@@ -783,7 +783,7 @@ namespace JalmeMex
                         string sOLDFullName = sPath + sOldName;
                         string sNEWFullName = sPath + sNewName;
 
-                        if (mUtil.ConnectToChyTV(msChyTVIP))
+                        if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                         {
                             string command = string.Format("\\DH\\R\\[{0}]\\[{1}]\\\\", sOLDFullName, sNEWFullName);
                             mUtil.LclEthernetIO.SendText(command);

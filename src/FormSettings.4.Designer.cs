@@ -231,8 +231,8 @@ namespace JalmeMex
             tabPage3.Controls.Add(this.checkBox_AVO_HD152_ALERT_PageLog);
             tabPage3.Controls.Add(this.textBox_AVO_HD152_Font_Space_Width_Adjust);
             tabPage3.Controls.Add(this.label_FormSettings_AVO_HD152_Font_Space_Width_Adjust);
-            tabPage3.Controls.Add(this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server);
-            tabPage3.Controls.Add(this.textBox_AVO_HD152_ChyTV_Dot_Net_Server);
+            tabPage3.Controls.Add(this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server);
+            tabPage3.Controls.Add(this.textBox_AVO_HD152_QuaveZa_Dot_Net_Server);
             tabPage3.Controls.Add(this.checkBox_AVO_HD152_Playlist_Log_Active);
             tabPage3.Controls.Add(this.label_FormSettings_AVO_HD152_Screen_Size_Aspect);
             tabPage3.Controls.Add(this.textBox_AVO_HD152_Screen_Size_Aspect);
@@ -313,22 +313,22 @@ namespace JalmeMex
             // 
             // label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server
             // 
-            this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server.AutoSize = true;
-            this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server.Location = new System.Drawing.Point(40, 422);
-            this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server.Name = "label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server";
-            this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server.Size = new System.Drawing.Size(137, 20);
-            this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server.TabIndex = 51;
-            this.label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server.Text = "ChyTV.net Server:";
+            this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server.AutoSize = true;
+            this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server.Location = new System.Drawing.Point(40, 422);
+            this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server.Name = "label_FormSettings_AVO_HD152_ChyTV_Dot_Net_Server";
+            this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server.Size = new System.Drawing.Size(137, 20);
+            this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server.TabIndex = 51;
+            this.label_FormSettings_AVO_HD152_QuaveZa_Dot_Net_Server.Text = "ChyTV.net Server:";
             // 
             // textBox_AVO_HD152_ChyTV_Dot_Net_Server
             // 
-            this.textBox_AVO_HD152_ChyTV_Dot_Net_Server.Location = new System.Drawing.Point(204, 417);
-            this.textBox_AVO_HD152_ChyTV_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.textBox_AVO_HD152_ChyTV_Dot_Net_Server.Name = "textBox_AVO_HD152_ChyTV_Dot_Net_Server";
-            this.textBox_AVO_HD152_ChyTV_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
-            this.textBox_AVO_HD152_ChyTV_Dot_Net_Server.TabIndex = 50;
-            this.textBox_AVO_HD152_ChyTV_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD152_ChyTV_Dot_Net_Server);
+            this.textBox_AVO_HD152_QuaveZa_Dot_Net_Server.Location = new System.Drawing.Point(204, 417);
+            this.textBox_AVO_HD152_QuaveZa_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.textBox_AVO_HD152_QuaveZa_Dot_Net_Server.Name = "textBox_AVO_HD152_ChyTV_Dot_Net_Server";
+            this.textBox_AVO_HD152_QuaveZa_Dot_Net_Server.Size = new System.Drawing.Size(391, 26);
+            this.textBox_AVO_HD152_QuaveZa_Dot_Net_Server.TabIndex = 50;
+            this.textBox_AVO_HD152_QuaveZa_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD152_BridarixTV_Dot_Net_Server);
             // 
             // checkBox_AVO_HD152_Playlist_Log_Active
             // 
@@ -617,13 +617,13 @@ namespace JalmeMex
             // 
             // label_PleaseSelectChyTV
             // 
-            label_PleaseSelectChyTV.AutoSize = true;
-            label_PleaseSelectChyTV.Location = new System.Drawing.Point(190, 223);
-            label_PleaseSelectChyTV.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            label_PleaseSelectChyTV.Name = "label_PleaseSelectChyTV";
-            label_PleaseSelectChyTV.Size = new System.Drawing.Size(380, 20);
-            label_PleaseSelectChyTV.TabIndex = 3;
-            label_PleaseSelectChyTV.Text = "Please Select ChyTV Device for this panel to appear.";
+            label_PleaseSelectQuaveZa.AutoSize = true;
+            label_PleaseSelectQuaveZa.Location = new System.Drawing.Point(190, 223);
+            label_PleaseSelectQuaveZa.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            label_PleaseSelectQuaveZa.Name = "label_PleaseSelectChyTV";
+            label_PleaseSelectQuaveZa.Size = new System.Drawing.Size(380, 20);
+            label_PleaseSelectQuaveZa.TabIndex = 3;
+            label_PleaseSelectQuaveZa.Text = "Please Select ChyTV Device for this panel to appear.";
             // 
             // tabControl_AVO_HD151
             // 

@@ -266,7 +266,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				Reboot_ChyTV(msChyTVIP, this.Settings.Port, true);
+				Reboot_ChyTV(msBridarixTVIP, this.Settings.Port, true);
 			}
 			catch (System.Exception exp)
 			{
@@ -352,7 +352,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				mChyTV_HD_151_Settings.LineOut_Volume = track_AVO_HD151_LineOut_Volume.Value;
+				mBridarixTV_HD_151_Settings.LineOut_Volume = track_AVO_HD151_LineOut_Volume.Value;
 				SetAudioLineInAndMuteSetText_HD151();
 				ItemChanged_151();
 			}
@@ -366,7 +366,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				mChyTV_HD_151_Settings.MPEG_Volume = track_AVO_HD151_MPEG_Volume.Value;
+				mBridarixTV_HD_151_Settings.MPEG_Volume = track_AVO_HD151_MPEG_Volume.Value;
 				SetAudioLineInAndMuteSetText_HD151();
 				ItemChanged_151();
 			}
@@ -380,7 +380,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				mChyTV_HD_151_Settings.LineIn_Volume = track_AVO_HD151_LineIn_Volume.Value;
+				mBridarixTV_HD_151_Settings.LineIn_Volume = track_AVO_HD151_LineIn_Volume.Value;
 				SetAudioLineInAndMuteSetText_HD151();
 				ItemChanged_151();
 			}
@@ -398,10 +398,10 @@ namespace JalmeMex
 		{
 			try
 			{
-				mChyTV_HD_250_Settings.TimingValue = trackBar_AVO_HD250_Timing.Value;
-				label_BM_Timing.Text = "Video Timing: " + string.Format(@"{0}", mChyTV_HD_250_Settings.TimingValue);
+				mBridarixTV_HD_250_Settings.TimingValue = trackBar_AVO_HD250_Timing.Value;
+				label_BM_Timing.Text = "Video Timing: " + string.Format(@"{0}", mBridarixTV_HD_250_Settings.TimingValue);
 				String sSendCmdString;
-				sSendCmdString = string.Format(@"\V0\S\0\{0}\\", mChyTV_HD_250_Settings.TimingValue);
+				sSendCmdString = string.Format(@"\V0\S\0\{0}\\", mBridarixTV_HD_250_Settings.TimingValue);
 				SendText(sSendCmdString);
 				ItemChanged_250();
 			}
@@ -433,7 +433,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				mChyTV_HD_250_Settings.VideoClipBufferSize = Convert.ToInt32(numericUpDown_AVO_HD250_VideoClipBufferSize.Value);
+				mBridarixTV_HD_250_Settings.VideoClipBufferSize = Convert.ToInt32(numericUpDown_AVO_HD250_VideoClipBufferSize.Value);
 				ItemChanged();
 				// A change to the clip buffer size only takes effect after a device restart, so
 				// the user is prompted to save and restart.
@@ -475,15 +475,15 @@ namespace JalmeMex
 
 						// Internal beats external beats none. If no flag is set, sCmd stays empty
 						// and nothing is sent.
-						if (mChyTV_HD_250_Settings.KeyInternal == true)
+						if (mBridarixTV_HD_250_Settings.KeyInternal == true)
 						{
 							sCmd = @"\SK\INT\\";
 						}
-						else if (mChyTV_HD_250_Settings.KeyExternal == true)
+						else if (mBridarixTV_HD_250_Settings.KeyExternal == true)
 						{
 							sCmd = @"\SK\EXT\\";
 						}
-						else if (mChyTV_HD_250_Settings.KeyNone == true)
+						else if (mBridarixTV_HD_250_Settings.KeyNone == true)
 						{
 							sCmd = @"\SK\NONE\\";
 						}
@@ -514,7 +514,7 @@ namespace JalmeMex
 				if ((((m_iMajorVer == Utilities.HD250BB) && (m_iMinorVer >= 40)) || ((m_iMajorVer == Utilities.HD250ALERT) && (m_iMinorVer >= 30)) ||
 						((m_iMajorVer == Utilities.HD300) || (m_iMajorVer == Utilities.HD308) || (m_iMajorVer == Utilities.HD300ALERT) || (m_iMajorVer == Utilities.HD258BB) || (m_iMajorVer == Utilities.HD257BB))))
 				{
-					if (mUtil.ConnectToChyTV(msChyTVIP))
+					if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
 					{
 						string strCmdText = @"\GI\MULTISDI\\";
 						mUtil.LclEthernetIO.SendText(strCmdText);
@@ -725,7 +725,7 @@ namespace JalmeMex
 					(m_iMajorVer == Utilities.HD308) ||
 					(m_iMajorVer == Utilities.HD300ALERT) || (m_iMajorVer == Utilities.HD257BB) || (m_iMajorVer == Utilities.HD258BB)))
 				{
-					if (mUtil.ConnectToChyTV(msChyTVIP))
+					if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
 					{
 						string sCmd;
 						if (sOnOff == "ON")
@@ -784,7 +784,7 @@ namespace JalmeMex
 					(m_iMajorVer == Utilities.HD308) ||
 					(m_iMajorVer == Utilities.HD300ALERT) || (m_iMajorVer == Utilities.HD257BB) || (m_iMajorVer == Utilities.HD258BB)))
 				{
-					if (mUtil.ConnectToChyTV(msChyTVIP))
+					if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
 					{
 						string sCmd;
 						if (sInput == "EAS")
@@ -865,7 +865,7 @@ namespace JalmeMex
 					(m_iMajorVer == Utilities.HD257BB) ||
 					(m_iMajorVer == Utilities.HD258BB)))
 				{
-					if (mUtil.ConnectToChyTV(msChyTVIP))
+					if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
 					{
 						string sCmd;
 						if (sOnOff == "ON")
@@ -923,14 +923,14 @@ namespace JalmeMex
 				if (InternalChange == false)
 				{
 					this.SetEASAudioIn(this.comboBox_AVO_HD250_EAS_Audio_In.Text);
-					mChyTV_HD_250_Settings.EAS_Audio_In = comboBox_AVO_HD250_EAS_Audio_In.Text;
+					mBridarixTV_HD_250_Settings.EAS_Audio_In = comboBox_AVO_HD250_EAS_Audio_In.Text;
 
 					// Sends both SI and UI so the value is held both for the running session and
 					// in saved settings on the device.
-					String sCmd = "\\SI\\BM_EAS_AUDIO_IN=\\" + mChyTV_HD_250_Settings.EAS_Audio_In + "\\\\";
+					String sCmd = "\\SI\\BM_EAS_AUDIO_IN=\\" + mBridarixTV_HD_250_Settings.EAS_Audio_In + "\\\\";
 					SendText(sCmd);
 
-					sCmd = "\\UI\\BM_EAS_AUDIO_IN=\\" + mChyTV_HD_250_Settings.EAS_Audio_In + "\\\\";
+					sCmd = "\\UI\\BM_EAS_AUDIO_IN=\\" + mBridarixTV_HD_250_Settings.EAS_Audio_In + "\\\\";
 					SendText(sCmd);
 
 					ItemChanged_250();
@@ -961,11 +961,11 @@ namespace JalmeMex
 				if (InternalChange == false)
 				{
 					this.SetVClipAudioIn(this.comboBox_AVO_HD250_Video_Clip.Text);
-					mChyTV_HD_250_Settings.Video_Clip_Audio_In = comboBox_AVO_HD250_Video_Clip.Text;
-					String sCmd = "\\SI\\BM_VCLIP_AUDIO_IN=\\" + mChyTV_HD_250_Settings.Video_Clip_Audio_In + "\\\\";
+					mBridarixTV_HD_250_Settings.Video_Clip_Audio_In = comboBox_AVO_HD250_Video_Clip.Text;
+					String sCmd = "\\SI\\BM_VCLIP_AUDIO_IN=\\" + mBridarixTV_HD_250_Settings.Video_Clip_Audio_In + "\\\\";
 					SendText(sCmd);
 
-					sCmd = "\\UI\\BM_VCLIP_AUDIO_IN=\\" + mChyTV_HD_250_Settings.Video_Clip_Audio_In + "\\\\";
+					sCmd = "\\UI\\BM_VCLIP_AUDIO_IN=\\" + mBridarixTV_HD_250_Settings.Video_Clip_Audio_In + "\\\\";
 					SendText(sCmd);
 					ItemChanged();
 
@@ -1109,7 +1109,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				mChyTV_HD_mini_Settings.Background_Adjust_Height = Convert.ToString(comboBox_AVO_HDmini_Background_Adjust_Height.Text);
+				mBridarixTV_HD_mini_Settings.Background_Adjust_Height = Convert.ToString(comboBox_AVO_HDmini_Background_Adjust_Height.Text);
 				SaveAndRestartMessage_mini();
 			}
 			catch (System.Exception exp)
@@ -1123,7 +1123,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				mChyTV_HD_mini_Settings.Background_Adjust_Width = Convert.ToString(comboBox_AVO_HDmini_Background_Adjust_Width.Text);
+				mBridarixTV_HD_mini_Settings.Background_Adjust_Width = Convert.ToString(comboBox_AVO_HDmini_Background_Adjust_Width.Text);
 				SaveAndRestartMessage_mini();
 			}
 			catch (System.Exception exp)

@@ -350,8 +350,8 @@ namespace JalmeMex
 			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.checkBox_AVO_HD151_ALERT_PageLog);
 			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.textBox_AVO_HD151_Font_Space_Width_Adjust);
 			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.label_FormSettings_AVO_HD150_Font_Space_Width_Adjust);
-			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server);
-			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.textBox_AVO_HD151_ChyTV_Dot_Net_Server);
+			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server);
+			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server);
 			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.checkBox_AVO_HD151_Playlist_Log_Active);
 			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.label_FormSettings_AVO_HD150_Screen_Size_Aspect);
 			this.tabPage_FormSettings_HD150_Other.Controls.Add(this.textBox_AVO_HD151_Screen_Size_Aspect);
@@ -432,24 +432,24 @@ namespace JalmeMex
 			//
 			// label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server
 			//
-			this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server.AutoSize = true;
-			this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server.Location = new System.Drawing.Point(40,422);
-			this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4,0,4,0);
-			this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server.Name = "label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server";
-			this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server.Size = new System.Drawing.Size(137,20);
-			this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server.TabIndex = 51;
-			this.label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server.Text = "ChyTV.net Server:";
+			this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server.AutoSize = true;
+			this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server.Location = new System.Drawing.Point(40,422);
+			this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4,0,4,0);
+			this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server.Name = "label_FormSettings_AVO_HD150_ChyTV_Dot_Net_Server";
+			this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server.Size = new System.Drawing.Size(137,20);
+			this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server.TabIndex = 51;
+			this.label_FormSettings_AVO_HD150_QuaveZa_Dot_Net_Server.Text = "ChyTV.net Server:";
 			//
 			// textBox_AVO_HD151_ChyTV_Dot_Net_Server
 			//
-			this.textBox_AVO_HD151_ChyTV_Dot_Net_Server.Location = new System.Drawing.Point(204,417);
-			this.textBox_AVO_HD151_ChyTV_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4,5,4,5);
-			this.textBox_AVO_HD151_ChyTV_Dot_Net_Server.Name = "textBox_AVO_HD151_ChyTV_Dot_Net_Server";
-			this.textBox_AVO_HD151_ChyTV_Dot_Net_Server.Size = new System.Drawing.Size(391,26);
-			this.textBox_AVO_HD151_ChyTV_Dot_Net_Server.TabIndex = 50;
-			this.toolTip1.SetToolTip(this.textBox_AVO_HD151_ChyTV_Dot_Net_Server, "If the ChyTV.net system is used enter the\r\nIP Address of the ChyTV.net server. " +
+			this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server.Location = new System.Drawing.Point(204,417);
+			this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server.Margin = new System.Windows.Forms.Padding(4,5,4,5);
+			this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server.Name = "textBox_AVO_HD151_ChyTV_Dot_Net_Server";
+			this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server.Size = new System.Drawing.Size(391,26);
+			this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server.TabIndex = 50;
+			this.toolTip1.SetToolTip(this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server, "If the ChyTV.net system is used enter the\r\nIP Address of the ChyTV.net server. " +
 				"\r\n\r\n");
-			this.textBox_AVO_HD151_ChyTV_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD151_ChyTV_Dot_Net_Server);
+			this.textBox_AVO_HD151_QuaveZa_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_HD151_BridarixTV_Dot_Net_Server);
 			//
 			// checkBox_AVO_HD151_Playlist_Log_Active
 			//

@@ -4,12 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using ChyAuto;
-using ChyAVO;
-using ChyClasses;
-using ChyCmds;
-using ChySettings;
-using ChyUserSettings;
 
 namespace JalmeMex
 {
@@ -34,7 +28,7 @@ namespace JalmeMex
                 int dProgress = dIncrement;
                 // The device address has to be set on m_Devices before the project is created,
                 // because CreateProjectOnDevice takes no address argument.
-                m_Devices.ChyTVIP = chyIP;
+                m_Devices.BridarixTVIP = chyIP;
                 m_Devices.CreateProjectOnDevice("EAS");
                 // A short pause after creating the project and before the first file copy starts.
                 System.Threading.Thread.Sleep(100);
@@ -207,7 +201,7 @@ namespace JalmeMex
                 {
                     // The device project list is refreshed so the new "EAS" project appears in the
                     // combo box.
-                    m_Devices.GetChyTV_Projects();
+                    m_Devices.GetBridarixTV_Projects();
                     m_Devices.PopulateProjectsComboBox(ref m_comboBox_CurrentDeviceProject);
                     // The throwaway TopMost owner form keeps the message in front of other
                     // windows.
@@ -234,7 +228,7 @@ namespace JalmeMex
             {
                 if (!this.mbChangedByLoading)
                 {
-                    this.mChyTV_HD_mini_Settings.InfoDisplayTime = this.textBox_AVO_HDmini_Infor_Display_Time_Value.Text.Trim();
+                    this.mBridarixTV_HD_mini_Settings.InfoDisplayTime = this.textBox_AVO_HDmini_Infor_Display_Time_Value.Text.Trim();
                     this.ItemChanged_mini();
                 }
                 ItemChanged();
@@ -380,13 +374,13 @@ namespace JalmeMex
                     {
                         // An empty device IP means there is no device connection, so the new port
                         // can only be saved locally.
-                        if (msChyTVIP.Trim().Length == 0)
+                        if (msBridarixTVIP.Trim().Length == 0)
                         {
                             if (MessageBox.Show(this, "Etherent Port Changed. \n\nNot Connected to the ChyTV. \n\nDo you wish to save the new Port for Tools only?",
                                "Ethernet Port Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 this.Settings.Port = imtbPort;
-                                SaveChyTVTools_Settings();
+                                SaveQuaveZaTools_Settings();
                             }
                             else
                             {
@@ -405,11 +399,11 @@ namespace JalmeMex
                                 int iOldPort = this.Settings.Port_Org;
                                 int iNewPort = imtbPort;
                                 this.Settings.Port = imtbPort;
-                                SaveChyTVTools_Settings();
+                                SaveQuaveZaTools_Settings();
                                 // Port_Org is not updated here, so a later leave of the box still
                                 // compares against the port the tool started with.
                                 Save_Port_To_ChyTV(iOldPort, iNewPort);
-                                Restart_ChyTV(msChyTVIP, iOldPort);
+                                Restart_ChyTV(msBridarixTVIP, iOldPort);
                             }
                             else
                             {
@@ -439,7 +433,7 @@ namespace JalmeMex
         {
             try
             {
-                if (this.mUtil.ConnectToChyTV_Port(this.msChyTVIP, iOldPort))
+                if (this.mUtil.ConnectToChyTV_Port(this.msBridarixTVIP, iOldPort))
                 {
                     // For new port 2005 this builds \SI\PORT\2005\\.
                     string tempString = String.Format("\\SI\\PORT\\{0}\\\\", iNewPort);
@@ -478,13 +472,13 @@ namespace JalmeMex
                     if (MessageBox.Show(this, "EAS Etherent Port Changed. \n\nDo you wish to Save the New Port Number and Change it on the ChyTV?",
                           "EAS Ethernet Port Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        if (msChyTVIP.Trim().Length == 0)
+                        if (msBridarixTVIP.Trim().Length == 0)
                         {
                             if (MessageBox.Show(this, "EAS Etherent Port Changed. \n\nNot Connected to the ChyTV. \n\nDo you wish to save the new Port for Tools only?",
                                    "EAS Ethernet Port Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 this.Settings.Port_EAS = imtbPort_EAS;
-                                SaveChyTVTools_Settings();
+                                SaveQuaveZaTools_Settings();
                             }
                             else
                             {
@@ -499,15 +493,15 @@ namespace JalmeMex
                             {
                                 // Settings.Port_EAS is not set to the new value before this save,
                                 // so only the device gets the new EAS port.
-                                SaveChyTVTools_Settings();
+                                SaveQuaveZaTools_Settings();
                                 Save_EAS_Port_To_ChyTV(this.Settings.Port, imtbPort_EAS);
-                                Restart_ChyTV(msChyTVIP, this.Settings.Port);
+                                Restart_ChyTV(msBridarixTVIP, this.Settings.Port);
                             }
                             else
                             {
                                 // When the user declines the restart, the port is still saved and
                                 // sent to the device. Only the restart is skipped.
-                                SaveChyTVTools_Settings();
+                                SaveQuaveZaTools_Settings();
                                 Save_EAS_Port_To_ChyTV(this.Settings.Port, imtbPort_EAS);
                             }
                         }
@@ -582,10 +576,10 @@ namespace JalmeMex
             {
                 if (tabControl_AVO_HD152.SelectedTab.Text == "Video")
                 {
-                    this.radioButton_AVO_HD152_HDMI.Checked = this.mChyTV_HD_152_Settings.HDMI;
-                    this.radioButton_AVO_HD152_Component.Checked = this.mChyTV_HD_152_Settings.Component;
-                    this.radioButton_AVO_HD152_Composite0.Checked = this.mChyTV_HD_152_Settings.Composite;
-                    this.radioButton_AVO_HD152_SVideo.Checked = this.mChyTV_HD_152_Settings.SVideo;
+                    this.radioButton_AVO_HD152_HDMI.Checked = this.mBridarixTV_HD_152_Settings.HDMI;
+                    this.radioButton_AVO_HD152_Component.Checked = this.mBridarixTV_HD_152_Settings.Component;
+                    this.radioButton_AVO_HD152_Composite0.Checked = this.mBridarixTV_HD_152_Settings.Composite;
+                    this.radioButton_AVO_HD152_SVideo.Checked = this.mBridarixTV_HD_152_Settings.SVideo;
                 }
             }
             catch (Exception ex)
@@ -607,29 +601,29 @@ namespace JalmeMex
                     // Each input whose stored flag and radio button are both set saves the
                     // settings and restarts video. If more than one pair matches, this happens
                     // more than once.
-                    if (this.mChyTV_HD_152_Settings.SVideo && this.radioButton_AVO_HD152_SVideo.Checked)
+                    if (this.mBridarixTV_HD_152_Settings.SVideo && this.radioButton_AVO_HD152_SVideo.Checked)
                     {
-                        this.SaveVideoSettingsToChyTV(0);
+                        this.SaveVideoSettingsToQuaveZa(0);
                         IssueRestartVideoCommand_152();
                     }
-                    if (this.mChyTV_HD_152_Settings.Composite && this.radioButton_AVO_HD152_Composite0.Checked)
+                    if (this.mBridarixTV_HD_152_Settings.Composite && this.radioButton_AVO_HD152_Composite0.Checked)
                     {
-                        this.SaveVideoSettingsToChyTV(0);
+                        this.SaveVideoSettingsToQuaveZa(0);
                         IssueRestartVideoCommand_152();
                     }
-                    if (this.mChyTV_HD_152_Settings.Component && this.radioButton_AVO_HD152_Component.Checked)
+                    if (this.mBridarixTV_HD_152_Settings.Component && this.radioButton_AVO_HD152_Component.Checked)
                     {
-                        this.SaveVideoSettingsToChyTV(0);
+                        this.SaveVideoSettingsToQuaveZa(0);
                         IssueRestartVideoCommand_152();
                     }
-                    if (this.mChyTV_HD_152_Settings.HDMI && radioButton_AVO_HD152_HDMI.Checked)
+                    if (this.mBridarixTV_HD_152_Settings.HDMI && radioButton_AVO_HD152_HDMI.Checked)
                     {
-                        this.SaveVideoSettingsToChyTV(0);
+                        this.SaveVideoSettingsToQuaveZa(0);
                         IssueRestartVideoCommand_152();
                     }
                     // For an HDMI-capable setting, the analog groups are shown by default.
                     // Selecting HDMI swaps them for the format label and combo box.
-                    if (this.mChyTV_HD_152_Settings.HDMI == true)
+                    if (this.mBridarixTV_HD_152_Settings.HDMI == true)
                     {
                         grbx_VideoInputStandards_152_Analog.Visible = true;
                         groupBox_AVO_HD152_Color_Adjust_Analog.Visible = true;
@@ -674,7 +668,7 @@ namespace JalmeMex
         {
             try
             {
-                if (this.mUtil.ConnectToChyTV(this.msChyTVIP))
+                if (this.mUtil.ConnectToQuaveZa(this.msBridarixTVIP))
                 {
                     string sText = String.Format("\\RV\\\\");
                     mUtil.LclEthernetIO.SendText(sText);
@@ -705,7 +699,7 @@ namespace JalmeMex
             try
             {
                 this.label_AVO_HD152_LumaGain_Value.Text = this.track_AVO_HD152_LumaGain.Value.ToString();
-                this.mChyTV_HD_152_Settings.LumaGain = this.track_AVO_HD152_LumaGain.Value;
+                this.mBridarixTV_HD_152_Settings.LumaGain = this.track_AVO_HD152_LumaGain.Value;
                 ItemChanged_152();
                 SetLumaGain_152();
             }
@@ -720,7 +714,7 @@ namespace JalmeMex
             try
             {
                 this.label_AVO_HD152_ChromaGain_Value.Text = this.trackl_AVO_HD152_ChromaGain.Value.ToString();
-                this.mChyTV_HD_152_Settings.ChromaGain = this.trackl_AVO_HD152_ChromaGain.Value;
+                this.mBridarixTV_HD_152_Settings.ChromaGain = this.trackl_AVO_HD152_ChromaGain.Value;
 
                 ItemChanged_152();
                 SetChromaGain_152();
@@ -737,7 +731,7 @@ namespace JalmeMex
             try
             {
                 this.label_AVO_HD152_ComponentChromaBlueGain_Value.Text = this.track_AVO_HD152_ComponentChromaBlueGain.Value.ToString();
-                this.mChyTV_HD_152_Settings.ComponentChromaBlueGain = this.track_AVO_HD152_ComponentChromaBlueGain.Value;
+                this.mBridarixTV_HD_152_Settings.ComponentChromaBlueGain = this.track_AVO_HD152_ComponentChromaBlueGain.Value;
                 ItemChanged_152();
                 SetComponentChromaBlueGain_152();
             }
@@ -752,7 +746,7 @@ namespace JalmeMex
             try
             {
                 this.label_AVO_HD152_ComponentChromaRedGain_Value.Text = this.track_AVO_HD152_ComponentChromaRedGain.Value.ToString();
-                this.mChyTV_HD_152_Settings.ComponentChromaRedGain = this.track_AVO_HD152_ComponentChromaRedGain.Value;
+                this.mBridarixTV_HD_152_Settings.ComponentChromaRedGain = this.track_AVO_HD152_ComponentChromaRedGain.Value;
                 ItemChanged_152();
                 ComponentChromaRedGain_152();
             }
@@ -798,7 +792,7 @@ namespace JalmeMex
         {
             try
             {
-                if (this.mUtil.ConnectToChyTV_Port(this.msChyTVIP, port))
+                if (this.mUtil.ConnectToChyTV_Port(this.msBridarixTVIP, port))
                 {
                     string tempString = String.Format("\\SI\\PORT_EAS\\{0}\\\\", iPort_EAS);
                     this.mUtil.LclEthernetIO.SendText(tempString);
@@ -829,7 +823,7 @@ namespace JalmeMex
             bool bRtn = false;
             try
             {
-                if (this.mUtil.ConnectToChyTV(msChyTVIP))
+                if (this.mUtil.ConnectToQuaveZa(msChyTVIP))
                 {
                     string tempString = "\\GI\\PORT_EAS=\\\\";
                     this.mUtil.LclEthernetIO.SendText(tempString);
@@ -909,7 +903,7 @@ namespace JalmeMex
         {
             try
             {
-                if (this.mUtil.ConnectToChyTV(this.msChyTVIP))
+                if (this.mUtil.ConnectToQuaveZa(this.msBridarixTVIP))
                 {
                     string tempString = "\\BM\\PUT\\";
                     // SelectedItem is null when nothing is selected. The resulting exception is
@@ -946,8 +940,8 @@ namespace JalmeMex
         {
             try
             {
-                this.mChyTV_HD_152_Settings.NTSC = true;
-                this.mChyTV_HD_152_Settings.PAL = false;
+                this.mBridarixTV_HD_152_Settings.NTSC = true;
+                this.mBridarixTV_HD_152_Settings.PAL = false;
                 EnableDisable_HD152_VideoSelections();
                 string sText = @"\SI\BMTV=\NTSC\\";
                 SendText(sText);
@@ -965,8 +959,8 @@ namespace JalmeMex
         {
             try
             {
-                this.mChyTV_HD_152_Settings.NTSC = false;
-                this.mChyTV_HD_152_Settings.PAL = true;
+                this.mBridarixTV_HD_152_Settings.NTSC = false;
+                this.mBridarixTV_HD_152_Settings.PAL = true;
                 EnableDisable_HD152_VideoSelections();
                 string sText = @"\SI\BMTV=\PAL\\";
                 SendText(sText);
@@ -987,10 +981,10 @@ namespace JalmeMex
             try
             {
                 // Selecting HDMI clears the other three inputs, so only one input flag stays set.
-                this.mChyTV_HD_152_Settings.HDMI = true;
-                this.mChyTV_HD_152_Settings.Component = false;
-                this.mChyTV_HD_152_Settings.Composite = false;
-                this.mChyTV_HD_152_Settings.SVideo = false;
+                this.mBridarixTV_HD_152_Settings.HDMI = true;
+                this.mBridarixTV_HD_152_Settings.Component = false;
+                this.mBridarixTV_HD_152_Settings.Composite = false;
+                this.mBridarixTV_HD_152_Settings.SVideo = false;
                 EnableDisable_HD152_VideoSelections();
                 string sText = @"\SI\BMTV_IN=\HDMI\\";
                 SendText(sText);

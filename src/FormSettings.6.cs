@@ -24,7 +24,7 @@ namespace JalmeMex
         {
             try
             {
-				if ( mChyTV_HD_152_Settings.HDMI )
+				if ( mBridarixTV_HD_152_Settings.HDMI )
                 {
                     grbx_VideoInputStandards_152_Analog.Visible = false;
                     groupBox_AVO_HD152_Color_Adjust_Analog.Visible = false;
@@ -39,8 +39,8 @@ namespace JalmeMex
 					labelVideoInFormats_152.Visible = false;
                     // NTSC and PAL radio states are copied back only on the analog path, since
                     // those buttons are hidden while HDMI is selected.
-                    radioButton_AVO_HD152_NTSC.Checked = mChyTV_HD_152_Settings.NTSC;
-                    radioButton_AVO_HD152_PAL.Checked = mChyTV_HD_152_Settings.PAL;
+                    radioButton_AVO_HD152_NTSC.Checked = mBridarixTV_HD_152_Settings.NTSC;
+                    radioButton_AVO_HD152_PAL.Checked = mBridarixTV_HD_152_Settings.PAL;
                 }
             }
             catch ( Exception error )
@@ -58,10 +58,10 @@ namespace JalmeMex
 		{
 			try
 			{
-                mChyTV_HD_152_Settings.Component = true;
-                mChyTV_HD_152_Settings.Composite = false;
-                mChyTV_HD_152_Settings.HDMI = false;
-                mChyTV_HD_152_Settings.SVideo = false;
+                mBridarixTV_HD_152_Settings.Component = true;
+                mBridarixTV_HD_152_Settings.Composite = false;
+                mBridarixTV_HD_152_Settings.HDMI = false;
+                mBridarixTV_HD_152_Settings.SVideo = false;
 
 				// Must run after the flags are set, or the analog panels would follow the input
 				// that was selected before.
@@ -91,10 +91,10 @@ namespace JalmeMex
 		{
 			try
 			{
-                mChyTV_HD_152_Settings.Composite = true;
-                mChyTV_HD_152_Settings.HDMI = false;
-                mChyTV_HD_152_Settings.SVideo = false;
-                mChyTV_HD_152_Settings.Component = false;
+                mBridarixTV_HD_152_Settings.Composite = true;
+                mBridarixTV_HD_152_Settings.HDMI = false;
+                mBridarixTV_HD_152_Settings.SVideo = false;
+                mBridarixTV_HD_152_Settings.Component = false;
 
                 EnableDisable_HD152_VideoSelections();
 
@@ -119,10 +119,10 @@ namespace JalmeMex
 		{
 			try
 			{
-                mChyTV_HD_152_Settings.SVideo = true;
-                mChyTV_HD_152_Settings.HDMI = false;
-                mChyTV_HD_152_Settings.Component = false;
-                mChyTV_HD_152_Settings.Composite = false;
+                mBridarixTV_HD_152_Settings.SVideo = true;
+                mBridarixTV_HD_152_Settings.HDMI = false;
+                mBridarixTV_HD_152_Settings.Component = false;
+                mBridarixTV_HD_152_Settings.Composite = false;
 
                 EnableDisable_HD152_VideoSelections();
 
@@ -151,7 +151,7 @@ namespace JalmeMex
             {
                 if ( !m_bAudioSettingsJustLoaded )
                 {
-                    mChyTV_HD_152_Settings.LineIn_Volume = track_AVO_HD152_LineIn_Volume.Value;
+                    mBridarixTV_HD_152_Settings.LineIn_Volume = track_AVO_HD152_LineIn_Volume.Value;
                     label_AVO_HD152_LineIn_Volume_Value.Text = track_AVO_HD152_LineIn_Volume.Value.ToString ( ) + "%";
                     // The line-in handler calls ItemChanged, while the other HD152 handlers call
                     // ItemChanged_152.
@@ -172,7 +172,7 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_152_Settings.LineIn_Volume = track_AVO_HD152_LineIn_Volume.Value;
+                mBridarixTV_HD_152_Settings.LineIn_Volume = track_AVO_HD152_LineIn_Volume.Value;
                 // The three volumes go out together, so any field still at its cleared value would
                 // be sent as it stands.
                 SetAudioVolumeAndMuteSettings_HD152 ( );
@@ -194,7 +194,7 @@ namespace JalmeMex
             {
                 if ( !m_bAudioSettingsJustLoaded )
                 {
-                    mChyTV_HD_152_Settings.MPEG_Volume = track_AVO_HD152_MPEG_Volume.Value;
+                    mBridarixTV_HD_152_Settings.MPEG_Volume = track_AVO_HD152_MPEG_Volume.Value;
                     label_AVO_HD152_MPEG_Volume_Value.Text = track_AVO_HD152_MPEG_Volume.Value.ToString ( ) + "%";
                 }
             }
@@ -212,9 +212,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_152_Settings.MPEG_Volume =
+                mBridarixTV_HD_152_Settings.MPEG_Volume =
                     track_AVO_HD152_MPEG_Volume.Value;
-                SetAudioLineInSetText ( );
+                SetAudioMPEGSetText ( );
                 ItemChanged_152 ( );
             }
             catch ( Exception error )
@@ -233,7 +233,7 @@ namespace JalmeMex
             {
                 if ( !m_bAudioSettingsJustLoaded )
                 {
-                    mChyTV_HD_152_Settings.LineOut_Volume = track_AVO_HD152_LineOut_Volume.Value;
+                    mBridarixTV_HD_152_Settings.LineOut_Volume = track_AVO_HD152_LineOut_Volume.Value;
                     label_AVO_HD152_LineOut_Volume_Value.Text = track_AVO_HD152_LineOut_Volume.Value.ToString ( ) + "%";
                     ItemChanged_152 ( );
                 }
@@ -251,8 +251,8 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_152_Settings.LineOut_Volume  = track_AVO_HD152_LineOut_Volume.Value;
-                SetAudioLineInSetText ( );
+                mBridarixTV_HD_152_Settings.LineOut_Volume  = track_AVO_HD152_LineOut_Volume.Value;
+                SetAudioMPEGSetText ( );
                 ItemChanged_152 ( );
             }
             catch ( Exception error )
@@ -271,14 +271,14 @@ namespace JalmeMex
             {
                 string sendText = "";
                 sendText = "\\AV\\S\\" +
-                    mChyTV_HD_152_Settings.LineIn_Volume.ToString() + "\\" +
-                    mChyTV_HD_152_Settings.MPEG_Volume + "\\" +
-                    mChyTV_HD_152_Settings.LineOut_Volume + "\\\\";
+                    mBridarixTV_HD_152_Settings.LineIn_Volume.ToString() + "\\" +
+                    mBridarixTV_HD_152_Settings.MPEG_Volume + "\\" +
+                    mBridarixTV_HD_152_Settings.LineOut_Volume + "\\\\";
                 SendText ( sendText );
 
                 // The mute state is sent every time, even when only a volume moved, so the player
                 // stays in step with the check box.
-                if ( mChyTV_HD_152_Settings.MUTE )
+                if ( mBridarixTV_HD_152_Settings.MUTE )
                     sendText = "\\AV\\M\\\\";
                 else
                     sendText = "\\AV\\U\\\\";
@@ -331,21 +331,21 @@ namespace JalmeMex
                 
                 // Both the IP and mUtil are passed. mUtil is passed by ref, so the call may
                 // replace the connection object.
-                mChyTV_HD_152_Settings.GetAudioSettingsFromChyTV ( msChyTVIP, ref mUtil );
+                mBridarixTV_HD_152_Settings.GetAudioSettingsFromChyTV ( msBridarixTVIP, ref mUtil );
 
-                label_AVO_HD152_LineIn_Volume_Value.Text = mChyTV_HD_152_Settings.LineIn_Volume.ToString( ) + "%";
-                label_AVO_HD152_MPEG_Volume_Value.Text = mChyTV_HD_152_Settings.MPEG_Volume.ToString( ) + "%";
-                label_AVO_HD152_LineOut_Volume_Value.Text = mChyTV_HD_152_Settings.LineOut_Volume.ToString( ) + "%";
+                label_AVO_HD152_LineIn_Volume_Value.Text = mBridarixTV_HD_152_Settings.LineIn_Volume.ToString( ) + "%";
+                label_AVO_HD152_MPEG_Volume_Value.Text = mBridarixTV_HD_152_Settings.MPEG_Volume.ToString( ) + "%";
+                label_AVO_HD152_LineOut_Volume_Value.Text = mBridarixTV_HD_152_Settings.LineOut_Volume.ToString( ) + "%";
 
-                track_AVO_HD152_LineIn_Volume.Value = mChyTV_HD_152_Settings.LineIn_Volume;
-                track_AVO_HD152_MPEG_Volume.Value = mChyTV_HD_152_Settings.MPEG_Volume;
-                track_AVO_HD152_LineOut_Volume.Value = mChyTV_HD_152_Settings.LineOut_Volume;
+                track_AVO_HD152_LineIn_Volume.Value = mBridarixTV_HD_152_Settings.LineIn_Volume;
+                track_AVO_HD152_MPEG_Volume.Value = mBridarixTV_HD_152_Settings.MPEG_Volume;
+                track_AVO_HD152_LineOut_Volume.Value = mBridarixTV_HD_152_Settings.LineOut_Volume;
 
-                checkBox_AVO_HD152_Mute_Audio.Checked = mChyTV_HD_152_Settings.MUTE;
-                checkBox_AVO_HD152_Use_Line_In_On_Non_AV_Pages.Checked = mChyTV_HD_152_Settings.Use_Line_In_On_Non_AV_Pages;
+                checkBox_AVO_HD152_Mute_Audio.Checked = mBridarixTV_HD_152_Settings.MUTE;
+                checkBox_AVO_HD152_Use_Line_In_On_Non_AV_Pages.Checked = mBridarixTV_HD_152_Settings.Use_Line_In_On_Non_AV_Pages;
                 
-                radioButton_AVO_HD152_VideoInAudioSrc_Line.Checked = mChyTV_HD_152_Settings.VideoInAudioSrc_Line;
-                radioButton_AVO_HD152_VideoInAudioSrc_HDMI.Checked = mChyTV_HD_152_Settings.VideoInAudioSrc_HDMI;
+                radioButton_AVO_HD152_VideoInAudioSrc_Line.Checked = mBridarixTV_HD_152_Settings.VideoInAudioSrc_Line;
+                radioButton_AVO_HD152_VideoInAudioSrc_HDMI.Checked = mBridarixTV_HD_152_Settings.VideoInAudioSrc_HDMI;
 
                 InternalChange = false;
                 m_bAudioSettingsLoaded = true;
@@ -397,45 +397,45 @@ namespace JalmeMex
                 checkBox_AVO_HD152_System_Log_Active.Checked = false;
                 checkBox_AVO_HD152_Playlist_Log_Active.Checked = false;
                 checkBox_AVO_HD152_ALERT_PageLog.Checked = false;
-                textBox_AVO_HD152_ChyTV_Dot_Net_Server.Text = "";
+                textBox_AVO_HD152_QuaveZa_Dot_Net_Server.Text = "";
                 textBox_AVO_HD152_Font_Space_Width_Adjust.Text = "";
 
-                mChyTV_HD_152_Settings.GetOtherSettingsFromChyTV (msChyTVIP, ref mUtil);
+                mBridarixTV_HD_152_Settings.GetOtherSettingsFromChyTV (msBridarixTVIP, ref mUtil);
 
-                textBox_AVO_HD152_Infor_Display_Time_Value.Text = mChyTV_HD_152_Settings.InfoDisplayTime;
-                checkBox_AVO_HD152_Unicode.Checked = mChyTV_HD_152_Settings.Unicode;
+                textBox_AVO_HD152_Infor_Display_Time_Value.Text = mBridarixTV_HD_152_Settings.InfoDisplayTime;
+                checkBox_AVO_HD152_Unicode.Checked = mBridarixTV_HD_152_Settings.Unicode;
 
                 // Baud, stop bits and data bits are applied only when the value from the player
                 // matches a list item, so an unknown value leaves the combo blank. Parity is
                 // applied without that check.
-                if ( comboBox_AVO_HD152_Baud.Items.Contains ( mChyTV_HD_152_Settings.BAUD ) )
-                    comboBox_AVO_HD152_Baud.Text = mChyTV_HD_152_Settings.BAUD;
+                if ( comboBox_AVO_HD152_Baud.Items.Contains ( mBridarixTV_HD_152_Settings.BAUD ) )
+                    comboBox_AVO_HD152_Baud.Text = mBridarixTV_HD_152_Settings.BAUD;
 
-                if ( comboBox_AVO_HD152_StopBits.Items.Contains ( mChyTV_HD_152_Settings.STOPBITS ) )
-                    comboBox_AVO_HD152_StopBits.Text = mChyTV_HD_152_Settings.STOPBITS;
+                if ( comboBox_AVO_HD152_StopBits.Items.Contains ( mBridarixTV_HD_152_Settings.STOPBITS ) )
+                    comboBox_AVO_HD152_StopBits.Text = mBridarixTV_HD_152_Settings.STOPBITS;
 
-                if ( comboBox_AVO_HD152_Bits.Items.Contains ( mChyTV_HD_152_Settings.BITS ) )
-                    comboBox_AVO_HD152_Bits.Text = mChyTV_HD_152_Settings.BITS;
+                if ( comboBox_AVO_HD152_Bits.Items.Contains ( mBridarixTV_HD_152_Settings.BITS ) )
+                    comboBox_AVO_HD152_Bits.Text = mBridarixTV_HD_152_Settings.BITS;
 
-                comboBox_AVO_HD152_Parity.Text = mChyTV_HD_152_Settings.PARITY;
+                comboBox_AVO_HD152_Parity.Text = mBridarixTV_HD_152_Settings.PARITY;
 
                 // Each orientation radio button is set from its own flag, in the order right,
                 // left, landscape.
-                radioButton_AVO_HD152_Portrait_Right.Checked = mChyTV_HD_152_Settings.PortraitRight;
-                radioButton_AVO_HD152_Portrait_Left.Checked = mChyTV_HD_152_Settings.PortraitLeft;
-                radioButton_AVO_HD152_Landscape.Checked = mChyTV_HD_152_Settings.Landscape;
+                radioButton_AVO_HD152_Portrait_Right.Checked = mBridarixTV_HD_152_Settings.PortraitRight;
+                radioButton_AVO_HD152_Portrait_Left.Checked = mBridarixTV_HD_152_Settings.PortraitLeft;
+                radioButton_AVO_HD152_Landscape.Checked = mBridarixTV_HD_152_Settings.Landscape;
 
-                textBox_AVO_HD152_Screen_Size.Text = mChyTV_HD_152_Settings.ScreenSize;
-                checkBox_AVO_HD152_Always_Load_AD_Files.Checked = mChyTV_HD_152_Settings.AlwaysLoadADFiles;
+                textBox_AVO_HD152_Screen_Size.Text = mBridarixTV_HD_152_Settings.ScreenSize;
+                checkBox_AVO_HD152_Always_Load_AD_Files.Checked = mBridarixTV_HD_152_Settings.AlwaysLoadADFiles;
 
                 // This overwrites the ScreenSize value set a few lines above, so the text box ends
                 // up showing ScreenSizeA.
-                textBox_AVO_HD152_Screen_Size.Text = mChyTV_HD_152_Settings.ScreenSizeA;
-                checkBox_AVO_HD152_System_Log_Active.Checked = mChyTV_HD_152_Settings.SystemLogActive;
-                checkBox_AVO_HD152_Playlist_Log_Active.Checked = mChyTV_HD_152_Settings.PlaylistLogActive;
-                checkBox_AVO_HD152_ALERT_PageLog.Checked = mChyTV_HD_152_Settings.ALERT_PageLog;
-                textBox_AVO_HD152_ChyTV_Dot_Net_Server.Text = mChyTV_HD_152_Settings.DotNetServer;
-                textBox_AVO_HD152_Font_Space_Width_Adjust.Text = mChyTV_HD_152_Settings.FontSpaceWidthAdjust;
+                textBox_AVO_HD152_Screen_Size.Text = mBridarixTV_HD_152_Settings.ScreenSizeA;
+                checkBox_AVO_HD152_System_Log_Active.Checked = mBridarixTV_HD_152_Settings.SystemLogActive;
+                checkBox_AVO_HD152_Playlist_Log_Active.Checked = mBridarixTV_HD_152_Settings.PlaylistLogActive;
+                checkBox_AVO_HD152_ALERT_PageLog.Checked = mBridarixTV_HD_152_Settings.ALERT_PageLog;
+                textBox_AVO_HD152_QuaveZa_Dot_Net_Server.Text = mBridarixTV_HD_152_Settings.DotNetServer;
+                textBox_AVO_HD152_Font_Space_Width_Adjust.Text = mBridarixTV_HD_152_Settings.FontSpaceWidthAdjust;
 
                 InternalChange = false;
                 OtherSettingsLoaded = true;
@@ -490,24 +490,24 @@ namespace JalmeMex
                 radioButton_AVO_HD251_VideoInAudioSrc_Line.Checked = false;
                 radioButton_AVO_HD251_VideoInAudioSrc_HDMI.Checked = false;
                 
-                if ( mChyTV_HD_251_Settings.GetAudioSettingsFromChyTV ( msChyTVIP, ref mUtil ) )
+                if ( mBridarixTV_HD_251_Settings.GetAudioSettingsFromBridarixTV ( msBridarixTVIP, ref mUtil ) )
                 {
-                    label_AVO_HD251_LineIn_Volume_Value.Text = mChyTV_HD_251_Settings.LineIn_Volume.ToString() + "%";
-                    label_AVO_HD251_MPEG_Volume_Value.Text = mChyTV_HD_251_Settings.MPEG_Volume.ToString() + "%";
-                    label_AVO_HD251_HDMI_SDI_Volume_Value.Text = mChyTV_HD_251_Settings.HDMI_SDI_Volume.ToString( ) + "%";
+                    label_AVO_HD251_LineIn_Volume_Value.Text = mBridarixTV_HD_251_Settings.LineIn_Volume.ToString() + "%";
+                    label_AVO_HD251_MPEG_Volume_Value.Text = mBridarixTV_HD_251_Settings.MPEG_Volume.ToString() + "%";
+                    label_AVO_HD251_HDMI_SDI_Volume_Value.Text = mBridarixTV_HD_251_Settings.HDMI_SDI_Volume.ToString( ) + "%";
 
-                    track_AVO_HD251_LineIn_Volume.Value = mChyTV_HD_251_Settings.LineIn_Volume;
-                    track_AVO_HD251_MPEG_Volume.Value = mChyTV_HD_251_Settings.MPEG_Volume;
-                    track_AVO_HD251_HDMI_SDI_Volume.Value = mChyTV_HD_251_Settings.HDMI_SDI_Volume;
+                    track_AVO_HD251_LineIn_Volume.Value = mBridarixTV_HD_251_Settings.LineIn_Volume;
+                    track_AVO_HD251_MPEG_Volume.Value = mBridarixTV_HD_251_Settings.MPEG_Volume;
+                    track_AVO_HD251_HDMI_SDI_Volume.Value = mBridarixTV_HD_251_Settings.HDMI_SDI_Volume;
 
-                    radioButton_AVO_HD251_VideoInAudioSrc_Line.Checked = mChyTV_HD_251_Settings.VideoInAudioSrc_Line;
-                    radioButton_AVO_HD251_VideoInAudioSrc_HDMI.Checked = mChyTV_HD_251_Settings.VideoInAudioSrc_HDMI;
+                    radioButton_AVO_HD251_VideoInAudioSrc_Line.Checked = mBridarixTV_HD_251_Settings.VideoInAudioSrc_Line;
+                    radioButton_AVO_HD251_VideoInAudioSrc_HDMI.Checked = mBridarixTV_HD_251_Settings.VideoInAudioSrc_HDMI;
 
-                    checkBox_AVO_HD251_Mute_Audio.Checked = mChyTV_HD_251_Settings.MUTE;
-                    checkBox_AVO_HD251_Use_Line_In_On_Non_AV_Pages.Checked = mChyTV_HD_251_Settings.Use_Line_In_On_Non_AV_Pages;
+                    checkBox_AVO_HD251_Mute_Audio.Checked = mBridarixTV_HD_251_Settings.MUTE;
+                    checkBox_AVO_HD251_Use_Line_In_On_Non_AV_Pages.Checked = mBridarixTV_HD_251_Settings.Use_Line_In_On_Non_AV_Pages;
 
-                    radioButton_AVO_HD251_VideoInAudioSrc_Line.Checked = mChyTV_HD_251_Settings.VideoInAudioSrc_Line;
-                    radioButton_AVO_HD251_VideoInAudioSrc_HDMI.Checked = mChyTV_HD_251_Settings.VideoInAudioSrc_HDMI;
+                    radioButton_AVO_HD251_VideoInAudioSrc_Line.Checked = mBridarixTV_HD_251_Settings.VideoInAudioSrc_Line;
+                    radioButton_AVO_HD251_VideoInAudioSrc_HDMI.Checked = mBridarixTV_HD_251_Settings.VideoInAudioSrc_HDMI;
 
                     bRetVal = true;
                 }
@@ -546,8 +546,8 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.LineIn_Volume = track_AVO_HD251_LineIn_Volume.Value;
-                mChyTV_HD_251_Settings.SetAudioLineInSettings ( msChyTVIP, ref mUtil );
+                mBridarixTV_HD_251_Settings.LineIn_Volume = track_AVO_HD251_LineIn_Volume.Value;
+                mBridarixTV_HD_251_Settings.SetAudioLineInSettings ( msBridarixTVIP, ref mUtil );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -563,8 +563,8 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.MPEG_Volume = track_AVO_HD251_MPEG_Volume.Value;
-                mChyTV_HD_251_Settings.SetAudioMPEGSettings ( msChyTVIP, ref mUtil );
+                mBridarixTV_HD_251_Settings.MPEG_Volume = track_AVO_HD251_MPEG_Volume.Value;
+                mBridarixTV_HD_251_Settings.SetAudioMPEGSettings ( msBridarixTVIP, ref mUtil );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -585,8 +585,8 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.HDMI_SDI_Volume = track_AVO_HD251_HDMI_SDI_Volume.Value;
-                mChyTV_HD_251_Settings.SetAudio_HDMI_SDI_Settings ( msChyTVIP, ref mUtil );
+                mBridarixTV_HD_251_Settings.HDMI_SDI_Volume = track_AVO_HD251_HDMI_SDI_Volume.Value;
+                mBridarixTV_HD_251_Settings.SetAudio_HDMI_SDI_Settings ( msBridarixTVIP, ref mUtil );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -611,9 +611,9 @@ namespace JalmeMex
             {
                 if ( !InternalChange )
                 {
-                    mChyTV_HD_152_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD152_VideoInAudioSrc_Line.Checked;
-                    mChyTV_HD_152_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD152_VideoInAudioSrc_HDMI.Checked;
-                    mChyTV_HD_152_Settings.SaveAudioSettingsToChyTV ( msChyTVIP, ref mUtil, 1 );
+                    mBridarixTV_HD_152_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD152_VideoInAudioSrc_Line.Checked;
+                    mBridarixTV_HD_152_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD152_VideoInAudioSrc_HDMI.Checked;
+                    mBridarixTV_HD_152_Settings.SaveAudioSettingsToChyTV ( msBridarixTVIP, ref mUtil, 1 );
                     ItemChanged_152 ( );
                 }
             }
@@ -638,11 +638,11 @@ namespace JalmeMex
                 // not in the list leaves nothing selected.
                 comboBox_AVO_HD251_VideoInFormats.SelectedItem = "";
 
-                mChyTV_HD_251_Settings.GetVideoSettingsFromChyTV ( msChyTVIP, ref mUtil );
+                mBridarixTV_HD_251_Settings.GetVideoSettingsFromBridarixTV ( msBridarixTVIP, ref mUtil );
 
-                radioButton_AVO_HD251_HDMI.Checked = mChyTV_HD_251_Settings.HDMI;
-                radioButton_AVO_HD251_SDI.Checked = mChyTV_HD_251_Settings.SDI;
-                comboBox_AVO_HD251_VideoInFormats.SelectedItem = mChyTV_HD_251_Settings.VideoInFormat;
+                radioButton_AVO_HD251_HDMI.Checked = mBridarixTV_HD_251_Settings.HDMI;
+                radioButton_AVO_HD251_SDI.Checked = mBridarixTV_HD_251_Settings.SDI;
+                comboBox_AVO_HD251_VideoInFormats.SelectedItem = mBridarixTV_HD_251_Settings.VideoInFormat;
             }
             catch ( Exception error )
             {
@@ -659,8 +659,8 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.HDMI = true;
-                mChyTV_HD_251_Settings.SDI = false;
+                mBridarixTV_HD_251_Settings.HDMI = true;
+                mBridarixTV_HD_251_Settings.SDI = false;
 
                 string sText = "\\SI\\BMTV_IN=\\HDMI\\\\";
                 SendText ( sText );
@@ -683,8 +683,8 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.HDMI = false;
-                mChyTV_HD_251_Settings.SDI = true;
+                mBridarixTV_HD_251_Settings.HDMI = false;
+                mBridarixTV_HD_251_Settings.SDI = true;
 
                 string sText = "\\SI\\BMTV_IN=\\SDI\\\\";
                 SendText ( sText );
@@ -709,9 +709,9 @@ namespace JalmeMex
             try
             {
                 string sText = string.Format ( "\\AV\\S\\{0}\\{1}\\{2}\\\\",
-                                    mChyTV_HD_251_Settings.LineIn_Volume,
-                                    mChyTV_HD_251_Settings.MPEG_Volume,
-                                    mChyTV_HD_251_Settings.HDMI_SDI_Volume );
+                                    mBridarixTV_HD_251_Settings.LineIn_Volume,
+                                    mBridarixTV_HD_251_Settings.MPEG_Volume,
+                                    mBridarixTV_HD_251_Settings.HDMI_SDI_Volume );
                 SendText ( sText );
             }
             catch ( Exception error )
@@ -734,7 +734,7 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.VideoInFormat = comboBox_AVO_HD251_VideoInFormats.SelectedItem.ToString ( );
+                mBridarixTV_HD_251_Settings.VideoInFormat = comboBox_AVO_HD251_VideoInFormats.SelectedItem.ToString ( );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -751,9 +751,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.Landscape = radioButton_AVO_HD251_Landscape.Checked;
-                mChyTV_HD_251_Settings.PortraitLeft = radioButton_AVO_HD251_Portrait_Left.Checked;
-                mChyTV_HD_251_Settings.PortraitRight = radioButton_AVO_HD251_Portrait_Right.Checked;
+                mBridarixTV_HD_251_Settings.Landscape = radioButton_AVO_HD251_Landscape.Checked;
+                mBridarixTV_HD_251_Settings.PortraitLeft = radioButton_AVO_HD251_Portrait_Left.Checked;
+                mBridarixTV_HD_251_Settings.PortraitRight = radioButton_AVO_HD251_Portrait_Right.Checked;
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -766,9 +766,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.Landscape = radioButton_AVO_HD251_Landscape.Checked;
-                mChyTV_HD_251_Settings.PortraitLeft = radioButton_AVO_HD251_Portrait_Left.Checked;
-                mChyTV_HD_251_Settings.PortraitRight = radioButton_AVO_HD251_Portrait_Right.Checked;
+                mBridarixTV_HD_251_Settings.Landscape = radioButton_AVO_HD251_Landscape.Checked;
+                mBridarixTV_HD_251_Settings.PortraitLeft = radioButton_AVO_HD251_Portrait_Left.Checked;
+                mBridarixTV_HD_251_Settings.PortraitRight = radioButton_AVO_HD251_Portrait_Right.Checked;
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -781,9 +781,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.Landscape = radioButton_AVO_HD251_Landscape.Checked;
-                mChyTV_HD_251_Settings.PortraitLeft = radioButton_AVO_HD251_Portrait_Left.Checked;
-                mChyTV_HD_251_Settings.PortraitRight = radioButton_AVO_HD251_Portrait_Right.Checked;
+                mBridarixTV_HD_251_Settings.Landscape = radioButton_AVO_HD251_Landscape.Checked;
+                mBridarixTV_HD_251_Settings.PortraitLeft = radioButton_AVO_HD251_Portrait_Left.Checked;
+                mBridarixTV_HD_251_Settings.PortraitRight = radioButton_AVO_HD251_Portrait_Right.Checked;
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -800,9 +800,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.AlwaysLoadADFiles = checkBox_AVO_HD251_Always_Load_AD_Files.Checked;
+                mBridarixTV_HD_251_Settings.AlwaysLoadADFiles = checkBox_AVO_HD251_Always_Load_AD_Files.Checked;
                 ItemChanged_251 ( );
-                m_bChyTVRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch ( Exception error )
             {
@@ -818,9 +818,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.BITS = "";
+                mBridarixTV_HD_251_Settings.BITS = "";
                 if ( comboBox_AVO_HD251_Bits.SelectedItem != null )
-                    mChyTV_HD_251_Settings.BITS = comboBox_AVO_HD251_Bits.SelectedItem.ToString ( );
+                    mBridarixTV_HD_251_Settings.BITS = comboBox_AVO_HD251_Bits.SelectedItem.ToString ( );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -833,9 +833,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.STOPBITS = "";
+                mBridarixTV_HD_251_Settings.STOPBITS = "";
                 if ( comboBox_AVO_HD251_StopBits.SelectedItem != null )
-                    mChyTV_HD_251_Settings.STOPBITS = comboBox_AVO_HD251_StopBits.SelectedItem.ToString ( );
+                    mBridarixTV_HD_251_Settings.STOPBITS = comboBox_AVO_HD251_StopBits.SelectedItem.ToString ( );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -848,9 +848,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.BAUD = "";
+                mBridarixTV_HD_251_Settings.BAUD = "";
                 if ( comboBox_AVO_HD251_Baud.SelectedItem != null )
-                    mChyTV_HD_251_Settings.BAUD = comboBox_AVO_HD251_Baud.SelectedItem.ToString ( );
+                    mBridarixTV_HD_251_Settings.BAUD = comboBox_AVO_HD251_Baud.SelectedItem.ToString ( );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -863,9 +863,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.PARITY = "";
+                mBridarixTV_HD_251_Settings.PARITY = "";
                 if ( comboBox_AVO_HD251_Parity.SelectedItem != null )
-                    mChyTV_HD_251_Settings.PARITY = comboBox_AVO_HD251_Parity.SelectedItem.ToString ( );
+                    mBridarixTV_HD_251_Settings.PARITY = comboBox_AVO_HD251_Parity.SelectedItem.ToString ( );
                 ItemChanged_251 ( );
             }
             catch ( Exception error )
@@ -882,9 +882,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.SystemLogActive = checkBox_AVO_HD251_System_Log_Active.Checked;
+                mBridarixTV_HD_251_Settings.SystemLogActive = checkBox_AVO_HD251_System_Log_Active.Checked;
                 ItemChanged_251 ( );
-                m_bChyTVRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch ( Exception error )
             {
@@ -896,9 +896,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.PlaylistLogActive = checkBox_AVO_HD251_Playlist_Log_Active.Checked;
+                mBridarixTV_HD_251_Settings.PlaylistLogActive = checkBox_AVO_HD251_Playlist_Log_Active.Checked;
                 ItemChanged_251 ( );
-                m_bChyTVRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch ( Exception error )
             {
@@ -910,9 +910,9 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_251_Settings.ALERT_PageLog = checkBox_AVO_HD251_ALERT_PageLog.Checked;
+                mBridarixTV_HD_251_Settings.ALERT_PageLog = checkBox_AVO_HD251_ALERT_PageLog.Checked;
                 ItemChanged_251 ( );
-                m_bChyTVRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch ( Exception error )
             {
@@ -928,7 +928,7 @@ namespace JalmeMex
         {
             try
             {
-                mChyTV_HD_152_Settings.VideoInFormat = comboBox_AVO_HD152_VideoInFormats.SelectedItem.ToString();
+                mBridarixTV_HD_152_Settings.VideoInFormat = comboBox_AVO_HD152_VideoInFormats.SelectedItem.ToString();
                 ItemChanged_152();
             }
             catch ( Exception error )

@@ -76,7 +76,7 @@ namespace JalmeMex
             {
                 if (mbChangedByLoading == false)
                 {
-                    mBridarixTV_HD_251_Settings.DotNetServer = textBox_AVO_HD251_BridarixTV_Dot_Net_Server.Text;
+                    mBridarixTV_HD_251_Settings.DotNetServer = textBox_AVO_HD251_QuaveZa_Dot_Net_Server.Text;
                     ItemChanged_251();
                     m_bBridarixTVRestartNeeded = true;
                 }
@@ -153,7 +153,7 @@ namespace JalmeMex
                     checkBox_AVO_HD251_Playlist_Log_Active.Checked = false;
                     checkBox_AVO_HD251_Playlist_Log_Active_CSV.Checked = false;
                     checkBox_AVO_HD251_ALERT_PageLog.Checked = false;
-                    textBox_AVO_HD251_BridarixTV_Dot_Net_Server.Text = "";
+                    textBox_AVO_HD251_QuaveZa_Dot_Net_Server.Text = "";
                     textBox_AVO_HD251_Font_Space_Width_Adjust.Text = "";
 
                     // This can throw on network or parse failure. mUtil is passed by ref, so the
@@ -195,7 +195,7 @@ namespace JalmeMex
                     checkBox_AVO_HD251_Playlist_Log_Active.Checked = mBridarixTV_HD_251_Settings.PlaylistLogActive;
                     checkBox_AVO_HD251_Playlist_Log_Active_CSV.Checked = mBridarixTV_HD_251_Settings.PlaylistLogActive_CSV;
                     checkBox_AVO_HD251_ALERT_PageLog.Checked = mBridarixTV_HD_251_Settings.ALERT_PageLog;
-                    textBox_AVO_HD251_BridarixTV_Dot_Net_Server.Text = mBridarixTV_HD_251_Settings.DotNetServer;
+                    textBox_AVO_HD251_QuaveZa_Dot_Net_Server.Text = mBridarixTV_HD_251_Settings.DotNetServer;
                     textBox_AVO_HD251_Font_Space_Width_Adjust.Text = mBridarixTV_HD_251_Settings.FontSpaceWidthAdjust;
 
                     // InternalChange is lowered only after the last control is filled. Lowering it
@@ -229,7 +229,7 @@ namespace JalmeMex
             {
                 // This is written to the player at once rather than waiting for the Save button.
                 mBridarixTV_HD_152_Settings.AlwaysLoadADFiles = checkBox_AVO_HD152_Always_Load_AD_Files.Checked;
-                SaveOtherSettingsToBridarixTV_HD152();
+                SaveOtherSettingsToQuaveZa_HD152();
             }
             catch (Exception exc)
             {
@@ -417,7 +417,7 @@ namespace JalmeMex
                 mBridarixTV_HD_152_Settings.SystemLogActive = checkBox_AVO_HD152_System_Log_Active.Checked;
                 // This is saved to the player before the status refresh. If the save throws, the
                 // status is left unchanged and the exception is captured here.
-                SaveOtherSettingsToBridarixTV_HD152();
+                SaveOtherSettingsToQuaveZa_HD152();
                 ItemChanged_152();
             }
             catch (Exception exc)
@@ -431,7 +431,7 @@ namespace JalmeMex
             try
             {
                 mBridarixTV_HD_152_Settings.PlaylistLogActive = checkBox_AVO_HD152_Playlist_Log_Active.Checked;
-                SaveOtherSettingsToBridarixTV_HD152();
+                SaveOtherSettingsToQuaveZa_HD152();
                 ItemChanged_152();
             }
             catch (Exception exc)
@@ -445,7 +445,7 @@ namespace JalmeMex
             try
             {
                 mBridarixTV_HD_152_Settings.ALERT_PageLog = checkBox_AVO_HD152_ALERT_PageLog.Checked;
-                SaveOtherSettingsToBridarixTV_HD152();
+                SaveOtherSettingsToQuaveZa_HD152();
                 ItemChanged_152();
             }
             catch (Exception exc)
@@ -460,7 +460,7 @@ namespace JalmeMex
             {
                 if (mbChangedByLoading == false)
                 {
-                    mBridarixTV_HD_152_Settings.DotNetServer = textBox_AVO_HD152_BridarixTV_Dot_Net_Server.Text;
+                    mBridarixTV_HD_152_Settings.DotNetServer = textBox_AVO_HD152_QuaveZa_Dot_Net_Server.Text;
                     ItemChanged_152();
                 }
             }
@@ -491,7 +491,7 @@ namespace JalmeMex
             try
             {
                 mBridarixTV_HD_152_Settings.Unicode = checkBox_AVO_HD152_Unicode.Checked;
-                SaveOtherSettingsToBridarixTV_HD152();
+                SaveOtherSettingsToQuaveZa_HD152();
                 ItemChanged_152();
             }
             catch (Exception exc)
@@ -691,7 +691,7 @@ namespace JalmeMex
                 mBridarixTV_HD_152_Settings.MUTE = checkBox_AVO_HD152_Mute_Audio.Checked;
                 // The mute change is sent to the player immediately. The local volume and mute
                 // state are then applied from the same settings object.
-                mBridarixTV_HD_152_Settings.SaveAudioSettingsToBridarixTV(msBridarixTVIP, ref mUtil, 1);
+                mBridarixTV_HD_152_Settings.SaveAudioSettingsToChyTV(msBridarixTVIP, ref mUtil, 1);
                 SetAudioVolumeAndMuteSettings_HD152();
                 ItemChanged_152();
             }
@@ -709,7 +709,7 @@ namespace JalmeMex
                 // group unchanged still re-sends the current values.
                 mBridarixTV_HD_152_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD152_VideoInAudioSrc_Line.Checked;
                 mBridarixTV_HD_152_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD152_VideoInAudioSrc_HDMI.Checked;
-                mBridarixTV_HD_152_Settings.SaveAudioSettingsToBridarixTV(msBridarixTVIP, ref mUtil, 1);
+                mBridarixTV_HD_152_Settings.SaveAudioSettingsToChyTV(msBridarixTVIP, ref mUtil, 1);
                 ItemChanged_152();
             }
             catch (Exception exc)
@@ -724,7 +724,7 @@ namespace JalmeMex
             {
                 mBridarixTV_HD_152_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD152_VideoInAudioSrc_Line.Checked;
                 mBridarixTV_HD_152_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD152_VideoInAudioSrc_HDMI.Checked;
-                mBridarixTV_HD_152_Settings.SaveAudioSettingsToBridarixTV(msBridarixTVIP, ref mUtil, 1);
+                mBridarixTV_HD_152_Settings.SaveAudioSettingsToChyTV(msBridarixTVIP, ref mUtil, 1);
                 ItemChanged_152();
             }
             catch (Exception exc)

@@ -2,14 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using EvroVanTools;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
 using System.Data.OleDb;
 using Microsoft.VisualBasic.Devices;
 using JalmeMex;
 
-using MmOpCodes;
 using JacksonSoft;
 
 namespace JalmeMex
@@ -27,9 +25,9 @@ namespace JalmeMex
       try
       {
 
-        mChyTV_HD_250_Settings.SaveOtherSettingsToChyTV(msChyTVIP, ref mUtil);
+        mBridarixTV_HD_250_Settings.SaveOtherSettingsToQuaveZa(msBridarixTVIP, ref mUtil);
 
-        m_bChyTVRestartNeeded = true;
+        m_bBridarixTVRestartNeeded = true;
 
       }
       catch (Exception oException)
@@ -59,7 +57,7 @@ namespace JalmeMex
 
       try
       {
-        if (mChyTV_HD_250_Settings.IsDifferent() == true)
+        if (mBridarixTV_HD_250_Settings.IsDifferent() == true)
         {
           this.textBox_AVO_HD250_Status_Other.Text = m_sSaveAndRestartMsg;
           this.textBox_AVO_HD250_Status_Video.Text = m_sSaveAndRestartMsg;
@@ -72,7 +70,7 @@ namespace JalmeMex
         }
         else
         {
-          if (m_bChyTVRestartNeeded == true)
+          if (m_bBridarixTVRestartNeeded == true)
           {
             this.textBox_AVO_HD250_Status_Other.Text = m_sRestartMsg;
             this.textBox_AVO_HD250_Status_Video.Text = m_sRestartMsg;
@@ -103,9 +101,9 @@ namespace JalmeMex
       {
         // Orientation flags are kept mutually exclusive: exactly one of Landscape, PortraitLeft
         // and PortraitRight is true after each handler.
-        mChyTV_HD_250_Settings.Landscape = true;
-        mChyTV_HD_250_Settings.PortraitLeft = false;
-        mChyTV_HD_250_Settings.PortraitRight = false;
+        mBridarixTV_HD_250_Settings.Landscape = true;
+        mBridarixTV_HD_250_Settings.PortraitLeft = false;
+        mBridarixTV_HD_250_Settings.PortraitRight = false;
 
         ItemChanged_250();
       }
@@ -120,9 +118,9 @@ namespace JalmeMex
 
       try
       {
-        mChyTV_HD_250_Settings.Landscape = false;
-        mChyTV_HD_250_Settings.PortraitLeft = false;
-        mChyTV_HD_250_Settings.PortraitRight = true;
+        mBridarixTV_HD_250_Settings.Landscape = false;
+        mBridarixTV_HD_250_Settings.PortraitLeft = false;
+        mBridarixTV_HD_250_Settings.PortraitRight = true;
 
         ItemChanged_250();
       }
@@ -137,9 +135,9 @@ namespace JalmeMex
 
       try
       {
-        mChyTV_HD_250_Settings.Landscape = false;
-        mChyTV_HD_250_Settings.PortraitLeft = true;
-        mChyTV_HD_250_Settings.PortraitRight = false;
+        mBridarixTV_HD_250_Settings.Landscape = false;
+        mBridarixTV_HD_250_Settings.PortraitLeft = true;
+        mBridarixTV_HD_250_Settings.PortraitRight = false;
 
         ItemChanged_250();
       }
@@ -156,7 +154,7 @@ namespace JalmeMex
       {
         // Unlike most checkboxes here, this one is written to the device at once. That also raises
         // the restart flag before the status is refreshed.
-        mChyTV_HD_250_Settings.AlwaysLoadADFiles = this.checkBox_AVO_HD250_Always_Load_AD_Files.Checked;
+        mBridarixTV_HD_250_Settings.AlwaysLoadADFiles = this.checkBox_AVO_HD250_Always_Load_AD_Files.Checked;
 
         SaveOtherSettingsToChyTV_HD250();
 
@@ -177,11 +175,11 @@ namespace JalmeMex
         // The field is cleared first, so a null or blank selection leaves it empty instead of
         // keeping the previous value. The same pattern is used for stop bits, data bits and
         // parity.
-        mChyTV_HD_250_Settings.BAUD = "";
+        mBridarixTV_HD_250_Settings.BAUD = "";
 
         if ((this.comboBox_AVO_HD250_Baud.SelectedItem != null) && (this.comboBox_AVO_HD250_Baud.SelectedItem.ToString() != ""))
         {
-          mChyTV_HD_250_Settings.BAUD = this.comboBox_AVO_HD250_Baud.SelectedItem.ToString();
+          mBridarixTV_HD_250_Settings.BAUD = this.comboBox_AVO_HD250_Baud.SelectedItem.ToString();
         }
 
         ItemChanged_250();
@@ -198,11 +196,11 @@ namespace JalmeMex
       try
       {
         // Cleared first so that an empty selection stores "" rather than a stale value.
-        mChyTV_HD_250_Settings.STOPBITS = "";
+        mBridarixTV_HD_250_Settings.STOPBITS = "";
 
         if ((this.comboBox_AVO_HD250_StopBits.SelectedItem != null) && (this.comboBox_AVO_HD250_StopBits.SelectedItem.ToString() != ""))
         {
-          mChyTV_HD_250_Settings.STOPBITS = this.comboBox_AVO_HD250_StopBits.SelectedItem.ToString();
+          mBridarixTV_HD_250_Settings.STOPBITS = this.comboBox_AVO_HD250_StopBits.SelectedItem.ToString();
         }
 
         ItemChanged_250();
@@ -219,11 +217,11 @@ namespace JalmeMex
       try
       {
         // Cleared first so that an empty selection stores "" rather than a stale value.
-        mChyTV_HD_250_Settings.BITS = "";
+        mBridarixTV_HD_250_Settings.BITS = "";
 
         if ((this.comboBox_AVO_HD250_Bits.SelectedItem != null) && (this.comboBox_AVO_HD250_Bits.SelectedItem.ToString() != ""))
         {
-          mChyTV_HD_250_Settings.BITS = this.comboBox_AVO_HD250_Bits.SelectedItem.ToString();
+          mBridarixTV_HD_250_Settings.BITS = this.comboBox_AVO_HD250_Bits.SelectedItem.ToString();
         }
 
         ItemChanged_250();
@@ -241,11 +239,11 @@ namespace JalmeMex
       {
 
         // Cleared first so that an empty selection stores "" rather than a stale value.
-        mChyTV_HD_250_Settings.PARITY = "";
+        mBridarixTV_HD_250_Settings.PARITY = "";
 
         if ((this.comboBox_AVO_HD250_Parity.SelectedItem != null) && (this.comboBox_AVO_HD250_Parity.SelectedItem.ToString() != ""))
         {
-          mChyTV_HD_250_Settings.PARITY = this.comboBox_AVO_HD250_Parity.SelectedItem.ToString();
+          mBridarixTV_HD_250_Settings.PARITY = this.comboBox_AVO_HD250_Parity.SelectedItem.ToString();
         }
 
         ItemChanged_250();
@@ -261,7 +259,7 @@ namespace JalmeMex
 
       try
       {
-        mChyTV_HD_250_Settings.PlaylistLogActive = this.checkBox_AVO_HD250_Playlist_Log_Active.Checked;
+        mBridarixTV_HD_250_Settings.PlaylistLogActive = this.checkBox_AVO_HD250_Playlist_Log_Active.Checked;
 
         ItemChanged_250();
       }
@@ -277,7 +275,7 @@ namespace JalmeMex
       try
       {
         // Also pushed to the device immediately, which raises the restart flag.
-        mChyTV_HD_250_Settings.Unicode = this.checkBox_AVO_HD250_Unicode.Checked;
+        mBridarixTV_HD_250_Settings.Unicode = this.checkBox_AVO_HD250_Unicode.Checked;
 
         SaveOtherSettingsToChyTV_HD250();
 
@@ -294,7 +292,7 @@ namespace JalmeMex
 
       try
       {
-        mChyTV_HD_250_Settings.ALERT_PageLog = this.checkBox_AVO_HD250_ALERT_PageLog.Checked;
+        mBridarixTV_HD_250_Settings.ALERT_PageLog = this.checkBox_AVO_HD250_ALERT_PageLog.Checked;
 
         ItemChanged_250();
       }
@@ -312,12 +310,12 @@ namespace JalmeMex
         // Exactly one video-input flag is left true. The device is sent the input command, then a
         // \RV\ command. The order is the same in every input handler, so the \RV\ always follows
         // the setting it goes with.
-        mChyTV_HD_250_Settings.HDMI = true;
-        mChyTV_HD_250_Settings.SDI = false;
-        mChyTV_HD_250_Settings.Component = false;
-        mChyTV_HD_250_Settings.Composite = false;
-        mChyTV_HD_250_Settings.SVideo = false;
-        mChyTV_HD_250_Settings.Optical = false;
+        mBridarixTV_HD_250_Settings.HDMI = true;
+        mBridarixTV_HD_250_Settings.SDI = false;
+        mBridarixTV_HD_250_Settings.Component = false;
+        mBridarixTV_HD_250_Settings.Composite = false;
+        mBridarixTV_HD_250_Settings.SVideo = false;
+        mBridarixTV_HD_250_Settings.Optical = false;
 
         // Sent text reads \SI\BMTV_IN=\HDMI\\ after C# escaping.
         string ls_Msg = "\\SI\\BMTV_IN=\\HDMI\\\\";
@@ -339,12 +337,12 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.HDMI = false;
-        mChyTV_HD_250_Settings.SDI = true;
-        mChyTV_HD_250_Settings.Component = false;
-        mChyTV_HD_250_Settings.Composite = false;
-        mChyTV_HD_250_Settings.SVideo = false;
-        mChyTV_HD_250_Settings.Optical = false;
+        mBridarixTV_HD_250_Settings.HDMI = false;
+        mBridarixTV_HD_250_Settings.SDI = true;
+        mBridarixTV_HD_250_Settings.Component = false;
+        mBridarixTV_HD_250_Settings.Composite = false;
+        mBridarixTV_HD_250_Settings.SVideo = false;
+        mBridarixTV_HD_250_Settings.Optical = false;
 
         string ls_Msg = "\\SI\\BMTV_IN=\\SDI\\\\";
         SendText(ls_Msg);
@@ -364,12 +362,12 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.HDMI = false;
-        mChyTV_HD_250_Settings.SDI = false;
-        mChyTV_HD_250_Settings.Component = true;
-        mChyTV_HD_250_Settings.Composite = false;
-        mChyTV_HD_250_Settings.SVideo = false;
-        mChyTV_HD_250_Settings.Optical = false;
+        mBridarixTV_HD_250_Settings.HDMI = false;
+        mBridarixTV_HD_250_Settings.SDI = false;
+        mBridarixTV_HD_250_Settings.Component = true;
+        mBridarixTV_HD_250_Settings.Composite = false;
+        mBridarixTV_HD_250_Settings.SVideo = false;
+        mBridarixTV_HD_250_Settings.Optical = false;
 
         string ls_Msg = "\\SI\\BMTV_IN=\\COMPONENT\\\\";
         SendText(ls_Msg);
@@ -389,12 +387,12 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.HDMI = false;
-        mChyTV_HD_250_Settings.SDI = false;
-        mChyTV_HD_250_Settings.Component = false;
-        mChyTV_HD_250_Settings.Composite = false;
-        mChyTV_HD_250_Settings.SVideo = true;
-        mChyTV_HD_250_Settings.Optical = false;
+        mBridarixTV_HD_250_Settings.HDMI = false;
+        mBridarixTV_HD_250_Settings.SDI = false;
+        mBridarixTV_HD_250_Settings.Component = false;
+        mBridarixTV_HD_250_Settings.Composite = false;
+        mBridarixTV_HD_250_Settings.SVideo = true;
+        mBridarixTV_HD_250_Settings.Optical = false;
 
         string ls_Msg = "\\SI\\BMTV_IN=\\SVIDEO\\\\";
         SendText(ls_Msg);
@@ -414,12 +412,12 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.HDMI = false;
-        mChyTV_HD_250_Settings.SDI = false;
-        mChyTV_HD_250_Settings.Component = false;
-        mChyTV_HD_250_Settings.Composite = true;
-        mChyTV_HD_250_Settings.SVideo = false;
-        mChyTV_HD_250_Settings.Optical = false;
+        mBridarixTV_HD_250_Settings.HDMI = false;
+        mBridarixTV_HD_250_Settings.SDI = false;
+        mBridarixTV_HD_250_Settings.Component = false;
+        mBridarixTV_HD_250_Settings.Composite = true;
+        mBridarixTV_HD_250_Settings.SVideo = false;
+        mBridarixTV_HD_250_Settings.Optical = false;
 
         string ls_Msg = "\\SI\\BMTV_IN=\\COMPOSITE\\\\";
         SendText(ls_Msg);
@@ -439,12 +437,12 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.HDMI = false;
-        mChyTV_HD_250_Settings.SDI = false;
-        mChyTV_HD_250_Settings.Component = false;
-        mChyTV_HD_250_Settings.Composite = false;
-        mChyTV_HD_250_Settings.SVideo = false;
-        mChyTV_HD_250_Settings.Optical = true;
+        mBridarixTV_HD_250_Settings.HDMI = false;
+        mBridarixTV_HD_250_Settings.SDI = false;
+        mBridarixTV_HD_250_Settings.Component = false;
+        mBridarixTV_HD_250_Settings.Composite = false;
+        mBridarixTV_HD_250_Settings.SVideo = false;
+        mBridarixTV_HD_250_Settings.Optical = true;
 
         string ls_Msg = "\\SI\\BMTV_IN=\\OPTICAL\\\\";
         SendText(ls_Msg);
@@ -466,9 +464,9 @@ namespace JalmeMex
       {
         // Exactly one key flag is true. ChangeVideoKeySettingOnDevice runs before the \SI\BMTV_KEY
         // command and the \RV\ that follows it.
-        mChyTV_HD_250_Settings.KeyInternal = true;
-        mChyTV_HD_250_Settings.KeyExternal = false;
-        mChyTV_HD_250_Settings.KeyNone = false;
+        mBridarixTV_HD_250_Settings.KeyInternal = true;
+        mBridarixTV_HD_250_Settings.KeyExternal = false;
+        mBridarixTV_HD_250_Settings.KeyNone = false;
 
         ChangeVideoKeySettingOnDevice();
 
@@ -490,9 +488,9 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.KeyInternal = false;
-        mChyTV_HD_250_Settings.KeyExternal = true;
-        mChyTV_HD_250_Settings.KeyNone = false;
+        mBridarixTV_HD_250_Settings.KeyInternal = false;
+        mBridarixTV_HD_250_Settings.KeyExternal = true;
+        mBridarixTV_HD_250_Settings.KeyNone = false;
 
         ChangeVideoKeySettingOnDevice();
 
@@ -514,9 +512,9 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.KeyInternal = false;
-        mChyTV_HD_250_Settings.KeyExternal = false;
-        mChyTV_HD_250_Settings.KeyNone = true;
+        mBridarixTV_HD_250_Settings.KeyInternal = false;
+        mBridarixTV_HD_250_Settings.KeyExternal = false;
+        mBridarixTV_HD_250_Settings.KeyNone = true;
 
         ChangeVideoKeySettingOnDevice();
 
@@ -538,12 +536,12 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.Video_Out_Use_3G = this.checkBox_AVO_HD250_Video_Out_Use_3G.Checked;
+        mBridarixTV_HD_250_Settings.Video_Out_Use_3G = this.checkBox_AVO_HD250_Video_Out_Use_3G.Checked;
 
         // Defaults to the TRUE command and is replaced only when the box is unchecked, so exactly
         // one of the two texts is sent.
         string ls_Msg = "\\SI\\BMTV_Use3G=\\TRUE\\\\";
-        if (mChyTV_HD_250_Settings.Video_Out_Use_3G == false)
+        if (mBridarixTV_HD_250_Settings.Video_Out_Use_3G == false)
         {
           ls_Msg = "\\SI\\BMTV_Use3G=\\FALSE\\\\";
         }
@@ -565,11 +563,11 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.Video_Out_Not_PsF = this.checkBox_HD250_Video_Out_Not_PsF.Checked;
+        mBridarixTV_HD_250_Settings.Video_Out_Not_PsF = this.checkBox_HD250_Video_Out_Not_PsF.Checked;
 
         // Defaults to the TRUE command and is replaced only when the box is unchecked.
         string ls_Msg = "\\SI\\BMTV_NotPsF=\\TRUE\\\\";
-        if (mChyTV_HD_250_Settings.Video_Out_Not_PsF == false)
+        if (mBridarixTV_HD_250_Settings.Video_Out_Not_PsF == false)
         {
           ls_Msg = "\\SI\\BMTV_NotPsF=\\FALSE\\\\";
         }
@@ -591,7 +589,7 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.MUTE = this.checkBox_AVO_HD250_Mute_Audio.Checked;
+        mBridarixTV_HD_250_Settings.MUTE = this.checkBox_AVO_HD250_Mute_Audio.Checked;
 
         ItemChanged_250();
       }
@@ -607,8 +605,8 @@ namespace JalmeMex
       {
         // Both source flags are read back from the radio buttons rather than set literally, so the
         // model mirrors whatever the controls show.
-        mChyTV_HD_250_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD250_VideoInAudioSrc_Line.Checked;
-        mChyTV_HD_250_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD250_VideoInAudioSrc_HDMI.Checked;
+        mBridarixTV_HD_250_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD250_VideoInAudioSrc_Line.Checked;
+        mBridarixTV_HD_250_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD250_VideoInAudioSrc_HDMI.Checked;
 
         string ls_Msg = "\\AV\\H\\0\\\\";
         SendText(ls_Msg);
@@ -616,7 +614,7 @@ namespace JalmeMex
         ItemChanged_250();
         // The restart flag is raised after the status refresh, so the restart message appears only
         // on the next refresh.
-        m_bChyTVRestartNeeded = true;
+        m_bBridarixTVRestartNeeded = true;
       }
       catch (Exception oException)
       {
@@ -628,8 +626,8 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_250_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD250_VideoInAudioSrc_Line.Checked;
-        mChyTV_HD_250_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD250_VideoInAudioSrc_HDMI.Checked;
+        mBridarixTV_HD_250_Settings.VideoInAudioSrc_Line = radioButton_AVO_HD250_VideoInAudioSrc_Line.Checked;
+        mBridarixTV_HD_250_Settings.VideoInAudioSrc_HDMI = radioButton_AVO_HD250_VideoInAudioSrc_HDMI.Checked;
 
         ItemChanged_250();
       }
@@ -643,8 +641,8 @@ namespace JalmeMex
     {
       // The model is updated outside the try, so the choice is recorded even if sending fails. The
       // status refresh and the restart flag below also run on failure.
-      mChyTV_HD_250_Settings.AudioOut_HDMI = radioButton_AVO_HD250_AudioOut_HDMI.Checked;
-      mChyTV_HD_250_Settings.AudioOut_Analog = radioButton_AVO_HD250_AudioOut_Analog.Checked;
+      mBridarixTV_HD_250_Settings.AudioOut_HDMI = radioButton_AVO_HD250_AudioOut_HDMI.Checked;
+      mBridarixTV_HD_250_Settings.AudioOut_Analog = radioButton_AVO_HD250_AudioOut_Analog.Checked;
 
       try
       {
@@ -672,17 +670,17 @@ namespace JalmeMex
 
       ItemChanged_250();
 
-      m_bChyTVRestartNeeded = true;
+      m_bBridarixTVRestartNeeded = true;
     }
     private void Click_radioButton_AVO_HD250_AudioOut_Analog(object sender, System.EventArgs e)
     {
       // Only AudioOut_Analog is set here; AudioOut_HDMI is left as it was. The status refresh runs
       // before the restart flag is raised and before the command is sent.
-      mChyTV_HD_250_Settings.AudioOut_Analog = true;
+      mBridarixTV_HD_250_Settings.AudioOut_Analog = true;
 
       ItemChanged_250();
 
-      m_bChyTVRestartNeeded = true;
+      m_bBridarixTVRestartNeeded = true;
 
 
       try
@@ -704,13 +702,13 @@ namespace JalmeMex
 
       try
       {
-        mChyTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages = this.checkBox_AVO_HD250_Use_Line_In_On_Non_AV_Pages.Checked;
+        mBridarixTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages = this.checkBox_AVO_HD250_Use_Line_In_On_Non_AV_Pages.Checked;
 
         ItemChanged_250();
 
         // The device is told immediately whether to use line-in audio on non-AV pages, as true or
         // false.
-        if (mChyTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages == true)
+        if (mBridarixTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages == true)
         {
           SendText("\\SD\\m_bUseLineInAudio\\true\\\\");
         }
@@ -721,9 +719,9 @@ namespace JalmeMex
 
         // Line-in and mic-in on non-AV pages are kept exclusive. Enabling line-in clears mic-in in
         // both the model and the checkbox. Disabling line-in leaves mic-in unchanged.
-        if (mChyTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages == true)
+        if (mBridarixTV_HD_250_Settings.Use_Line_In_On_Non_AV_Pages == true)
         {
-          mChyTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages = false;
+          mBridarixTV_HD_250_Settings.Use_Mic_In_On_Non_AV_Pages = false;
           this.checkBox_AVO_HD250_Use_Mic_In_On_Non_AV_Pages.Checked = false;
         }
       }
@@ -753,13 +751,13 @@ namespace JalmeMex
 
           // These models take only line-in, and -1 fills the MPEG and line-out slots. With
           // LineIn_Volume 75 the text is \AV\S\75\-1\-1\\.
-          ls_Msg = "\\AV\\S\\" + mChyTV_HD_250_Settings.LineIn_Volume.ToString() + "\\-1\\-1\\\\";
+          ls_Msg = "\\AV\\S\\" + mBridarixTV_HD_250_Settings.LineIn_Volume.ToString() + "\\-1\\-1\\\\";
         }
         else
         {
           // Other models send all three levels in order: line-in, MPEG, line-out. With 75, 50 and
           // 60 the text is \AV\S\75\50\60\\.
-          ls_Msg = "\\AV\\S\\" + mChyTV_HD_250_Settings.LineIn_Volume.ToString() + "\\" + mChyTV_HD_250_Settings.MPEG_Volume.ToString() + "\\" + mChyTV_HD_250_Settings.LineOut_Volume.ToString() + "\\\\";
+          ls_Msg = "\\AV\\S\\" + mBridarixTV_HD_250_Settings.LineIn_Volume.ToString() + "\\" + mBridarixTV_HD_250_Settings.MPEG_Volume.ToString() + "\\" + mBridarixTV_HD_250_Settings.LineOut_Volume.ToString() + "\\\\";
         }
         SendText(ls_Msg);
       }
@@ -783,7 +781,7 @@ namespace JalmeMex
 
         // Uses the configured port together with the same device address as every other command on
         // this screen.
-        Restart_ChyTV(msChyTVIP, this.Settings.Port); // Restart ChyTV so its in the state its settings should have it in.
+        Restart_ChyTV(msBridarixTVIP, this.Settings.Port); // Restart ChyTV so its in the state its settings should have it in.
       }
       catch (Exception oException)
       {
@@ -823,22 +821,22 @@ namespace JalmeMex
         this.radioButton_AVO_HD151_VideoInAudioSrc_Line.Checked = false;
         this.radioButton_AVO_HD151_VideoInAudioSrc_HDMI.Checked = false;
 
-        if (mChyTV_HD_151_Settings.GetAudioSettingsFromChyTV(msChyTVIP, ref mUtil) == true)
+        if (mBridarixTV_HD_151_Settings.GetAudioSettingsFromChyTV(msBridarixTVIP, ref mUtil) == true)
         {
-          this.label_AVO_HD151_LineIn_Volume_Value.Text = mChyTV_HD_151_Settings.LineIn_Volume.ToString() + "%";
-          this.label_AVO_HD151_MPEG_Volume_Value.Text = mChyTV_HD_151_Settings.MPEG_Volume.ToString() + "%";
-          this.label_AVO_HD151_LineOut_Volume_Value.Text = mChyTV_HD_151_Settings.LineOut_Volume.ToString() + "%";
+          this.label_AVO_HD151_LineIn_Volume_Value.Text = mBridarixTV_HD_151_Settings.LineIn_Volume.ToString() + "%";
+          this.label_AVO_HD151_MPEG_Volume_Value.Text = mBridarixTV_HD_151_Settings.MPEG_Volume.ToString() + "%";
+          this.label_AVO_HD151_LineOut_Volume_Value.Text = mBridarixTV_HD_151_Settings.LineOut_Volume.ToString() + "%";
           // Setting TrackBar.Value throws ArgumentOutOfRangeException when the value is outside
           // Minimum..Maximum. That exception lands in the catch below and the method returns
           // false. The labels show the same value with a percent sign, for example 75 as "75%".
-          this.track_AVO_HD151_LineIn_Volume.Value = mChyTV_HD_151_Settings.LineIn_Volume;
-          this.track_AVO_HD151_MPEG_Volume.Value = mChyTV_HD_151_Settings.MPEG_Volume;
-          this.track_AVO_HD151_LineOut_Volume.Value = mChyTV_HD_151_Settings.LineOut_Volume;
-          this.checkBox_AVO_HD151_Mute_Audio.Checked = mChyTV_HD_151_Settings.MUTE;
-          this.checkBox_AVO_HD151_Use_Line_In_On_Non_AV_Pages.Checked = mChyTV_HD_151_Settings.Use_Line_In_On_Non_AV_Pages;
+          this.track_AVO_HD151_LineIn_Volume.Value = mBridarixTV_HD_151_Settings.LineIn_Volume;
+          this.track_AVO_HD151_MPEG_Volume.Value = mBridarixTV_HD_151_Settings.MPEG_Volume;
+          this.track_AVO_HD151_LineOut_Volume.Value = mBridarixTV_HD_151_Settings.LineOut_Volume;
+          this.checkBox_AVO_HD151_Mute_Audio.Checked = mBridarixTV_HD_151_Settings.MUTE;
+          this.checkBox_AVO_HD151_Use_Line_In_On_Non_AV_Pages.Checked = mBridarixTV_HD_151_Settings.Use_Line_In_On_Non_AV_Pages;
 
-          this.radioButton_AVO_HD151_VideoInAudioSrc_Line.Checked = mChyTV_HD_151_Settings.VideoInAudioSrc_Line;
-          this.radioButton_AVO_HD151_VideoInAudioSrc_HDMI.Checked = mChyTV_HD_151_Settings.VideoInAudioSrc_HDMI;
+          this.radioButton_AVO_HD151_VideoInAudioSrc_Line.Checked = mBridarixTV_HD_151_Settings.VideoInAudioSrc_Line;
+          this.radioButton_AVO_HD151_VideoInAudioSrc_HDMI.Checked = mBridarixTV_HD_151_Settings.VideoInAudioSrc_HDMI;
 
           lbResult = true;
 
@@ -876,8 +874,8 @@ namespace JalmeMex
       {
         // Keeps exactly one HD151 audio-source flag true. Only the HDMI choice raises the restart
         // flag.
-        mChyTV_HD_151_Settings.VideoInAudioSrc_Line = true;
-        mChyTV_HD_151_Settings.VideoInAudioSrc_HDMI = false;
+        mBridarixTV_HD_151_Settings.VideoInAudioSrc_Line = true;
+        mBridarixTV_HD_151_Settings.VideoInAudioSrc_HDMI = false;
 
         ItemChanged_151();
       }
@@ -891,11 +889,11 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_151_Settings.VideoInAudioSrc_Line = false;
-        mChyTV_HD_151_Settings.VideoInAudioSrc_HDMI = true;
+        mBridarixTV_HD_151_Settings.VideoInAudioSrc_Line = false;
+        mBridarixTV_HD_151_Settings.VideoInAudioSrc_HDMI = true;
 
         ItemChanged_151();
-        m_bChyTVRestartNeeded = true;
+        m_bBridarixTVRestartNeeded = true;
       }
       catch (Exception oException)
       {
@@ -912,7 +910,7 @@ namespace JalmeMex
 
       try
       {
-        if (mChyTV_HD_151_Settings.IsDifferent() == true)
+        if (mBridarixTV_HD_151_Settings.IsDifferent() == true)
         {
           this.textBox_AVO_HD151_Status_Other.Text = m_sSaveAndRestartMsg;
           this.textBox_AVO_HD151_Status_Video.Text = m_sSaveAndRestartMsg;
@@ -923,7 +921,7 @@ namespace JalmeMex
         }
         else
         {
-          if (m_bChyTVRestartNeeded == true)
+          if (m_bBridarixTVRestartNeeded == true)
           {
             this.textBox_AVO_HD151_Status_Other.Text = m_sRestartMsg;
             this.textBox_AVO_HD151_Status_Video.Text = m_sRestartMsg;
@@ -948,13 +946,13 @@ namespace JalmeMex
 
       try
       {
-        mChyTV_HD_151_Settings.PlaylistLogActive = this.checkBox_AVO_HD151_Playlist_Log_Active.Checked;
+        mBridarixTV_HD_151_Settings.PlaylistLogActive = this.checkBox_AVO_HD151_Playlist_Log_Active.Checked;
 
         // Pushed to the device at once, and the restart flag is then raised explicitly.
-        SaveOtherSettingsToChyTV_HD151();
+        SaveOtherSettingsToBridarixTV_HD151();
 
         ItemChanged_151();
-        m_bChyTVRestartNeeded = true;
+        m_bBridarixTVRestartNeeded = true;
       }
       catch (Exception oException)
       {
@@ -966,7 +964,7 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_151_Settings.MUTE = this.checkBox_AVO_HD151_Mute_Audio.Checked;
+        mBridarixTV_HD_151_Settings.MUTE = this.checkBox_AVO_HD151_Mute_Audio.Checked;
 
         ItemChanged_151();
       }
@@ -981,11 +979,11 @@ namespace JalmeMex
 
       try
       {
-        mChyTV_HD_151_Settings.Use_Line_In_On_Non_AV_Pages = this.checkBox_AVO_HD151_Use_Line_In_On_Non_AV_Pages.Checked;
+        mBridarixTV_HD_151_Settings.Use_Line_In_On_Non_AV_Pages = this.checkBox_AVO_HD151_Use_Line_In_On_Non_AV_Pages.Checked;
 
         ItemChanged_151();
 
-        m_bChyTVRestartNeeded = true;
+        m_bBridarixTVRestartNeeded = true;
       }
       catch (Exception oException)
       {
@@ -998,10 +996,10 @@ namespace JalmeMex
       try
       {
         // Exactly one of the HD151 input flags is left true.
-        mChyTV_HD_151_Settings.SVideo = true;
-        mChyTV_HD_151_Settings.Composite0 = false;
-        mChyTV_HD_151_Settings.Composite1 = false;
-        mChyTV_HD_151_Settings.Composite2 = false;
+        mBridarixTV_HD_151_Settings.SVideo = true;
+        mBridarixTV_HD_151_Settings.Composite0 = false;
+        mBridarixTV_HD_151_Settings.Composite1 = false;
+        mBridarixTV_HD_151_Settings.Composite2 = false;
 
         string ls_Msg = "\\SI\\BMTV_IN=\\SVIDEO\\\\";
         SendText(ls_Msg);
@@ -1021,10 +1019,10 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_151_Settings.SVideo = false;
-        mChyTV_HD_151_Settings.Composite0 = true;
-        mChyTV_HD_151_Settings.Composite1 = false;
-        mChyTV_HD_151_Settings.Composite2 = false;
+        mBridarixTV_HD_151_Settings.SVideo = false;
+        mBridarixTV_HD_151_Settings.Composite0 = true;
+        mBridarixTV_HD_151_Settings.Composite1 = false;
+        mBridarixTV_HD_151_Settings.Composite2 = false;
 
         string ls_Msg = "\\SI\\BMTV_IN=\\SVIDEO\\\\";
         SendText(ls_Msg);
@@ -1044,10 +1042,10 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_151_Settings.SVideo = false;
-        mChyTV_HD_151_Settings.Composite0 = false;
-        mChyTV_HD_151_Settings.Composite1 = true;
-        mChyTV_HD_151_Settings.Composite2 = false;
+        mBridarixTV_HD_151_Settings.SVideo = false;
+        mBridarixTV_HD_151_Settings.Composite0 = false;
+        mBridarixTV_HD_151_Settings.Composite1 = true;
+        mBridarixTV_HD_151_Settings.Composite2 = false;
       }
       catch (Exception oException)
       {
@@ -1059,10 +1057,10 @@ namespace JalmeMex
     {
       try
       {
-        mChyTV_HD_151_Settings.SVideo = false;
-        mChyTV_HD_151_Settings.Composite0 = false;
-        mChyTV_HD_151_Settings.Composite1 = false;
-        mChyTV_HD_151_Settings.Composite2 = true;
+        mBridarixTV_HD_151_Settings.SVideo = false;
+        mBridarixTV_HD_151_Settings.Composite0 = false;
+        mBridarixTV_HD_151_Settings.Composite1 = false;
+        mBridarixTV_HD_151_Settings.Composite2 = true;
       }
       catch (Exception oException)
       {
@@ -1075,8 +1073,8 @@ namespace JalmeMex
       try
       {
         // NTSC and PAL are exclusive. The standard is sent as \SI\BMTV=\NTSC\\, followed by \RV\.
-        mChyTV_HD_151_Settings.NTSC = true;
-        mChyTV_HD_151_Settings.PAL = false;
+        mBridarixTV_HD_151_Settings.NTSC = true;
+        mBridarixTV_HD_151_Settings.PAL = false;
 
         string ls_Msg = "\\SI\\BMTV=\\NTSC\\\\";
         SendText(ls_Msg);

@@ -259,7 +259,7 @@ namespace JalmeMex
             {
                 if (!mbChangedByLoading)
                 {
-                    mBridarixTV_HD_151_Settings.DotNetServer = textBox_AVO_HD151_BridarixTV_Dot_Net_Server.Text;
+                    mBridarixTV_HD_151_Settings.DotNetServer = textBox_AVO_HD151_QuaveZa_Dot_Net_Server.Text;
                     ItemChanged_151();
                     m_bBridarixTVRestartNeeded = true;
                 }
@@ -364,11 +364,11 @@ namespace JalmeMex
                     checkBox_AVO_HD250_System_Log_Active.Checked = false;
                     checkBox_AVO_HD250_Playlist_Log_Active.Checked = false;
                     checkBox_AVO_HD250_ALERT_PageLog.Checked = false;
-                    textBox_AVO_HD250_BridarixTV_Dot_Net_Server.Text = "";
+                    textBox_AVO_HD250_QuaveZa_Dot_Net_Server.Text = "";
                     textBox_AVO_HD250_Font_Space_Width_Adjust.Text = "";
 
 
-                    mBridarixTV_HD_250_Settings.GetOtherSettingsFromBridarixTV(msBridarixTVIP, ref mUtil);
+                    mBridarixTV_HD_250_Settings.GetOtherSettingsFromQuaveZa(msBridarixTVIP, ref mUtil);
 
 
                     textBox_AVO_HD250_Infor_Display_Time_Value.Text = mBridarixTV_HD_250_Settings.InfoDisplayTime;
@@ -398,7 +398,7 @@ namespace JalmeMex
                     checkBox_AVO_HD250_System_Log_Active.Checked = mBridarixTV_HD_250_Settings.SystemLogActive;
                     checkBox_AVO_HD250_Playlist_Log_Active.Checked = mBridarixTV_HD_250_Settings.PlaylistLogActive;
                     checkBox_AVO_HD250_ALERT_PageLog.Checked = mBridarixTV_HD_250_Settings.ALERT_PageLog;
-                    textBox_AVO_HD250_BridarixTV_Dot_Net_Server.Text = mBridarixTV_HD_250_Settings.DotNetServer;
+                    textBox_AVO_HD250_QuaveZa_Dot_Net_Server.Text = mBridarixTV_HD_250_Settings.DotNetServer;
                     textBox_AVO_HD250_Font_Space_Width_Adjust.Text = mBridarixTV_HD_250_Settings.FontSpaceWidthAdjust;
 
                     // NumericUpDown throws when Value is outside Minimum..Maximum. An out-of-range
@@ -505,7 +505,7 @@ namespace JalmeMex
                         label_AVO_HD250_MicIn_Volume_Amt.Text = track_AVO_HD250_MicIn_Volume.Value.ToString() + @"%";
 
 
-                        if (mBridarixTV_HD_250_Settings.GetAudioSettingsFromBridarixTV(msBridarixTVIP, ref mUtil))
+                        if (mBridarixTV_HD_250_Settings.GetAudioSettingsFromQuaveZa(msBridarixTVIP, ref mUtil))
                         {
                             label_AVO_HD250_LineIn_Volume_Amt.Text = mBridarixTV_HD_250_Settings.LineIn_Volume.ToString() + @"%";
                             label_AVO_HD250_MPEG_Volume_Amt.Text = mBridarixTV_HD_250_Settings.MPEG_Volume.ToString() + @"%";
@@ -571,7 +571,7 @@ namespace JalmeMex
             {
                 // On success a restart is always flagged. On failure the connection is dropped and
                 // the error is shown, and the restart flag is left as it was.
-                mBridarixTV_HD_151_Settings.SaveOtherSettingsToBridarixTV(msBridarixTVIP, ref mUtil);
+                mBridarixTV_HD_151_Settings.SaveOtherSettingsToChyTV(msBridarixTVIP, ref mUtil);
 
                 m_bBridarixTVRestartNeeded = true;
             }

@@ -181,13 +181,13 @@ namespace JalmeMex
             set { m_iType = value; }
         }
         BridarixTV_SD_Settings mBridarixTV_SD_Settings = new BridarixTV_SD_Settings();
-        BridarixTV_HD_151_Settings mBridarixTV_HD_151_Settings = new BridarixTV_HD_151_Settings();
-        internal BridarixTV_HD_250_Settings mBridarixTV_HD_250_Settings = new BridarixTV_HD_250_Settings();
+        ChyTV_HD_151_Settings mBridarixTV_HD_151_Settings = new ChyTV_HD_151_Settings();
+        internal QuaveZa_HD_250_Settings mBridarixTV_HD_250_Settings = new QuaveZa_HD_250_Settings();
         BridarixTV_HD_251_Settings mBridarixTV_HD_251_Settings = new BridarixTV_HD_251_Settings();
-        BridarixTV_HD_152_Settings mBridarixTV_HD_152_Settings = new BridarixTV_HD_152_Settings();
-        BridarixTV_HD_mini_Settings mBridarixTV_HD_mini_Settings = new BridarixTV_HD_mini_Settings();
-        BridarixTV_HD_153_Settings mBridarixTV_HD_153_Settings = new BridarixTV_HD_153_Settings();
-        public BridarixTV_SD155_Settings mBridarixTV_SD_155_Settings = new BridarixTV_SD155_Settings();
+        ChyTV_HD_152_Settings mBridarixTV_HD_152_Settings = new ChyTV_HD_152_Settings();
+        QuaveZa_HD_mini_Settings mBridarixTV_HD_mini_Settings = new QuaveZa_HD_mini_Settings();
+        QuaveZa_HD_153_Settings mBridarixTV_HD_153_Settings = new QuaveZa_HD_153_Settings();
+        public QuaveZa_SD155_Settings mBridarixTV_SD_155_Settings = new QuaveZa_SD155_Settings();
         public Control_AVO_SD155 aVO_SD155 { get; private set; } = new Control_AVO_SD155();
         internal EvreBexSettings Settings
         {
@@ -232,8 +232,8 @@ namespace JalmeMex
             if (Util.DDMMYY)
             {
                 dateTimePicker_FormSettings_General_PC_Clock.CustomFormat = "dd/MM/yyyy    h:mm:ss  tt";
-                dateTimePicker_FormSettings_General_BridarixTV_Clock.CustomFormat = "dd/MM/yyyy    h:mm:ss  tt";
-                dateTimePicker_FormSettings_General_From_BridarixTV_Clock.CustomFormat = "dd/MM/yyyy    h:mm:ss  tt";
+                dateTimePicker_FormSettings_General_QuaveZa_Clock.CustomFormat = "dd/MM/yyyy    h:mm:ss  tt";
+                dateTimePicker_FormSettings_General_From_QuaveZa_Clock.CustomFormat = "dd/MM/yyyy    h:mm:ss  tt";
 
             }
             InitUpdateAll_AD_Range_List();
@@ -271,13 +271,13 @@ namespace JalmeMex
             try
             {
                 string[] aList = textBox_SW_Test.Text.Split('\n');
-                Int32 iSendRepeat = (Int32)numericUpDown_SendToBridarixTV.Value;
+                Int32 iSendRepeat = (Int32)numericUpDown_SendToQuaveZa.Value;
                 do
                 {
                     foreach (string sXXX in aList)
                     {
                         Thread.Sleep(1);
-                        if ((msBridarixTVIP.Length > 0) && (mUtil.ConnectToBridarixTV(msBridarixTVIP)))
+                        if ((msBridarixTVIP.Length > 0) && (mUtil.ConnectToQuaveZa(msBridarixTVIP)))
                         {
                             string sNEXT_CMD = sXXX.Replace('\r', ' ');
                             sNEXT_CMD = sNEXT_CMD.TrimEnd();
@@ -286,12 +286,12 @@ namespace JalmeMex
                             System.Threading.Thread.Sleep(1000);
                             string sResponse_x = @"\GN\\";
                             mUtil.LclEthernetIO.SendText(sResponse_x);
-                            Int32 iBuffSize = mUtil.LclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                            Int32 iBuffSize = mUtil.LclEthernetIO.GetNumberofByteToReadFromChyTV();
                             if (iBuffSize > 0)
                             {
                                 sResponse_x = @"\GD\" + iBuffSize.ToString() + @"\\";
                                 mUtil.LclEthernetIO.SendText(sResponse_x);
-                                sResponse_x = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                                sResponse_x = mUtil.LclEthernetIO.GetStringFromChyTV();
                                 _backgroundWorker.ReportProgress(-1, sResponse_x);
                             }
                             mUtil.LclEthernetIO.DisConnect(); mUtil.LclEthernetIO = null;
@@ -371,9 +371,9 @@ namespace JalmeMex
                 {
                     System.DateTime oDT = DateTime.Now;
                     if (timer_FormSettings != null) { timer_FormSettings.Enabled = false; }
-                    if (GetBridarixTVClockFromBridarixTV(msBridarixTVIP, ref oDT) == true)
+                    if (GetQuaveZaClockFromQuaveZa(msBridarixTVIP, ref oDT) == true)
                     {
-                        dateTimePicker_FormSettings_General_From_BridarixTV_Clock.Value = oDT;
+                        dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Value = oDT;
                         if (timer_FormSettings != null) { timer_FormSettings.Enabled = true; }
                     }
                     else
@@ -401,13 +401,13 @@ namespace JalmeMex
             string cmd = string.Format("\\DE\\{0}\\{1}\\\\", sMonth, sTime);
             try
             {
-                if (mUtil.ConnectToBridarixTV(msBridarixTVIP) == true)
+                if (mUtil.ConnectToQuaveZa(msBridarixTVIP) == true)
                 {
                     mUtil.LclEthernetIO.SendText(cmd);
                     System.DateTime oClock = DateTime.Now;
-                    if (GetBridarixTVClockFromBridarixTV(msBridarixTVIP, ref oClock) == true)
+                    if (GetQuaveZaClockFromQuaveZa(msBridarixTVIP, ref oClock) == true)
                     {
-                        dateTimePicker_FormSettings_General_From_BridarixTV_Clock.Value = oClock;
+                        dateTimePicker_FormSettings_General_From_QuaveZa_Clock.Value = oClock;
                     }
                     mUtil.LclEthernetIO.DisConnect(); mUtil.LclEthernetIO = null;
                 }
@@ -430,13 +430,13 @@ namespace JalmeMex
             Cursor backupCursor = System.Windows.Forms.Cursor.Current;
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-            System.DateTime oDT = dateTimePicker_FormSettings_General_BridarixTV_Clock.Value;
+            System.DateTime oDT = dateTimePicker_FormSettings_General_QuaveZa_Clock.Value;
             string sMonth = string.Format("{0}{1}{2}", oDT.Month.ToString("D2"), oDT.Day.ToString("D2"), oDT.Year.ToString("D4"));
             string sTime = string.Format("{0}{1}{2}", oDT.Hour.ToString("D2"), oDT.Minute.ToString("D2"), oDT.Second.ToString("D2"));
             string cmd = string.Format("\\DE\\{0}\\{1}\\\\", sMonth, sTime);
             try
             {
-                if (mUtil.ConnectToBridarixTV(msBridarixTVIP) == true)
+                if (mUtil.ConnectToQuaveZa(msBridarixTVIP) == true)
                 {
                     mUtil.LclEthernetIO.SendText(cmd);
                     mUtil.LclEthernetIO.DisConnect(); mUtil.LclEthernetIO = null;
@@ -536,9 +536,9 @@ namespace JalmeMex
 
                 mbAVO_Page_Loaded = false;
                 mbGeneral_Page_Loaded = false;
-                button_Reboot_BridarixTV.Enabled = false;
-                button_AVO_Video_Restart_BridarixTV.Enabled = false;
-                button_Shutdown_BridarixTV.Enabled = false;
+                button_Reboot_QuaveZa.Enabled = false;
+                button_AVO_Video_Restart_QuaveZa.Enabled = false;
+                button_Shutdown_QuaveZa.Enabled = false;
                 button_SaveAndRestart.Enabled = false;
                 button_FormSettings_Save.Enabled = false;
 
@@ -568,7 +568,7 @@ namespace JalmeMex
                                 textBox_FormSettings_General_Device_Name.Text = "";
                                 label_FormSettings_General_UnitID_From_Device.Text = "...";
 
-                                bool bResult = mUtil.SyncIfSD_BridarixTV(sIPAddress, ref m_iType, this);
+                                bool bResult = mUtil.SyncIfSD_ChyTV(sIPAddress, ref m_iType, this);
                                 UpdateStatus_PleaseWait(false);
                                 if (bResult == true)
                                 {
@@ -580,13 +580,13 @@ namespace JalmeMex
                                     Populate_Authoring_Page();
                                     Populate_Application_Page();
 
-                                    button_Reboot_BridarixTV.Enabled = true;
-                                    button_AVO_Video_Restart_BridarixTV.Enabled = true;
-                                    button_Shutdown_BridarixTV.Enabled = true;
+                                    button_Reboot_QuaveZa.Enabled = true;
+                                    button_AVO_Video_Restart_QuaveZa.Enabled = true;
+                                    button_Shutdown_QuaveZa.Enabled = true;
 
                                     button_SaveAndRestart.Enabled = true;
                                     button_FormSettings_Save.Enabled = true;
-                                    label_PleaseSelectBridarixTV.Visible = false;
+                                    label_PleaseSelectQuaveZa.Visible = false;
                                 }
                                 else
                                 {

@@ -19,12 +19,12 @@ namespace JalmeMex
             maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = false;
 
             // The type is only queried once the version read succeeds, because && short-circuits.
-            if (mUtil.GetQuaveZa_Version(sIP, ref m_iMajorVer, ref m_iMinorVer, ref sVersion)
-            && mUtil.GetQuaveZa_Type(sIP, ref m_iType)) //QuaveZa Version type minorVesion1.minorVersion2
+            if (mUtil.GetChyTV_Version(sIP, ref m_iMajorVer, ref m_iMinorVer, ref sVersion)
+            && mUtil.GetBridarixTV_Type(sIP, ref m_iType)) //QuaveZa Version type minorVesion1.minorVersion2
             {
                 // The major version, minor version and type must all be non-negative before the
                 // unit is treated as identified.
-                if (QuaveZa_MajorVer > -1 && QuaveZa_MinorVer > -1 && QuaveZa_iType > -1)
+                if (BridarixTV_MajorVer > -1 && BridarixTV_MinorVer > -1 && BridarixTV_iType > -1)
                 {
                     string QuaveZa_Type = "";
                     string QuaveZa_VersionType = "";
@@ -37,27 +37,27 @@ namespace JalmeMex
                     // Two-digit minor version, so major 8 with minor 5 reads "8.05".
                     QuaveZa_Type = String.Format("{0}.{1:00}", m_iMajorVer, m_iMinorVer);
                     if (m_iMajorVer == Utilities.HD250)
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD250;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD250;
                     else if (m_iMajorVer == Utilities.HD200)
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD200;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD200;
                     else if (m_iMajorVer == Utilities.HD251)
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD251;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD251;
                     else if (m_iMajorVer == Utilities.HD153)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD153;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD153;
                         if (m_iType == 100)  // Type of HD100
-                            msQuaveZa_Type = QuaveZa_VersionType = msHD100;
+                            msBridarixTV_Type = QuaveZa_VersionType = msHD100;
                     }
                     else if (m_iMajorVer == Utilities.HD250ALERT)
                     {
                         // Alert units with a minor version below 5 are shown with the BB name.
                         if (m_iMinorVer < 5)
                         {
-                            msQuaveZa_Type = QuaveZa_VersionType = msHD250BB;
+                            msBridarixTV_Type = QuaveZa_VersionType = msHD250BB;
                         }
                         else
                         {
-                            msQuaveZa_Type = QuaveZa_VersionType = msHD250Alert;
+                            msBridarixTV_Type = QuaveZa_VersionType = msHD250Alert;
                         }
                         
                         // The EAS Ethernet port is shown and read only from minor version 35 on.
@@ -66,14 +66,14 @@ namespace JalmeMex
                             label_EASEthernetPort.Visible = true;
                             maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                             // Get Renlerix TV EAS Ethernet Port
-                            GetQuaveZa_EAS_Port(msChyTVIP);
+                            GetChyTV_EAS_Port(msBridarixTVIP);
                             maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                         }
                     }
 
                     else if (m_iMajorVer == Utilities.HD250BB)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD250BB;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD250BB;
                         if (GetMultiSDI_Type() == 1)
                         {
                             // Only the displayed name changes to MultiSDI. msQuaveZa_Type keeps
@@ -86,25 +86,25 @@ namespace JalmeMex
                             label_EASEthernetPort.Visible = true;
                             maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                             // Get Renlerix TV EAS Ethernet Port
-                            GetQuaveZa_EAS_Port(msChyTVIP);
+                            GetChyTV_EAS_Port(msBridarixTVIP);
                             maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                         }
                     }
 
                     else if (m_iMajorVer == Utilities.HD151 && m_iType == 150) //HD151
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD151;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD151;
                     else if (m_iMajorVer == Utilities.HDmini || m_iMajorVer == Utilities.HDmini_3B)
                     {
                         if (m_iType == 782)
-                            msQuaveZa_Type = QuaveZa_VersionType = msMediastar_782;
+                            msBridarixTV_Type = QuaveZa_VersionType = msMediastar_782;
                         else
-                            msQuaveZa_Type = QuaveZa_VersionType = msQuaveZa_mini;
+                            msBridarixTV_Type = QuaveZa_VersionType = msBridarixTV_mini;
                     }
                     else if (m_iMajorVer == Utilities.HDnec) // MPS209N
-                        msQuaveZa_Type = QuaveZa_VersionType = msQuaveZa_NEC;
+                        msBridarixTV_Type = QuaveZa_VersionType = msBridarixTV_NEC;
                     else if (m_iMajorVer == Utilities.HD250ALERT)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD250Alert;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD250Alert;
                         if (GetMultiSDI_Type() == 1)
                         {
                             QuaveZa_VersionType = msMultiSDI;
@@ -113,12 +113,12 @@ namespace JalmeMex
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
                     else if (m_iMajorVer == Utilities.HD300)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD300;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD300;
                         if (GetMultiSDI_Type() == 1)
                         {
                             QuaveZa_VersionType = msHD300MultiSDI;
@@ -126,12 +126,12 @@ namespace JalmeMex
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
                     else if (m_iMajorVer == Utilities.HD300ALERT)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD300Alert;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD300Alert;
                         if (GetMultiSDI_Type() == 1)
                         {
                             QuaveZa_VersionType = msHD300MultiSDIAlert;
@@ -139,32 +139,32 @@ namespace JalmeMex
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
 
                     else if (m_iMajorVer == Utilities.SD155)    // SD155
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msSD155;
+                        msBridarixTV_Type = QuaveZa_VersionType = msSD155;
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
                     else if (m_iMajorVer == Utilities.SD155ALERT)    // SD155A
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msSD155Alert;
+                        msBridarixTV_Type = QuaveZa_VersionType = msSD155Alert;
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
 
                     else if (m_iMajorVer == Utilities.HD257BB)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD257BB;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD257BB;
                         if (GetMultiSDI_Type() == 1)
                         {
                             QuaveZa_VersionType = msMultiSDI;
@@ -173,13 +173,13 @@ namespace JalmeMex
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
 
                     else if (m_iMajorVer == Utilities.HD258BB)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD258BB;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD258BB;
                         if (GetMultiSDI_Type() == 1)
                         {
                             QuaveZa_VersionType = msMultiSDI;
@@ -188,25 +188,25 @@ namespace JalmeMex
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
 
                     else if (m_iType == 100)
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD100;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD100;
                     else if (m_iType == 150)
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD150;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD150;
                     else if (m_iType == 200)
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD150;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD150;
                     else if (m_iType == 2) // "SDI"
-                        msQuaveZa_Type = QuaveZa_VersionType = msQuaveZa_SDI;
+                        msBridarixTV_Type = QuaveZa_VersionType = msBridarixTV_SDI;
                     else if (m_iType == 1) // "PLUS"
-                        msQuaveZa_Type = QuaveZa_VersionType = msQuaveZa_PLUS;
+                        msBridarixTV_Type = QuaveZa_VersionType = msBridarixTV_PLUS;
                     else if (m_iType == 152)
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD152;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD152;
                     else if(m_iMajorVer == Utilities.HD308)
                     {
-                        msQuaveZa_Type = QuaveZa_VersionType = msHD308;
+                        msBridarixTV_Type = QuaveZa_VersionType = msHD308;
                         if (GetMultiSDI_Type() == 1)
                         {
                             QuaveZa_VersionType = msHD308MultiSDI;
@@ -214,11 +214,11 @@ namespace JalmeMex
                         label_EASEthernetPort.Visible = true;
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Visible = true;
                         // Get Renlerix TV EAS Ethernet Port
-                        GetQuaveZa_EAS_Port(msChyTVIP);
+                        GetChyTV_EAS_Port(msBridarixTVIP);
                         maskedTextBox_FormSettings_General_EAS_Ethernet_Port.Text = Settings.Port_EAS.ToString();
                     }
                     else // Unknown
-                        msQuaveZa_Type = QuaveZa_VersionType = msQuaveZa;
+                        msBridarixTV_Type = QuaveZa_VersionType = msBridarixTV;
 
                     // Shows the model name and the formatted version, for example "..., Version:
                     // 8.05".
@@ -314,7 +314,7 @@ namespace JalmeMex
                     mUtil.LclEthernetIO.SendText(sGetClock);
                     // Only 8 bytes are read: the first four hold the time and the next four hold
                     // the date.
-                    mUtil.LclEthernetIO.GetBytesFromQuaveZa(8, ref byClockData);
+                    mUtil.LclEthernetIO.GetBytesFromChyTV(8, ref byClockData);
                     mUtil.LclEthernetIO.DisConnect();
                     // Nulling the link here stops the finally block from disconnecting a second
                     // time.
@@ -409,7 +409,7 @@ namespace JalmeMex
 
         private void SaveQuaveZaTools_Settings()
         {
-            Settings.SaveQuaveZaTools_Settings();
+            Settings.SaveChyTVTools_Settings();
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ namespace JalmeMex
             try
             {
                 // connect to QuaveZa
-                if ((msChyTVIP.Trim().Length > 0) && (mUtil.ConnectToQuaveZa(msChyTVIP)))
+                if ((msBridarixTVIP.Trim().Length > 0) && (mUtil.ConnectToQuaveZa(msBridarixTVIP)))
                 {
                     string sQuaveZaName = textBox_FormSettings_General_Device_Name.Text;
                     // The device field is exactly 16 characters: "Lobby" becomes "Lobby" plus 11
@@ -508,34 +508,34 @@ namespace JalmeMex
                 if (m_iType >= 100 && m_iType != 782)
                 {
                     if (m_iMajorVer == Utilities.HD152)
-                        bSuccess = mQuaveZa_HD_152_Settings.SaveAudioSettingsToQuaveZa(msChyTVIP, ref mUtil, iSave);
+                        bSuccess = mBridarixTV_HD_152_Settings.SaveAudioSettingsToChyTV(msBridarixTVIP, ref mUtil, iSave);
                     else if (m_iMajorVer == Utilities.HD151)
-                        bSuccess = mQuaveZa_HD_151_Settings.SaveAudioSettingsToQuaveZa(msChyTVIP, ref mUtil, iSave);
+                        bSuccess = mBridarixTV_HD_151_Settings.SaveAudioSettingsToChyTV(msBridarixTVIP, ref mUtil, iSave);
                     else if (m_iMajorVer == Utilities.HD153)
                     {
                         // The assignment inside the condition records the save result, and the
                         // settings are applied on screen only when that save succeeded.
-                        if (bSuccess = mQuaveZa_HD_153_Settings.SaveAudioSettingsToQuaveZa(msChyTVIP, ref mUtil, iSave))
-                            mQuaveZa_HD_153_Settings.SetAnScreenApplyAudioSettings(msChyTVIP, ref mUtil);
+                        if (bSuccess = mBridarixTV_HD_153_Settings.SaveAudioSettingsToQuaveZa(msBridarixTVIP, ref mUtil, iSave))
+                            mBridarixTV_HD_153_Settings.SetAnScreenApplyAudioSettings(msBridarixTVIP, ref mUtil);
                     }
                     else if (m_iMajorVer == Utilities.HD251)
                     {
-                        if (bSuccess = mQuaveZa_HD_251_Settings.SaveAudioSettingsToQuaveZa(msChyTVIP, ref mUtil, iSave))
-                            mQuaveZa_HD_251_Settings.SetAnScreenApplyAudioSettings(msChyTVIP, ref mUtil);
+                        if (bSuccess = mBridarixTV_HD_251_Settings.SaveAudioSettingsToBridarixTV(msBridarixTVIP, ref mUtil, iSave))
+                            mBridarixTV_HD_251_Settings.SetAnScreenApplyAudioSettings(msBridarixTVIP, ref mUtil);
                     }
                     else if ((m_iMajorVer == Utilities.HD250 || m_iMajorVer == Utilities.HD250BB ||
                               m_iMajorVer == Utilities.HD250ALERT || m_iMajorVer == Utilities.HD300 || m_iMajorVer == Utilities.HD308 ||
                               m_iMajorVer == Utilities.HD300ALERT || m_iMajorVer == Utilities.HD257BB || m_iMajorVer == Utilities.HD258BB))
                     {
-                        bSuccess = mQuaveZa_HD_250_Settings.SaveAudioSettingsToQuaveZa(msChyTVIP, ref mUtil, iSave);
+                        bSuccess = mBridarixTV_HD_250_Settings.SaveAudioSettingsToQuaveZa(msBridarixTVIP, ref mUtil, iSave);
                         // For these models, saving audio marks the unit as needing a restart.
-                        m_bQuaveZaRestartNeeded = true;
+                        m_bBridarixTVRestartNeeded = true;
                     }
                     else if (m_iMajorVer == Utilities.SD155 ||  // SD155,
                              m_iMajorVer == Utilities.SD155ALERT)   // SD155A
                     {
-                        bSuccess = aVO_SD155.QuaveZa_SD_155_Settings.SaveAudioSettingsToQuaveZa(msChyTVIP, ref mUtil, iSave);
-                        m_bQuaveZaRestartNeeded = true;
+                        bSuccess = aVO_SD155.BridarixTV_SD_155_Settings.SaveAudioSettingsToQuaveZa(msBridarixTVIP, ref mUtil, iSave);
+                        m_bBridarixTVRestartNeeded = true;
                     }
                 }
 
@@ -557,23 +557,23 @@ namespace JalmeMex
                 if (m_iType >= 100)
                 {
                     if (m_iMajorVer == Utilities.HD152)
-                        SaveVideoSettingsToQuaveZa_HD152();
+                        SaveVideoSettingsToBridarixTV_HD152();
                     else if (m_iMajorVer == Utilities.HD153)
-                        SaveVideoSettingsToQuaveZa_HD153();
+                        SaveVideoSettingsToChyTV_HD153();
                     else if (m_iMajorVer == Utilities.HD251)
-                        SaveVideoSettingsToQuaveZa_HD251();
+                        SaveVideoSettingsToBridarixTV_HD251();
                     else if (m_iMajorVer == Utilities.HD151)
-                        SaveVideoSettingsToQuaveZa_HD151();
+                        SaveVideoSettingsToBridarixTV_HD151();
                     else if ((m_iMajorVer == Utilities.HDmini || m_iMajorVer == Utilities.HDnec || m_iMajorVer == Utilities.HDmini_3B))
-                        SaveVideoSettingsToQuaveZa_HDmini();
+                        SaveVideoSettingsToBridarixTV_HDmini();
                     else if ((m_iMajorVer == Utilities.HD250 || m_iMajorVer == Utilities.HD250BB ||
                               m_iMajorVer == Utilities.HD250ALERT || m_iMajorVer == Utilities.HD300 || m_iMajorVer == Utilities.HD308 ||
                               m_iMajorVer == Utilities.HD300ALERT || m_iMajorVer == Utilities.HD257BB || m_iMajorVer == Utilities.HD258BB))
-                        SaveVideoSettingsToQuaveZa_HD250();
+                        SaveVideoSettingsToBridarixTV_HD250();
                     else if (m_iMajorVer == Utilities.SD155 ||  // SD155,
                              m_iMajorVer == Utilities.SD155ALERT)   // SD155A
                     {
-                        aVO_SD155.SaveVideoSettingsToQuaveZa_SD155();
+                        aVO_SD155.SaveVideoSettingsToBridarixTV_SD155();
                     }
 
                     bSuccess = true;
@@ -582,18 +582,18 @@ namespace JalmeMex
                 {
                     if (m_iType == 0)
                     {
-                        SaveVideoSettingsToQuaveZa_SD(1);
-                        SaveVideoStandardToQuaveZa_SD(1);
+                        SaveVideoSettingsToBridarixTV_SD(1);
+                        SaveVideoStandardToBridarixTV_SD(1);
                     }
                     else if (m_iType == 1)
                     {
-                        SaveVideoSettingsToQuaveZa_SD(1);
-                        SaveVideoStandardToQuaveZa_SD(1);
+                        SaveVideoSettingsToBridarixTV_SD(1);
+                        SaveVideoStandardToBridarixTV_SD(1);
                     }
                     else if (m_iType == 2)
                     {
-                        SaveVideoSettingsToQuaveZa_SD(1);
-                        SaveVideoStandardToQuaveZa_SD(1);
+                        SaveVideoSettingsToBridarixTV_SD(1);
+                        SaveVideoStandardToBridarixTV_SD(1);
                     }
                     bSuccess = true;
                 }
@@ -629,21 +629,21 @@ namespace JalmeMex
                     if (m_iMajorVer == Utilities.HD152)
                         SaveOtherSettingsToQuaveZa_HD152();
                     else if (m_iMajorVer == Utilities.HD153)
-                        SaveOtherSettingsToQuaveZa_HD153();
+                        SaveOtherSettingsToChyTV_HD153();
                     else if (m_iMajorVer == Utilities.HD251)
-                        SaveOtherSettingsToQuaveZa_HD251();
-                    else if (msQuaveZa_Type == msHD200 || msQuaveZa_Type == msHD250 || 
-                             msQuaveZa_Type == msHD250BB || msQuaveZa_Type == msHD250Alert ||
-                             msQuaveZa_Type == msHD300 || msQuaveZa_Type == msHD300Alert ||
-                             msQuaveZa_Type == msHD257BB || msQuaveZa_Type == msHD258BB ||
-                             msQuaveZa_Type == msHD308)
-                        SaveOtherSettingsToQuaveZa_HD250();
-                    else if (msQuaveZa_Type == msHD151 || msQuaveZa_Type == msHD100 || msQuaveZa_Type == msHD150)
-                        SaveOtherSettingsToQuaveZa_HD151();
-                    else if (msQuaveZa_Type == msQuaveZa_mini || msQuaveZa_Type == msQuaveZa_NEC)
-                        SaveOtherSettingsToQuaveZa_HDmini();
+                        SaveOtherSettingsToBridarixTV_HD251();
+                    else if (msBridarixTV_Type == msHD200 || msBridarixTV_Type == msHD250 || 
+                             msBridarixTV_Type == msHD250BB || msBridarixTV_Type == msHD250Alert ||
+                             msBridarixTV_Type == msHD300 || msBridarixTV_Type == msHD300Alert ||
+                             msBridarixTV_Type == msHD257BB || msBridarixTV_Type == msHD258BB ||
+                             msBridarixTV_Type == msHD308)
+                        SaveOtherSettingsToChyTV_HD250();
+                    else if (msBridarixTV_Type == msHD151 || msBridarixTV_Type == msHD100 || msBridarixTV_Type == msHD150)
+                        SaveOtherSettingsToBridarixTV_HD151();
+                    else if (msBridarixTV_Type == msBridarixTV_mini || msBridarixTV_Type == msBridarixTV_NEC)
+                        SaveOtherSettingsToBridarixTV_HDmini();
                     else if (m_iMajorVer == Utilities.SD155)    // SD155
-                        aVO_SD155.SaveOtherSettingsToQuaveZa_SD155();
+                        aVO_SD155.SaveOtherSettingsToBridarixTV_SD155();
                 }
             }
             catch (Exception ex)
@@ -664,9 +664,9 @@ namespace JalmeMex
         {
             try
             {
-                mQuaveZa_HD_152_Settings.SaveOtherSettingsToQuaveZa(msChyTVIP, ref mUtil);
+                mBridarixTV_HD_152_Settings.SaveOtherSettingsToChyTV(msBridarixTVIP, ref mUtil);
                 // Saving Other settings on this model marks the unit as needing a restart.
-                m_bQuaveZaRestartNeeded = true;
+                m_bBridarixTVRestartNeeded = true;
             }
             catch (Exception ex)
             {
@@ -698,7 +698,7 @@ namespace JalmeMex
                         Hide_EAS_Panel();
                         // The A/V/O page is only filled while the playlist is paused. If pausing
                         // fails, the page is left unpopulated.
-                        if (m_Devices.IsPlaylistPaused(msChyTVIP))  // if paused
+                        if (m_Devices.IsPlaylistPaused(msBridarixTVIP))  // if paused
                         {
                             Populate_AVO_Page();
                         }
@@ -781,7 +781,7 @@ namespace JalmeMex
                     control_EAS.panel_EAS_Text_Box.BringToFront();
                     control_EAS.panel_EAS_Text_Box.Visible = true;
                     //Provide Access to Controls in Control_EAS
-                    control_EAS.LoadControlConnections(this, ref mUtil, ref msChyTVIP);
+                    control_EAS.LoadControlConnections(this, ref mUtil, ref msBridarixTVIP);
                     // Populate Test EAS Message
                     control_EAS.textBox_EAS_Test.Text =
                         @"\PH\1\\" +
@@ -815,7 +815,7 @@ namespace JalmeMex
                     if (!bEasProjectExists)
                     {
                         // This test uses the IP held by the device list, not msChyTVIP.
-                        if (m_Devices.ChyTVIP.Trim().Length > 0)
+                        if (m_Devices.BridarixTVIP.Trim().Length > 0)
                         {
                             if (MessageBox.Show("EAS Project not found on system." + Environment.NewLine +
                                                 Environment.NewLine +
@@ -825,7 +825,7 @@ namespace JalmeMex
                             {
                                 // The flag is set before the background transfer starts.
                                 m_bBeginEASProjectTransfer = true;
-                                CreateAndCopyEASProjectToDevice(m_Devices.ChyTVIP);
+                                CreateAndCopyEASProjectToDevice(m_Devices.BridarixTVIP);
                             }
                         }
                         else

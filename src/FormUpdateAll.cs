@@ -123,8 +123,8 @@ namespace JalmeMex
 
             mEvreBexSettings = mMain.mSettings;
 
-            m_FTPFileTransfer = new ClassFTPFileTransfer(mMain.mDevices.ChyTVIP, ref main);
-            m_Port2002FileTransfer = new ClassPort2002FileTransfer(mMain.mDevices.ChyTVIP, ref main);
+            m_FTPFileTransfer = new ClassFTPFileTransfer(mMain.mDevices.BridarixTVIP, ref main);
+            m_Port2002FileTransfer = new ClassPort2002FileTransfer(mMain.mDevices.BridarixTVIP, ref main);
 
             // The CheckedChanged handlers are wired in InitializeComponent, so loading a stored
             // true here fires them and saves the same value back to settings.
@@ -298,7 +298,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "playlist");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "playlist");
                     // A file the device listing cannot find is skipped even with "Update Always"
                     // checked. So is one whose reported size does not parse. Only the video-clip
                     // loop logs that parse failure.
@@ -348,7 +348,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "ad");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "ad");
                     if (fileEntry != null)
                     {
                         DateTime fileEntryModTime = fileEntry.FileModTime;
@@ -399,7 +399,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "pages");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "pages");
                     if (fileEntry != null)
                     {
                         DateTime fileEntryModTime = fileEntry.FileModTime;
@@ -449,7 +449,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "text");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "text");
                     if (fileEntry != null)
                     {
                         DateTime fileEntryModTime = fileEntry.FileModTime;
@@ -496,7 +496,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "audio");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "audio");
                     if (fileEntry != null)
                     {
                         DateTime fileEntryModTime = fileEntry.FileModTime;
@@ -543,7 +543,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "logos");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "logos");
                     if (fileEntry != null)
                     {
                         DateTime fileEntryModTime = fileEntry.FileModTime;
@@ -590,7 +590,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "flipbooks");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "flipbooks");
                     if (fileEntry != null)
                     {
                         DateTime fileEntryModTime = fileEntry.FileModTime;
@@ -637,7 +637,7 @@ namespace JalmeMex
                     this.radioButton_UpdateAll_Always.Checked == true)
                 {
                     FileEntry fileEntry = null;
-                    fileEntry = mMain.mDevices.findChyTVFile(sDeviceFileName, "vclips");
+                    fileEntry = mMain.mDevices.findBridarixTVFile(sDeviceFileName, "vclips");
                     if (fileEntry != null)
                     {
                         DateTime fileEntryModTime = fileEntry.FileModTime;
@@ -1472,7 +1472,7 @@ namespace JalmeMex
         public String GetChyTVFilePath(String sPCFileToTransferFullPath, String sFileName)
             //------------------------
         {
-            return mMain.mDevices.GetChyTVFilePath(sPCFileToTransferFullPath, sFileName);
+            return mMain.mDevices.GetBridarixTVFilePath(sPCFileToTransferFullPath, sFileName);
         }
 
 

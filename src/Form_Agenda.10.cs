@@ -2,7 +2,6 @@ using System.Drawing.Drawing2D;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using JalmeMex.SupportClasses;
 using JalmeMex.Properties;
 
 

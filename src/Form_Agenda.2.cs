@@ -687,7 +687,7 @@ namespace JalmeMex
                 if (!TabKeyProcessed && e.KeyChar == Key_Tab)
                 {
                     if (dataGridView_Agenda_Display.Focused)
-                        listBoxBridarixTVPages_Displayed.Focus();
+                        listBoxChyTVPages_Displayed.Focus();
                     else
                         dataGridView_Agenda_DisplayFocus();
                 }
@@ -710,7 +710,7 @@ namespace JalmeMex
                 string readPageName = string.Format("{0}.ctv", pageNumber);
                 readPageName = PrefixNumberedPageswithSpace(readPageName);
 
-                if (PageExistsOnBridarixTV(readPageName))
+                if (PageExistsOnChyTV(readPageName))
                 {
                     Display_label_ReadingStatus(string.Format("Reading:{0}", pageNumber));
                     ReadPage(readPageName);
@@ -723,8 +723,8 @@ namespace JalmeMex
                         // The number stays visible but is shown greyed. The next digit key resets
                         // it to 0 before appending.
                         ClearPageNumber = true;
-                        label_BridarixTVPageNumber.BackColor = Color.Goldenrod;
-                        label_BridarixTVPageNumber.ForeColor = Color.Gray;
+                        label_ChyTVPageNumber.BackColor = Color.Goldenrod;
+                        label_ChyTVPageNumber.ForeColor = Color.Gray;
                     }
 
                     // Auto increment if checked before next read.
@@ -733,9 +733,9 @@ namespace JalmeMex
                     {
                         // Incrementing after the read prepares the next page, and Enter reads it.
                         PageNumber = NextPageNumber(PageNumber);
-                        label_BridarixTVPageNumber.Text = string.Format("{0}", PageNumber);
+                        label_ChyTVPageNumber.Text = string.Format("{0}", PageNumber);
                     }
-                    DisplayCurrentPageOnBridarixTV();
+                    DisplayCurrentPageOnChyTV();
                 }
                 else
                     Display_label_ReadingStatus(string.Format("Not Found: {0}", readPageName));
@@ -792,8 +792,8 @@ namespace JalmeMex
                             {
                                 ClearPageNumber = false;
                                 PageNumber = 0;
-                                label_BridarixTVPageNumber.BackColor = textBoxBridarixTVPageNumberOriginalBackColor;
-                                label_BridarixTVPageNumber.ForeColor = textBoxBridarixTVPageNumberOriginalForeColor;
+                                label_ChyTVPageNumber.BackColor = textBoxChyTVPageNumberOriginalBackColor;
+                                label_ChyTVPageNumber.ForeColor = textBoxChyTVPageNumberOriginalForeColor;
                             }
 
                             PageNumber *= 10;
@@ -802,7 +802,7 @@ namespace JalmeMex
                             // 103, which gives 7. With the multiply by 10 above, typing 1, 2 and 3
                             // builds 123.
                             PageNumber += ((int)e.KeyCode - 96);
-                            label_BridarixTVPageNumber.Text = string.Format("{0}", PageNumber);
+                            label_ChyTVPageNumber.Text = string.Format("{0}", PageNumber);
                             // SuppressKeyPress stops the digit from also reaching the grid or list
                             // as typed text.
                             e.Handled = e.SuppressKeyPress = true;
@@ -817,7 +817,7 @@ namespace JalmeMex
                         if (!EditFields)
                         {
                             PageNumber = 0;
-                            label_BridarixTVPageNumber.Text = string.Format("{0}", PageNumber);
+                            label_ChyTVPageNumber.Text = string.Format("{0}", PageNumber);
                             if (CurrentCell != null)
                                 dataGridView_Agenda_Display.CurrentCell = CurrentCell;
 
@@ -830,13 +830,13 @@ namespace JalmeMex
                         if (!EditFields)
                         {
                             e.Handled = true;
-                            string pn = label_BridarixTVPageNumber.Text.Trim();
+                            string pn = label_ChyTVPageNumber.Text.Trim();
                             int len = pn.Length;
 
                             if (len >= 1)
                             {
                                 string pn1 = pn.Remove(len - 1, 1);
-                                label_BridarixTVPageNumber.Text = pn1;
+                                label_ChyTVPageNumber.Text = pn1;
                                 long lPageNumber;
                                 // When the last digit is removed, the empty text fails to parse
                                 // and PageNumber becomes 0.
@@ -850,7 +850,7 @@ namespace JalmeMex
                         if (!EditFields)
                         {
                             PageNumber = NextPageNumber(PageNumber);
-                            label_BridarixTVPageNumber.Text = string.Format("{0}", PageNumber);
+                            label_ChyTVPageNumber.Text = string.Format("{0}", PageNumber);
                         }
                         else
                             if (e.Control)
@@ -883,17 +883,17 @@ namespace JalmeMex
                         if (!EditFields)
                         {
                             Display_label_ReadingStatus("");
-                            if (!listBoxBridarixTVPages_Displayed.Focused)
+                            if (!listBoxChyTVPages_Displayed.Focused)
                                 dataGridView_Agenda_DisplayFocus();
                         }
                         break;
 
                     case Keys.Space:
                         if (!EditFields)
-                            if (!listBoxBridarixTVPages_Displayed.Focused)
+                            if (!listBoxChyTVPages_Displayed.Focused)
                             {
                                 Display_label_ReadingStatus(sUpdateDisplay);
-                                UpdateBridarixTVDisplay(e);
+                                UpdateChyTVDisplay(e);
                                 e.Handled = true;
                             }
                         break;
@@ -908,10 +908,10 @@ namespace JalmeMex
                             e.Handled = true;
                         }
                         else
-                            if (listBoxBridarixTVPages_Displayed.Focused)
+                            if (listBoxChyTVPages_Displayed.Focused)
                                 dataGridView_Agenda_DisplayFocus();
                             else
-                                listBoxBridarixTVPages_Displayed.Focus();
+                                listBoxChyTVPages_Displayed.Focus();
                         break;
 
                     case Keys.ShiftKey:

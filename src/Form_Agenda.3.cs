@@ -18,7 +18,7 @@ namespace JalmeMex
             try
             {
 
-                if ( Devices.ConnectToChyTV(Devices.ChyTVIP) )
+                if ( Devices.ConnectToBridarixTV(Devices.BridarixTVIP) )
                 {
 
                     int CurrentRow = dataGridView_Agenda_Display.CurrentCell.RowIndex;
@@ -242,7 +242,7 @@ namespace JalmeMex
                         if (e.Control)
                         {
                             e.Handled = true;                           // SUPPRESS "BEEP" At End of Table Agenda
-                            ReadChyTVPage_Agenda(PageNumber);
+                            ReadBridarixTVPage_Agenda(PageNumber);
                         }
                         break;
 
@@ -796,7 +796,7 @@ namespace JalmeMex
                     // that was actually read.
                     string PreviousPage = listBoxChyTVPages_Displayed.Text;
 
-                    ReadChyTVPage_Agenda(listBoxChyTVPages_Displayed.Text);
+                    ReadBridarixTVPage_Agenda(listBoxChyTVPages_Displayed.Text);
 
                     e.Handled = true;
                     e.SuppressKeyPress = true;
@@ -826,7 +826,7 @@ namespace JalmeMex
                     if ((listBoxChyTVPages_Displayed.Text.Trim().Length > 0) &&
                           (Path.GetExtension(listBoxChyTVPages_Displayed.Text) == ".ctv"))
                     {
-                        ReadChyTVPage_Agenda(listBoxChyTVPages_Displayed.Text);
+                        ReadBridarixTVPage_Agenda(listBoxChyTVPages_Displayed.Text);
                         DisplayCurrentPageOnChyTV();
                     }
                 }
@@ -1145,7 +1145,7 @@ namespace JalmeMex
                 // A null or empty page name sends nothing.
                 if ((sChyTVPage != null) && (sChyTVPage.Length > 0))
                 {
-                    if (Devices.ConnectToChyTV(Devices.ChyTVIP))
+                    if (Devices.ConnectToBridarixTV(Devices.BridarixTVIP))
                     {
                         // For page "105" the device receives \RP\[105]\\.
                         string sData = string.Format("\\RP\\[{0}]\\\\", sChyTVPage.Trim());

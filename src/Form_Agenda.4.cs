@@ -391,12 +391,12 @@ namespace JalmeMex
                 if (long.TryParse(fileName, out numberFileName))
                 {
                     PageNumber = numberFileName;
-                    ReadChyTVPage_Agenda(numberFileName);
+                    ReadBridarixTVPage_Agenda(numberFileName);
                     label_ChyTVPageNumber.Text = String.Format("{0}", PageNumber);
                 }
                 else
                 {
-                    ReadChyTVPage_Agenda(pageName);
+                    ReadBridarixTVPage_Agenda(pageName);
                 }
 
 				DisplayCurrentPageOnChyTV();
@@ -691,7 +691,7 @@ namespace JalmeMex
 				{
 					AD_array[i] = -1;
 				}
-				if (CTV_Page.Load(sPageFilePath, "") == CTV_Page.tagioResult.TAGIO_SUCCESS)
+				if (CTV_Page.Load(sPageFilePath, "") == CTV_Page.Load_Results.Success)
 				{
 					foreach (PageTag pTag in CTV_Page)
 					{

@@ -351,7 +351,7 @@ namespace JalmeMex
 				// the current selection.
 				dataGridView_Agenda_Display.Rows[e.RowIndex].Selected = true;
 				Display_label_ReadingStatus(this.sUpdateDisplay);
-				UpdateQuaveZaDisplay(null);
+				UpdateChyTVDisplay(null);
 			}
 			catch (Exception ex)
 			{
@@ -1090,7 +1090,7 @@ namespace JalmeMex
 					}
 					// Loading a row from the display is offered only while a display connection is
 					// open.
-					if (Devices.IsConnectedToQuaveZa())
+					if (Devices.IsConnectedToBridarixTV())
 					{
 						toolStripMenuItem_LoadRowWithCurrentADContents.Enabled = true;
 					}

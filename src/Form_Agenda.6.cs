@@ -1,5 +1,3 @@
-using ChytvIPBroadcast;
-using JacksonSoft;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -1007,7 +1005,7 @@ namespace JalmeMex
 
                 string sFile = "";
 
-                if (this.Devices.IsConnectedToChyTV())
+                if (this.Devices.IsConnectedToBridarixTV())
                 {
                     if (this.Devices.GetCurrentDisplayingPage(ref sFile))
                     {

@@ -601,7 +601,7 @@ namespace JalmeMex
 								// Available() is read.
 								Thread.Sleep(20);
 								int iAvailable = Devices.LclEthernetIO.Available();
-								string sADData = Devices.LclEthernetIO.GetStringFromBridarixTV2(iAvailable);
+								string sADData = Devices.LclEthernetIO.GetStringFromChyTV2(iAvailable);
 								if (sADData != null)
 								{
 									sADData = sADData.Trim();
@@ -683,7 +683,7 @@ namespace JalmeMex
 
 				this.Settings.Agenda_CustomColorsString = CreateCustomColorString(customColors);
 
-				this.Settings.SaveBridarixTVTools_Settings();
+				this.Settings.SaveChyTVTools_Settings();
 			}
 			catch (Exception ex)
 			{
@@ -1181,9 +1181,9 @@ namespace JalmeMex
 		{
 			try
 			{
-				if (listBoxBridarixTVPages_Displayed.SelectedItems.Count > 0)
+				if (listBoxChyTVPages_Displayed.SelectedItems.Count > 0)
 				{
-					CreateNewCSVFileFromBridarixTVPage(listBoxBridarixTVPages_Displayed.SelectedItems[0].ToString());
+					CreateNewCSVFileFromChyTVPage(listBoxChyTVPages_Displayed.SelectedItems[0].ToString());
 				}
 			}
 			catch (Exception ex)

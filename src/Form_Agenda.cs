@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Reflection;
-using JacksonSoft;
 using System.IO.Ports;
 using Microsoft.VisualBasic.FileIO;
 
@@ -274,7 +273,7 @@ namespace JalmeMex
                 
                 // When the device is offline, a red warning takes the place of the current-page
                 // text.
-                if (!Devices.IsConnectedToChyTV())
+                if (!Devices.IsConnectedToBridarixTV())
                 {
                     // No Device Connected.
                     label_CurrentPageOnScreen.ForeColor = Color.Red;

@@ -154,7 +154,7 @@ namespace JalmeMex
             try
             {
                 //This function creates a local connection/socket to the BridarixTV
-                if (mUtil.ConnectToBridarixTV(msBridarixTVIP))
+                if (mUtil.ConnectToQuaveZa(msBridarixTVIP))
                 {
                     //This function writes strings to the serer
                     mUtil.LclEthernetIO.SendText(s);

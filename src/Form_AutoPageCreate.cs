@@ -224,7 +224,7 @@ namespace JalmeMex
             colorDialog_FillColor.ShowDialog();
             pictureBox_FillColor.BackColor = colorDialog_FillColor.Color;
             mEvreBexSettings.FillColor = colorDialog_FillColor.Color;
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -300,7 +300,7 @@ namespace JalmeMex
             {
                 mEvreBexSettings.LandscapeAspectPosition = "R";
             }
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -334,7 +334,7 @@ namespace JalmeMex
             {
                 mEvreBexSettings.PortraitAspectPosition = "B";
             }
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -346,7 +346,7 @@ namespace JalmeMex
             // Each position click writes the setting and saves it at once, so the choice persists
             // even if the dialog is cancelled.
             mEvreBexSettings.PortraitAspectPosition = "T";
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -356,7 +356,7 @@ namespace JalmeMex
         private void Click_PortraitMiddleAspectPosition(object sender, EventArgs e)
         {
             mEvreBexSettings.PortraitAspectPosition = "M";
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -366,7 +366,7 @@ namespace JalmeMex
         private void Click_PortraitBottomAspectPosition(object sender, EventArgs e)
         {
             mEvreBexSettings.PortraitAspectPosition = "B";
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -376,7 +376,7 @@ namespace JalmeMex
         private void Click_LandscapeLeftAspectPosition(object sender, EventArgs e)
         {
             mEvreBexSettings.LandscapeAspectPosition = "L";
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -386,7 +386,7 @@ namespace JalmeMex
         private void Click_LandscapeMiddleAspectPosition(object sender, EventArgs e)
         {
             mEvreBexSettings.LandscapeAspectPosition = "M";
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////
@@ -396,7 +396,7 @@ namespace JalmeMex
         private void Click_LandscapeRightAspectPosition(object sender, EventArgs e)
         {
             mEvreBexSettings.LandscapeAspectPosition = "R";
-            mEvreBexSettings.SaveBridarixTVTools_Settings();
+            mEvreBexSettings.SaveChyTVTools_Settings();
         }
         //////////////////////////////////////////////////////////////////////////////////////////
         // Name:            Click_radioButton_LandscapeVertical_Top
@@ -413,7 +413,7 @@ namespace JalmeMex
                 // The chained assignment keeps the form property and the settings in step, so OK
                 // and Load see the same value the settings hold.
                 AutoPageCreateLandscapeVerticalPosition = mEvreBexSettings.AutoPageCreateLandscapeVerticalPosition = "T";
-                mEvreBexSettings.SaveBridarixTVTools_Settings();
+                mEvreBexSettings.SaveChyTVTools_Settings();
             }
             catch (Exception ex)
             {
@@ -435,7 +435,7 @@ namespace JalmeMex
             try
             {
                 AutoPageCreateLandscapeVerticalPosition = mEvreBexSettings.AutoPageCreateLandscapeVerticalPosition = "M";
-                mEvreBexSettings.SaveBridarixTVTools_Settings();
+                mEvreBexSettings.SaveChyTVTools_Settings();
             }
             catch (Exception ex)
             {
@@ -455,7 +455,7 @@ namespace JalmeMex
             try
             {
                 AutoPageCreateLandscapeVerticalPosition = mEvreBexSettings.AutoPageCreateLandscapeVerticalPosition = "L";
-                mEvreBexSettings.SaveBridarixTVTools_Settings();
+                mEvreBexSettings.SaveChyTVTools_Settings();
             }
             catch (Exception ex)
             {
@@ -477,7 +477,7 @@ namespace JalmeMex
                 // This also runs when the constructor or Load assigns Value, provided the value
                 // actually changes.
                 AutoPageCreateLandscapeVerticalPosition_LowerThird_Percentage = mEvreBexSettings.AutoPageCreateLandscapeVerticalPosition_LowerThird_Percentage = numericUpDown_LandscapeVertical_LowerThird_Position.Value;
-                mEvreBexSettings.SaveBridarixTVTools_Settings();
+                mEvreBexSettings.SaveChyTVTools_Settings();
             }
             catch (Exception ex)
             {

@@ -67,7 +67,7 @@ namespace JalmeMex
 
 			try
 			{
-				if (Util.ConnectToBridarixTV(msBridarixTVIP) == false)
+				if (Util.ConnectToQuaveZa(msBridarixTVIP) == false)
 					return;
 
 				fileStream = new FileStream(classFileToTransfer.PCFileFullPath, FileMode.Create);
@@ -76,14 +76,14 @@ namespace JalmeMex
 				//Get File of Specified Name FOR Reading
 				string sSendString = String.Format("\\GG\\O\\[{0}]\\\\", classFileToTransfer.DeviceFileFullPath);
 				Util.LclEthernetIO.SendText(sSendString);
-				iTotalBytes = FileLength = Util.LclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+				iTotalBytes = FileLength = Util.LclEthernetIO.GetNumberofByteToReadFromChyTV();
 				// A negative length skips the transfer and the close, leaving an empty local file.
 				// A length of zero still opens and closes the transaction with no chunks.
 				if (FileLength >= 0)
 				{
 					int BufferSize = 100000;
 					byte[] FileBuffer = new byte[BufferSize];
-					TransactionId = (uint)Util.LclEthernetIO.GetInt32FromBridarixTV();
+					TransactionId = (uint)Util.LclEthernetIO.GetInt32FromChyTV();
 
 					int BytesRead = 0;
 
@@ -99,7 +99,7 @@ namespace JalmeMex
 
 						// A short read aborts the whole download. The catch below then still sends
 						// the close for this transaction.
-						if (Util.LclEthernetIO.GetBytesFromBridarixTV(ChunkLength, ref FileBuffer) != ChunkLength)
+						if (Util.LclEthernetIO.GetBytesFromChyTV(ChunkLength, ref FileBuffer) != ChunkLength)
 							throw new System.TimeoutException();
 						
 						BytesRead += ChunkLength;
@@ -120,7 +120,7 @@ namespace JalmeMex
 					//Telling BridarixTV to Close the file.
 					string sCloseFile = String.Format("\\GG\\C\\{0}\\\\", TransactionId);
 					Util.LclEthernetIO.SendText(sCloseFile);
-					Util.LclEthernetIO.GetInt32FromBridarixTV();
+					Util.LclEthernetIO.GetInt32FromChyTV();
 				}
 
 				fileStream.Close();
@@ -146,7 +146,7 @@ namespace JalmeMex
 					if (Util != null)
 						if (Util.LclEthernetIO != null)
 						{
-							Util.LclEthernetIO.GetInt32FromBridarixTV();
+							Util.LclEthernetIO.GetInt32FromChyTV();
 						}
 
 					fileStream.Close();
@@ -227,7 +227,7 @@ namespace JalmeMex
 				string sKey = "";
 				// Version and type are fetched fresh from the device. Only the major version
 				// decides whether clearing is offered.
-				if (Util.GetBridarixTV_Version(msBridarixTVIP, ref m_iMajorVer, ref m_iMinorVer, ref sKey) == true &&
+				if (Util.GetChyTV_Version(msBridarixTVIP, ref m_iMajorVer, ref m_iMinorVer, ref sKey) == true &&
 					Util.GetBridarixTV_Type(msBridarixTVIP, ref m_iType) == true)
 				{
 					if (m_iMajorVer == Utilities.HD250BB
@@ -251,7 +251,7 @@ namespace JalmeMex
 					{
                         if (MessageBox.Show("Removing the BridarixTV Log File cannot be undone. \n\nAre you sure?", "BridarixTV Log File Remove Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            if (Util.ConnectToBridarixTV(msBridarixTVIP) == false)
+                            if (Util.ConnectToQuaveZa(msBridarixTVIP) == false)
                                 return;
 
                             //truncate --size 0 removes the file contents, but keeps the file on the system.

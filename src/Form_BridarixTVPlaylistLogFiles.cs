@@ -128,7 +128,7 @@ namespace JalmeMex
 
             try
             {
-                if (Util.ConnectToBridarixTV(BridarixTVIP))
+                if (Util.ConnectToQuaveZa(BridarixTVIP))
                 {
                     wFile = new FileStream(sTo_PCFilePathName, FileMode.Create);
                     bStream = new BinaryWriter(wFile);
@@ -137,7 +137,7 @@ namespace JalmeMex
                     Util.LclEthernetIO.SendText(sText);
                     // A negative count skips the transfer. A zero count still reads the handle and
                     // sends the close, leaving an empty CSV and a true result.
-                    iLeft = Util.LclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+                    iLeft = Util.LclEthernetIO.GetNumberofByteToReadFromChyTV();
 
                     if (iLeft >= 0)
                     {
@@ -148,7 +148,7 @@ namespace JalmeMex
 
                         // The handle is read right after the byte count, before any chunk request,
                         // because every later command refers to it.
-                        iHandle = (uint)Util.LclEthernetIO.GetInt32FromBridarixTV();
+                        iHandle = (uint)Util.LclEthernetIO.GetInt32FromChyTV();
                         int iOffset = 0;
 
                         while (iLeft > 0)
@@ -163,7 +163,7 @@ namespace JalmeMex
 
                             // A short read throws, so the catch block below closes the device
                             // handle and the local file.
-                            if (Util.LclEthernetIO.GetBytesFromBridarixTV(iSize, ref bData) != iSize)
+                            if (Util.LclEthernetIO.GetBytesFromChyTV(iSize, ref bData) != iSize)
                             {
                                 throw new System.TimeoutException();
                             }
@@ -178,7 +178,7 @@ namespace JalmeMex
 
                         // Reads the reply to the close command so it is not left unread on the
                         // connection.
-                        Util.LclEthernetIO.GetInt32FromBridarixTV();
+                        Util.LclEthernetIO.GetInt32FromChyTV();
                     }
 
                     wFile.Close();
@@ -201,7 +201,7 @@ namespace JalmeMex
                     String sText = String.Format("\\GG\\C\\{0}\\\\", iHandle);
 
                     if(Util.LclEthernetIO != null) Util.LclEthernetIO.SendText(sText);
-                    if(Util.LclEthernetIO != null) Util.LclEthernetIO.GetInt32FromBridarixTV();
+                    if(Util.LclEthernetIO != null) Util.LclEthernetIO.GetInt32FromChyTV();
                         
                     wFile.Close();
                     bStream.Close();

@@ -48,7 +48,7 @@ namespace JalmeMex
 		{
 			try
 			{
-				if (Util.ConnectToBridarixTV(BridarixTVIP) == false)
+				if (Util.ConnectToQuaveZa(BridarixTVIP) == false)
 					return;
 
 				//Gather BridarixTV Status File
@@ -103,7 +103,7 @@ namespace JalmeMex
 
 			try
 			{
-				if (Util.ConnectToBridarixTV(BridarixTVIP) == false)
+				if (Util.ConnectToQuaveZa(BridarixTVIP) == false)
 					return bRtn;
 
 				fileStream = new FileStream(sTo_PCFilePathName, FileMode.Create);
@@ -112,12 +112,12 @@ namespace JalmeMex
 				//Get File of Specified Name FOR Reading
 				string sSendString = String.Format("\\GG\\O\\[{0}]\\\\", sFrom_BridarixTVFilePathName);
 				Util.LclEthernetIO.SendText(sSendString);
-				FileLength = Util.LclEthernetIO.GetNumberofByteToReadFromBridarixTV();
+				FileLength = Util.LclEthernetIO.GetNumberofByteToReadFromChyTV();
 				if (FileLength >= 0)
 				{
 					int BufferSize = 1500000;
 					byte[] FileBuffer = new byte[BufferSize + 2000];
-					TransactionId = (uint)Util.LclEthernetIO.GetInt32FromBridarixTV();
+					TransactionId = (uint)Util.LclEthernetIO.GetInt32FromChyTV();
 
 					int BytesRead = 0;
 
@@ -132,7 +132,7 @@ namespace JalmeMex
 						sSendString = String.Format("\\GG\\X\\{0}\\{1}\\{2}\\\\", TransactionId, BytesRead, ChunkLength);
 						Util.LclEthernetIO.SendText(sSendString);
 
-						if (Util.LclEthernetIO.GetBytesFromBridarixTV(ChunkLength, ref FileBuffer) != ChunkLength)
+						if (Util.LclEthernetIO.GetBytesFromChyTV(ChunkLength, ref FileBuffer) != ChunkLength)
 							throw new System.TimeoutException();
 
 						BytesRead += ChunkLength;
@@ -145,7 +145,7 @@ namespace JalmeMex
 					//Telling BridarixTV to Close the file.
 					string sCloseFile = String.Format("\\GG\\C\\{0}\\\\", TransactionId);
 					Util.LclEthernetIO.SendText(sCloseFile);
-					Util.LclEthernetIO.GetInt32FromBridarixTV();
+					Util.LclEthernetIO.GetInt32FromChyTV();
 				}
 
 				fileStream.Close();
@@ -170,7 +170,7 @@ namespace JalmeMex
 					if (Util != null)
 						if (Util.LclEthernetIO != null)
 						{
-							Util.LclEthernetIO.GetInt32FromBridarixTV();
+							Util.LclEthernetIO.GetInt32FromChyTV();
 						}
 
 					fileStream.Close();

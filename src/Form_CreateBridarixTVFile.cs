@@ -193,7 +193,7 @@ namespace JalmeMex
                     
                         mEvreBexSettings.AutoPageCreateScreenOrientation = f.AutoPageCreateScreenOrientation;
                         mEvreBexSettings.AutoPageCreateFitToPage = f.AutoPageCreateFitToPage;
-                        mEvreBexSettings.SaveBridarixTVTools_Settings();
+                        mEvreBexSettings.SaveChyTVTools_Settings();
 
                         // The page size has to be set before SaveAsBridarixTVPage, which reads it
                         // from BridarixTVPageWidth and BridarixTVPageHeight.
@@ -277,7 +277,7 @@ namespace JalmeMex
                 
                 // srcBuffer receives the compressed bytes, and the compressed length comes back
                 // through the boxed int pinned by dstHandle.
-                ZLib.compress((uint)srcHandle.AddrOfPinnedObject().ToInt32(), (uint)dstHandle.AddrOfPinnedObject().ToInt32(), (uint)pinnedBuffer.AddrOfPinnedObject().ToInt32(), (uint)pinnedBuf.Length);
+                ZLib.compress(srcHandle.AddrOfPinnedObject(), dstHandle.AddrOfPinnedObject(), pinnedBuffer.AddrOfPinnedObject(), (uint)pinnedBuf.Length);
 
                 destSize = (Int32)dstHandle.Target;
                 
@@ -708,7 +708,7 @@ namespace JalmeMex
                         dstHandle = GCHandle.Alloc(destSize, GCHandleType.Pinned);
                         pinnedBuffer = GCHandle.Alloc(dstBuffer, GCHandleType.Pinned);
                         
-                        ZLib.compress((uint)srcHandle.AddrOfPinnedObject().ToInt32(), (uint)dstHandle.AddrOfPinnedObject().ToInt32(), (uint)pinnedBuffer.AddrOfPinnedObject().ToInt32(), (uint)dstBuffer.Length);
+                        ZLib.compress(srcHandle.AddrOfPinnedObject(), dstHandle.AddrOfPinnedObject(), pinnedBuffer.AddrOfPinnedObject(), (uint)dstBuffer.Length);
                         destSize = (Int32)dstHandle.Target;
 
                         // The file is the uncompressed 44-byte header followed by destSize
@@ -1077,7 +1077,7 @@ namespace JalmeMex
                         dstHandle = GCHandle.Alloc(length, GCHandleType.Pinned);
                         pinnedGCHandle = GCHandle.Alloc(dstBuffer, GCHandleType.Pinned);
 
-                        ZLib.compress((uint)srcHandle.AddrOfPinnedObject().ToInt32(), (uint)dstHandle.AddrOfPinnedObject().ToInt32(), (uint)pinnedGCHandle.AddrOfPinnedObject().ToInt32(), (uint)dstBuffer.Length);
+                        ZLib.compress(srcHandle.AddrOfPinnedObject(), dstHandle.AddrOfPinnedObject(), pinnedGCHandle.AddrOfPinnedObject(), (uint)dstBuffer.Length);
                         length = (Int32)dstHandle.Target;
 
                         bitmap.Dispose();
@@ -1379,7 +1379,7 @@ namespace JalmeMex
                     dstHandle = GCHandle.Alloc(destSize, GCHandleType.Pinned);
                     pinnedBuffer = GCHandle.Alloc(dstBuffer, GCHandleType.Pinned);
                     
-                    ZLib.compress((uint)srcHandle.AddrOfPinnedObject().ToInt32(), (uint)dstHandle.AddrOfPinnedObject().ToInt32(), (uint)pinnedBuffer.AddrOfPinnedObject().ToInt32(), (uint)dstBuffer.Length);
+                    ZLib.compress(srcHandle.AddrOfPinnedObject(), dstHandle.AddrOfPinnedObject(), pinnedBuffer.AddrOfPinnedObject(), (uint)dstBuffer.Length);
                     destSize = (Int32)dstHandle.Target;
 
                     // The file is the uncompressed 44-byte header followed by destSize compressed
@@ -1931,7 +1931,7 @@ namespace JalmeMex
                         dstHandle = GCHandle.Alloc(length, GCHandleType.Pinned);
                         pinnedGCHandle = GCHandle.Alloc(dstBuffer, GCHandleType.Pinned);
 
-                        ZLib.compress((uint)srcHandle.AddrOfPinnedObject().ToInt32(), (uint)dstHandle.AddrOfPinnedObject().ToInt32(), (uint)pinnedGCHandle.AddrOfPinnedObject().ToInt32(), (uint)dstBuffer.Length);
+                        ZLib.compress(srcHandle.AddrOfPinnedObject(), dstHandle.AddrOfPinnedObject(), pinnedGCHandle.AddrOfPinnedObject(), (uint)dstBuffer.Length);
                         length = (Int32)dstHandle.Target;
 
                         bitmap.Dispose();
@@ -2171,7 +2171,7 @@ namespace JalmeMex
                     dstHandle = GCHandle.Alloc(destSize, GCHandleType.Pinned);
                     pinnedBuffer = GCHandle.Alloc(dstBuffer, GCHandleType.Pinned);
 
-                    ZLib.compress((uint)srcHandle.AddrOfPinnedObject().ToInt32(), (uint)dstHandle.AddrOfPinnedObject().ToInt32(), (uint)pinnedBuffer.AddrOfPinnedObject().ToInt32(), (uint)dstBuffer.Length);
+                    ZLib.compress(srcHandle.AddrOfPinnedObject(), dstHandle.AddrOfPinnedObject(), pinnedBuffer.AddrOfPinnedObject(), (uint)dstBuffer.Length);
                     destSize = (Int32)dstHandle.Target;
 
                     // The file is the uncompressed 44-byte header followed by destSize compressed

@@ -220,7 +220,7 @@ namespace JalmeMex
                     if (testInputIPDialog.ShowDialog() == DialogResult.OK)
                     {
                         msLast_DASDEC_Ping_IP = testInputIPDialog.textBox_IP.Text;
-                        if (mUtil.ConnectToBridarixTV(sBridarixTVIP))
+                        if (mUtil.ConnectToQuaveZa(sBridarixTVIP))
                         {
                             // For an entered address A the request reads \RC\ping\A\\. The text is
                             // trimmed here but stored untrimmed above.
@@ -228,7 +228,7 @@ namespace JalmeMex
 
                             mUtil.LclEthernetIO.SendText(sXmitBuf);
 
-                            String str = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                            String str = mUtil.LclEthernetIO.GetStringFromChyTV();
                             // The connection serves one request and reply, then it is closed and
                             // the reference dropped. Later steps call ConnectToBridarixTV again
                             // before sending.
@@ -438,13 +438,13 @@ namespace JalmeMex
                 if (!mbVersionError)
                 {
                     // If the connection cannot be made, the preset "n/a" stays.
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP))
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP))
                     {
                         string sXmitBuf = "\\RC\\ntpd\\ status\\\\";
 
                         mUtil.LclEthernetIO.SendText(sXmitBuf);
 
-                        String str = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        String str = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -500,13 +500,13 @@ namespace JalmeMex
             {
                 if (!mbVersionError)
                 {
-                    if (mUtil.ConnectToBridarixTV(sBridarixTVIP))
+                    if (mUtil.ConnectToQuaveZa(sBridarixTVIP))
                     {
                         string sXmitBuf = "\\RC\\status\\proftpd\\\\";
 
                         mUtil.LclEthernetIO.SendText(sXmitBuf);
 
-                        String str = mUtil.LclEthernetIO.GetStringFromBridarixTV();
+                        String str = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -545,7 +545,7 @@ namespace JalmeMex
                         string localFilePath = Path.GetTempPath() + m_sEAS_NET_ALERT_TEXT_File_Found;
 
                         // If the download fails, the result stays "n/a".
-                        if (mFormSettings.m_Devices.GetFileFromBridarixTV(sBridarixTVIP, sFile, localFilePath))
+                        if (mFormSettings.m_Devices.GetFileFromChyTV(sBridarixTVIP, sFile, localFilePath))
                         {
                             string[] EAS_NET_ALERT_TEXT_File_Lines = System.IO.File.ReadAllLines(localFilePath, Encoding.UTF8);
 

@@ -520,7 +520,7 @@ namespace JalmeMex
 
                     if (iIndex < TriggerAction.Length)
                     {
-                        String sTemp = TriggerAction.Substring(iIndex - 1).TrimEnd(new Char[] { '}' });
+                        String sTemp = TriggerAction.Substring(iIndex).TrimEnd(new Char[] { '}' });
                         textBox_GPI_Trigger_Action_Other.Text = sTemp;
                         checkBox_GPI_Other.Checked = true;
                         checkBox_GPI_Other.Enabled = true;

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace JalmeMex
@@ -6,12 +7,39 @@ namespace JalmeMex
     public partial class Form_LocateItem : Form
     {
         /// <summary>
-        /// Only builds the list box layout; nothing is added to it here.
+        /// Lists each page of listView_PC_Pages_Pages and each AD file of the project that names
+        /// the file. sFileName is the file's full path in the project (Proj\CF\text\news.txt), so
+        /// the pages and AD folders are its CF folder's "pages" and "ad".
         /// </summary>
         public Form_LocateItem(String sFileName, ref ListView listView_PC_Pages_Pages)
         {
             //Prime
             InitializeComponent();
+            try
+            {
+                String sItem = Path.GetFileName(sFileName);
+                String sCFFolder = Path.GetDirectoryName(Path.GetDirectoryName(sFileName));
+                this.Text = "Locate " + sItem;
+
+                foreach (ListViewItem item in listView_PC_Pages_Pages.Items)
+                {
+                    String sPage = sCFFolder + "\\pages\\" + item.Text;
+                    if (File.Exists(sPage) && File.ReadAllText(sPage).IndexOf(sItem, StringComparison.OrdinalIgnoreCase) >= 0)
+                        listBox_LocatedPlaces.Items.Add(item.Text);
+                }
+                if (Directory.Exists(sCFFolder + "\\ad"))
+                {
+                    foreach (String sADFile in Directory.GetFiles(sCFFolder + "\\ad", "*.ad"))
+                    {
+                        if (File.ReadAllText(sADFile).IndexOf(sItem, StringComparison.OrdinalIgnoreCase) >= 0)
+                            listBox_LocatedPlaces.Items.Add(Path.GetFileName(sADFile));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Utilities.CaptureException(ex, "Form_LocateItem::Form_LocateItem()");
+            }
         }
     }
 }

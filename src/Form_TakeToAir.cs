@@ -31,7 +31,7 @@ namespace JalmeMex {
         private FileSystemWatcher mWatcher_Pages;
 		public bool PagesChanged { get; private set; }
 
-		private CChyTVFileUpdateInfo m_ChyTVPort2002UpdateInfo;
+		private CBridarixTVFileUpdateInfo m_ChyTVPort2002UpdateInfo;
 
 		private ComboBox m_ref_comboBox_ChyTV_Units;
 		private System.Windows.Forms.ComboBox m_ref_comboBox_CurrentDeviceProject;
@@ -359,15 +359,15 @@ namespace JalmeMex {
 							// Image files to /PAGES
 							if (sChyTVFolder == "pages" && (string.Compare(sExtension, ".jpg", true) == 0 || string.Compare(sExtension, ".ctl", true) == 0 || string.Compare(sExtension, ".jpeg", true) == 0 || string.Compare(sExtension, ".bmp", true) == 0 || string.Compare(sExtension, ".tif", true) == 0 || string.Compare(sExtension, ".tiff", true) == 0 || string.Compare(sExtension, ".tga", true) == 0 || string.Compare(sExtension, ".targa", true) == 0 || string.Compare(sExtension, ".png", true) == 0)) {
 
-								Form_CreateChyTVFile auto_page =
-									new Form_CreateChyTVFile(
+								Form_CreateBridarixTVFile auto_page =
+									new Form_CreateBridarixTVFile(
 										ref this.mSettings,
 										ref this.mUtil,
 										m_main
 									);
 								// bConveyorFound is false only for the first image created in this
 								// call. Every success after that passes true.
-								if (!auto_page.CreateChyTVPage(sSrcFileName, sDstFolder, sChyTVFolder, bConveyorFound)) {
+								if (!auto_page.CreateBridarixTVPage(sSrcFileName, sDstFolder, sChyTVFolder, bConveyorFound)) {
 									// ERROR. Cancel
 									bSuccess = false;
 									// Stops at the first failure. Pages already created for
@@ -393,13 +393,13 @@ namespace JalmeMex {
 							// /////////
 							// Video files to /PAGES
 							else if (sChyTVFolder == "pages" && (string.Compare(sExtension, ".mp4", true) == 0 || string.Compare(sExtension, ".mpg", true) == 0 || string.Compare(sExtension, ".avi", true) == 0 || string.Compare(sExtension, ".mov", true) == 0 || string.Compare(sExtension, ".m2v", true) == 0 || string.Compare(sExtension, ".VOB", true) == 0)) {
-								Form_CreateChyTVFile auto_page =
-									new Form_CreateChyTVFile(
+								Form_CreateBridarixTVFile auto_page =
+									new Form_CreateBridarixTVFile(
 									ref this.mSettings,
 										ref this.mUtil,
 										m_main
 									);
-								if (!auto_page.CreateChyTVPagesForVideos(
+								if (!auto_page.CreateBridarixTVPagesForVideos(
 										sSrcFileName,
 										sDstFolder,
 										sChyTVFolder
@@ -421,13 +421,13 @@ namespace JalmeMex {
 							// /////////
 							//Audio files to /PAGES
 							else if (sChyTVFolder == "pages" && (string.Compare(sExtension, ".mp3", true) == 0 || string.Compare(sExtension, ".wav", true) == 0 || string.Compare(sExtension, ".ogg", true) == 0 || string.Compare(sExtension, ".m4a", true) == 0)) {
-								Form_CreateChyTVFile auto_page_audio =
-									new Form_CreateChyTVFile(
+								Form_CreateBridarixTVFile auto_page_audio =
+									new Form_CreateBridarixTVFile(
 										ref this.mSettings,
 										ref this.mUtil,
 										this.m_main
 									);
-								if (!auto_page_audio.CreateChyTVPagesForAudios(
+								if (!auto_page_audio.CreateBridarixTVPagesForAudios(
 										sSrcFileName,
 										sDstFolder,
 										sChyTVFolder
@@ -584,11 +584,11 @@ namespace JalmeMex {
 		private void DisplayPageOnChyTV(string sFileName) {
 			try {
 				// Stop the current run
-				if (!m_ref_comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net")) {
+				if (!m_ref_comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net")) {
 					// The page is read onto the unit only if stopping the current run returned
 					// true.
 					if(this.mDevices.button_Device_Stop_Click(null, null)) {
-						this.mDevices.ReadChyTVPage(sFileName);
+						this.mDevices.ReadBridarixTVPage(sFileName);
 					}
 				}
 			}
@@ -600,14 +600,14 @@ namespace JalmeMex {
 
 		private void CopyPageToChyTV(string sFileName) {
 			try {
-				if (!m_ref_comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net")) {
+				if (!m_ref_comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net")) {
 					///////
 					// ChyTV 2002
-					this.mDevices.ChyTVUnit = m_ref_comboBox_ChyTV_Units.Text.Trim();
+					this.mDevices.BridarixTVUnit = m_ref_comboBox_ChyTV_Units.Text.Trim();
 					m_ChyTVPort2002UpdateInfo = null;
 
 					// New Copy Instance
-					m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+					m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
 					m_ChyTVPort2002UpdateInfo.m_Main = this.m_main;
 					m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
 					m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
@@ -673,12 +673,12 @@ namespace JalmeMex {
 		}
 		private void BW_DragDropCopy_DoWork(object sender, DoWorkEventArgs e) {
 			try {
-				CChyTVFileUpdateInfo info = (CChyTVFileUpdateInfo)e.Argument;
+				CBridarixTVFileUpdateInfo info = (CBridarixTVFileUpdateInfo)e.Argument;
 
 				// Explorer Or Local Files?
 				if (info.m_aFromExplorerFiles == null) {
 					// Create New Class with IP String
-					ClassPort2002FileTransfer ChyTVPort2002 = new ClassPort2002FileTransfer(mDevices.ChyTVIP, ref info.m_Main);
+					ClassPort2002FileTransfer ChyTVPort2002 = new ClassPort2002FileTransfer(mDevices.BridarixTVIP, ref info.m_Main);
 
 					// CChyTVDirInfo
 					if (info.m_aFilesToTransfer != null) {

@@ -214,9 +214,7 @@ namespace JalmeMex {
                     GCHOutDim = System.Runtime.InteropServices.GCHandle.Alloc(iOutDimension, System.Runtime.InteropServices.GCHandleType.Pinned);
                     GCHDest = System.Runtime.InteropServices.GCHandle.Alloc(bDestinationArray, System.Runtime.InteropServices.GCHandleType.Pinned);
 
-                    // Pointers are narrowed to 32 bits with ToInt32, which only holds in a 32-bit
-                    // process; ToInt32 throws once an address no longer fits.
-                    ZLib.uncompress((uint)GCHDest.AddrOfPinnedObject().ToInt32(), (uint)GCHOutDim.AddrOfPinnedObject().ToInt32(), (uint)GCHCompressed.AddrOfPinnedObject().ToInt32(), (uint)bCompressedSource.Length);
+                    ZLib.uncompress(GCHDest.AddrOfPinnedObject(), GCHOutDim.AddrOfPinnedObject(), GCHCompressed.AddrOfPinnedObject(), (uint)bCompressedSource.Length);
 
                     // Same size as bDestinationArray, which the header check above limited to
                     // int.MaxValue bytes.

@@ -399,7 +399,7 @@ namespace JalmeMex
             {
                 mWatcher_EvreBex.EnableRaisingEvents = false;
             }
-            FormChyTV_PC_Projects ProjectsForm = new FormChyTV_PC_Projects(mProjectFolders.ProjectFoldersFilePath, mSettings, ref mUtil);
+            FormBridarixTV_PC_Projects ProjectsForm = new FormBridarixTV_PC_Projects(mProjectFolders.ProjectFoldersFilePath, mSettings, ref mUtil);
             // The project list is reloaded only when the dialog returns OK.
             if (ProjectsForm.ShowDialog() == DialogResult.OK)
             {
@@ -700,7 +700,7 @@ namespace JalmeMex
             this.listView_PC_Playlists_Page_Files.View = View.LargeIcon;
             this.listView_PC_Pages_Pages_Files.View = View.LargeIcon;
             // Only the thumbnail view saves the screen settings; List and Details do not.
-            SaveChyTVToolsScreenSettings();
+            SaveQuaveZaToolsScreenSettings();
         }
 
         private void toolStripMenuItem_PlayList_Pages_View_List_Click(object sender, EventArgs e)

@@ -57,7 +57,7 @@ namespace JalmeMex
 
             // GUI settings are saved on every Resize event, including the minimize that stopped
             // the timer above.
-            mSettings.SaveBridarixTVToolsGUISettings(this);
+            mSettings.SaveChyTVToolsGUISettings(this);
 
         }// end of "MainForm_Resize"
 
@@ -96,7 +96,7 @@ namespace JalmeMex
             if (mText.toolStripMenuItem1_Text_Delete_Click(sender, e, ref listView_PC_Text_Files, ref textBox_PC_Text))
             {
                 mText.RefreshFiles(ref listView_PC_Text_Files, this.comboBox_ProjectFolders.Text);
-                mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "text");
+                mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "text");
                 textBox_PC_Text.Clear();
                 label_Text_Tab.Text = "";
             }
@@ -120,7 +120,7 @@ namespace JalmeMex
         void toolStripMenuItem1_Text_Create_TextFile_Click(object sender, EventArgs e)
         {
             mText.toolStripMenuItem1_Text_Create_TextFile_Click(sender, e, ref listView_PC_Text_Files, ref textBox_PC_Text, this);
-            mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "text");
+            mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "text");
         }
         void toolStripMenuItem1_Text_Create_CrawlLogoAssocFile_Click(object sender, EventArgs e)
         {
@@ -148,7 +148,7 @@ namespace JalmeMex
         /// <param name="e"></param>
         void button_SelectBridarixTV_Click(object sender, System.EventArgs e)
         {
-            mDevices.button_SelectBridarixTV_Click(sender, e, ref panel_Devices_Left, ref panel_Devices_Right, ref comboBox_BridarixTV_Units, ref comboBox_CurrentDeviceProject, ref mSettings);
+            mDevices.button_SelectChyTV_Click(sender, e, ref panel_Devices_Left, ref panel_Devices_Right, ref comboBox_ChyTV_Units, ref comboBox_CurrentDeviceProject, ref mSettings);
         }
 
         /// <summary>
@@ -178,23 +178,23 @@ namespace JalmeMex
                     // BridarixTV.Net units are not loaded here. The work is handed to
                     // BW_BridarixTVDotNet, and m_sFunctionToRun tells the worker which routine it
                     // was started from.
-                    if (this.comboBox_BridarixTV_Units.Text.StartsWith("BridarixTV.Net"))
+                    if (this.comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net"))
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        mDevices.BridarixTVUnit = this.comboBox_BridarixTV_Units.Text.Trim();
+                        mDevices.BridarixTVUnit = this.comboBox_ChyTV_Units.Text.Trim();
 
 
                         DisplayBridarixTVDotNetStatusArea();
 
                         ClassBridarixTVDotNet bridarixTVDotNet = new ClassBridarixTVDotNet();
-                        bridarixTVDotNet.SelectedDevice = this.comboBox_BridarixTV_Units.Text;
+                        bridarixTVDotNet.SelectedDevice = this.comboBox_ChyTV_Units.Text;
                         bridarixTVDotNet.Devices = mDevices;
                         bridarixTVDotNet.Settings = mSettings;
 
                         CBridarixTVDotNetUpdateInfo BridarixTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
                         BridarixTVDotNetUpdateInfo.m_CBridarixTVDotNet = bridarixTVDotNet;
                         BridarixTVDotNetUpdateInfo.m_Main = this;
-                        BridarixTVDotNetUpdateInfo.m_backgroundWorker1 = this.BW_BridarixTVDotNet;
+                        BridarixTVDotNetUpdateInfo.m_backgroundWorker1 = this.BW_ChyTVDotNet;
                         // Only the project folder text is captured, not the combo box, so the
                         // worker does not read the control from its own thread.
                         BridarixTVDotNetUpdateInfo.m_comboBox_ProjectFolder = this.comboBox_ProjectFolders.Text;
@@ -202,9 +202,9 @@ namespace JalmeMex
                         // RunWorkerAsync throws InvalidOperationException if the worker is still
                         // busy from an earlier selection. The inner catch shows that to the
                         // operator.
-                        this.BW_BridarixTVDotNet.RunWorkerAsync(BridarixTVDotNetUpdateInfo);
+                        this.BW_ChyTVDotNet.RunWorkerAsync(BridarixTVDotNetUpdateInfo);
                     }
-                    else if (mDevices.comboBox_BridarixTV_Units_SelectedIndexChanged(sender, e, ref comboBox_BridarixTV_Units, ref toolStripContainer_Devices_Buttons, ref textBox_Progress_Folder, ref textBox_Progress_Files, ref progressBar_Progress, ref comboBox_CurrentDeviceProject))
+                    else if (mDevices.comboBox_ChyTV_Units_SelectedIndexChanged(sender, e, ref comboBox_ChyTV_Units, ref toolStripContainer_Devices_Buttons, ref textBox_Progress_Folder, ref textBox_Progress_Files, ref progressBar_Progress, ref comboBox_CurrentDeviceProject))
                     {
                         EnableDeviceButtons();
 
@@ -279,10 +279,10 @@ namespace JalmeMex
             // box, which the background worker fills while it runs.
             DisableDeviceDataArea();
             this.panel_Devices_Left.Controls.Clear();
-            this.panel_Devices_Left.Controls.Add(this.textBox_BridarixTVDotNetStatus);
-            this.textBox_BridarixTVDotNetStatus.Clear();
-            this.textBox_BridarixTVDotNetStatus.Visible = true;
-            this.textBox_BridarixTVDotNetStatus.BringToFront();
+            this.panel_Devices_Left.Controls.Add(this.textBox_ChyTVDotNetStatus);
+            this.textBox_ChyTVDotNetStatus.Clear();
+            this.textBox_ChyTVDotNetStatus.Visible = true;
+            this.textBox_ChyTVDotNetStatus.BringToFront();
 
         }
 
@@ -414,7 +414,7 @@ namespace JalmeMex
                 mDevices.PopulateProjectPlaylist(ref this.listView_Device_Playlist);
 
                 // Sorts files green, orange and red based on Length compare for the file - pages tab is files on PC
-                mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Playlists_Page_Files, ref this.listView_Device_Playlist_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "pages");
+                mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Playlists_Page_Files, ref this.listView_Device_Playlist_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "pages");
             }
             catch (Exception ex)
             {
@@ -468,7 +468,7 @@ namespace JalmeMex
 
                 // BridarixTV.Net units show no device active data. Both panels are emptied, and
                 // the list added just above is removed again.
-                if (comboBox_BridarixTV_Units.Text.StartsWith("BridarixTV.Net"))
+                if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net"))
                 {
                     this.panel_Devices_Right.Controls.Clear();
                     this.panel_Devices_Left.Controls.Clear();
@@ -543,7 +543,7 @@ namespace JalmeMex
             this.textBox_Device_Text.Visible = true;
             this.textBox_Device_Text.Location = this.panel_Devices_Right.Location;
             this.textBox_Device_Text.Size = this.panel_Devices_Right.Size;
-            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Text_Files, ref this.listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "text");
+            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Text_Files, ref this.listView_Device_Text_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "text");
         }//end of "PopulateDevice_Text"
 
         /// <summary>
@@ -566,7 +566,7 @@ namespace JalmeMex
 
             // Right
             this.panel_Devices_Right.Controls.Clear();
-            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_AudioClip_Files, ref this.listView_Device_Audio_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "audio");
+            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_AudioClip_Files, ref this.listView_Device_Audio_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "audio");
         }//end of "PopulateDevice_Audio"
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace JalmeMex
 
             // Right
             this.panel_Devices_Right.Controls.Clear();
-            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Logo_Files, ref this.listView_Device_Logos_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "logos");
+            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Logo_Files, ref this.listView_Device_Logos_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "logos");
 
         }//end of "PopulateDevice_Logos"
 
@@ -613,7 +613,7 @@ namespace JalmeMex
 
             // Right
             this.panel_Devices_Right.Controls.Clear();
-            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Flipbook_Files, ref this.listView_Device_Flipbooks_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "flipbooks");
+            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Flipbook_Files, ref this.listView_Device_Flipbooks_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "flipbooks");
 
         }//end of "PopulateDevice_Flipbooks"
 
@@ -637,7 +637,7 @@ namespace JalmeMex
 
             // Right
             this.panel_Devices_Right.Controls.Clear();
-            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_VideoClip_Files, ref this.listView_Device_VideoClips_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "vclips");
+            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_VideoClip_Files, ref this.listView_Device_VideoClips_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "vclips");
 
         }//end of "PopulateDevice_VideoClips"
         /// <summary>
@@ -660,7 +660,7 @@ namespace JalmeMex
 
             // Right
             this.panel_Devices_Right.Controls.Clear();
-            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Pages_Pages_Files, ref this.listView_Device_Pages_Pages, ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "pages");
+            mDevices.ComparePCFilesWithDeviceFiles(ref this.listView_PC_Pages_Pages_Files, ref this.listView_Device_Pages_Pages, ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "pages");
 
         }//end of "PopulateDevice_Pages"
 

@@ -288,16 +288,16 @@ namespace JalmeMex
         private void DragDrop_Video_Files_To_Device(object sender, DragEventArgs e)
         {
             // Drops only start a transfer when the selected unit name does not begin with
-            // "ChyTV.Net". For those units the drop does nothing: no progress bar, no worker, no
+            // "BridarixTV.Net". For those units the drop does nothing: no progress bar, no worker, no
             // list refresh.
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") == false)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
                 MakeButtonsInvisible();
 
                 // The unit must be set before GetDeviceProjectBaseFolder and the worker run, so
                 // that both target the unit shown in the combo box. Trim drops stray spaces from
                 // the displayed name.
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
 
                 // Declare a new update info
@@ -306,7 +306,7 @@ namespace JalmeMex
                 // A fresh info object is built for every drop because the worker holds a reference
                 // to it for the whole transfer. Reusing the previous one would mix byte counters
                 // and file lists between transfers.
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0L;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0L;
@@ -378,17 +378,17 @@ namespace JalmeMex
         /// <param name="e"></param>
         private void DragDrop_Flipbook_Files_To_Device(object sender, DragEventArgs e)
         {
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") == false)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
                 MakeButtonsInvisible();
 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
 
                 // Declare a new update info
                 // (the backgroundWorker will use this info when doing the transfer)
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0L;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0L;
@@ -439,17 +439,17 @@ namespace JalmeMex
         /// <param name="e"></param>
         private void DragDrop_Logo_Files_To_Device(object sender, DragEventArgs e)
         {
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") == false)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
                 MakeButtonsInvisible();
 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
 
                 // Declare a new update info
                 // (the backgroundWorker will use this info when doing the transfer)
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0L;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0L;
@@ -501,7 +501,7 @@ namespace JalmeMex
         /// <param name="e"></param>
         private void DragDrop_Audio_Files_To_Device(object sender, DragEventArgs e)
         {
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") == false)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
                 // The audio player is closed before copying. Otherwise a clip it still has open
                 // could be the one being sent or overwritten.
@@ -509,13 +509,13 @@ namespace JalmeMex
 
                 MakeButtonsInvisible();
 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
 
                 // Declare a new update info
                 // (the backgroundWorker will use this info when doing the transfer)
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0L;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0L;
@@ -566,17 +566,17 @@ namespace JalmeMex
         /// <param name="e"></param>
         private void DragDrop_Pages_Files_To_Device(object sender, DragEventArgs e)
         {
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") == false)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
                 MakeButtonsInvisible();
 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
 
                 // Declare a new update info
                 // (the backgroundWorker will use this info when doing the transfer)
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0L;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0L;
@@ -626,17 +626,17 @@ namespace JalmeMex
         /// <param name="e"></param>
         private void DragDrop_Playlist_Pages_To_Device(object sender, DragEventArgs e)
         {
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") == false)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
                 MakeButtonsInvisible();
 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
 
                 // Declare a new update info
                 // (the backgroundWorker will use this info when doing the transfer)
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0L;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0L;
@@ -688,17 +688,17 @@ namespace JalmeMex
         /// <param name="e"></param>
         private void DragDrop_Text_Files_To_Device(object sender, DragEventArgs e)
         {
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") == false)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
                 MakeButtonsInvisible();
 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
 
                 // Declare a new update info
                 // (the backgroundWorker will use this info when doing the transfer)
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0L;
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0L;

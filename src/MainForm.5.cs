@@ -21,22 +21,22 @@ namespace JalmeMex
             Array fileList = (Array)e.Data.GetData(DataFormats.FileDrop);
 
             // The unit test is only a prefix match on the combo text, so any unit name beginning
-            // "ChyTV.Net" takes this path.
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") && fileList == null)
+            // "BridarixTV.Net" takes this path.
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") && fileList == null)
             {
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar_ChyTVDotNet();
                 // Progress is turned on and folder watching paused before the selection is
                 // checked, so these run even when nothing is selected and the worker never starts.
                 PauseFolderWatching();
 
-                var cChyTVDotNet = new ClassChyTVDotNet();
+                var cChyTVDotNet = new ClassBridarixTVDotNet();
                 cChyTVDotNet.SelectedDevice = comboBox_ChyTV_Units.Text;
                 cChyTVDotNet.Devices = mDevices;
                 cChyTVDotNet.Settings = mSettings;
 
-                var cChyTVDotNetUpdateInfo = new CChyTVDotNetUpdateInfo();
-                cChyTVDotNetUpdateInfo.m_CChyTVDotNet = cChyTVDotNet;
+                var cChyTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
+                cChyTVDotNetUpdateInfo.m_CBridarixTVDotNet = cChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_Main = this;
                 cChyTVDotNetUpdateInfo.m_backgroundWorker1 = BW_ChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_comboBox_ProjectFolder = comboBox_ProjectFolders.Text;
@@ -90,20 +90,20 @@ namespace JalmeMex
                 // Bring this form to the front, since an Explorer drop leaves focus in the other
                 // window.
                 this.Activate();
-                mDevices.DragDrop_Files_From_Windows_Explorer(sender, e, comboBox_ProjectFolders, toolStripContainer_Devices_Buttons, "vclips", ref textBox_Progress_Files, ref progressBar_Progress);
+                mDevices.DragDrop_Files_From_Windows_Explorer(sender, e, comboBox_ProjectFolders, toolStripContainer_Devices_Buttons, "vclips", ref textBox_Progress_Files, ref progressBar_Progress, null);
             }
             else
             {
 
                 MakeButtonsInvisible();
 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
                 PauseFolderWatching();
                 // The port 2002 info lives in a field and is replaced on every drop, so the
                 // previous transfer's object is no longer reachable from here.
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
 
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
@@ -135,7 +135,7 @@ namespace JalmeMex
                     // "D:\Proj\Show1\CF\vclips\intro.mov".
                     sSourceFilePath_CHYTV  = sProjectsFolder + "\\CF\\" + m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sSourceFileName_CHYTV;
                     FileEntry iCurrentItemOnDevice = null;
-                    iCurrentItemOnDevice = mDevices.findChyTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    iCurrentItemOnDevice = mDevices.findBridarixTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
                     // Items that are selected but not found in the device listing are skipped
                     // without any message.
                     if (iCurrentItemOnDevice != null)
@@ -166,19 +166,19 @@ namespace JalmeMex
             // files from Explorer.
             Array fileList = (Array)e.Data.GetData(DataFormats.FileDrop);
 
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") && fileList == null)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") && fileList == null)
             {
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar_ChyTVDotNet();
                 PauseFolderWatching();
 
-                var cChyTVDotNet = new ClassChyTVDotNet();
+                var cChyTVDotNet = new ClassBridarixTVDotNet();
                 cChyTVDotNet.SelectedDevice = comboBox_ChyTV_Units.Text;
                 cChyTVDotNet.Devices = mDevices;
                 cChyTVDotNet.Settings = mSettings;
 
-                var cChyTVDotNetUpdateInfo = new CChyTVDotNetUpdateInfo();
-                cChyTVDotNetUpdateInfo.m_CChyTVDotNet = cChyTVDotNet;
+                var cChyTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
+                cChyTVDotNetUpdateInfo.m_CBridarixTVDotNet = cChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_Main = this;
                 cChyTVDotNetUpdateInfo.m_backgroundWorker1 = BW_ChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_comboBox_ProjectFolder = comboBox_ProjectFolders.Text;
@@ -225,7 +225,7 @@ namespace JalmeMex
                 // Flipbooks dropped from Explorer are ingested by their own worker rather than the
                 // shared Explorer helper used for the other media types.
                 m_ChyTVIngestToPCUpdateInfo = null;
-                m_ChyTVIngestToPCUpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVIngestToPCUpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVIngestToPCUpdateInfo.m_bCancelThisUpload = false;
                 m_ChyTVIngestToPCUpdateInfo.m_aFromExplorerFiles = new ArrayList();
                 // The file paths are copied into a list of their own, so the worker does not read
@@ -255,11 +255,11 @@ namespace JalmeMex
                 MakeButtonsInvisible();
 
                 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
                 PauseFolderWatching();
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
 
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
@@ -283,7 +283,7 @@ namespace JalmeMex
                     var sProjectsFolder = comboBox_ProjectFolders.Text;
                     sSourceFilePath_CHYTV = sProjectsFolder + "\\CF\\" + m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sSourceFileName_CHYTV;
                     FileEntry iCurrentItemOnDevice = null;
-                    iCurrentItemOnDevice = mDevices.findChyTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    iCurrentItemOnDevice = mDevices.findBridarixTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
                     if (iCurrentItemOnDevice != null)
                     {
                         var dSourceDateModifiedCHYTV = iCurrentItemOnDevice.FileModTime;
@@ -311,19 +311,19 @@ namespace JalmeMex
             Array fileList = (Array)e.Data.GetData(DataFormats.FileDrop);
             // Same three way split as the other handlers: ChyTV.Net internal drag, Explorer drop,
             // or port 2002 transfer.
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") && fileList == null)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") && fileList == null)
             {
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar_ChyTVDotNet();
                 PauseFolderWatching();
 
-                var cChyTVDotNet = new ClassChyTVDotNet();
+                var cChyTVDotNet = new ClassBridarixTVDotNet();
                 cChyTVDotNet.SelectedDevice = comboBox_ChyTV_Units.Text;
                 cChyTVDotNet.Devices = mDevices;
                 cChyTVDotNet.Settings = mSettings;
 
-                var cChyTVDotNetUpdateInfo = new CChyTVDotNetUpdateInfo();
-                cChyTVDotNetUpdateInfo.m_CChyTVDotNet = cChyTVDotNet;
+                var cChyTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
+                cChyTVDotNetUpdateInfo.m_CBridarixTVDotNet = cChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_Main = this;
                 cChyTVDotNetUpdateInfo.m_backgroundWorker1 = BW_ChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_comboBox_ProjectFolder = comboBox_ProjectFolders.Text;
@@ -365,18 +365,18 @@ namespace JalmeMex
                 this.Activate();
                 // Explorer drops of logos go through the shared helper with the "logos" subfolder;
                 // progress controls are passed by ref.
-                mDevices.DragDrop_Files_From_Windows_Explorer(sender, e, comboBox_ProjectFolders, toolStripContainer_Devices_Buttons, "logos", ref textBox_Progress_Files, ref progressBar_Progress);
+                mDevices.DragDrop_Files_From_Windows_Explorer(sender, e, comboBox_ProjectFolders, toolStripContainer_Devices_Buttons, "logos", ref textBox_Progress_Files, ref progressBar_Progress, null);
             }
             else
             {
                 MakeButtonsInvisible();
 
                 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
                 PauseFolderWatching();
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
 
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
@@ -400,7 +400,7 @@ namespace JalmeMex
                     var sProjectsFolder = comboBox_ProjectFolders.Text;
                     sSourceFilePath_CHYTV = sProjectsFolder + "\\CF\\" + m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sSourceFileName_CHYTV;
                     FileEntry iCurrentItemOnDevice = null;
-                    iCurrentItemOnDevice = mDevices.findChyTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    iCurrentItemOnDevice = mDevices.findBridarixTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
                     if (iCurrentItemOnDevice != null)
                     {
                         var dSourceDateModifiedCHYTV = iCurrentItemOnDevice.FileModTime;
@@ -426,19 +426,19 @@ namespace JalmeMex
         private void DragDrop_Audio_Files_To_PC(object sender, DragEventArgs e)
         {
             Array fileList = (Array)e.Data.GetData(DataFormats.FileDrop);
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") && fileList == null)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") && fileList == null)
             {
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar_ChyTVDotNet();
                 PauseFolderWatching();
 
-                var cChyTVDotNet = new ClassChyTVDotNet();
+                var cChyTVDotNet = new ClassBridarixTVDotNet();
                 cChyTVDotNet.SelectedDevice = comboBox_ChyTV_Units.Text;
                 cChyTVDotNet.Devices = mDevices;
                 cChyTVDotNet.Settings = mSettings;
 
-                var cChyTVDotNetUpdateInfo = new CChyTVDotNetUpdateInfo();
-                cChyTVDotNetUpdateInfo.m_CChyTVDotNet = cChyTVDotNet;
+                var cChyTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
+                cChyTVDotNetUpdateInfo.m_CBridarixTVDotNet = cChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_Main = this;
                 cChyTVDotNetUpdateInfo.m_backgroundWorker1 = BW_ChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_comboBox_ProjectFolder = comboBox_ProjectFolders.Text;
@@ -475,7 +475,7 @@ namespace JalmeMex
             else if (fileList != null)
             {
                 this.Activate();
-                mDevices.DragDrop_Files_From_Windows_Explorer(sender, e, comboBox_ProjectFolders, toolStripContainer_Devices_Buttons, "audio", ref textBox_Progress_Files, ref progressBar_Progress);
+                mDevices.DragDrop_Files_From_Windows_Explorer(sender, e, comboBox_ProjectFolders, toolStripContainer_Devices_Buttons, "audio", ref textBox_Progress_Files, ref progressBar_Progress, null);
             }
             else
             {
@@ -484,11 +484,11 @@ namespace JalmeMex
                 MakeButtonsInvisible();
 
                 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
                 PauseFolderWatching();
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
 
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
@@ -513,7 +513,7 @@ namespace JalmeMex
                     var sProjectsFolder = comboBox_ProjectFolders.Text;
                     sSourceFilePath_CHYTV = sProjectsFolder + "\\CF\\" + m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sSourceFileName_CHYTV;
                     FileEntry iCurrentItemOnDevice = null;
-                    iCurrentItemOnDevice = mDevices.findChyTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    iCurrentItemOnDevice = mDevices.findBridarixTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
                     if (iCurrentItemOnDevice != null)
                     {
                         var dSourceDateModifiedCHYTV = iCurrentItemOnDevice.FileModTime;
@@ -547,19 +547,19 @@ namespace JalmeMex
             // Pages follow the same split, but an Explorer drop here creates pages instead of
             // copying files.
             Array fileList = (Array)e.Data.GetData(DataFormats.FileDrop);
-            if (comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net") && fileList == null)
+            if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") && fileList == null)
             {
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar_ChyTVDotNet();
                 PauseFolderWatching();
 
-                var cChyTVDotNet = new ClassChyTVDotNet();
+                var cChyTVDotNet = new ClassBridarixTVDotNet();
                 cChyTVDotNet.SelectedDevice = comboBox_ChyTV_Units.Text;
                 cChyTVDotNet.Devices = mDevices;
                 cChyTVDotNet.Settings = mSettings;
 
-                var cChyTVDotNetUpdateInfo = new CChyTVDotNetUpdateInfo();
-                cChyTVDotNetUpdateInfo.m_CChyTVDotNet = cChyTVDotNet;
+                var cChyTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
+                cChyTVDotNetUpdateInfo.m_CBridarixTVDotNet = cChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_Main = this;
                 cChyTVDotNetUpdateInfo.m_backgroundWorker1 = BW_ChyTVDotNet;
                 cChyTVDotNetUpdateInfo.m_comboBox_ProjectFolder = comboBox_ProjectFolders.Text;
@@ -618,11 +618,11 @@ namespace JalmeMex
                 MakeButtonsInvisible();
 
                 
-                mDevices.ChyTVUnit = comboBox_ChyTV_Units.Text.Trim();
+                mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
                 TurnOnProgressBar();
                 PauseFolderWatching();
                 m_ChyTVPort2002UpdateInfo = null;
-                m_ChyTVPort2002UpdateInfo = new CChyTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
                 m_ChyTVPort2002UpdateInfo.m_Main = this;
 
                 m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
@@ -647,7 +647,7 @@ namespace JalmeMex
                     var sProjectsFolder = comboBox_ProjectFolders.Text;
                     sSourceFilePath_CHYTV = sProjectsFolder + "\\CF\\" + m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sSourceFileName_CHYTV;
                     FileEntry iCurrentItemOnDevice = null;
-                    iCurrentItemOnDevice = mDevices.findChyTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    iCurrentItemOnDevice = mDevices.findBridarixTVFile(sSourceFileName_CHYTV, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
                     if (iCurrentItemOnDevice != null)
                     {
                         var dSourceDateModifiedCHYTV = iCurrentItemOnDevice.FileModTime;

@@ -17,19 +17,19 @@ namespace JalmeMex
 			// A BridarixTV.Net unit is handled only when nothing came from Explorer; a drop
 			// carrying FileDrop data always takes the Explorer branch below, whatever unit is
 			// selected.
-			if (comboBox_BridarixTV_Units.Text.StartsWith("BridarixTV.Net") && droppedFiles == null)
+			if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") && droppedFiles == null)
 			{
-				mDevices.BridarixTVUnit = comboBox_BridarixTV_Units.Text.Trim();
-				TurnOnProgressBar_BridarixTVDotNet();
+				mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
+				TurnOnProgressBar_ChyTVDotNet();
                 PauseFolderWatching();
                 ClassBridarixTVDotNet BridarixTV = new ClassBridarixTVDotNet();
-                BridarixTV.SelectedDevice = comboBox_BridarixTV_Units.Text;
+                BridarixTV.SelectedDevice = comboBox_ChyTV_Units.Text;
                 BridarixTV.Devices = mDevices;
                 BridarixTV.Settings = mSettings;
                 CBridarixTVDotNetUpdateInfo pCBridarixTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
                 pCBridarixTVDotNetUpdateInfo.m_CBridarixTVDotNet = BridarixTV;
                 pCBridarixTVDotNetUpdateInfo.m_Main = this;
-                pCBridarixTVDotNetUpdateInfo.m_backgroundWorker1 = BW_BridarixTVDotNet;
+                pCBridarixTVDotNetUpdateInfo.m_backgroundWorker1 = BW_ChyTVDotNet;
                 pCBridarixTVDotNetUpdateInfo.m_comboBox_ProjectFolder = comboBox_ProjectFolders.Text;
                 pCBridarixTVDotNetUpdateInfo.m_sFunctionToRun = "DragDrop_PC_Text_Files";
                 pCBridarixTVDotNetUpdateInfo.m_e = e;
@@ -68,7 +68,7 @@ namespace JalmeMex
                     }
                     // RunWorkerAsync throws if BW_BridarixTVDotNet is still busy from an earlier
                     // drop.
-                    BW_BridarixTVDotNet.RunWorkerAsync(pCBridarixTVDotNetUpdateInfo);
+                    BW_ChyTVDotNet.RunWorkerAsync(pCBridarixTVDotNetUpdateInfo);
                 }
 			}
 			else 
@@ -92,40 +92,40 @@ namespace JalmeMex
 			else
 			{
 				MakeButtonsInvisible();
-				mDevices.BridarixTVUnit = comboBox_BridarixTV_Units.Text.Trim();
+				mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
 				TurnOnProgressBar();
                 PauseFolderWatching();
 				
 				//set variables to run corresponding background thread
-				m_BridarixTVPort2002UpdateInfo = null;
-				m_BridarixTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
-                m_BridarixTVPort2002UpdateInfo.m_Main = this; 
-				m_BridarixTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
-				m_BridarixTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
-				m_BridarixTVPort2002UpdateInfo.m_e = e;
-				m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder = "vclips";
+				m_ChyTVPort2002UpdateInfo = null;
+				m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo.m_Main = this; 
+				m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
+				m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
+				m_ChyTVPort2002UpdateInfo.m_e = e;
+				m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder = "vclips";
 		
 				
 				//now we make another CBridarixTVFileUpdateInfo object for the next process
 				MakeButtonsInvisible();
-				mDevices.BridarixTVUnit = comboBox_BridarixTV_Units.Text.Trim();
+				mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
 				TurnOnProgressBar();
                 PauseFolderWatching();
 
 				//set variables to run corresponding background thread
-				m_BridarixTVPort2002UpdateInfo = null;
-				m_BridarixTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
-                m_BridarixTVPort2002UpdateInfo.m_Main = this; 
-				m_BridarixTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
-				m_BridarixTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
-				m_BridarixTVPort2002UpdateInfo.m_e = e;
-				m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder = "text";
-				m_BridarixTVPort2002UpdateInfo.m_aFromExplorerFiles = null;
-				m_BridarixTVPort2002UpdateInfo.m_sFunctionToRun = "DragDrop_Logo_Files_To_PC";
+				m_ChyTVPort2002UpdateInfo = null;
+				m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo.m_Main = this; 
+				m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
+				m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
+				m_ChyTVPort2002UpdateInfo.m_e = e;
+				m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder = "text";
+				m_ChyTVPort2002UpdateInfo.m_aFromExplorerFiles = null;
+				m_ChyTVPort2002UpdateInfo.m_sFunctionToRun = "DragDrop_Logo_Files_To_PC";
 				//this is FROM the Device
-				m_BridarixTVPort2002UpdateInfo.m_aFilesToTransfer = new ArrayList();
-				m_BridarixTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder = comboBox_CurrentDeviceProject.Text;
-				m_BridarixTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice = mDevices.GetDeviceProjectBaseFolder();
+				m_ChyTVPort2002UpdateInfo.m_aFilesToTransfer = new ArrayList();
+				m_ChyTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder = comboBox_CurrentDeviceProject.Text;
+				m_ChyTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice = mDevices.GetDeviceProjectBaseFolder();
 		
 				// Only rows that mDevices can find in its device listing are queued. Rows it does
 				// not find are skipped silently, and rows whose size will not parse are reported
@@ -139,11 +139,11 @@ namespace JalmeMex
 					// under the project's CF\text folder.
 					string sDest = "A:\\TEXT\\" + sFileName;
 				    string sDestFolder = comboBox_ProjectFolders.Text;
-					sSrc = sDestFolder + "\\CF\\" + m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sFileName;
+					sSrc = sDestFolder + "\\CF\\" + m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sFileName;
 					FileEntry EntryDevice = null;
                     // The lookup uses the bare file name and the "text" subfolder, so two entries
                     // with the same name in that subfolder cannot be told apart here.
-                    EntryDevice = mDevices.findBridarixTVFile(sFileName, m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    EntryDevice = mDevices.findBridarixTVFile(sFileName, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
 					if (EntryDevice != null)
 					{
 						System.DateTime pDateTimeDevice = EntryDevice.FileModTime;
@@ -152,7 +152,7 @@ namespace JalmeMex
 						// long are transferred.
 						if (long.TryParse(EntryDevice.FileSize, out lFileSizeDevice))
 						{
-							m_BridarixTVPort2002UpdateInfo.m_aFilesToTransfer.Add(new ClassFileToTransfer(sSrc, sFileName, m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder, pDateTimeDevice, lFileSizeDevice, sDest, m_BridarixTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder, m_BridarixTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice));
+							m_ChyTVPort2002UpdateInfo.m_aFilesToTransfer.Add(new ClassFileToTransfer(sSrc, sFileName, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder, pDateTimeDevice, lFileSizeDevice, sDest, m_ChyTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder, m_ChyTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice));
 						}
 						else
 						{
@@ -160,10 +160,10 @@ namespace JalmeMex
 						}
 					}
 				}
-				m_BridarixTVPort2002UpdateInfo.m_backgroundWorker_TransferFiles = backgroundWorker_DragDropCopy;
+				m_ChyTVPort2002UpdateInfo.m_backgroundWorker_TransferFiles = backgroundWorker_DragDropCopy;
 				// The worker receives the whole update-info object and reports back through m_Main
 				// and m_backgroundWorker_TransferFiles, so these must be set before this call.
-				backgroundWorker_DragDropCopy.RunWorkerAsync(m_BridarixTVPort2002UpdateInfo);
+				backgroundWorker_DragDropCopy.RunWorkerAsync(m_ChyTVPort2002UpdateInfo);
 			}
 		}
 
@@ -173,19 +173,19 @@ namespace JalmeMex
 
 			// This mirrors the text handler, using the "pages" subfolder and the playlist pages
 			// list.
-			if (comboBox_BridarixTV_Units.Text.StartsWith("BridarixTV.Net") && droppedFiles == null)
+			if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") && droppedFiles == null)
 			{
-				mDevices.BridarixTVUnit = comboBox_BridarixTV_Units.Text.Trim();
-				TurnOnProgressBar_BridarixTVDotNet();
+				mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
+				TurnOnProgressBar_ChyTVDotNet();
                 PauseFolderWatching();
                 ClassBridarixTVDotNet BridarixTV = new ClassBridarixTVDotNet();
-                BridarixTV.SelectedDevice = comboBox_BridarixTV_Units.Text;
+                BridarixTV.SelectedDevice = comboBox_ChyTV_Units.Text;
                 BridarixTV.Devices = mDevices;
                 BridarixTV.Settings = mSettings;
                 CBridarixTVDotNetUpdateInfo pCBridarixTVDotNetUpdateInfo = new CBridarixTVDotNetUpdateInfo();
                 pCBridarixTVDotNetUpdateInfo.m_CBridarixTVDotNet = BridarixTV;
                 pCBridarixTVDotNetUpdateInfo.m_Main = this;
-                pCBridarixTVDotNetUpdateInfo.m_backgroundWorker1 = BW_BridarixTVDotNet;
+                pCBridarixTVDotNetUpdateInfo.m_backgroundWorker1 = BW_ChyTVDotNet;
                 pCBridarixTVDotNetUpdateInfo.m_comboBox_ProjectFolder = comboBox_ProjectFolders.Text;
                 pCBridarixTVDotNetUpdateInfo.m_sFunctionToRun = "DragDrop_Playlist_Pages_To_PC";
                 pCBridarixTVDotNetUpdateInfo.m_e = e;
@@ -221,7 +221,7 @@ namespace JalmeMex
                         if (pCBridarixTVDotNetUpdateInfo.m_aFilesToCopy == null) pCBridarixTVDotNetUpdateInfo.m_aFilesToCopy = new ArrayList();
                         pCBridarixTVDotNetUpdateInfo.m_aFilesToCopy.Add(pFileObj);
                     }
-                    BW_BridarixTVDotNet.RunWorkerAsync(pCBridarixTVDotNetUpdateInfo);
+                    BW_ChyTVDotNet.RunWorkerAsync(pCBridarixTVDotNetUpdateInfo);
                 }
 			}
 			else 
@@ -244,24 +244,24 @@ namespace JalmeMex
 			else
 			{
 				MakeButtonsInvisible();
-				mDevices.BridarixTVUnit = comboBox_BridarixTV_Units.Text.Trim();
+				mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
 				TurnOnProgressBar();
                 PauseFolderWatching();
 				
 				//set variables to run corresponding background thread
-				m_BridarixTVPort2002UpdateInfo = null;
-				m_BridarixTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
-                m_BridarixTVPort2002UpdateInfo.m_Main = this; 
-				m_BridarixTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
-				m_BridarixTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
-				m_BridarixTVPort2002UpdateInfo.m_e = e;
-				m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder = "pages";
-				m_BridarixTVPort2002UpdateInfo.m_aFromExplorerFiles = null;
-				m_BridarixTVPort2002UpdateInfo.m_sFunctionToRun = "DragDrop_Playlist_Pages_To_PC";
+				m_ChyTVPort2002UpdateInfo = null;
+				m_ChyTVPort2002UpdateInfo = new CBridarixTVFileUpdateInfo();
+                m_ChyTVPort2002UpdateInfo.m_Main = this; 
+				m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferred = 0;
+				m_ChyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
+				m_ChyTVPort2002UpdateInfo.m_e = e;
+				m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder = "pages";
+				m_ChyTVPort2002UpdateInfo.m_aFromExplorerFiles = null;
+				m_ChyTVPort2002UpdateInfo.m_sFunctionToRun = "DragDrop_Playlist_Pages_To_PC";
 				//this is FROM the Device
-				m_BridarixTVPort2002UpdateInfo.m_aFilesToTransfer = new ArrayList();
-				m_BridarixTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder = comboBox_CurrentDeviceProject.Text;
-				m_BridarixTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice = mDevices.GetDeviceProjectBaseFolder();
+				m_ChyTVPort2002UpdateInfo.m_aFilesToTransfer = new ArrayList();
+				m_ChyTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder = comboBox_CurrentDeviceProject.Text;
+				m_ChyTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice = mDevices.GetDeviceProjectBaseFolder();
 		
 				foreach (System.Windows.Forms.ListViewItem item in listView_Device_Playlist_Pages.SelectedItems)
 				{
@@ -271,16 +271,16 @@ namespace JalmeMex
 					// The device-side path is fixed under A:\PAGES for these entries.
 					string sDest = "A:\\PAGES\\" + sFileName;
 				    string sDestFolder = comboBox_ProjectFolders.Text;
-					sSrc = sDestFolder + "\\CF\\" + m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sFileName;
+					sSrc = sDestFolder + "\\CF\\" + m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sFileName;
 					FileEntry EntryDevice = null;
-                    EntryDevice = mDevices.findBridarixTVFile(sFileName, m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
+                    EntryDevice = mDevices.findBridarixTVFile(sFileName, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder);
 					if (EntryDevice != null)
 					{
 						System.DateTime pDateTimeDevice = EntryDevice.FileModTime;
 						long lFileSizeDevice = 0;
 						if (long.TryParse(EntryDevice.FileSize, out lFileSizeDevice))
 						{
-							m_BridarixTVPort2002UpdateInfo.m_aFilesToTransfer.Add(new ClassFileToTransfer(sSrc, sFileName, m_BridarixTVPort2002UpdateInfo.m_sDeviceProjectSubFolder, pDateTimeDevice, lFileSizeDevice, sDest, m_BridarixTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder, m_BridarixTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice));
+							m_ChyTVPort2002UpdateInfo.m_aFilesToTransfer.Add(new ClassFileToTransfer(sSrc, sFileName, m_ChyTVPort2002UpdateInfo.m_sDeviceProjectSubFolder, pDateTimeDevice, lFileSizeDevice, sDest, m_ChyTVPort2002UpdateInfo.m_sCurrentDeviceProjectFolder, m_ChyTVPort2002UpdateInfo.m_sProjectBaseFolderOnDevice));
 						}
 						else
 						{
@@ -288,8 +288,8 @@ namespace JalmeMex
 						}
 					}
 				}
-				m_BridarixTVPort2002UpdateInfo.m_backgroundWorker_TransferFiles = backgroundWorker_DragDropCopy;
-				backgroundWorker_DragDropCopy.RunWorkerAsync(m_BridarixTVPort2002UpdateInfo);
+				m_ChyTVPort2002UpdateInfo.m_backgroundWorker_TransferFiles = backgroundWorker_DragDropCopy;
+				backgroundWorker_DragDropCopy.RunWorkerAsync(m_ChyTVPort2002UpdateInfo);
 			}
 		}
 
@@ -713,7 +713,7 @@ namespace JalmeMex
 
 			// A BridarixTV.Net unit gets the dialog directly, without loading the disk usage or
 			// populating the device lists.
-			if (comboBox_BridarixTV_Units.Text.StartsWith("BridarixTV.Net"))
+			if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net"))
 			{
 				FormUpdateAll pFormUpdateAll = new FormUpdateAll(this, sTmpHigh, sTmpLow, true);
 				pFormUpdateAll.ShowDialog();
@@ -826,7 +826,7 @@ namespace JalmeMex
 			button_Device_Stop.Visible = true;
 			// Showing the buttons again also re-enables unit selection, which this method is
 			// responsible for restoring.
-			comboBox_BridarixTV_Units.Enabled = true;
+			comboBox_ChyTV_Units.Enabled = true;
 		}
 	}
 }

@@ -193,7 +193,7 @@ namespace JalmeMex
 
         private void displayDeviceDriveInfoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormDisplayDeviceDriveInfo m = new FormDisplayDeviceDriveInfo(ref mDevices, comboBox_BridarixTV_Units.Text);
+            FormDisplayDeviceDriveInfo m = new FormDisplayDeviceDriveInfo(ref mDevices, comboBox_ChyTV_Units.Text);
             m.ShowDialog();
         }
 
@@ -600,7 +600,7 @@ namespace JalmeMex
                              {
                                  m_sProgramAuthorEXEPath = ofd.FileName;
                                  mSettings.PageProgram = m_sProgramAuthorEXEPath;
-                                 mSettings.SaveBridarixTVTools_Settings();
+                                 mSettings.SaveChyTVTools_Settings();
                              }
                          }
                     }
@@ -850,7 +850,7 @@ namespace JalmeMex
                     mText.RefreshFiles(ref listView_PC_Text_Files, 
                         comboBox_ProjectFolders.Text);
                     mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages,
-                        ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, "text");
+                        ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, "text");
                 }
              }
         }
@@ -902,7 +902,7 @@ namespace JalmeMex
                     mText.RefreshFiles(ref listView_PC_Text_Files,
                         comboBox_ProjectFolders.Text);
                     mDevices.ComparePCFilesWithDeviceFiles(ref listView_PC_Text_Files, ref listView_Device_Text_Pages,
-                        ref comboBox_ProjectFolders, ref comboBox_BridarixTV_Units, tabPage.Text);
+                        ref comboBox_ProjectFolders, ref comboBox_ChyTV_Units, tabPage.Text);
                 }
             }
         }
@@ -999,7 +999,7 @@ namespace JalmeMex
                         else
                         {
                             CurrentBytesTransferred = 0;
-                            mDevices.DragDrop_Files_FromBridarixTVDotNet(ref arg);
+                            mDevices.DragDrop_Files_FromChyTVDotNet(ref arg);
                         }
                     }
                 }
@@ -1019,23 +1019,23 @@ namespace JalmeMex
             {
                 // The status text is consumed once and then cleared;
                 // WaitFor_BridarixTVDotNetStatus relies on this clearing to stop waiting.
-                if (BridarixTVDotNetStatus.Length > 0)
+                if (ChyTVDotNetStatus.Length > 0)
                 {
-                    textBox_BridarixTVDotNetStatus.AppendText(BridarixTVDotNetStatus + Environment.NewLine);
-                    textBox_BridarixTVDotNetStatus.Invalidate();
-                    BridarixTVDotNetStatus = "";
+                    textBox_ChyTVDotNetStatus.AppendText(ChyTVDotNetStatus + Environment.NewLine);
+                    textBox_ChyTVDotNetStatus.Invalidate();
+                    ChyTVDotNetStatus = "";
                 }
 
                 // Raises an exception if the percentage is outside the bar's range; the catch
                 // below logs it and drops any pending status.
                 progressBar_Progress.Value = e.ProgressPercentage;
-                textBox_Progress_Folder.Text = BridarixTVDotNet_FileToTransfer;
+                textBox_Progress_Folder.Text = ChyTVDotNet_FileToTransfer;
                 label_Progress.Text = CurrentBytesTransferred.ToString("D");
 
             }
             catch(Exception ex)
             {
-                BridarixTVDotNetStatus = "";
+                ChyTVDotNetStatus = "";
                 Utilities.CaptureException(ex, "Main::BW_BridarixTVDotNet_ProgressChanged()");
             }
         }
@@ -1047,17 +1047,17 @@ namespace JalmeMex
                 PopulateDeviceDataArea(false);
                 // The status box is put back into the left panel and hidden, and folder watching
                 // resumes after the transfer.
-                panel_Devices_Left.Controls.Add(textBox_BridarixTVDotNetStatus);
+                panel_Devices_Left.Controls.Add(textBox_ChyTVDotNetStatus);
 
                 label_Current_Project.Visible = false;
                 comboBox_CurrentDeviceProject.Visible = false;
                 button_MainForm_Create_Project_To_Device.Visible = false;
                 button_MainForm_Delete_Project_From_Device.Visible = false;
-                textBox_BridarixTVDotNetStatus.Visible = false;
+                textBox_ChyTVDotNetStatus.Visible = false;
                 label_Progress.Visible = false;
-                BridarixTVDotNet_FileToTransfer = "";
+                ChyTVDotNet_FileToTransfer = "";
                 label_Progress.Text = "";
-                TurnOffProgressBar_BridarixTVDotNet();
+                TurnOffProgressBar_ChyTVDotNet();
                 BeginFolderWatching();
                 RefreshList_PC();
             }
@@ -1078,7 +1078,7 @@ namespace JalmeMex
         /// </summary>
         public void WaitFor_BridarixTVDotNetStatus()
         {
-            while (BridarixTVDotNetStatus.Length > 0)
+            while (ChyTVDotNetStatus.Length > 0)
             {
                 Thread.Sleep(15);
             }

@@ -108,6 +108,8 @@ namespace JalmeMex
         }
         private void locateInctvFileAndADFieldsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            var newForm = new Form_LocateItem(this.msTextFileBeingEdited, ref this.listView_PC_Pages_Pages_Files);
+            newForm.ShowDialog();
         }
         private void Click_agendaToolStripMenuItem(object sender, EventArgs e)
         {
@@ -271,11 +273,11 @@ namespace JalmeMex
         {
             try
             {
-                if (mDevices.IsConnectedToChyTV())
+                if (mDevices.IsConnectedToBridarixTV())
                 {
                     // Gold marks the active state. Paused gives a gold Pause button, otherwise
                     // Play is gold.
-                    if (mDevices.IsPlaylistPaused(mDevices.ChyTVIP))
+                    if (mDevices.IsPlaylistPaused(mDevices.BridarixTVIP))
                     {
                         button_Device_Pause.BackColor = Color.Gold;
                         button_Device_Play.BackColor  = Color.Gainsboro;

@@ -127,8 +127,8 @@ namespace JalmeMex {
             String buf = "";
             int Ver1 = -1, Ver2 = -1;
 
-            if (mDevices.ChyTVIP != null && mDevices.ChyTVIP.Length > 0) {
-                mUtil.GetChyTV_Version(mDevices.ChyTVIP, ref Ver1, ref Ver2, ref buf);
+            if (mDevices.BridarixTVIP != null && mDevices.BridarixTVIP.Length > 0) {
+                mUtil.GetChyTV_Version(mDevices.BridarixTVIP, ref Ver1, ref Ver2, ref buf);
             }
             if ((Ver1 == Utilities.HDmini && Ver2 < 36) || Ver1 != Utilities.HDmini) {
                 MessageBox.Show("Background Music Feature Currently Available Only on \n\nChyTV mini ver 9.36 and Higher.\n\nChyTV HD BB ver 8.59 and Higher.\n\nChyTV Alert ver 6.35 and Higher.", "Create/Edit Background Music");
@@ -199,7 +199,7 @@ namespace JalmeMex {
         }
 
         private void contextMenuStrip_Playlist_Opening(object sender, System.ComponentModel.CancelEventArgs e) {
-            if (this.comboBox_ChyTV_Units.Text.StartsWith("ChyTV.Net"))
+            if (this.comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net"))
             {
                 this.copyPlaylistToChyTVToolStripMenuItem.Enabled = false;
             }
@@ -255,10 +255,10 @@ namespace JalmeMex {
 
         private void backgroundWorker_DragDropCopy_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
             try {
-                CChyTVFileUpdateInfo chyTVPort2002UpdateInfo = (CChyTVFileUpdateInfo)e.Argument;
+                CBridarixTVFileUpdateInfo chyTVPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.Argument;
 
                 if (chyTVPort2002UpdateInfo.m_aFromExplorerFiles == null) {
-                    ClassPort2002FileTransfer port2002FileTransfer = new ClassPort2002FileTransfer(this.mDevices.ChyTVIP, ref chyTVPort2002UpdateInfo.m_Main);
+                    ClassPort2002FileTransfer port2002FileTransfer = new ClassPort2002FileTransfer(this.mDevices.BridarixTVIP, ref chyTVPort2002UpdateInfo.m_Main);
                     if (chyTVPort2002UpdateInfo.m_aFilesToTransfer != null) {
                         bool bWasCanceled = false;
 
@@ -279,9 +279,9 @@ namespace JalmeMex {
 
         private void backgroundWorker_DragDropCopy_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e) {
             try {
-                CChyTVFileUpdateInfo chyTVPort2002UpdateInfo;
+                CBridarixTVFileUpdateInfo chyTVPort2002UpdateInfo;
                 if (e.UserState != null) {
-                    chyTVPort2002UpdateInfo = (CChyTVFileUpdateInfo)e.UserState;
+                    chyTVPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.UserState;
                     this.m_NewProgressBar.OverlayString = chyTVPort2002UpdateInfo.m_sThisFileName;
                     label_Progress.Text = chyTVPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile.ToString("N0") + " of " + chyTVPort2002UpdateInfo.m_lTotalTransferSizeThisFile.ToString("N0");
                     if (chyTVPort2002UpdateInfo.m_lTotalTransferSizeThisFile > 0L) {
@@ -389,7 +389,7 @@ namespace JalmeMex {
         private void BW_IngestToPCProject_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e) {
             try {
                 if (e.Argument != null) {
-                    CChyTVFileUpdateInfo chyTVPort2002UpdateInfo = (CChyTVFileUpdateInfo)e.Argument;
+                    CBridarixTVFileUpdateInfo chyTVPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.Argument;
 
                     mDevices.DragDrop_Files_From_Windows_Explorer_BW(ref chyTVPort2002UpdateInfo);
                 }
@@ -400,10 +400,10 @@ namespace JalmeMex {
 
         private void BW_IngestToPCProject_ProgessChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e) {
             try {
-                CChyTVFileUpdateInfo chyTVPort2002UpdateInfo;
+                CBridarixTVFileUpdateInfo chyTVPort2002UpdateInfo;
 
                 if (e.UserState != null) {
-                    chyTVPort2002UpdateInfo = (CChyTVFileUpdateInfo)e.UserState;
+                    chyTVPort2002UpdateInfo = (CBridarixTVFileUpdateInfo)e.UserState;
                     
                     textBox_Progress_Folder.Text = chyTVPort2002UpdateInfo.m_sThisFileName;
 
@@ -542,7 +542,7 @@ namespace JalmeMex {
 
         private void chyTVLogFilesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form_ChyTVLogFile dialog = new Form_ChyTVLogFile(this.mDevices.ChyTVIP, this.mUtil, this.mDevices);
+            Form_BridarixTVLogFile dialog = new Form_BridarixTVLogFile(this.mDevices.BridarixTVIP, this.mUtil, this.mDevices);
             dialog.ShowDialog();
         }
 
@@ -565,7 +565,7 @@ namespace JalmeMex {
             // IP is set using the Combo ChyTV Units.
 
             FormSettings dummy = new FormSettings(0, mUtil, ref mSettings, ref comboBox_CurrentDeviceProject, ref mDevices);
-            Form_ChyTVPlaylistLogFiles dialog = new Form_ChyTVPlaylistLogFiles(this.mDevices.ChyTVIP, this.mUtil, ref this.mDevices, ref dummy);
+            Form_BridarixTVPlaylistLogFiles dialog = new Form_BridarixTVPlaylistLogFiles(this.mDevices.BridarixTVIP, this.mUtil, ref this.mDevices, ref dummy);
             dialog.ShowDialog();
         }
 
@@ -576,7 +576,7 @@ namespace JalmeMex {
         }
 
         private void chyTVStatusInfoToolStripMenuItem_Click(object sender, EventArgs e) {
-            Form_ChyTVStatusInfo dialog = new Form_ChyTVStatusInfo(this.mDevices.ChyTVIP, this.mUtil, ref this.mDevices);
+            Form_BridarixTVStatusInfo dialog = new Form_BridarixTVStatusInfo(this.mDevices.BridarixTVIP, this.mUtil, ref this.mDevices);
             dialog.ShowDialog();
         }
 

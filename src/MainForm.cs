@@ -1,6 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
-using ChyTV.Author.Util;
+using BridarixTV.Author.Util;
 using System.Threading;
 
 namespace JalmeMex
@@ -75,8 +75,8 @@ namespace JalmeMex
         /// Internal, so other classes in the assembly can set or read this flag.
         /// </summary>
         internal bool m_bNewProjectCreated = false;
-        private CChyTVFileUpdateInfo m_ChyTVPort2002UpdateInfo;
-        private CChyTVFileUpdateInfo m_ChyTVIngestToPCUpdateInfo;
+        private CBridarixTVFileUpdateInfo m_ChyTVPort2002UpdateInfo;
+        private CBridarixTVFileUpdateInfo m_ChyTVIngestToPCUpdateInfo;
 
         // Used by mouse button events from drag-and-drop.
         private ListView m_ListViewDragFrom = null;

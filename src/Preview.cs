@@ -27,8 +27,8 @@ namespace JalmeMex
         /// Starts as an empty page, so the null checks in Render and Clear only matter after a
         /// caller sets this to null.
         /// </summary>
-        private CTVLib.CTV_Page mCTV_Page = new CTVLib.CTV_Page();
-        public CTVLib.CTV_Page CTV_Page
+        private CTV_Page mCTV_Page = new CTV_Page();
+        public CTV_Page CTV_Page
         {
             set { mCTV_Page = value; }
             get { return (mCTV_Page); }
@@ -48,14 +48,14 @@ namespace JalmeMex
             get { return mbExternallySelectedNode; }
         }
 
-        public event Action<CTVLib.PageTag> TagSelected;
+        public event Action<PageTag> TagSelected;
 
         /// <summary>
         /// Highlights the preview control whose tag is the same object reference and clears every
         /// other highlight. Does nothing until a MainForm has been supplied through DoubleClick,
         /// Render or Clear.
         /// </summary>
-        public void SelectTag(CTVLib.PageTag tag)
+        public void SelectTag(PageTag tag)
         {
             if (mMain != null)
             {
@@ -79,7 +79,7 @@ namespace JalmeMex
         /// Runs when a preview control is clicked. It moves both the highlight and the tree
         /// selection to the same tag, so the two views stay in step.
         /// </summary>
-        void PagePreviewTag_TagSelected(CTVLib.PageTag tag)
+        void PagePreviewTag_TagSelected(PageTag tag)
         {
             SelectTag(tag);
 
@@ -162,7 +162,7 @@ namespace JalmeMex
                 // Old preview controls are removed before new ones are added, so elements are not
                 // doubled across renders. The removed controls are not disposed here.
                 panel_Preview.Controls.Clear();
-                foreach (CTVLib.PageTag tag in mCTV_Page)
+                foreach (PageTag tag in mCTV_Page)
                 {
                     PagePreviewTag ptag = new PagePreviewTag(tag,
                         panel_Preview.Size.Width, panel_Preview.Size.Height,
@@ -188,106 +188,106 @@ namespace JalmeMex
             TreeNode node = treeView_Layout.SelectedNode;
 
             // This is defined for later reveal of parent class-type
-            CTVLib.PageTag tag = null;
+            PageTag tag = null;
 
             // The order matters. "Effect" is tested before the "AD" prefix, and any text shorter
             // than two characters that reaches the Substring test throws.
             if (node.Text == "Effect")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                TextEffectTagProperties effect = new TextEffectTagProperties((CTVLib.TextEffectTag)tag);
+                TextEffectTagProperties effect = new TextEffectTagProperties((TextEffectTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text.Substring(0, 2) == "AD")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ActiveDataTagProperties effect = new ActiveDataTagProperties((CTVLib.ActiveDataTag)tag);
+                ActiveDataTagProperties effect = new ActiveDataTagProperties((ActiveDataTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Audio")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                AudioTagProperties effect = new AudioTagProperties((CTVLib.AudioTag)tag);
+                AudioTagProperties effect = new AudioTagProperties((AudioTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Button")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ButtonTagProperties effect = new ButtonTagProperties((CTVLib.ButtonTag)tag);
+                ButtonTagProperties effect = new ButtonTagProperties((ButtonTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Graphic")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ClipTagProperties effect = new ClipTagProperties((CTVLib.ClipTag)tag);
+                ClipTagProperties effect = new ClipTagProperties((ClipTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Clock")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ClockTagProperties effect = new ClockTagProperties((CTVLib.ClockTag)tag);
+                ClockTagProperties effect = new ClockTagProperties((ClockTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Crawl")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                CrawlTagProperties effect = new CrawlTagProperties((CTVLib.CrawlTag)tag);
+                CrawlTagProperties effect = new CrawlTagProperties((CrawlTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "GPIO")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                GPIOTagProperties effect = new GPIOTagProperties((CTVLib.GPIOTag)tag);
+                GPIOTagProperties effect = new GPIOTagProperties((GPIOTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "RS232")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                RS232TagProperties effect = new RS232TagProperties((CTVLib.RS232Tag)tag);
+                RS232TagProperties effect = new RS232TagProperties((RS232Tag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Unknown")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                UnknownTagProperties effect = new UnknownTagProperties((CTVLib.UnknownTag)tag);
+                UnknownTagProperties effect = new UnknownTagProperties((UnknownTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Video Clip")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                VideoClipTagProperties effect = new VideoClipTagProperties((CTVLib.VideoClipTag)tag);
+                VideoClipTagProperties effect = new VideoClipTagProperties((VideoClipTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Video")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                VideoTagProperties effect = new VideoTagProperties((CTVLib.VideoTag)tag);
+                VideoTagProperties effect = new VideoTagProperties((VideoTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "LAYERS")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                LayersTagProperties effect = new LayersTagProperties((CTVLib.LayersTag)tag);
+                LayersTagProperties effect = new LayersTagProperties((LayersTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Dimensions" || node.Text == "Background")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                BackgroundTagProperties effect = new BackgroundTagProperties((CTVLib.BackgroundTag)tag);
+                BackgroundTagProperties effect = new BackgroundTagProperties((BackgroundTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "MENU")
@@ -312,7 +312,7 @@ namespace JalmeMex
             string sSelPageFilePath;
             sSelPageFilePath = sCurrentProject + "\\CF\\Pages\\" + sFilename;
 
-            if (mCTV_Page.Load(sSelPageFilePath, "") == CTVLib.CTV_Page.CTV_PAGE_IO_RESULT.IO_OPS_OK)
+            if (mCTV_Page.Load(sSelPageFilePath, "") == CTV_Page.Load_Results.Success)
             {
                 TreeNodeCollection nodes = treeView_Layout.Nodes;
                 // Count > 0 does not make nodes[1] exist, so the tree must already hold at least
@@ -338,14 +338,14 @@ namespace JalmeMex
                 treeView_Layout.Nodes[0].Nodes.Clear();
                 // The node at index 0 carries a background tag built from the page just loaded, so
                 // selecting it shows page-wide properties.
-                treeView_Layout.Nodes[0].Tag = new CTVLib.BackgroundTag(mCTV_Page);
+                treeView_Layout.Nodes[0].Tag = new BackgroundTag(mCTV_Page);
 
                 // ...of all the JalmeMex.NET tags, generate the main tag tree...
-                foreach (CTVLib.PageTag pageTag in mCTV_Page)
+                foreach (PageTag pageTag in mCTV_Page)
                 {
                     // Active data nodes use the tag's own name as their text. The selection
                     // handlers only recognise such a node if that name starts with "AD".
-                    if (pageTag is CTVLib.ActiveDataTag)
+                    if (pageTag is ActiveDataTag)
                     {
                         TreeNode tn = new TreeNode(pageTag.TagName);
                         tn.ImageIndex = 1;
@@ -353,7 +353,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.AudioTag)
+                    else if (pageTag is AudioTag)
                     {
                         TreeNode tn = new TreeNode("Audio");
                         tn.ImageIndex = 3;
@@ -361,7 +361,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.ButtonTag)
+                    else if (pageTag is ButtonTag)
                     {
                         TreeNode tn = new TreeNode("Button");
                         tn.ImageIndex = 4;
@@ -369,7 +369,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.ClipTag)
+                    else if (pageTag is ClipTag)
                     {
                         TreeNode tn = new TreeNode("Graphic");
                         tn.ImageIndex = 5;
@@ -377,7 +377,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.ClockTag)
+                    else if (pageTag is ClockTag)
                     {
                         TreeNode tn = new TreeNode("Clock");
                         tn.ImageIndex = 6;
@@ -385,7 +385,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.CrawlTag)
+                    else if (pageTag is CrawlTag)
                     {
                         TreeNode tn = new TreeNode("Crawl");
                         tn.ImageIndex = 7;
@@ -393,7 +393,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.GPIOTag)
+                    else if (pageTag is GPIOTag)
                     {
                         TreeNode tn = new TreeNode("GPIO");
                         tn.ImageIndex = 8;
@@ -401,7 +401,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);                            
                     }
-                    else if (pageTag is CTVLib.RS232Tag)
+                    else if (pageTag is RS232Tag)
                     {
                         TreeNode tn = new TreeNode("RS232");
                         tn.ImageIndex = 9;
@@ -409,7 +409,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.TextEffectTag)
+                    else if (pageTag is TextEffectTag)
                     {
                         TreeNode tn = new TreeNode("Effect");
                         tn.ImageIndex = 10;
@@ -417,7 +417,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.UnknownTag)
+                    else if (pageTag is UnknownTag)
                     {
                         TreeNode tn = new TreeNode("Unknown");
                         tn.ImageIndex = 11;
@@ -425,7 +425,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.VideoClipTag)
+                    else if (pageTag is VideoClipTag)
                     {
                         TreeNode tn = new TreeNode("Video Clip");
                         tn.ImageIndex = 12;
@@ -433,7 +433,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.VideoTag)
+                    else if (pageTag is VideoTag)
                     {
                         TreeNode tn = new TreeNode("Video");
                         tn.ImageIndex = 13;
@@ -441,7 +441,7 @@ namespace JalmeMex
                         tn.Tag = pageTag;
                         treeView_Layout.SelectedNode.Nodes.Add(tn);
                     }
-                    else if (pageTag is CTVLib.LayersTag)
+                    else if (pageTag is LayersTag)
                     {
                         TreeNode tn = new TreeNode("LAYERS");
                         // This reuses image index 11, the same icon as Unknown.
@@ -476,102 +476,102 @@ namespace JalmeMex
             TreeNode node = LastSelectedNode;
 
             // This is defined for later reveal of parent class-type
-            CTVLib.PageTag tag = null;
+            PageTag tag = null;
 
             if (node.Text == "Effect")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                TextEffectTagProperties effect = new TextEffectTagProperties((CTVLib.TextEffectTag)tag);
+                TextEffectTagProperties effect = new TextEffectTagProperties((TextEffectTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text.Substring(0, 2) == "AD")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ActiveDataTagProperties effect = new ActiveDataTagProperties((CTVLib.ActiveDataTag)tag);
+                ActiveDataTagProperties effect = new ActiveDataTagProperties((ActiveDataTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Audio")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                AudioTagProperties effect = new AudioTagProperties((CTVLib.AudioTag)tag);
+                AudioTagProperties effect = new AudioTagProperties((AudioTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Button")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ButtonTagProperties effect = new ButtonTagProperties((CTVLib.ButtonTag)tag);
+                ButtonTagProperties effect = new ButtonTagProperties((ButtonTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Graphic")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ClipTagProperties effect = new ClipTagProperties((CTVLib.ClipTag)tag);
+                ClipTagProperties effect = new ClipTagProperties((ClipTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Clock")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                ClockTagProperties effect = new ClockTagProperties((CTVLib.ClockTag)tag);
+                ClockTagProperties effect = new ClockTagProperties((ClockTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Crawl")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                CrawlTagProperties effect = new CrawlTagProperties((CTVLib.CrawlTag)tag);
+                CrawlTagProperties effect = new CrawlTagProperties((CrawlTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "GPIO")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                GPIOTagProperties effect = new GPIOTagProperties((CTVLib.GPIOTag)tag);
+                GPIOTagProperties effect = new GPIOTagProperties((GPIOTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "RS232")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                RS232TagProperties effect = new RS232TagProperties((CTVLib.RS232Tag)tag);
+                RS232TagProperties effect = new RS232TagProperties((RS232Tag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Unknown")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                UnknownTagProperties effect = new UnknownTagProperties((CTVLib.UnknownTag)tag);
+                UnknownTagProperties effect = new UnknownTagProperties((UnknownTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Video Clip")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                VideoClipTagProperties effect = new VideoClipTagProperties((CTVLib.VideoClipTag)tag);
+                VideoClipTagProperties effect = new VideoClipTagProperties((VideoClipTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "Video")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                VideoTagProperties effect = new VideoTagProperties((CTVLib.VideoTag)tag);
+                VideoTagProperties effect = new VideoTagProperties((VideoTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "LAYERS")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
-                LayersTagProperties effect = new LayersTagProperties((CTVLib.LayersTag)tag);
+                LayersTagProperties effect = new LayersTagProperties((LayersTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;
             }
             else if (node.Text == "MENU")
             {
-                tag = (CTVLib.PageTag)node.Tag;
+                tag = (PageTag)node.Tag;
 
                 MenuTagProperties effect = new MenuTagProperties((JalmeMex.PageTags.MenuTag)tag);
                 propertyGrid_Preview.SelectedObject = effect;

@@ -225,7 +225,7 @@ namespace JalmeMex
                         // first result does not survive.
                         sCommand = "\\GI\\MSGLOG_ON\\" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         // The connection is closed and released before the reply is parsed. That
                         // way a parse failure cannot leave it open, and the next ConnectToQuaveZa
@@ -244,7 +244,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\DSPINF\\" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -264,7 +264,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\CP=\\" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -282,7 +282,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\BAUD=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -305,7 +305,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\STOPBITS=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -326,7 +326,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\BITS=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -347,7 +347,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\PARITY=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -385,7 +385,7 @@ namespace JalmeMex
                         string sOSD = "";
                         sCommand = "\\GI\\PORTRAIT=\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -417,7 +417,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\SCREEN_SIZE=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -438,7 +438,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\LOADAD=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -460,7 +460,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\SCREEN_SIZE_A=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -484,7 +484,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\SLOG=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -506,7 +506,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\MSGLOG_ON\\" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -524,7 +524,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\LOG=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -556,7 +556,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\FTP-SERVER=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -577,7 +577,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\SWA=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -633,7 +633,7 @@ namespace JalmeMex
                     {
                         string sCommand = "\\GI\\VOLUME=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sVolumes = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sVolumes = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -669,7 +669,7 @@ namespace JalmeMex
                     {
                         string sCommand = "\\GI\\MUTE=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sMute = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sMute = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -693,7 +693,7 @@ namespace JalmeMex
                     {
                         string sCommand = "\\GI\\USE_LINE_IN=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sLinein = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sLinein = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -716,7 +716,7 @@ namespace JalmeMex
                     {
                         string sCommand = "\\GI\\USELINEINAUDIO\\" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sResultText = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResultText = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -738,7 +738,7 @@ namespace JalmeMex
                     {
                         string sCommand = "\\GI\\USELININAUDIO_FORVIDEOIN=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sSrc = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sSrc = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -1244,7 +1244,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\BMTV_IN=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sSrc = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sSrc = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
@@ -1275,7 +1275,7 @@ namespace JalmeMex
                     {
                         sCommand = "\\GI\\BMTV=" + "\\\\";
                         mUtil.LclEthernetIO.SendText(sCommand);
-                        string sVideoFormat = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sVideoFormat = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;

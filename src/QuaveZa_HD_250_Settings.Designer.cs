@@ -1143,7 +1143,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\VOLUME=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1207,7 +1207,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\MUTE=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1237,7 +1237,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\USE_LINE_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1266,7 +1266,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\LINE_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1299,11 +1299,11 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BM_EAS_AUDIO_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult_Eas = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult_Eas = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                         sCmd = "\\GI\\BM_VCLIP_AUDIO_IN=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult_VideoClip = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult_VideoClip = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1335,7 +1335,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\USE_MIC_IN_AUDIO\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult_Eas = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult_Eas = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1354,7 +1354,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\MIC_IN_VOLUME=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1391,7 +1391,7 @@ namespace JalmeMex
 
                         string sCmd = "\\GI\\MIC_IN_VOLUME_BOOST=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1483,7 +1483,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\DSPINF\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1497,7 +1497,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\CP=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1511,7 +1511,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BAUD=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1530,7 +1530,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\STOPBITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1548,7 +1548,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1566,7 +1566,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\PARITY=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1595,7 +1595,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\PORTRAIT=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1624,7 +1624,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\SCREEN_SIZE=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1642,7 +1642,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\LOADAD=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1658,7 +1658,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\SCREEN_SIZE_A=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1674,7 +1674,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\SLOG=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1694,7 +1694,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\LOG=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1725,7 +1725,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\FTP-SERVER=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1743,7 +1743,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\SWA=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         string sTemp = "";
@@ -1761,7 +1761,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\EAS_NET\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1776,7 +1776,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\EAS_FADE_OFF_EFFECT=FALSE\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1793,7 +1793,7 @@ namespace JalmeMex
                         string sTemp = "45";
                         string sCmd = "\\GI\\LIVE_VIDEO_TRANSITION_SPEED=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResponse = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResponse = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         this.HD300_LiveVideoTransitionSpeed = 45;
@@ -1812,7 +1812,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\EAS_SPACE_PADDING=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1846,7 +1846,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\EAS_CRAWL_DELAY=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1881,7 +1881,7 @@ namespace JalmeMex
                 {
                     string sCmd = "\\GI\\QuaveZa_TTY=\\\\";
                     mUtil.LclEthernetIO.SendText(sCmd);
-                    string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                    string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                     mUtil.LclEthernetIO.DisConnect();
                     mUtil.LclEthernetIO = null;
 
@@ -2280,7 +2280,7 @@ namespace JalmeMex
                         {
                             string sCmd = "\\GI\\TV=\\\\";
                             mUtil.LclEthernetIO.SendText(sCmd);
-                            string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -2322,7 +2322,7 @@ namespace JalmeMex
                         {
                             string sCmd = "\\GI\\BMTV_IN=\\\\";
                             mUtil.LclEthernetIO.SendText(sCmd);
-                            string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -2371,7 +2371,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BMTV=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -2394,7 +2394,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BMTV_KEY=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -2437,7 +2437,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BMTV_Use3G=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -2463,7 +2463,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BMTV_NotPsF=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -2491,7 +2491,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\BMTV_TIMING=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -2518,7 +2518,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\VCLIP_BSIZE=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -2552,7 +2552,7 @@ namespace JalmeMex
                     {
                         string sCmd = "\\GI\\FIELD_PRIORITY=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sResult = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sResult = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 

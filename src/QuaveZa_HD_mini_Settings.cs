@@ -569,7 +569,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\DSPINF\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -586,7 +586,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\CP=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -602,7 +602,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\BAUD=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -618,7 +618,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\STOPBITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -633,7 +633,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\BITS=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -648,7 +648,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\PARITY=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -677,7 +677,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\SCREEN_SIZE=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -692,7 +692,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\LOADAD=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -709,7 +709,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\MSGLOG_ON\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -739,7 +739,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\LOG_OMX=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -753,7 +753,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\LOG=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -777,7 +777,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\FTP-SERVER=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -794,7 +794,7 @@ namespace JalmeMex
                         // The reply key and the property name differ.
                         sCmd = "\\GI\\SWA=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -997,7 +997,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\PORTRAIT=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1027,7 +1027,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\SCALEH=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1046,7 +1046,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\SCALEW=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1061,7 +1061,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\BW=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
@@ -1102,7 +1102,7 @@ namespace JalmeMex
                     {
                         sCmd = "\\GI\\BH=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
-                        string sRet = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                        string sRet = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 

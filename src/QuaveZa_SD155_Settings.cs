@@ -1228,7 +1228,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             //  get the returned value
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
 
                             // suspend function, until response or timeout happens
                             mUtil.LclEthernetIO.DisConnect();
@@ -1287,7 +1287,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -1313,7 +1313,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -1337,7 +1337,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -1361,7 +1361,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -1387,7 +1387,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -1407,7 +1407,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -1439,7 +1439,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 
@@ -1470,7 +1470,7 @@ namespace JalmeMex
                             mUtil.LclEthernetIO.SendText(sSend);
 
                             // suspend function, until response or timeout happens
-                            string sReceived = mUtil.LclEthernetIO.GetStringFromQuaveZa();
+                            string sReceived = mUtil.LclEthernetIO.GetStringFromChyTV();
                             mUtil.LclEthernetIO.DisConnect();
                             mUtil.LclEthernetIO = null;
 

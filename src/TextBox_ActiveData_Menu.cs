@@ -844,7 +844,7 @@ namespace JalmeMex
                 if (Settings != null)
                 {
                     Settings.AD_CustomColorsString = CreateCustomColorString(customColors);
-                    Settings.SaveBridarixTVTools_Settings();
+                    Settings.SaveChyTVTools_Settings();
                 }
             }
             catch (Exception ex)

@@ -267,7 +267,7 @@ namespace JalmeMex
 
         #region Conversion Methods
 
-        public override string ToBridarixTVString()
+        public override string ToChyTVString()
         {
             string strColor = null;        // Gets the color string.
 
@@ -291,7 +291,7 @@ namespace JalmeMex
                         ((int)BoundsRectangle.Height).ToString() + "}",
                     "{F" + FontNumber.ToString() + "}",
                     strColor,
-                    HorizontalAlignments.ToBridarixTVRawDataString(HorizontalAlignment),
+                    HorizontalAlignments.ToChyTVRawDataString(HorizontalAlignment),
                     "{" + PARAMKEY_STYLE + " " + ((int)ClockFormat).ToString() + "}");
             }
             catch (Exception e)

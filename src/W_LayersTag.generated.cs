@@ -513,7 +513,7 @@ namespace JalmeMex
 
         #region Conversion Methods
 
-        public override string ToBridarixTVString()
+        public override string ToChyTVString()
         {
             string strColor = null;        // Gets the color string.
             string strEffectSpeed = null;
@@ -564,7 +564,7 @@ namespace JalmeMex
                         ((int)BoundsRectangle.Height).ToString() + "}",
                     "{F" + FontNumber.ToString() + "}",
                     strColor,
-                    HorizontalAlignments.ToBridarixTVRawDataString(HorizontalAlignment),
+                    HorizontalAlignments.ToChyTVRawDataString(HorizontalAlignment),
                     this.StartEntry,
                     (EndEntry != StartEntry) ? "-" + EndEntry.ToString() : "",
                     "{" + PARAMKEY_EFFECT + " " +
@@ -574,7 +574,7 @@ namespace JalmeMex
                     (Staggering) ? "{" + PARAMVALUE_STAGGERED + "}" : "",
                     (this.RangeDuration > 0) ? "{" + PARAMKEY_DURATION + " " + this.RangeDuration.ToString() + "}" : "",
                     (this.LoopCount > 0) ? "{" + PARAMKEY_LOOP + " " + (this.LoopCount + 1).ToString() + "}" : "",
-                    VerticalAlignments.ToBridarixTVRawDataString(VerticalAlignment),
+                    VerticalAlignments.ToChyTVRawDataString(VerticalAlignment),
                     (mExitPageWhenEmpty) ? "{" + "EB" + "}" : "",
                     (mSkipOnEmpty) ? "{" + "SE" + "}" : "",
                     (mSizeToFit) ? "{" + "SF" + "}" : ""

@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace JalmeMex
+{
+    public partial class MainForm : Form
+    {
+        /// <summary>
+        /// Points the folder watchers at the project's CF folders and the project-list watcher at
+        /// ProjectFolders.txt. The watchers only set the change flags; timer1_Tick reloads the lists.
+        /// </summary>
+        private void SetUpFileWatcher(string sProjectPath)
+        {
+            try
+            {
+                PauseFolderWatching();
+                string sCF = sProjectPath + "\\CF\\";
+                mWatcher_Pages = NewFolderWatcher(mWatcher_Pages, sCF + "pages", "*.ctv", () => mbPagesChanged = true);
+                mWatcher_Playlist = NewFolderWatcher(mWatcher_Playlist, sCF + "playlist", "", () => mbPlaylistChanged = true);
+                mWatcher_AD = NewFolderWatcher(mWatcher_AD, sCF + "ad", "", () => mbADChanged = true);
+                mWatcher_Audio = NewFolderWatcher(mWatcher_Audio, sCF + "audio", "", () => mbAudioChanged = true);
+                mWatcher_Flipbooks = NewFolderWatcher(mWatcher_Flipbooks, sCF + "flipbooks", "", () => mbFlipbooksChanged = true);
+                mWatcher_Logos = NewFolderWatcher(mWatcher_Logos, sCF + "logos", "", () => mbLogosChanged = true);
+                mWatcher_Text = NewFolderWatcher(mWatcher_Text, sCF + "text", "", () => mbTextChanged = true);
+                mWatcher_VClips = NewFolderWatcher(mWatcher_VClips, sCF + "vclips", "", () => mbVClipsChanged = true);
+
+                if (mWatcher_EvreBex == null && mProjectFolders.ProjectFoldersFilePath.Length > 0)
+                {
+                    mWatcher_EvreBex = new FileSystemWatcher(Path.GetDirectoryName(mProjectFolders.ProjectFoldersFilePath), "ProjectFolders.txt");
+                    mWatcher_EvreBex.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName;
+                    mWatcher_EvreBex.Changed += new FileSystemEventHandler(OnChanged_ChyTVTools);
+                    mWatcher_EvreBex.Created += new FileSystemEventHandler(OnChanged_ChyTVTools);
+                    mWatcher_EvreBex.EnableRaisingEvents = true;
+                }
+                BeginFolderWatching();
+            }
+            catch (Exception ex)
+            {
+                Utilities.CaptureException(ex, "Main::SetUpFileWatcher()");
+            }
+        }
+
+        private FileSystemWatcher NewFolderWatcher(FileSystemWatcher oldWatcher, string sFolder, string sFilter, Action setChangedFlag)
+        {
+            if (oldWatcher != null)
+            {
+                oldWatcher.EnableRaisingEvents = false;
+                oldWatcher.Dispose();
+            }
+            FileSystemWatcher watcher = new FileSystemWatcher();
+            if (Directory.Exists(sFolder))
+            {
+                watcher.Path = sFolder;
+            }
+            if (sFilter.Length > 0)
+            {
+                watcher.Filter = sFilter;
+            }
+            watcher.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.DirectoryName;
+            FileSystemEventHandler onChanged = (s, e) => { setChangedFlag(); mbSomeFileChanged = true; };
+            watcher.Changed += onChanged;
+            watcher.Created += onChanged;
+            watcher.Deleted += onChanged;
+            watcher.Renamed += (s, e) => onChanged(s, e);
+            return watcher;
+        }
+
+        /// <summary>
+        /// Turns the project's folder watchers back on (a watcher whose folder is missing stays off).
+        /// </summary>
+        public void BeginFolderWatching()
+        {
+            foreach (FileSystemWatcher watcher in new[] { mWatcher_Pages, mWatcher_Playlist, mWatcher_AD, mWatcher_Audio, mWatcher_Flipbooks, mWatcher_Logos, mWatcher_Text, mWatcher_VClips })
+            {
+                if (watcher != null && watcher.Path.Length > 0)
+                {
+                    watcher.EnableRaisingEvents = true;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Turns the project's folder watchers off while the program itself writes project files.
+        /// </summary>
+        public void PauseFolderWatching()
+        {
+            foreach (FileSystemWatcher watcher in new[] { mWatcher_Pages, mWatcher_Playlist, mWatcher_AD, mWatcher_Audio, mWatcher_Flipbooks, mWatcher_Logos, mWatcher_Text, mWatcher_VClips })
+            {
+                if (watcher != null)
+                {
+                    watcher.EnableRaisingEvents = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the file filter from the settings beside the project list; empty when none is set.
+        /// </summary>
+        private void DisplayFileFilter()
+        {
+            if (mSettings.FileFilter.Trim().Length > 0)
+            {
+                m_label_FileFilter.Text = (mSettings.FileFilterExclude ? "File Filter (excluded): " : "File Filter: ") + mSettings.FileFilter.Trim();
+            }
+            else
+            {
+                m_label_FileFilter.Text = "";
+            }
+        }
+    }
+}
