@@ -87,6 +87,8 @@ namespace JalmeMex
             msProjectActiveDataPath = sProjectPath + "\\CF\\AD\\";
 
             listView_ActiveData.Items.Clear();
+            // Rows are laid out once at EndUpdate instead of after each of the 10,000 adds.
+            listView_ActiveData.BeginUpdate();
             try
             {
                 // Entries are stored 32 per file, so 313 files cover 10,000 entries (313 * 32 =
@@ -160,6 +162,7 @@ namespace JalmeMex
                 MessageBox.Show(ex.Message, "ActiveData  GetActiveData() Error");
                 Utilities.CaptureException(ex, "ActiveData::GetActiveData()");
             }
+            listView_ActiveData.EndUpdate();
         } // GetActiveData()
 
         public void listView_ActiveData_SelectedIndexChanged(object sender, EventArgs e, ref ListView listView_ActiveData, ref TextBox textBox_ActiveData)

@@ -161,12 +161,12 @@ namespace JalmeMex
 
                 if (m_iType >= 0 && m_iType < 100)
                 {
-                    tabControl_AVO_SD.Visible = true;
+                    ShowAVOTabs(tabControl_AVO_SD);
                     Populate_AVO_SD();
                 }
                 else if (m_iMajorVer == Utilities.HD152)
                 {
-                    tabControl_AVO_HD152.Visible = true;
+                    ShowAVOTabs(tabControl_AVO_HD152);
                     mBridarixTV_HD_152_Settings.GetVideoSettingsFromChyTV(msBridarixTVIP, ref mUtil);
                     GetAudioSettingsFromChyTV_HD152();
                     GetOtherSettingsFromChyTV_HD152();
@@ -174,30 +174,30 @@ namespace JalmeMex
                 }
                 else if (m_iMajorVer == Utilities.HD153)
                 {
-                    tabControl_AVO_HD153.Visible = true;
+                    ShowAVOTabs(tabControl_AVO_HD153);
                     GetAudioSettingsFromChyTV_HD153();
                     GetVideoSettingsFromChyTV_HD153();
                     GetOtherSettingsFromChyTV_HD153();
                 }
                 else if (m_iMajorVer == Utilities.HD251)
                 {
-                    tabControl_AVO_HD251.Visible = true;
+                    ShowAVOTabs(tabControl_AVO_HD251);
                     GetAudioSettingsFromChyTV_HD251();
                     GetVideoSettingsFromChyTV_HD251();
                     GetOtherSettingsFromBridarixTV_HD251();
                 }
                 else if (m_iMajorVer == Utilities.HD151 || m_iType == 100 || m_iType == 150 || m_iType == 200)
                 {
-                    tabControl_AVO_HD151.Visible = true;
+                    ShowAVOTabs(tabControl_AVO_HD151);
                     GetAudioSettingsFromChyTV_HD151();
                     GetOtherSettingsFromBridarixTV_HD151();
                 }
                 else if (m_iMajorVer == Utilities.HDmini || m_iMajorVer == Utilities.HDnec || m_iMajorVer == Utilities.HDmini_3B)
                 {
                     if (m_iType == 782)
-                        tabControl_AVO_782.Visible = true;
+                        ShowAVOTabs(tabControl_AVO_782);
                     else
-                        tabControl_AVO_PI.Visible = true;
+                        ShowAVOTabs(tabControl_AVO_PI);
                     GetVideoSettingsFromBridarixTV_HDmini();
                     GetOtherSettingsFromBridarixTV_HDmini();
                 }
@@ -205,16 +205,14 @@ namespace JalmeMex
                 {
                     if (!panel_FormSettings_AVO.Controls.Contains(aVO_SD155))
                         panel_FormSettings_AVO.Controls.Add(aVO_SD155);
-                    aVO_SD155.Location = new Point(0, 0);
-                    aVO_SD155.Visible = true;
-                    aVO_SD155.BringToFront();
+                    ShowAVOTabs(aVO_SD155);
                     aVO_SD155.LoadControlConnections(this, ref mUtil, ref msBridarixTVIP);
                 }
                 else if (m_iMajorVer == Utilities.HD250 || m_iMajorVer == Utilities.HD250BB || m_iMajorVer == Utilities.HD250ALERT ||
                          m_iMajorVer == Utilities.HD200 || m_iMajorVer == Utilities.HD300 || m_iMajorVer == Utilities.HD308 ||
                          m_iMajorVer == Utilities.HD300ALERT || m_iMajorVer == Utilities.HD257BB || m_iMajorVer == Utilities.HD258BB)
                 {
-                    tabControl_AVO_HD250.Visible = true;
+                    ShowAVOTabs(tabControl_AVO_HD250);
                     GetAudioSettingsFromBridarixTV_HD250();
                     GetOtherSettingsFromBridarixTV_HD250();
                     SelectedIndexChanged_HD250(this, EventArgs.Empty);
@@ -236,6 +234,16 @@ namespace JalmeMex
                     mUtil.LclEthernetIO = null;
                 }
             }
+        }
+
+        /// <summary>
+        /// The model's tab set fills the A/V/O panel.
+        /// </summary>
+        private void ShowAVOTabs(Control control)
+        {
+            control.Dock = DockStyle.Fill;
+            control.Visible = true;
+            control.BringToFront();
         }
 
         private void Populate_Authoring_Page()
@@ -407,6 +415,33 @@ namespace JalmeMex
         private void button_Settings_AVO_Video_In_Saturation_Decrement_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoIn_Saturation, -1); }
         private void button_Settings_AVO_Video_In_Hue_Increment_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoIn_Hue, 1); }
         private void button_Settings_AVO_Video_In_Hue_Decrement_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoIn_Hue, -1); }
+
+        private void button_Settings_AVO_Video_Out_Brightness_Increment_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoOut_Brightness, 1); }
+        private void button_Settings_AVO_Video_Out_Brightness_Decrement_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoOut_Brightness, -1); }
+        private void button_Settings_AVO_Video_Out_Red_Color_Increment_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoOut_RedColor, 1); }
+        private void button_Settings_AVO_Video_Out_Red_Color_Decrement_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoOut_RedColor, -1); }
+        private void button_Settings_AVO_Video_Out_Blue_Color_Increment_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoOut_BlueColor, 1); }
+        private void button_Settings_AVO_Video_Out_Blue_Color_Decrement_Click(object sender, EventArgs e) { StepTrackBar_SD(trackBar_Settings_AVO_VideoOut_BlueColor, -1); }
+        private void Scroll_trackBar_Settings_AVO_Video_SD(object sender, EventArgs e) { UpdateVideoValuesFromGUI_SD(); }
+
+        /// <summary>
+        /// The defaults are the values BridarixTV_SD_Settings starts with: 128 for saturation,
+        /// contrast and brightness, 0 for hue, and 302, 363, 257 for the output gains.
+        /// </summary>
+        private void button_Settings_AVO_Video_In_Set_Default_Click(object sender, EventArgs e)
+        {
+            mBridarixTV_SD_Settings.Brightness = mBridarixTV_SD_Settings.Contrast = mBridarixTV_SD_Settings.Sat = 128;
+            mBridarixTV_SD_Settings.Hue = 0;
+            UpdateGUI_SD();
+        }
+
+        private void button_Settings_AVO_Video_Out_Set_Default_Click(object sender, EventArgs e)
+        {
+            mBridarixTV_SD_Settings.GainY = 302;
+            mBridarixTV_SD_Settings.GainCr = 363;
+            mBridarixTV_SD_Settings.GainCb = 257;
+            UpdateGUI_SD();
+        }
 
         private void radioButton_Settings_AVO_VideoIn_AutoSelect_CheckedChanged(object sender, EventArgs e) { if (radioButton_Settings_AVO_VideoIn_AutoSelect.Checked) mBridarixTV_SD_Settings.VideoIn = 0; }
         private void radioButton_Settings_AVO_VideoIn_Composite_CheckedChanged(object sender, EventArgs e) { if (radioButton_Settings_AVO_VideoIn_Composite.Checked) mBridarixTV_SD_Settings.VideoIn = 1; }

@@ -847,6 +847,12 @@ namespace JalmeMex
                 {
                     // Unsupported or unconnected units get a notice, and all test controls are
                     // disabled.
+                    if (!panel_EAS.Controls.Contains(this.control_EAS))
+                    {
+                        panel_EAS.Controls.Add(this.control_EAS);
+                    }
+                    control_EAS.mFormSettings = this;
+                    control_EAS.Visible = true;
                     control_EAS.textBox_EAS_Test.Text =
                     Environment.NewLine +
                     Environment.NewLine +

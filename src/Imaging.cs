@@ -132,7 +132,10 @@ namespace JalmeMex
             {
                 string sThumbnail = GetThumbailPath(sCTVFilePath);
                 Directory.CreateDirectory(sThumbnail.Substring(0, sThumbnail.LastIndexOf('\\')));
-                img.Save(sThumbnail, ImageFormat.Png);
+                using (FileStream fs = File.Create(sThumbnail))
+                {
+                    img.Save(fs, ImageFormat.Png);
+                }
             }
             catch (Exception ex)
             {

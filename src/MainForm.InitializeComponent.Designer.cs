@@ -10,6 +10,8 @@ namespace JalmeMex
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Background");
+            System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Tags");
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.pagesLargeImageList = new System.Windows.Forms.ImageList(this.components);
             this.imageList_PageTabs = new System.Windows.Forms.ImageList(this.components);
@@ -365,6 +367,10 @@ namespace JalmeMex
             this.axWindowsMediaPlayer1_VideoClips = new AxWMPLib.AxWindowsMediaPlayer();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.SuspendLayout();
+            treeNode1.Name = "Background";
+            treeNode1.Text = "Background";
+            treeNode2.Name = "Tags";
+            treeNode2.Text = "Tags";
             // 
             // imageList1
             // 
@@ -1366,7 +1372,7 @@ namespace JalmeMex
             this.panel_Project.Controls.Add(this.label_SelectProject);
             this.panel_Project.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_Project.Location = new System.Drawing.Point(0, 24);
-            this.panel_Project.Size = new System.Drawing.Size(1264, 62);
+            this.panel_Project.Size = new System.Drawing.Size(1080, 62);
             this.panel_Project.Name = "panel_Project";
             // 
             // label_SelectProject
@@ -1519,8 +1525,8 @@ namespace JalmeMex
             this.toolStripContainer_Devices_Buttons.ContentPanel.Controls.Add(this.button_Device_Play);
             this.toolStripContainer_Devices_Buttons.ContentPanel.Controls.Add(this.button_Devices_Restart);
             this.toolStripContainer_Devices_Buttons.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.toolStripContainer_Devices_Buttons.Location = new System.Drawing.Point(0, 691);
-            this.toolStripContainer_Devices_Buttons.Size = new System.Drawing.Size(1264, 70);
+            this.toolStripContainer_Devices_Buttons.Location = new System.Drawing.Point(0, 570);
+            this.toolStripContainer_Devices_Buttons.Size = new System.Drawing.Size(1080, 70);
             this.toolStripContainer_Devices_Buttons.Name = "toolStripContainer_Devices_Buttons";
             // 
             // button_Devices_Restart
@@ -1611,7 +1617,7 @@ namespace JalmeMex
             // 
             // pictureBox_DiskUsage
             // 
-            this.pictureBox_DiskUsage.Location = new System.Drawing.Point(960, 4);
+            this.pictureBox_DiskUsage.Location = new System.Drawing.Point(860, 4);
             this.pictureBox_DiskUsage.Size = new System.Drawing.Size(60, 28);
             this.pictureBox_DiskUsage.TabStop = false;
             this.pictureBox_DiskUsage.Visible = false;
@@ -1621,7 +1627,7 @@ namespace JalmeMex
             // label_MainForm_DiskUsage
             // 
             this.label_MainForm_DiskUsage.AutoSize = true;
-            this.label_MainForm_DiskUsage.Location = new System.Drawing.Point(1024, 4);
+            this.label_MainForm_DiskUsage.Location = new System.Drawing.Point(924, 4);
             this.label_MainForm_DiskUsage.Text = "    Disk Usage:";
             this.label_MainForm_DiskUsage.Visible = false;
             this.label_MainForm_DiskUsage.Name = "label_MainForm_DiskUsage";
@@ -1629,7 +1635,7 @@ namespace JalmeMex
             // label_MainForm_DiskUsagePercent
             // 
             this.label_MainForm_DiskUsagePercent.AutoSize = true;
-            this.label_MainForm_DiskUsagePercent.Location = new System.Drawing.Point(1024, 20);
+            this.label_MainForm_DiskUsagePercent.Location = new System.Drawing.Point(924, 20);
             this.label_MainForm_DiskUsagePercent.Text = "";
             this.label_MainForm_DiskUsagePercent.Visible = false;
             this.label_MainForm_DiskUsagePercent.Name = "label_MainForm_DiskUsagePercent";
@@ -1637,44 +1643,44 @@ namespace JalmeMex
             // m_NewProgressBar
             // 
             this.m_NewProgressBar.Location = new System.Drawing.Point(4, 40);
-            this.m_NewProgressBar.Size = new System.Drawing.Size(580, 22);
+            this.m_NewProgressBar.Size = new System.Drawing.Size(500, 22);
             this.m_NewProgressBar.Visible = false;
             this.m_NewProgressBar.Name = "m_NewProgressBar";
             // 
             // label_Progress
             // 
             this.label_Progress.AutoSize = true;
-            this.label_Progress.Location = new System.Drawing.Point(590, 44);
+            this.label_Progress.Location = new System.Drawing.Point(510, 44);
             this.label_Progress.Text = "";
             this.label_Progress.Visible = false;
             this.label_Progress.Name = "label_Progress";
             // 
             // textBox_Progress_Folder
             // 
-            this.textBox_Progress_Folder.Location = new System.Drawing.Point(700, 40);
+            this.textBox_Progress_Folder.Location = new System.Drawing.Point(600, 40);
             this.textBox_Progress_Folder.ReadOnly = true;
-            this.textBox_Progress_Folder.Size = new System.Drawing.Size(240, 20);
+            this.textBox_Progress_Folder.Size = new System.Drawing.Size(200, 20);
             this.textBox_Progress_Folder.TabStop = false;
             this.textBox_Progress_Folder.Name = "textBox_Progress_Folder";
             // 
             // textBox_Progress_Files
             // 
-            this.textBox_Progress_Files.Location = new System.Drawing.Point(944, 40);
+            this.textBox_Progress_Files.Location = new System.Drawing.Point(804, 40);
             this.textBox_Progress_Files.ReadOnly = true;
-            this.textBox_Progress_Files.Size = new System.Drawing.Size(180, 20);
+            this.textBox_Progress_Files.Size = new System.Drawing.Size(150, 20);
             this.textBox_Progress_Files.TabStop = false;
             this.textBox_Progress_Files.Name = "textBox_Progress_Files";
             // 
             // progressBar_Progress
             // 
-            this.progressBar_Progress.Location = new System.Drawing.Point(1128, 40);
-            this.progressBar_Progress.Size = new System.Drawing.Size(130, 20);
+            this.progressBar_Progress.Location = new System.Drawing.Point(958, 40);
+            this.progressBar_Progress.Size = new System.Drawing.Size(116, 20);
             this.progressBar_Progress.Name = "progressBar_Progress";
             // 
             // progressBar_Device_Load
             // 
-            this.progressBar_Device_Load.Location = new System.Drawing.Point(1128, 8);
-            this.progressBar_Device_Load.Size = new System.Drawing.Size(130, 20);
+            this.progressBar_Device_Load.Location = new System.Drawing.Point(958, 8);
+            this.progressBar_Device_Load.Size = new System.Drawing.Size(116, 20);
             this.progressBar_Device_Load.Visible = false;
             this.progressBar_Device_Load.Name = "progressBar_Device_Load";
             // 
@@ -1684,8 +1690,8 @@ namespace JalmeMex
             this.splitContainer_Devices.Panel2.Controls.Add(this.panel_Devices_Right);
             this.splitContainer_Devices.Dock = System.Windows.Forms.DockStyle.Right;
             this.splitContainer_Devices.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Devices.Size = new System.Drawing.Size(520, 605);
-            this.splitContainer_Devices.SplitterDistance = 260;
+            this.splitContainer_Devices.Size = new System.Drawing.Size(440, 484);
+            this.splitContainer_Devices.SplitterDistance = 218;
             this.splitContainer_Devices.Name = "splitContainer_Devices";
             // 
             // panel_Devices_Left
@@ -2144,22 +2150,23 @@ namespace JalmeMex
             this.ProjectPanel.Controls.Add(this.customTabControl_ProjectTabs);
             this.ProjectPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ProjectPanel.Location = new System.Drawing.Point(0, 86);
-            this.ProjectPanel.Size = new System.Drawing.Size(744, 605);
+            this.ProjectPanel.Size = new System.Drawing.Size(640, 484);
             this.ProjectPanel.Name = "ProjectPanel";
             // 
             // customTabControl_ProjectTabs
             // 
-            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_VideoClips);
-            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Flipbooks);
-            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Logos);
-            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Audio);
-            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Text);
-            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_ActiveData);
-            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Pages);
             this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Playlists);
+            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Pages);
+            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_ActiveData);
+            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Text);
+            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Audio);
+            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Logos);
+            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_Flipbooks);
+            this.customTabControl_ProjectTabs.Controls.Add(this.tabPage_VideoClips);
             this.customTabControl_ProjectTabs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.customTabControl_ProjectTabs.ImageList = this.imageList_PageTabs;
             this.customTabControl_ProjectTabs.Location = new System.Drawing.Point(0, 0);
+            this.customTabControl_ProjectTabs.Size = new System.Drawing.Size(640, 484);
             this.customTabControl_ProjectTabs.Name = "customTabControl_ProjectTabs";
             this.customTabControl_ProjectTabs.SelectedIndexChanged += new System.EventHandler(this.SelectedIndexChanged_ProjectTabs);
             this.customTabControl_ProjectTabs.Resize += new System.EventHandler(this.ResizeTabControl);
@@ -2167,6 +2174,8 @@ namespace JalmeMex
             // tabPage_Playlists
             // 
             this.tabPage_Playlists.Controls.Add(this.splitContainer_Playlists);
+            this.tabPage_Playlists.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_Playlists.Size = new System.Drawing.Size(632, 458);
             this.tabPage_Playlists.Text = "Playlists";
             this.tabPage_Playlists.UseVisualStyleBackColor = true;
             this.tabPage_Playlists.Name = "tabPage_Playlists";
@@ -2175,6 +2184,8 @@ namespace JalmeMex
             // tabPage_Pages
             // 
             this.tabPage_Pages.Controls.Add(this.splitContainer_Pages_1);
+            this.tabPage_Pages.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_Pages.Size = new System.Drawing.Size(632, 458);
             this.tabPage_Pages.Text = "Pages";
             this.tabPage_Pages.UseVisualStyleBackColor = true;
             this.tabPage_Pages.Name = "tabPage_Pages";
@@ -2183,6 +2194,8 @@ namespace JalmeMex
             // tabPage_ActiveData
             // 
             this.tabPage_ActiveData.Controls.Add(this.splitContainer_ActiveData);
+            this.tabPage_ActiveData.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_ActiveData.Size = new System.Drawing.Size(632, 458);
             this.tabPage_ActiveData.Text = "Active Data";
             this.tabPage_ActiveData.UseVisualStyleBackColor = true;
             this.tabPage_ActiveData.Name = "tabPage_ActiveData";
@@ -2191,6 +2204,8 @@ namespace JalmeMex
             // tabPage_Text
             // 
             this.tabPage_Text.Controls.Add(this.splitContainer_Text);
+            this.tabPage_Text.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_Text.Size = new System.Drawing.Size(632, 458);
             this.tabPage_Text.Text = "Text";
             this.tabPage_Text.UseVisualStyleBackColor = true;
             this.tabPage_Text.Name = "tabPage_Text";
@@ -2199,6 +2214,8 @@ namespace JalmeMex
             // tabPage_Audio
             // 
             this.tabPage_Audio.Controls.Add(this.splitContainer_Audio);
+            this.tabPage_Audio.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_Audio.Size = new System.Drawing.Size(632, 458);
             this.tabPage_Audio.Text = "Audio";
             this.tabPage_Audio.UseVisualStyleBackColor = true;
             this.tabPage_Audio.Name = "tabPage_Audio";
@@ -2207,6 +2224,8 @@ namespace JalmeMex
             // tabPage_Logos
             // 
             this.tabPage_Logos.Controls.Add(this.splitContainer_Logos);
+            this.tabPage_Logos.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_Logos.Size = new System.Drawing.Size(632, 458);
             this.tabPage_Logos.Text = "Logos";
             this.tabPage_Logos.UseVisualStyleBackColor = true;
             this.tabPage_Logos.Name = "tabPage_Logos";
@@ -2215,6 +2234,8 @@ namespace JalmeMex
             // tabPage_Flipbooks
             // 
             this.tabPage_Flipbooks.Controls.Add(this.splitContainer_Flipbooks);
+            this.tabPage_Flipbooks.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_Flipbooks.Size = new System.Drawing.Size(632, 458);
             this.tabPage_Flipbooks.Text = "Flipbooks";
             this.tabPage_Flipbooks.UseVisualStyleBackColor = true;
             this.tabPage_Flipbooks.Name = "tabPage_Flipbooks";
@@ -2223,6 +2244,8 @@ namespace JalmeMex
             // tabPage_VideoClips
             // 
             this.tabPage_VideoClips.Controls.Add(this.splitContainer_VideoClips);
+            this.tabPage_VideoClips.Location = new System.Drawing.Point(4, 22);
+            this.tabPage_VideoClips.Size = new System.Drawing.Size(632, 458);
             this.tabPage_VideoClips.Text = "Video Clips";
             this.tabPage_VideoClips.UseVisualStyleBackColor = true;
             this.tabPage_VideoClips.Name = "tabPage_VideoClips";
@@ -2234,8 +2257,9 @@ namespace JalmeMex
             this.splitContainer_Playlists.Panel1.Controls.Add(this.listView_PC_Playlist_Files);
             this.splitContainer_Playlists.Panel2.Controls.Add(this.splitContainer_Playlists_Right);
             this.splitContainer_Playlists.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_Playlists.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_Playlists.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Playlists.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_Playlists.Size = new System.Drawing.Size(632, 458);
             this.splitContainer_Playlists.SplitterDistance = 260;
             this.splitContainer_Playlists.Name = "splitContainer_Playlists";
             // 
@@ -2329,8 +2353,8 @@ namespace JalmeMex
             this.splitContainer_Playlists_Right.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer_Playlists_Right.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer_Playlists_Right.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Playlists_Right.Size = new System.Drawing.Size(1000, 700);
-            this.splitContainer_Playlists_Right.SplitterDistance = 420;
+            this.splitContainer_Playlists_Right.Size = new System.Drawing.Size(368, 458);
+            this.splitContainer_Playlists_Right.SplitterDistance = 330;
             this.splitContainer_Playlists_Right.Name = "splitContainer_Playlists_Right";
             // 
             // columnHeader_Page
@@ -2552,8 +2576,9 @@ namespace JalmeMex
             this.splitContainer_Pages_1.Panel1.Controls.Add(this.listView_PC_Pages_Pages_Files);
             this.splitContainer_Pages_1.Panel2.Controls.Add(this.splitContainer_Pages_2);
             this.splitContainer_Pages_1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_Pages_1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_Pages_1.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Pages_1.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_Pages_1.Size = new System.Drawing.Size(632, 458);
             this.splitContainer_Pages_1.SplitterDistance = 240;
             this.splitContainer_Pages_1.Name = "splitContainer_Pages_1";
             // 
@@ -2605,7 +2630,7 @@ namespace JalmeMex
             this.splitContainer_Pages_2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer_Pages_2.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer_Pages_2.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Pages_2.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_Pages_2.Size = new System.Drawing.Size(388, 458);
             this.splitContainer_Pages_2.SplitterDistance = 300;
             this.splitContainer_Pages_2.Name = "splitContainer_Pages_2";
             // 
@@ -2648,9 +2673,10 @@ namespace JalmeMex
             this.splitContainer_pages_3.Panel2.Controls.Add(this.propertyGrid_Preview);
             this.splitContainer_pages_3.Panel2.Controls.Add(this.pictureBox_Properties_Header);
             this.splitContainer_pages_3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_pages_3.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_pages_3.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_pages_3.Size = new System.Drawing.Size(1000, 700);
-            this.splitContainer_pages_3.SplitterDistance = 240;
+            this.splitContainer_pages_3.Size = new System.Drawing.Size(388, 190);
+            this.splitContainer_pages_3.SplitterDistance = 180;
             this.splitContainer_pages_3.Name = "splitContainer_pages_3";
             // 
             // pictureBox_Layout_Header
@@ -2662,6 +2688,9 @@ namespace JalmeMex
             // 
             // treeView_Layout
             // 
+            this.treeView_Layout.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
+            treeNode1,
+            treeNode2});
             this.treeView_Layout.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeView_Layout.HideSelection = false;
             this.treeView_Layout.Name = "treeView_Layout";
@@ -2687,9 +2716,10 @@ namespace JalmeMex
             this.splitContainer_ActiveData.Panel1.Controls.Add(this.listView_PC_AD_Files);
             this.splitContainer_ActiveData.Panel2.Controls.Add(this.textBox_ActiveData);
             this.splitContainer_ActiveData.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_ActiveData.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_ActiveData.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_ActiveData.Size = new System.Drawing.Size(1000, 700);
-            this.splitContainer_ActiveData.SplitterDistance = 360;
+            this.splitContainer_ActiveData.Size = new System.Drawing.Size(632, 458);
+            this.splitContainer_ActiveData.SplitterDistance = 320;
             this.splitContainer_ActiveData.Name = "splitContainer_ActiveData";
             // 
             // columnHeader_ActiveData_Entry
@@ -2763,8 +2793,9 @@ namespace JalmeMex
             this.splitContainer_Text.Panel2.Controls.Add(this.textBox_PC_Text);
             this.splitContainer_Text.Panel2.Controls.Add(this.label_Text_Tab);
             this.splitContainer_Text.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_Text.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_Text.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Text.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_Text.Size = new System.Drawing.Size(632, 458);
             this.splitContainer_Text.SplitterDistance = 260;
             this.splitContainer_Text.Name = "splitContainer_Text";
             // 
@@ -2829,8 +2860,9 @@ namespace JalmeMex
             this.splitContainer_Audio.Panel1.Controls.Add(this.listView_PC_AudioClip_Files);
             this.splitContainer_Audio.Panel2.Controls.Add(this.axWindowsMediaPlayer1_AudioClips);
             this.splitContainer_Audio.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_Audio.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_Audio.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Audio.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_Audio.Size = new System.Drawing.Size(632, 458);
             this.splitContainer_Audio.SplitterDistance = 260;
             this.splitContainer_Audio.Name = "splitContainer_Audio";
             // 
@@ -2879,8 +2911,9 @@ namespace JalmeMex
             this.splitContainer_Logos.Panel1.Controls.Add(this.listView_PC_Logo_Files);
             this.splitContainer_Logos.Panel2.Controls.Add(this.splitContainer1_Logos_Image_Properties);
             this.splitContainer_Logos.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_Logos.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_Logos.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Logos.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_Logos.Size = new System.Drawing.Size(632, 458);
             this.splitContainer_Logos.SplitterDistance = 260;
             this.splitContainer_Logos.Name = "splitContainer_Logos";
             // 
@@ -2926,7 +2959,7 @@ namespace JalmeMex
             this.splitContainer1_Logos_Image_Properties.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1_Logos_Image_Properties.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer1_Logos_Image_Properties.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer1_Logos_Image_Properties.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer1_Logos_Image_Properties.Size = new System.Drawing.Size(368, 458);
             this.splitContainer1_Logos_Image_Properties.SplitterDistance = 300;
             this.splitContainer1_Logos_Image_Properties.Name = "splitContainer1_Logos_Image_Properties";
             this.splitContainer1_Logos_Image_Properties.Resize += new System.EventHandler(this.ResizeSplitContainer_Logos);
@@ -2956,8 +2989,9 @@ namespace JalmeMex
             this.splitContainer_Flipbooks.Panel1.Controls.Add(this.listView_PC_Flipbook_Files);
             this.splitContainer_Flipbooks.Panel2.Controls.Add(this.splitContainer1_Flipbook_Image_Properties);
             this.splitContainer_Flipbooks.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_Flipbooks.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_Flipbooks.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_Flipbooks.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_Flipbooks.Size = new System.Drawing.Size(632, 458);
             this.splitContainer_Flipbooks.SplitterDistance = 260;
             this.splitContainer_Flipbooks.Name = "splitContainer_Flipbooks";
             // 
@@ -3004,7 +3038,7 @@ namespace JalmeMex
             this.splitContainer1_Flipbook_Image_Properties.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1_Flipbook_Image_Properties.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer1_Flipbook_Image_Properties.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer1_Flipbook_Image_Properties.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer1_Flipbook_Image_Properties.Size = new System.Drawing.Size(368, 458);
             this.splitContainer1_Flipbook_Image_Properties.SplitterDistance = 300;
             this.splitContainer1_Flipbook_Image_Properties.Name = "splitContainer1_Flipbook_Image_Properties";
             this.splitContainer1_Flipbook_Image_Properties.Resize += new System.EventHandler(this.ResizeSplitContainer_Flipbook);
@@ -3090,8 +3124,9 @@ namespace JalmeMex
             this.splitContainer_VideoClips.Panel1.Controls.Add(this.listView_PC_VideoClip_Files);
             this.splitContainer_VideoClips.Panel2.Controls.Add(this.axWindowsMediaPlayer1_VideoClips);
             this.splitContainer_VideoClips.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainer_VideoClips.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.splitContainer_VideoClips.Location = new System.Drawing.Point(0, 0);
-            this.splitContainer_VideoClips.Size = new System.Drawing.Size(1000, 700);
+            this.splitContainer_VideoClips.Size = new System.Drawing.Size(632, 458);
             this.splitContainer_VideoClips.SplitterDistance = 260;
             this.splitContainer_VideoClips.Name = "splitContainer_VideoClips";
             // 
@@ -3143,14 +3178,14 @@ namespace JalmeMex
             this.controlToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
-            this.menuStrip1.Size = new System.Drawing.Size(1264, 24);
+            this.menuStrip1.Size = new System.Drawing.Size(1080, 24);
             this.menuStrip1.Name = "menuStrip1";
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1264, 761);
+            this.ClientSize = new System.Drawing.Size(1080, 640);
             this.Controls.Add(this.ProjectPanel);
             this.Controls.Add(this.splitContainer_Devices);
             this.Controls.Add(this.panel_Project);

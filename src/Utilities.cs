@@ -538,19 +538,13 @@ namespace JalmeMex
         }
 
         /// <summary>
-        /// The text shown for a playlist page: a command line ("&lt;O&gt; \PB\...", "&lt;O&gt;&lt;FT&gt;[page]...")
-        /// shows without its "&lt;O&gt;" marker and "\\" end; a page shows as it is.
+        /// The text shown for a playlist line: a timed read-page line shows its page in place of
+        /// the read-page command, "&lt;O&gt; \PS\T\T\123045\[\RP\[News]\]\\" as
+        /// "&lt;O&gt; \PS\T\T\123045\[News]\\". Other lines show as they are.
         /// </summary>
         public static string HideReadPageText(string sPage)
         {
-            string s = sPage ?? "";
-            if (s.StartsWith("<O>"))
-            {
-                s = s.Substring(3).Trim();
-                if (s.EndsWith("\\\\"))
-                    s = s.Substring(0, s.Length - 2);
-            }
-            return s;
+            return System.Text.RegularExpressions.Regex.Replace(sPage ?? "", @"\[\\RP\\\[(.*?)\]\\\]", "[$1]");
         }
 
         /// <summary>The tooltip of a playlist line: what kind of line it is, then its full text.</summary>
@@ -646,6 +640,7 @@ namespace JalmeMex
                     return false;
                 if (m_Settings != null)
                     io.MaxReceiveTimeoutMS = m_Settings.EthernetTimeoutSeconds * 1000;
+                io.ClearBytesFromChyTV(0);
                 m_lclEthernetIO = io;
                 return true;
             }

@@ -395,7 +395,8 @@ namespace PlaybackUnitStandIn
                         string sKey = sToken.TrimEnd('=');
                         string sValue;
                         m_conf.TryGetValue(sKey, out sValue);
-                        SendBytes(link, Encoding.UTF8.GetBytes(sToken.EndsWith("=") ? sKey + "=" + sValue : (sValue ?? "")));
+                        // KEY=value, and KEY= for a key never set (the form the HD mini code reads for MSGLOG_ON)
+                        SendBytes(link, Encoding.UTF8.GetBytes(sKey + "=" + sValue));
                     }
                     break;
                 case "SI":
@@ -450,6 +451,27 @@ namespace PlaybackUnitStandIn
                     Playing = true;
                     CurrentPage = Field(f, 1);
                     PlaylistLog("PAGE", CurrentPage);
+                    break;
+                case "ID":
+                    // \ID\S\name\ sets the unit name, \ID\G\ reads it (then GN/GD), \ID\I\ answers the unit ID.
+                    if (Field(f, 1) == "S")
+                        m_conf["UNIT_NAME"] = Field(f, 2).Trim();
+                    else if (Field(f, 1) == "G")
+                        link.Pending = Text(link, m_conf.ContainsKey("UNIT_NAME") ? m_conf["UNIT_NAME"] : "");
+                    else if (Field(f, 1) == "I")
+                        SendInt(link, m_conf.ContainsKey("UNIT_ID") ? int.Parse(m_conf["UNIT_ID"]) : 1);
+                    break;
+                case "UE":
+                    {
+                        // the clock as 8 BCD bytes: time (-, second, minute, hour), date (-, year-2000, day, month)
+                        DateTime now = DateTime.Now;
+                        Func<int, byte> bcd = i => (byte)(((i / 10) << 4) | (i % 10));
+                        SendBytes(link, new byte[] { 0, bcd(now.Second), bcd(now.Minute), bcd(now.Hour), 0, bcd(now.Year - 2000), bcd(now.Day), bcd(now.Month) });
+                    }
+                    break;
+                case "SD":      // sets a diagnostic item (read back with DI)
+                case "UI":      // applies a configuration value at once
+                    m_conf[Field(f, 1)] = Field(f, 2);
                     break;
                 default:
                     // MU, AC, TE, DP, MD, RX ...: received and logged, nothing to answer.
@@ -699,7 +721,12 @@ namespace PlaybackUnitStandIn
         /// <summary>"name*HH\mm\ss\MM\DD\YYYY*size" records, each ended by a NUL.</summary>
         private string Listing(string sFolder)
         {
-            string sDir = sFolder.StartsWith("/") ? MapPath(sFolder) : Resolve(Path.Combine(ProjectBase, CurrentProject, sFolder));
+            // ROOT, LOG and CONF (the settings' file pages) are the unit's own folders.
+            string[] names = { "ROOT", "LOG", "CONF" };
+            // the folders the SW Update tab sends program files (EXE) and chytv.conf (CONF) to
+            string[] paths = { "/usr/local/chytv", "/var/log", "/etc/chytv" };
+            int iSpecial = Array.IndexOf(names, sFolder.ToUpperInvariant());
+            string sDir = sFolder.StartsWith("/") ? MapPath(sFolder) : iSpecial >= 0 ? MapPath(paths[iSpecial]) : Resolve(Path.Combine(ProjectBase, CurrentProject, sFolder));
             if (!Directory.Exists(sDir))
             {
                 sDir = Resolve(Path.Combine(ProjectBase, sFolder));
