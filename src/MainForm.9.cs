@@ -95,6 +95,27 @@ namespace JalmeMex
         }
 
         /// <summary>
+        /// Creates a project on the unit, named after the PC project unless the user changes it,
+        /// and selects it in the unit's project list.
+        /// </summary>
+        private void button_MainForm_Create_Project_To_Device_Click(object sender, EventArgs e)
+        {
+            string sProject = mDevices.button_MainForm_Add_Project_To_Device_Click(sender, e, Path.GetFileName(comboBox_ProjectFolders.Text.TrimEnd('\\')));
+            LoadDeviceComboProjectsList();
+            int iIndex = comboBox_CurrentDeviceProject.FindStringExact(sProject);
+            if (iIndex >= 0)
+            {
+                comboBox_CurrentDeviceProject.SelectedIndex = iIndex;
+            }
+        }
+
+        private void button_MainForm_Delete_Project_From_Device_Click(object sender, EventArgs e)
+        {
+            mDevices.button_MainForm_Delete_Project_From_Device_Click(sender, e, comboBox_CurrentDeviceProject.Text);
+            LoadDeviceComboProjectsList();
+        }
+
+        /// <summary>
         /// Shows the file filter from the settings beside the project list; empty when none is set.
         /// </summary>
         private void DisplayFileFilter()

@@ -1476,6 +1476,7 @@ namespace JalmeMex
             this.button_MainForm_Create_Project_To_Device.UseVisualStyleBackColor = true;
             this.button_MainForm_Create_Project_To_Device.Visible = false;
             this.button_MainForm_Create_Project_To_Device.Name = "button_MainForm_Create_Project_To_Device";
+            this.button_MainForm_Create_Project_To_Device.Click += new System.EventHandler(this.button_MainForm_Create_Project_To_Device_Click);
             // 
             // button_MainForm_Delete_Project_From_Device
             // 
@@ -1485,6 +1486,7 @@ namespace JalmeMex
             this.button_MainForm_Delete_Project_From_Device.UseVisualStyleBackColor = true;
             this.button_MainForm_Delete_Project_From_Device.Visible = false;
             this.button_MainForm_Delete_Project_From_Device.Name = "button_MainForm_Delete_Project_From_Device";
+            this.button_MainForm_Delete_Project_From_Device.Click += new System.EventHandler(this.button_MainForm_Delete_Project_From_Device_Click);
             // 
             // label_AD_Start
             // 
