@@ -119,7 +119,7 @@ namespace JalmeMex
                                     // padding is trimmed either way.
                                     if ((bytes[0] == 0xff) && (bytes[1] == 0xfe))
                                     {
-                                        sValue = uEncoding.GetString(bytes).TrimEnd((Char)0);
+                                        sValue = uEncoding.GetString(bytes, 2, bytes.Length - 2).TrimEnd((Char)0);    // after the mark
                                     }
                                     else
                                     {

@@ -44,7 +44,7 @@ namespace JalmeMex
         public int Port_EAS { get; internal set; } = 2004;
         public string BW { get; internal set; } = "";
         public string BH { get; internal set; } = "";
-        public string DefaultDisplayTime { get; internal set; } = "";
+        public string DefaultDisplayTime { get; internal set; } = "00:00:15";
         public Color FillColor { get; internal set; } = Color.Black;
         public string LandscapeAspectPosition { get; internal set; } = "M";
         public string PortraitAspectPosition { get; internal set; } = "M";
@@ -112,7 +112,7 @@ namespace JalmeMex
         public bool ShowFirstTimeIPDialog_Org { get; internal set; } = true;
         public string BW_Org { get; internal set; } = "";
         public string BH_Org { get; internal set; } = "";
-        public string DefaultDisplayTime_Org { get; internal set; } = "";
+        public string DefaultDisplayTime_Org { get; internal set; } = "00:00:15";
         public string GPIODeviceUsed { get; internal set; } = "";
         public string GPIODeviceUsed_Org { get; internal set; } = "";
         public Color FillColor_Org { get; internal set; } = Color.Black;

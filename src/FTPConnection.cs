@@ -124,8 +124,8 @@ namespace JalmeMex
         }
 
         /// <summary>
-        /// Same as GetFile, adding each block to the job's byte counters and reporting progress
-        /// on the update's background worker.
+        /// Same as GetFile, adding each block to the job's byte counters and reporting the batch's
+        /// progress on the update's background worker.
         /// </summary>
         public void GetFileBW(string sRemoteFile, string sLocalFile, FTPFileTransferType type, ref CBridarixTVDotNetUpdateInfo updateInfo)
         {
@@ -176,9 +176,15 @@ namespace JalmeMex
                     {
                         updateInfo.m_lCurrentBytesTransferred += iRead;
                         updateInfo.m_lCurrentBytesTransferredThisFile += iRead;
+                        if (updateInfo.m_Main != null)
+                        {
+                            updateInfo.m_Main.CurrentBytesTransferred = updateInfo.m_lCurrentBytesTransferred;
+                        }
                         if (updateInfo.m_backgroundWorker1 != null)
                         {
-                            updateInfo.m_backgroundWorker1.ReportProgress(1, updateInfo);
+                            // percent of the whole batch (m_lTotalTransferSize), as the main window's bar shows it
+                            long lTotal = updateInfo.m_lTotalTransferSize;
+                            updateInfo.m_backgroundWorker1.ReportProgress(lTotal > 0 ? (int)Math.Min(100, updateInfo.m_lCurrentBytesTransferred * 100 / lTotal) : 0);
                         }
                     }
                 }

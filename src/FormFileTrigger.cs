@@ -88,7 +88,7 @@ namespace JalmeMex
 
             foreach (ListViewItem item in this.mlistView_Playlist.Items)
             {
-                string s = item.Text;
+                string s = item.SubItems[Utilities.PL_PAGE].Text;    // the shown text hides "<O>"
 
                 // Every tagged line adds its path and file name, so repeats show once per line.
                 if (s.Contains("<O><FT>"))

@@ -25,7 +25,7 @@ namespace JalmeMex
             {
                 System.Windows.Forms.ListViewItem listViewItem = listView_Playlist.SelectedItems[0];
 
-                msPlaylistLine = listViewItem.Text;
+                msPlaylistLine = listViewItem.SubItems[Utilities.PL_PAGE].Text;
                 SplitPlaylistLine();
             }
             else

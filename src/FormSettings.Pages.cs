@@ -48,7 +48,7 @@ namespace JalmeMex
         {
             label_FormSettings_Connect_Status.BackColor = SystemColors.Control;
             label_FormSettings_Connect_Status.ForeColor = SystemColors.ControlText;
-            label_FormSettings_Connect_Status.Text = (msBridarixTVIP.Length > 0) ? "Connected" : "Select BridarixTV Device";
+            label_FormSettings_Connect_Status.Text = (msBridarixTVIP.Length > 0) ? "Connected" : "Select ChyTV Device";
             label_FormSettings_Connect_Status.Refresh();
         }
 
@@ -56,7 +56,7 @@ namespace JalmeMex
         {
             label_FormSettings_Connect_Status.BackColor = SystemColors.Control;
             label_FormSettings_Connect_Status.ForeColor = SystemColors.ControlText;
-            label_FormSettings_Connect_Status.Text = "Select BridarixTV Device";
+            label_FormSettings_Connect_Status.Text = "Select ChyTV Device";
         }
 
         private void UpdateStatus_Connected()
@@ -186,7 +186,7 @@ namespace JalmeMex
                     GetVideoSettingsFromChyTV_HD251();
                     GetOtherSettingsFromBridarixTV_HD251();
                 }
-                else if (m_iMajorVer == Utilities.HD151 || m_iType == 100 || m_iType == 150 || m_iType == 200)
+                else if (m_iMajorVer == Utilities.HD151)
                 {
                     ShowAVOTabs(tabControl_AVO_HD151);
                     GetAudioSettingsFromChyTV_HD151();
@@ -216,6 +216,13 @@ namespace JalmeMex
                     GetAudioSettingsFromBridarixTV_HD250();
                     GetOtherSettingsFromBridarixTV_HD250();
                     SelectedIndexChanged_HD250(this, EventArgs.Empty);
+                }
+                else if (m_iType == 100 || m_iType == 150 || m_iType == 200)
+                {
+                    // the other HD-100/150 units, shown as such on the General page
+                    ShowAVOTabs(tabControl_AVO_HD151);
+                    GetAudioSettingsFromChyTV_HD151();
+                    GetOtherSettingsFromBridarixTV_HD151();
                 }
                 mbAVO_Page_Loaded = true;
             }

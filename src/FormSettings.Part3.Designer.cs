@@ -267,6 +267,7 @@ namespace JalmeMex
             // tabPage_FormSettings_SD_Other and tabPage11, laid out as the 782 Other tab
             // 
             this.tabPage_FormSettings_SD_Other.Controls.Add(this.textBox_AVO_SD_Status_Other);
+            this.tabPage_FormSettings_SD_Other.Controls.Add(this.label8);
             this.tabPage_FormSettings_SD_Other.Controls.Add(this.textBox_FormSettings_AVO_SD_Other_Font_Space_Width_Adjust_Value);
             this.tabPage_FormSettings_SD_Other.Controls.Add(this.textBox_FormSettings_AVO_SD_QuaveZa_Dot_Net_Server_Value);
             this.tabPage_FormSettings_SD_Other.Controls.Add(this.textBox_AVO_SD_Other_Info_Display_Time_Value);
@@ -292,6 +293,13 @@ namespace JalmeMex
             this.textBox_AVO_SD_Status_Other.Size = new System.Drawing.Size(577, 35);
             this.textBox_AVO_SD_Status_Other.TabIndex = 55;
             this.textBox_AVO_SD_Status_Other.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(230, 285);
+            this.label8.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(134, 20);
+            this.label8.TabIndex = 54;
+            this.label8.Text = "Not Yet Available.";
             this.textBox_FormSettings_AVO_SD_Other_Font_Space_Width_Adjust_Value.Location = new System.Drawing.Point(498, 469);
             this.textBox_FormSettings_AVO_SD_Other_Font_Space_Width_Adjust_Value.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.textBox_FormSettings_AVO_SD_Other_Font_Space_Width_Adjust_Value.Name = "textBox_FormSettings_AVO_SD_Other_Font_Space_Width_Adjust_Value";

@@ -11,10 +11,7 @@ namespace JalmeMex
     /// </summary>
     public class Form_BuildBridarixTVCommand : Form
     {
-        private Utilities mUtil = null;
-        private MainForm m_Main = null;
         private string msBridarixTVIP = "";
-        private EvreBexSettings mEvreBexSettings = null;
         private TextBox m_textBox_CommandList = null;
 
         private Label label_Command_Code;
@@ -29,10 +26,7 @@ namespace JalmeMex
         public Form_BuildBridarixTVCommand(Utilities Util, MainForm Main, string sBridarixTVIP, ref EvreBexSettings rSettings, ref TextBox rtextBox_CommandList)
         {
             InitializeComponent();
-            mUtil = Util;
-            m_Main = Main;
             msBridarixTVIP = sBridarixTVIP;
-            mEvreBexSettings = rSettings;
             m_textBox_CommandList = rtextBox_CommandList;
             this.Text = "Build BridarixTV Command  " + msBridarixTVIP;
         }

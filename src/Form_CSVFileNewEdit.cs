@@ -15,6 +15,7 @@ namespace JalmeMex
     /// </summary>
     public class Form_CSVFileNewEdit : Form
     {
+        private ListView mlistView_Text_Files;
         private EvreBexSettings mSettings;
         private string msFilePath = "";
         private bool mbDevice;
@@ -30,6 +31,7 @@ namespace JalmeMex
         {
             InitializeComponent();
 
+            mlistView_Text_Files = listView_Text_Files;
             mSettings = settings;
             Devices = devices;
             mbDevice = bDevice;
@@ -138,6 +140,18 @@ namespace JalmeMex
                         File.WriteAllText(msFilePath, msCSVFileText, Encoding.Unicode);
                     else
                         File.WriteAllText(msFilePath, msCSVFileText);
+
+                    // A new file joins the project's text list; an edited one shows its new size.
+                    FileInfo fi = new FileInfo(msFilePath);
+                    ListViewItem item = mlistView_Text_Files.FindItemWithText(fi.Name);
+                    if (item == null || item.Text != fi.Name)
+                    {
+                        item = mlistView_Text_Files.Items.Add(fi.Name, 0);
+                        item.SubItems.Add("");
+                        item.SubItems.Add("");
+                    }
+                    item.SubItems[1].Text = fi.Length.ToString("N0");
+                    item.SubItems[2].Text = fi.LastWriteTime.ToString();
                 }
                 DialogResult = DialogResult.OK;
                 Close();
@@ -177,18 +191,21 @@ namespace JalmeMex
             this.dataGridView_CSV.Name = "dataGridView_CSV";
             this.dataGridView_CSV.Size = new System.Drawing.Size(660, 360);
             this.dataGridView_CSV.TabIndex = 0;
+            this.button_AddColumn.Name = "button_AddColumn";
             this.button_AddColumn.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.button_AddColumn.Location = new System.Drawing.Point(12, 382);
             this.button_AddColumn.Size = new System.Drawing.Size(100, 23);
             this.button_AddColumn.TabIndex = 1;
             this.button_AddColumn.Text = "Add Column";
             this.button_AddColumn.Click += new EventHandler(this.button_AddColumn_Click);
+            this.button_Save.Name = "button_Save";
             this.button_Save.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.button_Save.Location = new System.Drawing.Point(516, 382);
             this.button_Save.Size = new System.Drawing.Size(75, 23);
             this.button_Save.TabIndex = 2;
             this.button_Save.Text = "Save";
             this.button_Save.Click += new EventHandler(this.button_Save_Click);
+            this.button_Cancel.Name = "button_Cancel";
             this.button_Cancel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.button_Cancel.Location = new System.Drawing.Point(597, 382);
             this.button_Cancel.Size = new System.Drawing.Size(75, 23);

@@ -19,13 +19,25 @@ namespace JalmeMex
             {
                 String sItem = Path.GetFileName(sFileName);
                 String sCFFolder = Path.GetDirectoryName(Path.GetDirectoryName(sFileName));
-                this.Text = "Locate " + sItem;
 
+                // A page file is compressed, so its tags are read through CTV_Page and each tag's
+                // line is searched.
                 foreach (ListViewItem item in listView_PC_Pages_Pages.Items)
                 {
-                    String sPage = sCFFolder + "\\pages\\" + item.Text;
-                    if (File.Exists(sPage) && File.ReadAllText(sPage).IndexOf(sItem, StringComparison.OrdinalIgnoreCase) >= 0)
-                        listBox_LocatedPlaces.Items.Add(item.Text);
+                    using (CTV_Page page = new CTV_Page())
+                    {
+                        page.Util = new Utilities();
+                        if (page.Load(sCFFolder + "\\pages\\" + item.Text, "") != CTV_Page.Load_Results.Success)
+                            continue;
+                        foreach (PageTag tag in page.ArrTags)
+                        {
+                            if (tag.ToChyTVString().IndexOf(sItem, StringComparison.OrdinalIgnoreCase) >= 0)
+                            {
+                                listBox_LocatedPlaces.Items.Add(item.Text);
+                                break;
+                            }
+                        }
+                    }
                 }
                 if (Directory.Exists(sCFFolder + "\\ad"))
                 {

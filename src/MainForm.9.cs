@@ -7,7 +7,7 @@ namespace JalmeMex
     public partial class MainForm : Form
     {
         /// <summary>
-        /// Points the folder watchers at the project's CF folders and the project-list watcher at
+        /// Points the folder watchers at the project's CF folders (named as the lists read them) and the project-list watcher at
         /// ProjectFolders.txt. The watchers only set the change flags; timer1_Tick reloads the lists.
         /// </summary>
         private void SetUpFileWatcher(string sProjectPath)
@@ -16,18 +16,18 @@ namespace JalmeMex
             {
                 PauseFolderWatching();
                 string sCF = sProjectPath + "\\CF\\";
-                mWatcher_Pages = NewFolderWatcher(mWatcher_Pages, sCF + "pages", "*.ctv", () => mbPagesChanged = true);
+                mWatcher_Pages = NewFolderWatcher(mWatcher_Pages, sCF + "Pages", "*.ctv", () => mbPagesChanged = true);
                 mWatcher_Playlist = NewFolderWatcher(mWatcher_Playlist, sCF + "playlist", "", () => mbPlaylistChanged = true);
-                mWatcher_AD = NewFolderWatcher(mWatcher_AD, sCF + "ad", "", () => mbADChanged = true);
-                mWatcher_Audio = NewFolderWatcher(mWatcher_Audio, sCF + "audio", "", () => mbAudioChanged = true);
-                mWatcher_Flipbooks = NewFolderWatcher(mWatcher_Flipbooks, sCF + "flipbooks", "", () => mbFlipbooksChanged = true);
-                mWatcher_Logos = NewFolderWatcher(mWatcher_Logos, sCF + "logos", "", () => mbLogosChanged = true);
-                mWatcher_Text = NewFolderWatcher(mWatcher_Text, sCF + "text", "", () => mbTextChanged = true);
-                mWatcher_VClips = NewFolderWatcher(mWatcher_VClips, sCF + "vclips", "", () => mbVClipsChanged = true);
+                mWatcher_AD = NewFolderWatcher(mWatcher_AD, sCF + "AD", "", () => mbADChanged = true);
+                mWatcher_Audio = NewFolderWatcher(mWatcher_Audio, sCF + "AUDIO", "", () => mbAudioChanged = true);
+                mWatcher_Flipbooks = NewFolderWatcher(mWatcher_Flipbooks, sCF + "FLIPBOOKS", "", () => mbFlipbooksChanged = true);
+                mWatcher_Logos = NewFolderWatcher(mWatcher_Logos, sCF + "LOGOS", "", () => mbLogosChanged = true);
+                mWatcher_Text = NewFolderWatcher(mWatcher_Text, sCF + "Text", "", () => mbTextChanged = true);
+                mWatcher_VClips = NewFolderWatcher(mWatcher_VClips, sCF + "VCLIPS", "", () => mbVClipsChanged = true);
 
                 if (mWatcher_EvreBex == null && mProjectFolders.ProjectFoldersFilePath.Length > 0)
                 {
-                    mWatcher_EvreBex = new FileSystemWatcher(Path.GetDirectoryName(mProjectFolders.ProjectFoldersFilePath), "ProjectFolders.txt");
+                    mWatcher_EvreBex = new FileSystemWatcher(Path.GetDirectoryName(mProjectFolders.ProjectFoldersFilePath.Replace('\\', Path.DirectorySeparatorChar)), "ProjectFolders.txt");
                     mWatcher_EvreBex.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.FileName;
                     mWatcher_EvreBex.Changed += new FileSystemEventHandler(OnChanged_ChyTVTools);
                     mWatcher_EvreBex.Created += new FileSystemEventHandler(OnChanged_ChyTVTools);
@@ -51,7 +51,8 @@ namespace JalmeMex
             FileSystemWatcher watcher = new FileSystemWatcher();
             if (Directory.Exists(sFolder))
             {
-                watcher.Path = sFolder;
+                // The watcher hands its path to the system as it stands, so the separators are the system's own.
+                watcher.Path = sFolder.Replace('\\', Path.DirectorySeparatorChar);
             }
             if (sFilter.Length > 0)
             {

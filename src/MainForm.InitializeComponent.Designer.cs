@@ -46,6 +46,7 @@ namespace JalmeMex
             this.digitEZEditToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.takeToAirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.appsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.controlToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.chyTVHelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Help_ViewHelpFiles = new System.Windows.Forms.ToolStripMenuItem();
@@ -93,6 +94,13 @@ namespace JalmeMex
             this.toolStripMenuItem1_Text_Rename = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_Text_Add = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip1_Text = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem_For_Text_Files_InsertNewline = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_For_Text_Files_InsertTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_For_Text_Files_InsertDefaultColor = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_For_Text_Files_InsertNumericFormatting = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_For_Text_Files_InsertNewColor = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem_For_Text_Files_InsertPageBreak = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator21 = new System.Windows.Forms.ToolStripSeparator();
             this.editCrawlLogoFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editCSVMenuFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editGPITriggerFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -597,7 +605,11 @@ namespace JalmeMex
             this.chyTVminiWIFISetupToolStripMenuItem,
             this.toolsLogFilesToolStripMenuItem,
             this.toolStripSeparatorApps,
-            this.appsToolStripMenuItem});
+            this.appsToolStripMenuItem,
+            this.settingsToolStripMenuItem});
+            this.settingsToolStripMenuItem.Text = "&Settings...";
+            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+            this.settingsToolStripMenuItem.Click += new System.EventHandler(this.Click_settingsToolStripMenuItem);
             this.controlToolStripMenuItem.Text = "&Control";
             this.controlToolStripMenuItem.Name = "controlToolStripMenuItem";
             // 
@@ -908,6 +920,46 @@ namespace JalmeMex
             this.toolStripMenuItem_Text_Add});
             this.contextMenuStrip1_Text.Name = "contextMenuStrip1_Text";
             // 
+            // toolStripMenuItem_For_Text_Files_InsertNewline
+            // 
+            this.toolStripMenuItem_For_Text_Files_InsertNewline.Text = "Insert Newline";
+            this.toolStripMenuItem_For_Text_Files_InsertNewline.Name = "toolStripMenuItem_For_Text_Files_InsertNewline";
+            this.toolStripMenuItem_For_Text_Files_InsertNewline.Click += new System.EventHandler(this.toolStripMenuItem_For_Text_Files_InsertNewline_Click);
+            // 
+            // toolStripMenuItem_For_Text_Files_InsertTab
+            // 
+            this.toolStripMenuItem_For_Text_Files_InsertTab.Text = "Insert TAB";
+            this.toolStripMenuItem_For_Text_Files_InsertTab.Name = "toolStripMenuItem_For_Text_Files_InsertTab";
+            this.toolStripMenuItem_For_Text_Files_InsertTab.Click += new System.EventHandler(this.toolStripMenuItem_For_Text_Files_InsertTab_Click);
+            // 
+            // toolStripMenuItem_For_Text_Files_InsertDefaultColor
+            // 
+            this.toolStripMenuItem_For_Text_Files_InsertDefaultColor.Text = "Insert Default Color";
+            this.toolStripMenuItem_For_Text_Files_InsertDefaultColor.Name = "toolStripMenuItem_For_Text_Files_InsertDefaultColor";
+            this.toolStripMenuItem_For_Text_Files_InsertDefaultColor.Click += new System.EventHandler(this.toolStripMenuItem_For_Text_Files_InsertDefaultColor_Click);
+            // 
+            // toolStripMenuItem_For_Text_Files_InsertNumericFormatting
+            // 
+            this.toolStripMenuItem_For_Text_Files_InsertNumericFormatting.Text = "Insert Numeric Formatting";
+            this.toolStripMenuItem_For_Text_Files_InsertNumericFormatting.Name = "toolStripMenuItem_For_Text_Files_InsertNumericFormatting";
+            this.toolStripMenuItem_For_Text_Files_InsertNumericFormatting.Click += new System.EventHandler(this.toolStripMenuItem_For_Text_Files_InsertNumericFormatting_Click);
+            // 
+            // toolStripMenuItem_For_Text_Files_InsertNewColor
+            // 
+            this.toolStripMenuItem_For_Text_Files_InsertNewColor.Text = "Insert New Color...";
+            this.toolStripMenuItem_For_Text_Files_InsertNewColor.Name = "toolStripMenuItem_For_Text_Files_InsertNewColor";
+            this.toolStripMenuItem_For_Text_Files_InsertNewColor.Click += new System.EventHandler(this.toolStripMenuItem_For_Text_Files_InsertNewColor_Click);
+            // 
+            // toolStripMenuItem_For_Text_Files_InsertPageBreak
+            // 
+            this.toolStripMenuItem_For_Text_Files_InsertPageBreak.Text = "Insert Page Break";
+            this.toolStripMenuItem_For_Text_Files_InsertPageBreak.Name = "toolStripMenuItem_For_Text_Files_InsertPageBreak";
+            this.toolStripMenuItem_For_Text_Files_InsertPageBreak.Click += new System.EventHandler(this.toolStripMenuItem_For_Text_Files_InsertPageBreak_Click);
+            // 
+            // toolStripSeparator21
+            // 
+            this.toolStripSeparator21.Name = "toolStripSeparator21";
+            // 
             // editCrawlLogoFileToolStripMenuItem
             // 
             this.editCrawlLogoFileToolStripMenuItem.Text = "Edit Crawl Logo File...";
@@ -939,6 +991,13 @@ namespace JalmeMex
             // contextMenuStrip_For_Text_Files
             // 
             this.contextMenuStrip_For_Text_Files.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem_For_Text_Files_InsertNewline,
+            this.toolStripMenuItem_For_Text_Files_InsertTab,
+            this.toolStripMenuItem_For_Text_Files_InsertDefaultColor,
+            this.toolStripMenuItem_For_Text_Files_InsertNumericFormatting,
+            this.toolStripMenuItem_For_Text_Files_InsertNewColor,
+            this.toolStripMenuItem_For_Text_Files_InsertPageBreak,
+            this.toolStripSeparator21,
             this.editCrawlLogoFileToolStripMenuItem,
             this.editCSVMenuFileToolStripMenuItem,
             this.editGPITriggerFileToolStripMenuItem,
@@ -1887,6 +1946,7 @@ namespace JalmeMex
             // 
             this.textBox_Device_ActiveData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBox_Device_ActiveData.ContextMenuStrip = this.contextMenuStrip_Devices_ActiveData_Text;
+            this.textBox_Device_ActiveData.ContextMenu = null;  // Mono gives a TextBox its own menu, which would hide the strip
             this.textBox_Device_ActiveData.Multiline = true;
             this.textBox_Device_ActiveData.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textBox_Device_ActiveData.Visible = false;
@@ -1935,6 +1995,7 @@ namespace JalmeMex
             // 
             this.textBox_Device_Text.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBox_Device_Text.ContextMenuStrip = this.contextMenuStrip_Device_Text_Files;
+            this.textBox_Device_Text.ContextMenu = null;  // Mono gives a TextBox its own menu, which would hide the strip
             this.textBox_Device_Text.Multiline = true;
             this.textBox_Device_Text.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.textBox_Device_Text.Visible = false;
@@ -2475,6 +2536,8 @@ namespace JalmeMex
             // 
             this.comboBox_PageEffect.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_PageEffect.FormattingEnabled = true;
+            // the pages' effect types (PageTag.EffectTypes); "(None)" is the empty effect Playlist reads and writes
+            this.comboBox_PageEffect.Items.AddRange(System.Array.ConvertAll(System.Enum.GetNames(typeof(PageTag.EffectTypes)), s => (object)(s == "None" ? "(None)" : s)));
             this.comboBox_PageEffect.Location = new System.Drawing.Point(280, 26);
             this.comboBox_PageEffect.Size = new System.Drawing.Size(140, 21);
             this.comboBox_PageEffect.Name = "comboBox_PageEffect";
@@ -2784,6 +2847,7 @@ namespace JalmeMex
             // 
             this.textBox_ActiveData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBox_ActiveData.ContextMenuStrip = this.contextMenuStrip_PC_ActiveData_Text;
+            this.textBox_ActiveData.ContextMenu = null;  // Mono gives a TextBox its own menu, which would hide the strip
             this.textBox_ActiveData.Multiline = true;
             this.textBox_ActiveData.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textBox_ActiveData.Name = "textBox_ActiveData";
@@ -2852,6 +2916,7 @@ namespace JalmeMex
             // 
             this.textBox_PC_Text.Dock = System.Windows.Forms.DockStyle.Fill;
             this.textBox_PC_Text.ContextMenuStrip = this.contextMenuStrip_For_Text_Files;
+            this.textBox_PC_Text.ContextMenu = null;  // Mono gives a TextBox its own menu, which would hide the strip
             this.textBox_PC_Text.Multiline = true;
             this.textBox_PC_Text.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.textBox_PC_Text.WordWrap = false;

@@ -1313,8 +1313,9 @@ namespace JalmeMex
 	            {
 	                if (listView_Playlist.SelectedItems.Count > 0)
 	                {
-	                    // Editing changes only the visible Text of the selected line.
+	                    // Editing changes the shown text and the page text of the selected line.
 	                    listView_Playlist.SelectedItems[0].Text = frmPlaylistJumpPoint.PlaylistLine;
+	                    listView_Playlist.SelectedItems[0].SubItems[Utilities.PL_PAGE].Text = frmPlaylistJumpPoint.PlaylistLine;    // the text SavePlaylist writes
 	                }
 	                else
 	                {
@@ -1359,6 +1360,7 @@ namespace JalmeMex
 	                if (listView_Playlist.SelectedItems.Count > 0)
 	                {
 	                    listView_Playlist.SelectedItems[0].Text = frmPlaylistStep.PlaylistLine;
+	                    listView_Playlist.SelectedItems[0].SubItems[Utilities.PL_PAGE].Text = frmPlaylistStep.PlaylistLine;    // the text SavePlaylist writes
 	                }
 	                else
 	                {

@@ -1797,7 +1797,7 @@ namespace JalmeMex
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
                         this.HD300_LiveVideoTransitionSpeed = 45;
-                        if (sResponse.StartsWith("LIVE_VIDEO_TRANSITION_SPEED=") && (sResponse.Length > 27))
+                        if (sResponse.StartsWith("LIVE_VIDEO_TRANSITION_SPEED=") && (sResponse.Length > 28))
                         {
                             sTemp = sResponse.Substring(28).Trim();
                         }

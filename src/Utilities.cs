@@ -9,6 +9,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -538,13 +539,18 @@ namespace JalmeMex
         }
 
         /// <summary>
-        /// The text shown for a playlist line: a timed read-page line shows its page in place of
-        /// the read-page command, "&lt;O&gt; \PS\T\T\123045\[\RP\[News]\]\\" as
-        /// "&lt;O&gt; \PS\T\T\123045\[News]\\". Other lines show as they are.
+        /// The text shown for a playlist line (the page column keeps the full line): a block start
+        /// "&lt;O&gt; \PB\S\N[Evening]\T\T\180000\223000\\" shows as "[Evening] START -- \T\T\180000\223000",
+        /// its end as "[Evening] END --", a read-page timer "&lt;O&gt; \PS\T\T\123045\[\RP\[News]\]\\"
+        /// as "[News] \PS\T\T\123045\", an ALERT file trigger "&lt;O&gt;&lt;FT&gt;[News]/path/file" as
+        /// "ALERT [News]/path/file". Other lines (pages, &lt;JP&gt;, &lt;BM&gt;, steps) show as they are.
         /// </summary>
         public static string HideReadPageText(string sPage)
         {
-            return System.Text.RegularExpressions.Regex.Replace(sPage ?? "", @"\[\\RP\\\[(.*?)\]\\\]", "[$1]");
+            string s = Regex.Replace(sPage ?? "", @"^<O> \\PB\\S\\N(\[[^\]]*\])(.*)\\\\$", "$1 START -- $2");
+            s = Regex.Replace(s, @"^<O> \\PB\\E\\N(\[[^\]]*\])\\\\$", "$1 END --");
+            s = Regex.Replace(s, @"^<O> (\\PS\\T\\.*)\[\\RP\\(\[.*\])\\\]\\\\$", "$2 $1");
+            return Regex.Replace(s, "^<O><FT>", "ALERT ");
         }
 
         /// <summary>The tooltip of a playlist line: what kind of line it is, then its full text.</summary>

@@ -1,0 +1,259 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using JalmeMex;
+using PlaybackUnitStandIn;
+using Xunit;
+
+namespace EvreBex.Tests
+{
+    /// <summary>
+    /// The unit jobs against the playback-unit stand-in hosted in-process on 127.0.0.1 (on a port
+    /// of its own, set in the program's settings as the user would).
+    /// </summary>
+    public class DevicesTests : IDisposable
+    {
+        private readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "evb-devices-" + Guid.NewGuid().ToString("N"));
+        private readonly PlaybackUnit m_Unit = null;
+        private readonly MainForm m_Main;
+        private readonly Devices m_Devices;
+
+        public DevicesTests()
+        {
+            // CEthernetIO reads the port as a 16-bit number, so the unit takes a free one below 32768.
+            for (int iPort = 21002; m_Unit == null; iPort++)
+            {
+                try { m_Unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit"), iPort); }
+                catch (System.Net.Sockets.SocketException) { }
+            }
+            string sVersion = "test";
+            string[] args = new string[0];
+            m_Main = new MainForm(ref sVersion, ref args);
+            // no first-start dialogs (timer3) popping up over the ones these tests answer
+            ((Timer)typeof(MainForm).GetField("timer3", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main)).Enabled = false;
+            m_Main.mSettings.Port = m_Unit.Port;
+            m_Main.mSettings.EthernetTimeoutSeconds = 5;
+            m_Devices = m_Main.mDevices;
+            m_Devices.BridarixTVIP = "127.0.0.1";
+        }
+
+        public void Dispose()
+        {
+            m_Unit.Stop();
+            m_Main.Dispose();
+            try { Directory.Delete(m_sFolder, true); } catch (IOException) { }
+        }
+
+        private string PcPage(string sName, byte[] data, DateTime dt)
+        {
+            Directory.CreateDirectory(Path.Combine(m_sFolder, "pc", "Show", "CF", "pages"));
+            // built the program's way (project folder + "\CF\pages\" + name)
+            string sPath = Path.Combine(m_sFolder, "pc", "Show") + "\\CF\\pages\\" + sName;
+            File.WriteAllBytes(sPath, data);
+            File.SetLastWriteTime(sPath, dt);
+            return sPath;
+        }
+
+        private string UnitPage(string sName, byte[] data, DateTime dt)
+        {
+            string sPath = Path.Combine(m_Unit.ProjectFolder("pages"), sName);
+            File.WriteAllBytes(sPath, data);
+            File.SetLastWriteTime(sPath, dt);
+            return sPath;
+        }
+
+        /// <summary>Lists the unit's pages and runs the program's PC/unit comparison on the two lists.</summary>
+        private void Compare(ListView pcList, ListView unitList)
+        {
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("pages"));
+            unitList.Items.Clear();
+            foreach (FileEntry fe in m_Devices.PageFileList)
+            {
+                unitList.Items.Add(fe.FileName);
+            }
+            ComboBox projects = new ComboBox() { Text = Path.Combine(m_sFolder, "pc", "Show") };
+            ComboBox units = new ComboBox() { Text = "Stand-in (127.0.0.1)" };
+            m_Devices.ComparePCFilesWithDeviceFiles(ref pcList, ref unitList, ref projects, ref units, "pages");
+        }
+
+        [Fact]
+        public void PageSentToTheUnitArrivesAndThenComparesAsTheSame()
+        {
+            byte[] data = Enumerable.Range(0, 70000).Select(i => (byte)(i * 7)).ToArray();
+            string sPcFile = PcPage("Welcome.ctv", data, new DateTime(2024, 5, 6, 10, 20, 30));
+            ListView pcList = new ListView();
+            ListView unitList = new ListView();
+            pcList.Items.Add("Welcome.ctv");
+
+            Compare(pcList, unitList);
+            Assert.Equal(Color.Red, pcList.Items[0].ForeColor);        // not on the unit yet
+
+            m_Devices.CopyProjectFileFrom_PC_To_BridarixTV("Welcome.ctv", sPcFile, "pages");
+
+            Assert.Equal(data, File.ReadAllBytes(Path.Combine(m_Unit.ProjectFolder("pages"), "Welcome.ctv")));
+            Compare(pcList, unitList);
+            Assert.Equal("Welcome.ctv", unitList.Items[0].Text);
+            Assert.Equal(SystemColors.WindowText, pcList.Items[0].ForeColor);
+            Assert.Equal(SystemColors.WindowText, unitList.Items[0].ForeColor);
+        }
+
+        [Fact]
+        public void ComparisonMarksNewerDifferentAndUnitOnlyFiles()
+        {
+            DateTime dt = new DateTime(2024, 1, 2, 3, 4, 5);
+            PcPage("Newer.ctv", new byte[10], dt.AddMinutes(5));
+            UnitPage("Newer.ctv", new byte[10], dt);
+            PcPage("Resized.ctv", new byte[10], dt);
+            UnitPage("Resized.ctv", new byte[12], dt);
+            PcPage("Older.ctv", new byte[10], dt);
+            UnitPage("Older.ctv", new byte[10], dt.AddMinutes(5));
+            UnitPage("UnitOnly.ctv", new byte[3], dt);
+            ListView pcList = new ListView();
+            ListView unitList = new ListView();
+            foreach (string s in new[] { "Newer.ctv", "Resized.ctv", "Older.ctv" })
+            {
+                pcList.Items.Add(s);
+            }
+
+            Compare(pcList, unitList);
+
+            Assert.Equal(Color.Blue, pcList.Items[0].ForeColor);        // PC newer
+            Assert.Equal(Color.Purple, pcList.Items[1].ForeColor);      // same time, size differs
+            Assert.Equal(SystemColors.WindowText, pcList.Items[2].ForeColor);
+            Func<string, Color> unitColor = s => unitList.Items.Cast<ListViewItem>().First(i => i.Text == s).ForeColor;
+            Assert.Equal(Color.Blue, unitColor("Older.ctv"));           // unit newer
+            Assert.Equal(Color.Red, unitColor("UnitOnly.ctv"));         // not on the PC
+        }
+
+        [Fact]
+        public void FileFetchedFromTheUnitMatchesAndDeleteRemovesItThere()
+        {
+            byte[] data = Enumerable.Range(0, 40000).Select(i => (byte)i).ToArray();
+            string sUnitFile = Path.Combine(m_Unit.ProjectFolder("playlist"), "playlist.txt");
+            File.WriteAllBytes(sUnitFile, data);
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("playlist"));
+            string sPcProject = Path.Combine(m_sFolder, "pc", "Show");
+            Directory.CreateDirectory(Path.Combine(sPcProject, "CF", "playlist"));
+            ComboBox projects = new ComboBox() { Text = sPcProject };
+
+            m_Devices.copyPlaylistToPCToolStripMenuItem_Click(null, null, ref projects);
+
+            Assert.Equal(data, File.ReadAllBytes(Path.Combine(sPcProject, "CF", "playlist", "playlist.txt")));
+
+            // The delete asks first (Form_YesToAll); answer Yes.
+            Timer answer = new Timer() { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                Form ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Form_YesToAll);
+                if (ask != null)
+                {
+                    answer.Stop();
+                    ((Button)ask.Controls.Find("button_Form_YesToAll_Yes", true)[0]).PerformClick();
+                }
+            };
+            answer.Start();
+            Assert.True(m_Devices.DeleteBridarixTVFile("\\CF\\playlist\\playlist.txt", 1));
+            answer.Dispose();
+
+            Assert.False(File.Exists(sUnitFile));
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("playlist"));
+            Assert.Null(m_Devices.findBridarixTVFile("playlist.txt", "playlist"));
+        }
+
+        [Fact]
+        public void PlayPauseStopRestartAndFullVideoReachTheUnit()
+        {
+            m_Devices.button_Device_Play_Click(null, null);
+            WaitFor(() => m_Unit.Playing && !m_Unit.Paused);
+            m_Devices.button_Device_Pause_Click(null, null);
+            WaitFor(() => m_Unit.Paused);
+            m_Devices.button_Device_Stop_Click(null, null);
+            WaitFor(() => !m_Unit.Playing);
+            m_Devices.button_Devices_Restart_Click(null, null);
+            WaitFor(() => m_Unit.Playing && m_Unit.Received.Contains("PT"));
+            m_Devices.button_Devices_FullVideo_Click(null, null);
+            WaitFor(() => m_Unit.CurrentPage == "<FULL VIDEO>");
+
+            // page on screen
+            string sPage = "";
+            Assert.True(m_Devices.GetCurrentDisplayingPage(ref sPage));
+            Assert.Equal("<FULL VIDEO>", sPage.Trim('\0'));
+        }
+
+        [Fact]
+        public void StatusAndDiskUsageComeFromTheUnit()
+        {
+            int iPercent = -1;
+            Assert.True(m_Devices.LoadDiskUsage(ref iPercent));
+            DriveInfo drive = new DriveInfo(Path.GetPathRoot(m_sFolder));
+            int iExpected = 100 - (int)((float)(drive.AvailableFreeSpace / 4096) / (drive.TotalSize / 4096) * 100.0);
+            Assert.InRange(iPercent, iExpected - 1, iExpected + 1);
+
+            Devices devices = m_Devices;
+            using (Form_BridarixTVStatusInfo status = new Form_BridarixTVStatusInfo("127.0.0.1", m_Main.Util, ref devices))
+            {
+                TextBox text = (TextBox)status.Controls.Find("textBox_Status", true)[0];
+                Assert.Contains("Current project: " + m_Unit.CurrentProject, text.Text);
+                Assert.Contains(PlaybackUnit.Version, text.Text);
+            }
+        }
+
+        [Fact]
+        public void UnreachableUnitFailsWithoutThrowing()
+        {
+            m_Unit.Stop();
+            int iPercent = -1;
+            Assert.False(m_Devices.LoadDiskUsage(ref iPercent));
+            Assert.False(m_Devices.Refresh_BridarixTV_Device_Files("pages"));
+        }
+
+        // The download service's own FTP client against a served FTP server (Debian's python3-pyftpdlib).
+        [Fact]
+        public void DownloadServiceListsAndFetchesAProjectOverFtp()
+        {
+            string sRoot = Path.Combine(m_sFolder, "ftp");
+            Directory.CreateDirectory(Path.Combine(sRoot, "Show", "CF", "pages"));
+            byte[] data = Enumerable.Range(0, 100000).Select(i => (byte)(i % 251)).ToArray();
+            File.WriteAllBytes(Path.Combine(sRoot, "Show", "CF", "pages", "news.ctv"), data);
+            int iPort = 21121 + new Random().Next(500);
+            System.Diagnostics.Process server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
+                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d {1} -u feeduser -P secret", iPort, sRoot)) { UseShellExecute = false });
+            try
+            {
+                WaitFor(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", iPort).Close(); return true; } catch (System.Net.Sockets.SocketException) { return false; } });
+                m_Main.mSettings.ChyTVNet_URL = "127.0.0.1:" + iPort;
+                m_Main.mSettings.ChyTVNet_Login = "feeduser";
+                m_Main.mSettings.ChyTVNet_Password = ClassAES.Encrypt("secret", System.Text.Encoding.ASCII.GetBytes("YOUR_KEY_HERE"));
+                ClassBridarixTVDotNet dotNet = new ClassBridarixTVDotNet() { Settings = m_Main.mSettings };
+                CBridarixTVDotNetUpdateInfo info = new CBridarixTVDotNetUpdateInfo() { m_CBridarixTVDotNet = dotNet };
+
+                Assert.True(dotNet.LoadFromServer("Show", ref info));
+                FileObj file = (FileObj)info.m_aFilesOnServer.Cast<object>().Single();
+                Assert.Equal("Show/CF/pages/news.ctv", file.remoteName);
+                Assert.Equal(data.Length, file.size);
+
+                file.localName = Path.Combine(m_sFolder, "news.ctv");
+                Assert.True(dotNet.LoginToServer(ref info));
+                dotNet.CopyFileFromServer(ref info, file);
+                dotNet.CloseConnection(ref info);
+                Assert.Equal(data, File.ReadAllBytes(file.localName));
+            }
+            finally
+            {
+                server.Kill();
+            }
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(5);
+            while (!condition() && DateTime.Now < end)
+            {
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(condition());
+        }
+    }
+}

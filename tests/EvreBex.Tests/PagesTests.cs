@@ -1,0 +1,244 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalmeMex;
+using Xunit;
+
+namespace EvreBex.Tests
+{
+    // Pages and media: page files, TGA logos, flipbooks, thumbnails and the clip players.
+    public class PagesTests : IDisposable
+    {
+        private readonly string m_sProject = Path.Combine(Path.GetTempPath(), "evb-pages-" + Guid.NewGuid().ToString("N"));
+        private readonly Utilities m_Util = new Utilities();
+
+        public PagesTests()
+        {
+            foreach (string s in new[] { "Pages", "Logos", "Flipbooks", "AUDIO", "VCLIPS", "src" })
+                Directory.CreateDirectory(Path.Combine(m_sProject, "CF", s));
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(m_sProject, true); } catch { }
+        }
+
+        private string PagesDir { get { return m_sProject + "\\CF\\Pages"; } }
+
+        // A w x h true-colour TGA (24 bits), rows bottom first; bRle writes each row as one run.
+        private string WriteTga(string sName, int w, int h, Func<int, int, Color> pixel, bool bRle)
+        {
+            string sPath = Path.Combine(m_sProject, "CF", "src", sName);
+            using (BinaryWriter bw = new BinaryWriter(File.Create(sPath)))
+            {
+                bw.Write(new byte[] { 0, 0, (byte)(bRle ? 10 : 2), 0, 0, 0, 0, 0, 0, 0, 0, 0 });
+                bw.Write((short)w); bw.Write((short)h); bw.Write((byte)24); bw.Write((byte)0);
+                for (int y = h - 1; y >= 0; y--)
+                {
+                    if (bRle) { bw.Write((byte)(0x80 | (w - 1))); }
+                    for (int x = 0; x < (bRle ? 1 : w); x++)
+                    {
+                        Color c = pixel(x, y);
+                        bw.Write(c.B); bw.Write(c.G); bw.Write(c.R);
+                    }
+                }
+            }
+            return sPath;
+        }
+
+        private static void AssertColor(Color expected, Color actual)
+        {
+            Assert.Equal(expected.ToArgb(), actual.ToArgb());
+        }
+
+        private Form_CreateBridarixTVFile NewCreator()
+        {
+            EvreBexSettings settings = new EvreBexSettings();
+            Utilities util = m_Util;
+            Form_CreateBridarixTVFile f = new Form_CreateBridarixTVFile(ref settings, ref util, null);
+            f.BridarixTVPageWidth = 1280;
+            f.BridarixTVPageHeight = 720;
+            return f;
+        }
+
+        // A page made from a picture is saved compressed, then reloads with its CLIP tag and its
+        // logo; the thumbnail and the preview tree are drawn from it.
+        [Fact]
+        public void CreatedPageReloadsWithItsClipAndShowsInThumbnailAndPreview()
+        {
+            string sTga = WriteTga("red.tga", 64, 32, (x, y) => Color.Red, true);
+            Logos logo = new Logos();
+            Assert.Equal(Utilities.Load_Results.Success, logo.LoadLogoFile(sTga));
+            string sPage = PagesDir + "\\red.ctv";
+            using (Form_CreateBridarixTVFile f = NewCreator())
+            {
+                MethodInfo save = typeof(Form_CreateBridarixTVFile).GetMethod("SaveAsBridarixTVPage", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True((bool)save.Invoke(f, new object[] { sPage, logo, 0 }));
+            }
+
+            CTV_Page pg = new CTV_Page();
+            pg.Util = m_Util;
+            Assert.Equal(CTV_Page.Load_Results.Success, pg.Load(sPage, ""));
+            Assert.Equal(new Size(1280, 720), pg.Size);
+            ClipTag clip = Assert.IsType<ClipTag>(Assert.Single(pg.ArrTags.ToArray()));
+            Assert.Equal(1, clip.PictureId);
+            Assert.Equal(1, pg.GetClipCount());
+
+            Bitmap thumb = (Bitmap)Imaging.CreateThumbnailWithClipImage(pg.BackgroundImage, 200, 150, Color.Transparent, true, pg);
+            Point center = new Point((int)((clip.BoundsX + clip.BoundsWidth / 2) * 200 / 1280), (int)((clip.BoundsY + clip.BoundsHeight / 2) * 150 / 720));
+            AssertColor(Color.Red, thumb.GetPixel(center.X, center.Y));
+            AssertColor(Color.Black, ((Bitmap)pg.BackgroundImage).GetPixel(640, 360));
+
+            Preview preview = new Preview();
+            preview.CTV_Page.Util = m_Util;
+            Panel panel = new Panel();
+            TreeView tree = new TreeView();
+            tree.Nodes.Add("Background");
+            tree.Nodes.Add("Tags");
+            PropertyGrid grid = new PropertyGrid();
+            preview.OpenPageForPreview("red.ctv", ref panel, ref tree, ref grid, m_sProject);
+            Assert.Equal("Graphic", Assert.Single(tree.Nodes[1].Nodes.Cast<TreeNode>()).Text);
+        }
+
+        // What the unit reads: each tag writes back the line it was read from.
+        [Theory]
+        [InlineData("<RS232> {10,20,300,40}{PLAY 1}")]
+        [InlineData("<CLIP> {10,20,300,200}{P7}{DP}{AT 50}")]
+        public void TagWritesBackTheLineItWasReadFrom(string sLine)
+        {
+            CTV_Page pg = new CTV_Page();
+            Assert.Equal(sLine, PageTag.Parse(pg, sLine).ToChyTVString());
+        }
+
+        // A line that names no known tag is kept, so a page saved again does not lose it.
+        [Fact]
+        public void UnknownTagKeepsItsLine()
+        {
+            CTV_Page pg = new CTV_Page();
+            PageTag tag = PageTag.Parse(pg, "<SOMETHINGNEW> {1,2,3,4}{X 9}");
+            Assert.IsType<UnknownTag>(tag);
+            Assert.Contains("SOMETHINGNEW", tag.ToChyTVString());
+            Assert.Contains("{X 9}", tag.ToChyTVString());
+        }
+
+        // TGA: run-length and raw rows, bottom-first rows land top-first in the bitmap.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void TgaLoadsRowsInPictureOrder(bool bRle)
+        {
+            string sTga = WriteTga("rows.tga", 3, 2, (x, y) => y == 0 ? Color.Blue : Color.Lime, bRle);
+            Bitmap bmp = new TargaImage().LoadTargaImage(sTga);
+            Assert.Equal(new Size(3, 2), bmp.Size);
+            AssertColor(Color.Blue, bmp.GetPixel(2, 0));
+            AssertColor(Color.Lime, bmp.GetPixel(0, 1));
+        }
+
+        // A TGA logo is converted to the unit's .ctl logo and shows again from it.
+        [Fact]
+        public void TgaLogoSavedAsCtlLoadsBack()
+        {
+            string sTga = WriteTga("logo.tga", 5, 4, (x, y) => x < 2 ? Color.Yellow : Color.Navy, false);
+            using (Form_CreateBridarixTVFile f = NewCreator())
+            {
+                f.CreateBridarixTVLogo(sTga, m_sProject + "\\CF", "Logos");
+            }
+            Logos logo = new Logos();
+            Assert.Equal(Utilities.Load_Results.Success, logo.LoadLogoFile(m_sProject + "\\CF\\Logos\\logo.ctl"));
+            Assert.Equal(5, logo.Width);
+            Assert.Equal(4, logo.Height);
+            AssertColor(Color.Yellow, logo.Image.GetPixel(1, 3));
+            AssertColor(Color.Navy, logo.Image.GetPixel(4, 0));
+        }
+
+        // A flipbook made from numbered TGA frames steps forward frame by frame and stops at the last.
+        [Fact]
+        public void FlipbookStepsThroughItsFrames()
+        {
+            Color[] colors = { Color.Red, Color.Lime, Color.Blue };
+            for (int i = 0; i < colors.Length; i++)
+                WriteTga("anim00" + i + ".tga", 8, 6, (x, y) => colors[i], false);
+            string sCtf = m_sProject + "\\CF\\Flipbooks\\anim.ctf";
+            TextBox tb = new TextBox();
+            ProgressBar pb = new ProgressBar();
+            using (Form_CreateBridarixTVFile f = NewCreator())
+            {
+                f.SaveAsBridarixTVFLipbookFile(Path.Combine(m_sProject, "CF", "src", "anim000.tga"), sCtf, "anim", "000", ref tb, ref pb);
+            }
+
+            Flipbooks fb = new Flipbooks();
+            Assert.Equal(Utilities.Load_Results.Success, fb.LoadFlipbookFile(sCtf));
+            Assert.True(fb.NumFrames >= 2);
+            PictureBox pic = new PictureBox();
+            PropertyGrid grid = new PropertyGrid();
+            SplitContainer split = new SplitContainer { Width = 200 };
+            ToolStripContainer strip = new ToolStripContainer { Location = new Point(0, 100) };
+            for (int i = 0; i < fb.NumFrames + 1; i++)
+            {
+                if (i == 0)
+                    fb.button_Flipbooks_Rewind_Click(null, EventArgs.Empty, ref pic, ref grid, ref split, ref strip);
+                else
+                    fb.button_Flipbooks_Next_Click(null, EventArgs.Empty, ref pic, ref grid, ref split, ref strip);
+                int iExpected = Math.Min(i, fb.NumFrames - 1);
+                Assert.Equal(iExpected, fb.CurrentFrameDisplayed);
+                Bitmap shown = (Bitmap)pic.Image;
+                AssertColor(colors[iExpected], shown.GetPixel(shown.Width / 2, shown.Height / 2));
+            }
+        }
+
+        // A saved thumbnail is used until the page is written again.
+        [Fact]
+        public void ThumbnailIsReusedUntilThePageChanges()
+        {
+            string sPage = PagesDir + "\\p.ctv";
+            File.WriteAllText(sPage, "x");
+            File.SetLastWriteTime(sPage, DateTime.Now.AddMinutes(-5));
+            Imaging.SaveThumbnail(new Bitmap(4, 3), sPage);
+            Image img = null;
+            Assert.True(Imaging.LoadThumbnail(ref img, sPage));
+            Assert.Equal(new Size(4, 3), img.Size);
+            File.SetLastWriteTime(sPage, DateTime.Now.AddMinutes(5));
+            Assert.False(Imaging.LoadThumbnail(ref img, sPage));
+        }
+
+        // Clips are listed; a selected audio clip of a playable kind goes to the player, another
+        // kind closes it; a video clip plays on selection.
+        [Fact]
+        public void SelectedClipsReachThePlayer()
+        {
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "AUDIO", "a.mp3"), "x");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "AUDIO", "b.txt"), "x");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "VCLIPS", "v.mp4"), "x");
+            AxWMPLib.AxWindowsMediaPlayer player = new AxWMPLib.AxWindowsMediaPlayer();
+
+            Audio audio = new Audio();
+            audio.Util = m_Util;
+            ListView list = new ListView();
+            list.CreateControl();
+            audio.OpenProjectAudioClips(ref list, m_sProject);
+            Assert.Equal(2, list.Items.Count);
+            foreach (ListViewItem item in list.Items)
+                item.Selected = item.Text == "a.mp3";
+            audio.listView1_AudioClips_SelectedIndexChanged(null, EventArgs.Empty, ref list, ref player);
+            Assert.EndsWith("a.mp3", player.URL);
+            Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, player.playState);
+            foreach (ListViewItem item in list.Items)
+                item.Selected = item.Text == "b.txt";
+            audio.listView1_AudioClips_SelectedIndexChanged(null, EventArgs.Empty, ref list, ref player);
+            Assert.Equal("", player.URL);
+
+            VideoClips clips = new VideoClips();
+            clips.Util = m_Util;
+            ListView vlist = new ListView();
+            vlist.CreateControl();
+            clips.OpenProjectVideoClips(ref vlist, m_sProject);
+            ListViewItem v = Assert.Single(vlist.Items.Cast<ListViewItem>());
+            v.Selected = true;
+            clips.listView1_VideoClips_SelectedIndexChanged(null, EventArgs.Empty, ref vlist, ref player);
+            Assert.EndsWith("v.mp4", player.URL);
+        }
+    }
+}

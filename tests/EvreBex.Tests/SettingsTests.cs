@@ -1,0 +1,162 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JalmeMex;
+using PlaybackUnitStandIn;
+using Xunit;
+
+namespace EvreBex.Tests
+{
+    /// <summary>
+    /// The settings dialog against the playback-unit stand-in hosted in-process on 127.0.0.1 (on a
+    /// port of its own, set in the program's settings as the user would).
+    /// </summary>
+    public class SettingsTests : IDisposable
+    {
+        private readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "evb-settings-" + Guid.NewGuid().ToString("N"));
+        private readonly PlaybackUnit m_Unit = null;
+        private readonly MainForm m_Main;
+
+        public SettingsTests()
+        {
+            for (int iPort = 23002; m_Unit == null; iPort++)
+            {
+                try { m_Unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit"), iPort); }
+                catch (System.Net.Sockets.SocketException) { }
+            }
+            string sVersion = "test";
+            string[] args = new string[0];
+            m_Main = new MainForm(ref sVersion, ref args);
+            typeof(EvreBexSettings).GetProperty("Port").SetValue(m_Main.mSettings, m_Unit.Port);
+            typeof(EvreBexSettings).GetProperty("EthernetTimeoutSeconds").SetValue(m_Main.mSettings, 5);
+        }
+
+        public void Dispose()
+        {
+            m_Unit.Stop();
+            m_Main.Dispose();
+            try { Directory.Delete(m_sFolder, true); } catch (IOException) { }
+        }
+
+        private FormSettings OpenSettings()
+        {
+            Utilities util = m_Main.Util;
+            EvreBexSettings settings = m_Main.mSettings;
+            ComboBox projects = m_Main.comboBox_CurrentDeviceProject;
+            Devices devices = m_Main.mDevices;
+            FormSettings form = new FormSettings(0, util, ref settings, ref projects, ref devices);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>Selects the stand-in in the dialog's unit list, as a click on it does.</summary>
+        private static void SelectUnit(FormSettings form)
+        {
+            ListBox units = Get<ListBox>(form, "listBox_FormSettings_Devices");
+            units.Items.Clear();
+            units.Items.Add(new MyListBoxItem(Color.Blue, "Stand-in (127.0.0.1)", false));
+            // The dialog's own list (the saved units) may be empty here, and filling it leaves
+            // InternalChange set then.
+            form.InternalChange = false;
+            units.SelectedIndex = 0;
+        }
+
+        private static T Get<T>(object o, string sName)
+        {
+            return (T)o.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Call(object o, string sName, params object[] args)
+        {
+            o.GetType().GetMethod(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        [Fact]
+        public void DialogOpensWithEveryTabIncludingTheLayoutOfPartThree()
+        {
+            using (FormSettings form = OpenSettings())
+            {
+                TabControl tabs = Get<TabControl>(form, "tabControl_FormSettings");
+                Assert.Equal(new[] { "General", "A/V/O", "Authoring", "Application", "SW Update", "EAS" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+                // InitializeComponentPart3 lays out the HD153 tab set and the SD Other tab.
+                Assert.Equal(new[] { "Audio", "Video", "Other", "HD153" }, Get<TabControl>(form, "tabControl_AVO_HD153").TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.Same(Get<TabPage>(form, "tabPage_FormSettings_SD_Other"), Get<GroupBox>(form, "groupBox_FormSettings_AVO_SD_RS232").Parent);
+            }
+        }
+
+        [Fact]
+        public void ProgramSettingsChangedOnTheApplicationPageAreSavedAndReadBack()
+        {
+            string sFile = Utilities.Get_ChyTVTools_FilePath(0);
+            byte[] before = File.Exists(sFile) ? File.ReadAllBytes(sFile) : null;
+            try
+            {
+                using (FormSettings form = OpenSettings())
+                {
+                    Get<NumericUpDown>(form, "numericUpDown_FormSettings_Application_AD_From").Value = 17;
+                    ListBox scaling = Get<ListBox>(form, "listBox_FormSettings_Authoring_Font_Scaling");
+                    scaling.SelectedIndex = scaling.Items.IndexOf("2.00");
+                    Call(form, "SaveQuaveZaTools_Settings");
+                }
+                EvreBexSettings read = new EvreBexSettings();
+                Assert.True(read.GetEvreBexSettings_FromXML());
+                Assert.Equal("17", read.ADPageLow);
+                Assert.Equal("2.00", read.FontScaling);
+            }
+            finally
+            {
+                if (before != null) File.WriteAllBytes(sFile, before); else File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void ModelTabReadsTheUnitAndAChangeWrittenToItIsReadBack()
+        {
+            using (FormSettings form = OpenSettings())
+            {
+                SelectUnit(form);
+                Assert.Contains("7.40", Get<Label>(form, "label_FormSettings_General_Version_From_Device").Text);
+                Get<TextBox>(form, "textBox_AVO_HD151_Infor_Display_Time_Value").Text = "12";
+                Get<RadioButton>(form, "radioButton_AVO_HD151_Portrait_Left").Checked = true;
+                Call(form, "Click_radioButton_AVO_HD151_Portrait_Left", null, EventArgs.Empty);
+                Call(form, "SaveAVO");
+            }
+            Assert.Contains(@"SI\DSPINF\12", m_Unit.Received);
+            using (FormSettings form = OpenSettings())
+            {
+                SelectUnit(form);
+                Assert.Equal("12", Get<TextBox>(form, "textBox_AVO_HD151_Infor_Display_Time_Value").Text);
+                Assert.True(Get<RadioButton>(form, "radioButton_AVO_HD151_Portrait_Left").Checked);
+            }
+        }
+
+        [Fact]
+        public void SoftwareUpdateSendsAFileToTheUnitAndFetchesItBack()
+        {
+            string sPC = Path.Combine(m_sFolder, "pc");
+            Directory.CreateDirectory(sPC);
+            byte[] data = { 1, 2, 3, 4, 5 };
+            File.WriteAllBytes(Path.Combine(sPC, "app.bin"), data);
+            using (FormSettings form = OpenSettings())
+            {
+                SelectUnit(form);
+                form.LastEXEFolderSelected = sPC;
+                TabControl tabs = Get<TabControl>(form, "tabControl_FormSettings");
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "SW Update");
+                ListView pcFiles = Get<ListView>(form, "listView_SWUpdate_From_PC_Files");
+                pcFiles.Items.Cast<ListViewItem>().Single(i => i.Text == "app.bin").Selected = true;
+                Call(form, "DragDrop_SWUpdate_To_BridarixTV", null, null);
+
+                ListView unitFiles = Get<ListView>(form, "listView_SWUpdate_To_QuaveZa");
+                ListViewItem sent = unitFiles.Items.Cast<ListViewItem>().Single(i => i.Text == "app.bin");
+                File.Delete(Path.Combine(sPC, "app.bin"));
+                sent.Selected = true;
+                Call(form, "DragDrop_SWUpdate_To_PC", null, null);
+            }
+            Assert.Equal(data, File.ReadAllBytes(Path.Combine(sPC, "app.bin")));
+        }
+    }
+}
