@@ -84,7 +84,7 @@ namespace JalmeMex
             int j = 0;
             int n = 1; // sequence number
 
-            msProjectActiveDataPath = sProjectPath + "\\CF\\AD\\";
+            msProjectActiveDataPath = sProjectPath + "\\CF\\ad\\";
 
             listView_ActiveData.Items.Clear();
             // Rows are laid out once at EndUpdate instead of after each of the 10,000 adds.

@@ -38,7 +38,7 @@ namespace JalmeMex
         private void GetAudioFiles(ref ListView listView1_AudioClips, string sProjectPath)
         {
 
-             msProjectAudioClipsFilePath  = sProjectPath + "\\CF\\AUDIO\\";
+             msProjectAudioClipsFilePath  = sProjectPath + "\\CF\\audio\\";
 
             try
             {

@@ -118,7 +118,7 @@ namespace JalmeMex
 
         private void GetFlipbookFiles(ref ListView listView1_Flipbooks, string sProjectPath)
         {
-            msProjectFlipbooksFilePath = sProjectPath + "\\CF\\FLIPBOOKS\\";
+            msProjectFlipbooksFilePath = sProjectPath + "\\CF\\flipbooks\\";
             try
             {
                 foreach (string sFileName in System.IO.Directory.GetFiles(msProjectFlipbooksFilePath, "*.ctf"))

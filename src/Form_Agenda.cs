@@ -295,10 +295,10 @@ namespace JalmeMex
                 }
                 CreateChyTVFileListOfNumberedFiles(listBoxChyTVPages_Displayed);
 
-                TextDirectory = sPCProjectPath + @"\CF\Text\";
-                PageDirectory = sPCProjectPath + @"\CF\Pages\";
-                LogoDirectory = sPCProjectPath + @"\CF\Logos\";
-                FlipbookDirectory = sPCProjectPath + @"\CF\Flipbooks\";
+                TextDirectory = sPCProjectPath + @"\CF\text\";
+                PageDirectory = sPCProjectPath + @"\CF\pages\";
+                LogoDirectory = sPCProjectPath + @"\CF\logos\";
+                FlipbookDirectory = sPCProjectPath + @"\CF\flipbooks\";
 
                 Settings = mSettings;
 
@@ -323,7 +323,7 @@ namespace JalmeMex
                 }
 
                 TempFileFromDevice = bTempFileFromDevice;
-                TextDirectory = sPCProjectPath + @"\CF\Text\";
+                TextDirectory = sPCProjectPath + @"\CF\text\";
 
                 Load_AgendaCSV_FileListComboBox(ref listView_Text1);
 
@@ -420,7 +420,7 @@ namespace JalmeMex
                         LoadCSVFileIntoGrid(csvfilePath);
 
                         OrgCSVFileText = CreateCSVString();
-                        TextDirectory = sPCProjectPath + @"\CF\Text\";
+                        TextDirectory = sPCProjectPath + @"\CF\text\";
                         CSVFileName = (csvfilePath);
                         comboBox_CSVSourceFileName.Text = CSVFileName;
                     }

@@ -38,11 +38,11 @@ namespace JalmeMex
             mbNewFile = (sFileName == "<new>");
 
             if (mbNewFile)
-                msFilePath = sProjectPath + @"\CF\Text\";
+                msFilePath = sProjectPath + @"\CF\text\";
             else if (bDevice)
                 msFilePath = sFileName;        // temporary copy of the unit's file
             else
-                msFilePath = sProjectPath + @"\CF\Text\" + sFileName;
+                msFilePath = sProjectPath + @"\CF\text\" + sFileName;
         }
 
         private void Load_Form_CSVFileNewEdit(object sender, EventArgs e)

@@ -87,7 +87,7 @@ namespace JalmeMex {
         private void GetLogoFiles(ref ListView listView1_Logos, string sProjectPath) {
             try {
                 //Set project Logos Path
-                msProjectLogosFilePath = sProjectPath + "\\CF\\LOGOS\\";
+                msProjectLogosFilePath = sProjectPath + "\\CF\\logos\\";
                 string[] FileEntries;
                 //Find .ctl files and populate the list view
                 FileEntries = Directory.GetFiles(msProjectLogosFilePath, "*.ctl");

@@ -260,7 +260,7 @@ namespace JalmeMex
             if (Item != null && Item.Text.Length > 0)
             {
                 // Page files live under <project>\CF\Pages; only the first selected item is used.
-                sEditFilePathAndName = comboBox_ProjectFolders.Text + "\\CF\\Pages\\" + Item.Text;
+                sEditFilePathAndName = comboBox_ProjectFolders.Text + "\\CF\\pages\\" + Item.Text;
             }
 
             // this is the last step in starting author in "editing" mode

@@ -44,7 +44,7 @@ namespace JalmeMex
                 {
                     // The clip is looked up under the selected project folder's CF\AUDIO subfolder
                     // by its list text.
-                    string sPath = comboBox_ProjectFolders.Text + @"\CF\AUDIO\" + listView_PC_AudioClip_Files.SelectedItems[0].Text;
+                    string sPath = comboBox_ProjectFolders.Text + @"\CF\audio\" + listView_PC_AudioClip_Files.SelectedItems[0].Text;
 
                     // Get the Parent Folder
                     var objFolder = shell.NameSpace(Path.GetDirectoryName(sPath));

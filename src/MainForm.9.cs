@@ -16,14 +16,14 @@ namespace JalmeMex
             {
                 PauseFolderWatching();
                 string sCF = sProjectPath + "\\CF\\";
-                mWatcher_Pages = NewFolderWatcher(mWatcher_Pages, sCF + "Pages", "*.ctv", () => mbPagesChanged = true);
+                mWatcher_Pages = NewFolderWatcher(mWatcher_Pages, sCF + "pages", "*.ctv", () => mbPagesChanged = true);
                 mWatcher_Playlist = NewFolderWatcher(mWatcher_Playlist, sCF + "playlist", "", () => mbPlaylistChanged = true);
-                mWatcher_AD = NewFolderWatcher(mWatcher_AD, sCF + "AD", "", () => mbADChanged = true);
-                mWatcher_Audio = NewFolderWatcher(mWatcher_Audio, sCF + "AUDIO", "", () => mbAudioChanged = true);
-                mWatcher_Flipbooks = NewFolderWatcher(mWatcher_Flipbooks, sCF + "FLIPBOOKS", "", () => mbFlipbooksChanged = true);
-                mWatcher_Logos = NewFolderWatcher(mWatcher_Logos, sCF + "LOGOS", "", () => mbLogosChanged = true);
-                mWatcher_Text = NewFolderWatcher(mWatcher_Text, sCF + "Text", "", () => mbTextChanged = true);
-                mWatcher_VClips = NewFolderWatcher(mWatcher_VClips, sCF + "VCLIPS", "", () => mbVClipsChanged = true);
+                mWatcher_AD = NewFolderWatcher(mWatcher_AD, sCF + "ad", "", () => mbADChanged = true);
+                mWatcher_Audio = NewFolderWatcher(mWatcher_Audio, sCF + "audio", "", () => mbAudioChanged = true);
+                mWatcher_Flipbooks = NewFolderWatcher(mWatcher_Flipbooks, sCF + "flipbooks", "", () => mbFlipbooksChanged = true);
+                mWatcher_Logos = NewFolderWatcher(mWatcher_Logos, sCF + "logos", "", () => mbLogosChanged = true);
+                mWatcher_Text = NewFolderWatcher(mWatcher_Text, sCF + "text", "", () => mbTextChanged = true);
+                mWatcher_VClips = NewFolderWatcher(mWatcher_VClips, sCF + "vclips", "", () => mbVClipsChanged = true);
 
                 if (mWatcher_EvreBex == null && mProjectFolders.ProjectFoldersFilePath.Length > 0)
                 {

@@ -2523,6 +2523,7 @@ namespace JalmeMex
             this.dateTimePicker_DisplayTime.ShowUpDown = true;
             this.dateTimePicker_DisplayTime.Size = new System.Drawing.Size(110, 20);
             this.dateTimePicker_DisplayTime.Name = "dateTimePicker_DisplayTime";
+            this.dateTimePicker_DisplayTime.ShowCheckBox = true;    // Playlist reads and sets Checked: unchecked is no value
             this.dateTimePicker_DisplayTime.ValueChanged += new System.EventHandler(this.dateTimePicker_DisplayTime_ValueChanged);
             // 
             // label_PageEffect
@@ -2556,6 +2557,7 @@ namespace JalmeMex
             this.dateTimePicker_StartDate.Location = new System.Drawing.Point(100, 54);
             this.dateTimePicker_StartDate.Size = new System.Drawing.Size(110, 20);
             this.dateTimePicker_StartDate.Name = "dateTimePicker_StartDate";
+            this.dateTimePicker_StartDate.ShowCheckBox = true;    // Playlist reads and sets Checked: unchecked is no value
             this.dateTimePicker_StartDate.ValueChanged += new System.EventHandler(this.dateTimePicker_StartDate_ValueChanged);
             this.dateTimePicker_StartDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseDown_dateTimePicker_StartDate);
             // 
@@ -2565,6 +2567,7 @@ namespace JalmeMex
             this.dateTimePicker_EndDate.Location = new System.Drawing.Point(216, 54);
             this.dateTimePicker_EndDate.Size = new System.Drawing.Size(110, 20);
             this.dateTimePicker_EndDate.Name = "dateTimePicker_EndDate";
+            this.dateTimePicker_EndDate.ShowCheckBox = true;    // Playlist reads and sets Checked: unchecked is no value
             this.dateTimePicker_EndDate.ValueChanged += new System.EventHandler(this.dateTimePicker_EndDate_ValueChanged);
             this.dateTimePicker_EndDate.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseDown_dateTimePicker_EndDate);
             // 
@@ -2591,6 +2594,7 @@ namespace JalmeMex
             this.dateTimePicker_StartTime.ShowUpDown = true;
             this.dateTimePicker_StartTime.Size = new System.Drawing.Size(110, 20);
             this.dateTimePicker_StartTime.Name = "dateTimePicker_StartTime";
+            this.dateTimePicker_StartTime.ShowCheckBox = true;    // Playlist reads and sets Checked: unchecked is no value
             this.dateTimePicker_StartTime.ValueChanged += new System.EventHandler(this.dateTimePicker_StartTime_ValueChanged);
             this.dateTimePicker_StartTime.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseDown_dateTimePicker_StartTime);
             // 
@@ -2601,6 +2605,7 @@ namespace JalmeMex
             this.dateTimePicker_EndTime.ShowUpDown = true;
             this.dateTimePicker_EndTime.Size = new System.Drawing.Size(110, 20);
             this.dateTimePicker_EndTime.Name = "dateTimePicker_EndTime";
+            this.dateTimePicker_EndTime.ShowCheckBox = true;    // Playlist reads and sets Checked: unchecked is no value
             this.dateTimePicker_EndTime.ValueChanged += new System.EventHandler(this.dateTimePicker_EndTime_ValueChanged);
             this.dateTimePicker_EndTime.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseDown_dateTimePicker_EndTime);
             // 

@@ -71,7 +71,7 @@ namespace JalmeMex
         private void GetPages(ref ListView listView_Pages, ref ImageList pagesLargeImageList, string sProjectPath)
         {
             // init any variables
-            msProjectPagesPath = sProjectPath + @"\CF\Pages\";
+            msProjectPagesPath = sProjectPath + @"\CF\pages\";
 
             // Set before the try so delete and rename can still build paths from it even if
             // listing the folder fails.
@@ -476,7 +476,7 @@ namespace JalmeMex
         public void GetJustPages(string sProjectPath, ref List<String> PC_PageList)
         {
             // init any variables
-            msProjectPagesPath = sProjectPath + @"\CF\Pages\";
+            msProjectPagesPath = sProjectPath + @"\CF\pages\";
 
             try
             {

@@ -1078,7 +1078,7 @@ namespace JalmeMex
             String strFileName = "";
             // The path is stored before the existence check. A later SavePlaylist therefore
             // creates the file even when it was missing here.
-            msProjectPlaylistFilePath = sProjectPath + "\\CF\\Playlist\\Playlist.txt";
+            msProjectPlaylistFilePath = sProjectPath + "\\CF\\playlist\\playlist.txt";
 
             try
             { 

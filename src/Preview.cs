@@ -310,7 +310,7 @@ namespace JalmeMex
             sSelectedFile = sFilename;
 
             string sSelPageFilePath;
-            sSelPageFilePath = sCurrentProject + "\\CF\\Pages\\" + sFilename;
+            sSelPageFilePath = sCurrentProject + "\\CF\\pages\\" + sFilename;
 
             if (mCTV_Page.Load(sSelPageFilePath, "") == CTV_Page.Load_Results.Success)
             {

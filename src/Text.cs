@@ -66,7 +66,7 @@ namespace JalmeMex
             // Every create, rename, delete and select handler builds paths by appending a bare
             // file name to this, so the project must be listed first. The trailing backslash makes
             // plain concatenation work.
-            msProjectTextFilePath = sProjectPath + @"\CF\Text\";
+            msProjectTextFilePath = sProjectPath + @"\CF\text\";
 
             try
             {
@@ -745,7 +745,7 @@ namespace JalmeMex
             // A path already containing "cf\text" in any case is used as is; otherwise "Proj"
             // becomes "Proj\CF\Text\".
             if (!sProjectPath.ToLower().Contains(@"cf\text"))
-                sPath = sProjectPath + @"\CF\Text\";
+                sPath = sProjectPath + @"\CF\text\";
 
             try
             {

@@ -27,7 +27,7 @@ namespace JalmeMex
 		{
 			// The trailing backslash lets item text be appended directly: "C:\P" gives
 			// "C:\P\CF\VCLIPS\clip.wmv".
-			msProjectVideoClipsFilePath = sProjectPath + "\\CF\\VCLIPS\\";
+			msProjectVideoClipsFilePath = sProjectPath + "\\CF\\vclips\\";
 
 			try
 			{

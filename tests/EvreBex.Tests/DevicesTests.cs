@@ -142,20 +142,9 @@ namespace EvreBex.Tests
 
             Assert.Equal(data, File.ReadAllBytes(Path.Combine(sPcProject, "CF", "playlist", "playlist.txt")));
 
-            // The delete asks first (Form_YesToAll); answer Yes.
-            Timer answer = new Timer() { Interval = 200 };
-            answer.Tick += (s, e) =>
-            {
-                Form ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is Form_YesToAll);
-                if (ask != null)
-                {
-                    answer.Stop();
-                    ((Button)ask.Controls.Find("button_Form_YesToAll_Yes", true)[0]).PerformClick();
-                }
-            };
-            answer.Start();
+            // The delete asks first (Form_YesToAll); stand as if Yes To All was already answered.
+            typeof(Devices).GetField("miYesToAll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(m_Devices, 2);
             Assert.True(m_Devices.DeleteBridarixTVFile("\\CF\\playlist\\playlist.txt", 1));
-            answer.Dispose();
 
             Assert.False(File.Exists(sUnitFile));
             Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("playlist"));

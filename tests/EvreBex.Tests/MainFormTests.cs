@@ -27,15 +27,15 @@ namespace EvreBex.Tests
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(m_sRoot, "data"));
             m_sProject = Path.Combine(m_sRoot, "Demo");
-            // Each folder is made in the case the list that reads it uses (a Windows PC's
-            // folders are not case-sensitive); Playlist.txt is the project's playlist.
-            foreach (string s in new[] { "Pages", "playlist", "Playlist", "AD", "ad", "AUDIO", "Text", "VCLIPS", "LOGOS", "FLIPBOOKS" })
+            // Each folder is made in the case FormCreate_PC_Project creates it in;
+            // playlist.txt is the project's playlist.
+            foreach (string s in new[] { "pages", "playlist", "ad", "audio", "text", "vclips", "logos", "flipbooks" })
                 Directory.CreateDirectory(Path.Combine(m_sProject, "CF", s));
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "Pages", "news.ctv"), "not a page");
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "Playlist", "Playlist.txt"), "");
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "Text", "hello.txt"), "Hello\r\n");
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "AUDIO", "tone.wav"), "RIFF");
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "VCLIPS", "clip.mp4"), "x");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "pages", "news.ctv"), "not a page");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "playlist", "playlist.txt"), "");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "text", "hello.txt"), "Hello\r\n");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "audio", "tone.wav"), "RIFF");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "vclips", "clip.mp4"), "x");
         }
 
         public void Dispose()
@@ -121,12 +121,12 @@ namespace EvreBex.Tests
                 textChanged.SetValue(null, false);
 
                 f.PauseFolderWatching();
-                File.WriteAllText(Path.Combine(m_sProject, "CF", "Text", "paused.txt"), "x");
+                File.WriteAllText(Path.Combine(m_sProject, "CF", "text", "paused.txt"), "x");
                 Thread.Sleep(1500);
                 Assert.False((bool)textChanged.GetValue(null));
 
                 f.BeginFolderWatching();
-                File.WriteAllText(Path.Combine(m_sProject, "CF", "Text", "new.txt"), "x");
+                File.WriteAllText(Path.Combine(m_sProject, "CF", "text", "new.txt"), "x");
                 for (int i = 0; i < 50 && !(bool)textChanged.GetValue(null); i++)
                     Thread.Sleep(100);
                 Assert.True((bool)textChanged.GetValue(null));

@@ -17,7 +17,7 @@ namespace EvreBex.Tests
 
         public PagesTests()
         {
-            foreach (string s in new[] { "Pages", "Logos", "Flipbooks", "AUDIO", "VCLIPS", "src" })
+            foreach (string s in new[] { "pages", "logos", "flipbooks", "audio", "vclips", "src" })
                 Directory.CreateDirectory(Path.Combine(m_sProject, "CF", s));
         }
 
@@ -26,7 +26,7 @@ namespace EvreBex.Tests
             try { Directory.Delete(m_sProject, true); } catch { }
         }
 
-        private string PagesDir { get { return m_sProject + "\\CF\\Pages"; } }
+        private string PagesDir { get { return m_sProject + "\\CF\\pages"; } }
 
         // A w x h true-colour TGA (24 bits), rows bottom first; bRle writes each row as one run.
         private string WriteTga(string sName, int w, int h, Func<int, int, Color> pixel, bool bRle)
@@ -144,10 +144,10 @@ namespace EvreBex.Tests
             string sTga = WriteTga("logo.tga", 5, 4, (x, y) => x < 2 ? Color.Yellow : Color.Navy, false);
             using (Form_CreateBridarixTVFile f = NewCreator())
             {
-                f.CreateBridarixTVLogo(sTga, m_sProject + "\\CF", "Logos");
+                f.CreateBridarixTVLogo(sTga, m_sProject + "\\CF", "logos");
             }
             Logos logo = new Logos();
-            Assert.Equal(Utilities.Load_Results.Success, logo.LoadLogoFile(m_sProject + "\\CF\\Logos\\logo.ctl"));
+            Assert.Equal(Utilities.Load_Results.Success, logo.LoadLogoFile(m_sProject + "\\CF\\logos\\logo.ctl"));
             Assert.Equal(5, logo.Width);
             Assert.Equal(4, logo.Height);
             AssertColor(Color.Yellow, logo.Image.GetPixel(1, 3));
@@ -161,7 +161,7 @@ namespace EvreBex.Tests
             Color[] colors = { Color.Red, Color.Lime, Color.Blue };
             for (int i = 0; i < colors.Length; i++)
                 WriteTga("anim00" + i + ".tga", 8, 6, (x, y) => colors[i], false);
-            string sCtf = m_sProject + "\\CF\\Flipbooks\\anim.ctf";
+            string sCtf = m_sProject + "\\CF\\flipbooks\\anim.ctf";
             TextBox tb = new TextBox();
             ProgressBar pb = new ProgressBar();
             using (Form_CreateBridarixTVFile f = NewCreator())
@@ -209,9 +209,9 @@ namespace EvreBex.Tests
         [Fact]
         public void SelectedClipsReachThePlayer()
         {
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "AUDIO", "a.mp3"), "x");
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "AUDIO", "b.txt"), "x");
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "VCLIPS", "v.mp4"), "x");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "audio", "a.mp3"), "x");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "audio", "b.txt"), "x");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "vclips", "v.mp4"), "x");
             AxWMPLib.AxWindowsMediaPlayer player = new AxWMPLib.AxWindowsMediaPlayer();
 
             Audio audio = new Audio();

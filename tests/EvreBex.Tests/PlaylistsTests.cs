@@ -17,7 +17,7 @@ namespace EvreBex.Tests
         public PlaylistsTests()
         {
             // The code names these folders in these cases.
-            foreach (string s in new[] { "Playlist", "Text", "AD" })
+            foreach (string s in new[] { "playlist", "text", "ad" })
                 Directory.CreateDirectory(Path.Combine(m_sProject, "CF", s));
         }
 
@@ -229,7 +229,7 @@ namespace EvreBex.Tests
         {
             const string sAgenda = "###(8)###%$*(Agenda-CSV_A)*$%#\r\n## An Agenda CSV File\r\n" +
                 "\"Page\",\"Title\"\r\n\"1\",\"2\"\r\n\"101\",\"Hello, all\"\r\n\"102\",\"World\"\r\n";
-            string sFile = Path.Combine(m_sProject, "CF", "Text", "Agenda_Test.csv");
+            string sFile = Path.Combine(m_sProject, "CF", "text", "Agenda_Test.csv");
             File.WriteAllText(sFile, sAgenda);
             ListView textFiles = new ListView();
             Text text = new Text { Util = NewUtil() };
@@ -260,8 +260,8 @@ namespace EvreBex.Tests
                 });
                 files.Items["ToolStripMenuItem_FileRename"].PerformClick();
             }
-            Assert.False(File.Exists(Path.Combine(m_sProject, "CF", "Text", "Agenda_Copy.csv")));
-            Assert.Equal(File.ReadAllText(sFile), File.ReadAllText(Path.Combine(m_sProject, "CF", "Text", "Agenda_Two.csv")));
+            Assert.False(File.Exists(Path.Combine(m_sProject, "CF", "text", "Agenda_Copy.csv")));
+            Assert.Equal(File.ReadAllText(sFile), File.ReadAllText(Path.Combine(m_sProject, "CF", "text", "Agenda_Two.csv")));
             string sSaved = File.ReadAllText(sFile);
             Assert.StartsWith("###(8)###%$*(Agenda-CSV_A)*$%#\r\n", sSaved);
             // (Under Mono the grid's last row, the one the user adds rows in, drops its cells, so
@@ -293,7 +293,7 @@ namespace EvreBex.Tests
             new ActiveData { Util = NewUtil(bUnicode) }.OpenProjectActiveData(ref reloaded, m_sProject);
             Assert.Equal("Score 3:1 Ünïcode", reloaded.Items[32].SubItems[1].Text);
             Assert.Equal("", reloaded.Items[31].SubItems[1].Text);
-            Assert.True(File.Exists(Path.Combine(m_sProject, "CF", "AD", "ad_00001.ad")));
+            Assert.True(File.Exists(Path.Combine(m_sProject, "CF", "ad", "ad_00001.ad")));
         }
 
         [Fact]
@@ -326,7 +326,7 @@ namespace EvreBex.Tests
         [Fact]
         public void TextFileEditedWithACodeIsReadBack()
         {
-            string sFile = Path.Combine(m_sProject, "CF", "Text", "crawl.txt");
+            string sFile = Path.Combine(m_sProject, "CF", "text", "crawl.txt");
             File.WriteAllBytes(sFile, Encoding.ASCII.GetBytes("AB"));
             ListView lv = new ListView();
             TextBox box = new TextBox();
@@ -352,7 +352,7 @@ namespace EvreBex.Tests
         [Fact]
         public void CsvFileIsSavedAndReadBackWithQuotedFields()
         {
-            File.WriteAllText(Path.Combine(m_sProject, "CF", "Text", "menu.csv"), "Name,Price\r\n\"Tea, hot\",2\r\n");
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "text", "menu.csv"), "Name,Price\r\n\"Tea, hot\",2\r\n");
             ListView lv = new ListView();
             EvreBexSettings settings = new EvreBexSettings();
             Devices devices = null;
@@ -365,7 +365,7 @@ namespace EvreBex.Tests
                 ((Button)form.Controls.Find("button_Save", true)[0]).PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-            Assert.Equal("Name,Price\r\n\"Tea, hot\",\"say \"\"3\"\"\"\r\n", File.ReadAllText(Path.Combine(m_sProject, "CF", "Text", "menu.csv")));
+            Assert.Equal("Name,Price\r\n\"Tea, hot\",\"say \"\"3\"\"\"\r\n", File.ReadAllText(Path.Combine(m_sProject, "CF", "text", "menu.csv")));
             Assert.Equal("menu.csv", lv.Items.Cast<ListViewItem>().Single().Text);
         }
     }

@@ -29,8 +29,8 @@ namespace EvreBex.Tests
         public void PlaylistFileLoadsIntoTheGridColumnsAndSavesBackUnchanged()
         {
             string sProject = Path.Combine(Path.GetTempPath(), "evb-util-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(Path.Combine(sProject, "CF"), "Playlist"));
-            string sFile = sProject + "\\CF\\Playlist\\Playlist.txt";   // the path Playlist uses
+            Directory.CreateDirectory(Path.Combine(Path.Combine(sProject, "CF"), "playlist"));
+            string sFile = sProject + "\\CF\\playlist\\playlist.txt";   // the path Playlist uses
             string sReadPage = "<O> \\PS\\T\\T\\P123045\\[\\RP\\[News]\\]\\\\";
             string sText = "2.00 *\r\n"
                 + PlaylistLine("X", "01/05/26", "02/28/26", "", "081500", "173000", "000010", "", "News")
