@@ -1096,9 +1096,11 @@ namespace JalmeMex
                                 sSend = string.Format("\\GG\\X\\{0}\\{1}\\{2}\\\\", iFileId, iPosition, iBytesToRead);
                                 m_lclEthernetIO.SendText(sSend);
                                 // A short read is treated as a timeout so the caller never works
-                                // on a partly filled buffer.
-                                if (m_lclEthernetIO.GetBytesFromChyTV(iBytesToRead, ref returnedData) != iBytesToRead)
+                                // on a partly filled buffer. Each chunk lands at its position.
+                                byte[] chunk = new byte[iBytesToRead];
+                                if (m_lclEthernetIO.GetBytesFromChyTV(iBytesToRead, ref chunk) != iBytesToRead)
                                     throw new TimeoutException();
+                                Array.Copy(chunk, 0, returnedData, iPosition, iBytesToRead);
                                 iPosition += iBytesToRead;
                                 iFileSize -= iBytesToRead;
                             }

@@ -151,6 +151,26 @@ namespace EvreBex.Tests
             Assert.Null(m_Devices.findBridarixTVFile("playlist.txt", "playlist"));
         }
 
+        // A unit text file longer than one 16 KB chunk opens whole, each chunk in its place.
+        [Fact]
+        public void UnitTextFileOfSeveralChunksOpensWhole()
+        {
+            string sText = string.Join("\r\n", Enumerable.Range(0, 4000).Select(i => "line " + i));
+            File.WriteAllText(Path.Combine(m_Unit.ProjectFolder("text"), "long.txt"), sText);
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("text"));
+            ListView list = new ListView(), logos = new ListView();
+            TextBox box = new TextBox() { Multiline = true };
+            using (Form form = new Form())
+            {
+                form.Controls.AddRange(new Control[] { list, box, logos });
+                form.Show();
+                list.Columns.Add("File Name");
+                list.Items.Add("long.txt").Selected = true;
+                m_Devices.listView_Device_Text_Pages_SelectedIndexChanged(null, null, ref list, ref box, ref logos);
+                Assert.Equal(sText, box.Text.TrimEnd('\0'));
+            }
+        }
+
         [Fact]
         public void PlayPauseStopRestartAndFullVideoReachTheUnit()
         {
