@@ -36,49 +36,32 @@ namespace JalmeMex
         private int m_iLineOut = 0;
 
         #region Status
+        private void SetConnectStatus(Color backColor, Color foreColor, string sText)
+        {
+            label_FormSettings_Connect_Status.BackColor = backColor;
+            label_FormSettings_Connect_Status.ForeColor = foreColor;
+            label_FormSettings_Connect_Status.Text = sText;
+        }
+
         internal void UpdateStatus_PleaseWait(bool bConnecting)
         {
-            label_FormSettings_Connect_Status.BackColor = Color.Yellow;
-            label_FormSettings_Connect_Status.ForeColor = Color.Black;
-            label_FormSettings_Connect_Status.Text = bConnecting ? "Connecting, Please Wait..." : "Please Wait...";
+            SetConnectStatus(Color.Yellow, Color.Black, bConnecting ? "Connecting, Please Wait..." : "Please Wait...");
             label_FormSettings_Connect_Status.Refresh();
         }
 
         internal void UpdateStatus_Restore()
         {
-            label_FormSettings_Connect_Status.BackColor = SystemColors.Control;
-            label_FormSettings_Connect_Status.ForeColor = SystemColors.ControlText;
-            label_FormSettings_Connect_Status.Text = (msBridarixTVIP.Length > 0) ? "Connected" : "Select ChyTV Device";
+            SetConnectStatus(SystemColors.Control, SystemColors.ControlText, (msBridarixTVIP.Length > 0) ? "Connected" : "Select ChyTV Device");
             label_FormSettings_Connect_Status.Refresh();
         }
 
-        private void UpdateStatus_SelectDevice()
-        {
-            label_FormSettings_Connect_Status.BackColor = SystemColors.Control;
-            label_FormSettings_Connect_Status.ForeColor = SystemColors.ControlText;
-            label_FormSettings_Connect_Status.Text = "Select ChyTV Device";
-        }
+        private void UpdateStatus_SelectDevice() { SetConnectStatus(SystemColors.Control, SystemColors.ControlText, "Select ChyTV Device"); }
 
-        private void UpdateStatus_Connected()
-        {
-            label_FormSettings_Connect_Status.BackColor = Color.Green;
-            label_FormSettings_Connect_Status.ForeColor = Color.White;
-            label_FormSettings_Connect_Status.Text = "Connected";
-        }
+        private void UpdateStatus_Connected() { SetConnectStatus(Color.Green, Color.White, "Connected"); }
 
-        private void UpdateStatus_Connection_Error()
-        {
-            label_FormSettings_Connect_Status.BackColor = Color.Red;
-            label_FormSettings_Connect_Status.ForeColor = Color.White;
-            label_FormSettings_Connect_Status.Text = "Connection Error";
-        }
+        private void UpdateStatus_Connection_Error() { SetConnectStatus(Color.Red, Color.White, "Connection Error"); }
 
-        private void UpdateStatus_VersionType_Error()
-        {
-            label_FormSettings_Connect_Status.BackColor = Color.Red;
-            label_FormSettings_Connect_Status.ForeColor = Color.White;
-            label_FormSettings_Connect_Status.Text = "Version/Type Error";
-        }
+        private void UpdateStatus_VersionType_Error() { SetConnectStatus(Color.Red, Color.White, "Version/Type Error"); }
         #endregion
 
         #region Pages

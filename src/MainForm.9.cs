@@ -67,12 +67,17 @@ namespace JalmeMex
             return watcher;
         }
 
+        private FileSystemWatcher[] ProjectWatchers
+        {
+            get { return new[] { mWatcher_Pages, mWatcher_Playlist, mWatcher_AD, mWatcher_Audio, mWatcher_Flipbooks, mWatcher_Logos, mWatcher_Text, mWatcher_VClips }; }
+        }
+
         /// <summary>
         /// Turns the project's folder watchers back on (a watcher whose folder is missing stays off).
         /// </summary>
         public void BeginFolderWatching()
         {
-            foreach (FileSystemWatcher watcher in new[] { mWatcher_Pages, mWatcher_Playlist, mWatcher_AD, mWatcher_Audio, mWatcher_Flipbooks, mWatcher_Logos, mWatcher_Text, mWatcher_VClips })
+            foreach (FileSystemWatcher watcher in ProjectWatchers)
             {
                 if (watcher != null && watcher.Path.Length > 0)
                 {
@@ -86,7 +91,7 @@ namespace JalmeMex
         /// </summary>
         public void PauseFolderWatching()
         {
-            foreach (FileSystemWatcher watcher in new[] { mWatcher_Pages, mWatcher_Playlist, mWatcher_AD, mWatcher_Audio, mWatcher_Flipbooks, mWatcher_Logos, mWatcher_Text, mWatcher_VClips })
+            foreach (FileSystemWatcher watcher in ProjectWatchers)
             {
                 if (watcher != null)
                 {
