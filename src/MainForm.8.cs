@@ -464,7 +464,7 @@ namespace JalmeMex
         {
             try
             {
-                var newForm = new Form_EZEdit();
+                var newForm = new Form_EZEdit(this);
                 newForm.ShowDialog();
             }
             catch (Exception ex)

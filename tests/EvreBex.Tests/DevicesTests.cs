@@ -255,6 +255,44 @@ namespace EvreBex.Tests
             }
         }
 
+        [Fact]
+        public void EZEditWritesTheActiveDataFieldTextToTheTypedUnit()
+        {
+            // Control > Apps > EZ Edit...; EDIT, then field 7 in the number dialog, as the user answers
+            int iStep = 0;
+            EventHandler idle = (sender, e) =>
+            {
+                Form ask = Application.OpenForms.OfType<Form_EnterADFieldNumber>().FirstOrDefault(f => f.Visible);
+                Form ez = Application.OpenForms.OfType<Form_EZEdit>().FirstOrDefault(f => f.Visible);
+                if (ask != null)
+                {
+                    ask.Controls.Find("textBox_ADFieldNumber", true)[0].Text = "7";
+                    ((Button)ask.Controls.Find("button_OK", true)[0]).PerformClick();
+                }
+                else if (ez != null && iStep++ == 0)
+                {
+                    ez.Controls.Find("textBox_ChyTVIP", true)[0].Text = "127.0.0.1";
+                    ez.Controls.Find("textBox_ActiveDataField", true)[0].Text = "Doors open at 8";
+                    ((Button)ez.Controls.Find("button_Edit", true)[0]).PerformClick();
+                }
+                else if (ez != null)
+                {
+                    ez.Close();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                ToolStripMenuItem item = (ToolStripMenuItem)typeof(MainForm).GetField("digitEZEditToolStripMenuItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main);
+                item.PerformClick();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            WaitFor(() => m_Unit.Received.Any(s => s.Contains("AC\\7\\Doors open at 8")));
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             DateTime end = DateTime.Now.AddSeconds(5);
