@@ -149,7 +149,7 @@ namespace JalmeMex
 
                                         if (BridarixTVDotNetUpdateInfo.m_aFilesOnServer == null)
                                         {
-                                            BridarixTVDotNetUpdateInfo.m_aFilesOnServer = new ArrayList();
+                                            BridarixTVDotNetUpdateInfo.m_aFilesOnServer = new List<FileObj>();
                                         }
                                         BridarixTVDotNetUpdateInfo.m_aFilesOnServer.Add(f);
 

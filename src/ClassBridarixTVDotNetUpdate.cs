@@ -129,7 +129,7 @@ public class CBridarixTVDotNetUpdateInfo
     public DragEventArgs m_e;
     public ArrayList m_aProjectsToUpload;
     public ArrayList m_aDataGridRowIndex;
-    public ArrayList m_aFilesOnServer;
+    internal System.Collections.Generic.List<FileObj> m_aFilesOnServer;
     public ArrayList m_alFinal;
     public ArrayList m_aFilesToCopy;
     public ClassBridarixTVDotNet m_CBridarixTVDotNet;

@@ -488,7 +488,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         // Files are sorted into categories by a folder name inside the remote
                         // path. Matching is case-sensitive.
@@ -615,7 +615,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/pages/"))
                         {
@@ -670,7 +670,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/text/"))
                         {
@@ -725,7 +725,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/audio/"))
                         {
@@ -780,7 +780,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/logos/"))
                         {
@@ -835,7 +835,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/flipbooks/"))
                         {
@@ -886,7 +886,7 @@ namespace JalmeMex
 
                     for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                     {
-                        FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                        FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                         if (currentFileObj.remoteName.Contains("/vclips/"))
                         {
@@ -935,7 +935,7 @@ namespace JalmeMex
 
                 for (int i = 0; i < ChyTVDotNetUpdateInfo.m_aFilesOnServer.Count; i++)
                 {
-                    FileObj currentFileObj = (FileObj)ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
+                    FileObj currentFileObj = ChyTVDotNetUpdateInfo.m_aFilesOnServer[i];
 
                     if (currentFileObj.remoteName.Contains("/ad/"))
                     {

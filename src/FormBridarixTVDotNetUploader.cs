@@ -15,7 +15,6 @@ namespace JalmeMex
     {
         private String sKey = "YOUR_KEY_HERE";
         private MainForm mMain;
-        private Utilities mUtil;
         private EvreBexSettings mSettings;
         private Label label_Uploader_Project;
         private Label label_Uploader_Server;
@@ -27,7 +26,6 @@ namespace JalmeMex
         public FormBridarixTVDotNetUploader(MainForm main, Utilities util, ref EvreBexSettings settings)
         {
             mMain = main;
-            mUtil = util;
             mSettings = settings;
             InitializeComponent();
             ShowAccount();

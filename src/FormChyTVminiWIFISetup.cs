@@ -12,7 +12,6 @@ namespace JalmeMex
     public class FormChyTVminiWIFISetup : Form
     {
         private const string WPA_SUPPLICANT_FILE = "/etc/wpa_supplicant/wpa_supplicant.conf";
-        private Utilities mUtil;
         private Devices mDevices;
         private Label label_WIFI_Network;
         private ComboBox comboBox_WIFI_Networks;
@@ -24,7 +23,6 @@ namespace JalmeMex
 
         public FormChyTVminiWIFISetup(ref Utilities util, ref Devices devices)
         {
-            mUtil = util;
             mDevices = devices;
             InitializeComponent();
             this.Text = "ChyTV mini WIFI Setup - " + mDevices.BridarixTVIP;

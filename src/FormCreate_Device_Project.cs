@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace JalmeMex
@@ -18,7 +17,7 @@ namespace JalmeMex
         public FormCreate_Device_Project(string sPCProjectName)
         {
             InitializeComponent();
-            textBox_BridarixTV_Project_Name.Text = Path.GetFileName(sPCProjectName.TrimEnd('\\', '/'));
+            textBox_BridarixTV_Project_Name.Text = sPCProjectName;
         }
 
         private void InitializeComponent()

@@ -14,7 +14,6 @@ namespace JalmeMex
     {
         public string msProjectCreated = "";
         private bool mbFromCreate;
-        private Utilities mUtil;
         private ProjectFolders mProjectFolders = new ProjectFolders();
         private static readonly string[] msProjectSubFolders = { "pages", "playlist", "ad", "text", "audio", "logos", "flipbooks", "vclips" };
 
@@ -22,7 +21,6 @@ namespace JalmeMex
         {
             InitializeComponent();
             mbFromCreate = bFromCreate;
-            mUtil = util;
             foreach (string sFolder in projectFolders)
             {
                 comboBox_Create_PC_Project_Folder.Items.Add(sFolder);

@@ -13,9 +13,16 @@ namespace JalmeMex
         private System.Windows.Forms.Button button_Delete_Device_Project_No;
 
         public FormDelete_Device_Project(string sProjectName)
+            : this("Delete project \"" + sProjectName + "\" and all its files from the unit?", "Delete Project on Unit")
+        {
+        }
+
+        // The same Yes/No question with another text and title (FormClear_Device_Project).
+        protected FormDelete_Device_Project(string sQuestion, string sTitle)
         {
             InitializeComponent();
-            label_Delete_Device_Project.Text = "Delete project \"" + sProjectName + "\" and all its files from the unit?";
+            label_Delete_Device_Project.Text = sQuestion;
+            Text = sTitle;
         }
 
         private void InitializeComponent()
@@ -44,7 +51,6 @@ namespace JalmeMex
             this.MinimizeBox = false;
             this.Name = "FormDelete_Device_Project";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Delete Project on Unit";
             this.ResumeLayout(false);
         }
     }

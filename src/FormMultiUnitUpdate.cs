@@ -100,7 +100,7 @@ namespace JalmeMex
 
         private void button_MultiUnit_Start_Click(object sender, EventArgs e)
         {
-            List<string> units = new List<string>();
+            List<KeyValuePair<int, string>> units = new List<KeyValuePair<int, string>>();
             foreach (DataGridViewRow row in dataGridView_MultiUnit.Rows)
             {
                 row.Cells[3].Value = "";
@@ -108,7 +108,7 @@ namespace JalmeMex
                 row.Cells[5].Value = "";
                 if (Convert.ToBoolean(row.Cells[0].Value))
                 {
-                    units.Add(row.Index.ToString() + "|" + row.Cells[2].Value);
+                    units.Add(new KeyValuePair<int, string>(row.Index, (string)row.Cells[2].Value));
                 }
             }
             if (units.Count == 0)
@@ -135,14 +135,14 @@ namespace JalmeMex
 
         private void backgroundWorker_Update_DoWork(object sender, DoWorkEventArgs e)
         {
-            foreach (string sUnit in (List<string>)e.Argument)
+            foreach (KeyValuePair<int, string> unit in (List<KeyValuePair<int, string>>)e.Argument)
             {
                 if (backgroundWorker_Update.CancellationPending)
                 {
                     break;
                 }
-                miCurrentRow = Convert.ToInt32(sUnit.Split('|')[0]);
-                string sIP = sUnit.Split('|')[1];
+                miCurrentRow = unit.Key;
+                string sIP = unit.Value;
                 mStatus = new CMultiUnitStatusColumnInfo();
                 msInfoLine = "";
                 miFilesTransferred = 0;

@@ -11,7 +11,6 @@ using System.Xml.Schema;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 
-using Settings = JalmeMex.Properties.Settings;
 
 
 using System.Runtime.InteropServices; // DllImport

@@ -555,7 +555,7 @@ namespace JalmeMex
             this.button_Settings_AVO_Video_Out_Update_QuaveZa.Text = "Update ChyTV";
             this.button_Settings_AVO_Video_Out_Update_QuaveZa.UseVisualStyleBackColor = true;
             this.button_Settings_AVO_Video_Out_Update_QuaveZa.Visible = false;
-            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Click += new System.EventHandler(this.button_Settings_AVO_Video_Out_Update_ChyTV_Click);
+            this.button_Settings_AVO_Video_Out_Update_QuaveZa.Click += new System.EventHandler(this.Click_button_Settings_AVO_Video_In_Update_BridarixTV);
             // 
             // radioButton_Settings_AVO_Video_Out_PAL
             // 

@@ -169,12 +169,6 @@ namespace JalmeMex
                     GetVideoSettingsFromChyTV_HD251();
                     GetOtherSettingsFromBridarixTV_HD251();
                 }
-                else if (m_iMajorVer == Utilities.HD151)
-                {
-                    ShowAVOTabs(tabControl_AVO_HD151);
-                    GetAudioSettingsFromChyTV_HD151();
-                    GetOtherSettingsFromBridarixTV_HD151();
-                }
                 else if (m_iMajorVer == Utilities.HDmini || m_iMajorVer == Utilities.HDnec || m_iMajorVer == Utilities.HDmini_3B)
                 {
                     if (m_iType == 782)
@@ -200,9 +194,9 @@ namespace JalmeMex
                     GetOtherSettingsFromBridarixTV_HD250();
                     SelectedIndexChanged_HD250(this, EventArgs.Empty);
                 }
-                else if (m_iType == 100 || m_iType == 150 || m_iType == 200)
+                else if (m_iMajorVer == Utilities.HD151 || m_iType == 100 || m_iType == 150 || m_iType == 200)
                 {
-                    // the other HD-100/150 units, shown as such on the General page
+                    // HD151, and the other HD-100/150 units, shown as such on the General page
                     ShowAVOTabs(tabControl_AVO_HD151);
                     GetAudioSettingsFromChyTV_HD151();
                     GetOtherSettingsFromBridarixTV_HD151();
@@ -346,7 +340,6 @@ namespace JalmeMex
         /// </summary>
         private void Populate_AVO_SD()
         {
-            mBridarixTV_SD_Settings.Util = mUtil;
             mBridarixTV_SD_Settings.GetVideoSettingsFromBridarixTV_SD(msBridarixTVIP, this);
             mBridarixTV_SD_Settings.GetVideoStandardFromBridarixTV_SD(msBridarixTVIP);
             mBridarixTV_SD_Settings.Get_PAL_NTSC_Setting_From_BridarixTV_SD(msBridarixTVIP);
@@ -440,14 +433,8 @@ namespace JalmeMex
         private void radioButton_Settings_AVO_Video_Out_NTSC_CheckedChanged(object sender, EventArgs e) { if (radioButton_Settings_AVO_Video_Out_NTSC.Checked) mBridarixTV_SD_Settings.Video_NTSC_PAL = 0; }
         private void radioButton_Settings_AVO_Video_Out_PAL_CheckedChanged(object sender, EventArgs e) { if (radioButton_Settings_AVO_Video_Out_PAL.Checked) mBridarixTV_SD_Settings.Video_NTSC_PAL = 1; }
 
-        private void button_Settings_AVO_Video_Out_Update_ChyTV_Click(object sender, EventArgs e)
-        {
-            Click_button_Settings_AVO_Video_In_Update_BridarixTV(sender, e);
-        }
-
         private bool SaveVideoSettingsToBridarixTV_SD(int iPermanentSave)
         {
-            mBridarixTV_SD_Settings.Util = mUtil;
             return mBridarixTV_SD_Settings.SaveVideoSettingsToBridarixTV_SD(msBridarixTVIP, iPermanentSave);
         }
 

@@ -33,7 +33,6 @@ namespace JalmeMex
 
             mlistView_Text_Files = listView_Text_Files;
             mSettings = settings;
-            Devices = devices;
             mbDevice = bDevice;
             mbNewFile = (sFileName == "<new>");
 
@@ -142,16 +141,11 @@ namespace JalmeMex
                         File.WriteAllText(msFilePath, msCSVFileText);
 
                     // A new file joins the project's text list; an edited one shows its new size.
-                    FileInfo fi = new FileInfo(msFilePath);
-                    ListViewItem item = mlistView_Text_Files.FindItemWithText(fi.Name);
-                    if (item == null || item.Text != fi.Name)
-                    {
-                        item = mlistView_Text_Files.Items.Add(fi.Name, 0);
-                        item.SubItems.Add("");
-                        item.SubItems.Add("");
-                    }
-                    item.SubItems[1].Text = fi.Length.ToString("N0");
-                    item.SubItems[2].Text = fi.LastWriteTime.ToString();
+                    ListViewItem item = mlistView_Text_Files.FindItemWithText(Path.GetFileName(msFilePath));
+                    if (item == null || item.Text != Path.GetFileName(msFilePath))
+                        JalmeMex.Text.AddTextFileToListView(ref mlistView_Text_Files, msFilePath);
+                    else
+                        JalmeMex.Text.UpdateTextFileInListView(ref mlistView_Text_Files, msFilePath, item);
                 }
                 DialogResult = DialogResult.OK;
                 Close();

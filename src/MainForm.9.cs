@@ -14,7 +14,6 @@ namespace JalmeMex
         {
             try
             {
-                PauseFolderWatching();
                 string sCF = sProjectPath + "\\CF\\";
                 mWatcher_Pages = NewFolderWatcher(mWatcher_Pages, sCF + "pages", "*.ctv", () => mbPagesChanged = true);
                 mWatcher_Playlist = NewFolderWatcher(mWatcher_Playlist, sCF + "playlist", "", () => mbPlaylistChanged = true);

@@ -460,7 +460,6 @@ namespace JalmeMex {
                 this.MakeButtonsInvisible();
 
                 ////////////////// New BackgroundWorker Stuff /////////////////
-                m_UIContext = System.Threading.SynchronizationContext.Current;
                 Cursor.Current = Cursors.WaitCursor;
                 listView_PC_Playlists_Page_Files.BeginUpdate();
                 this.BW_InitialLoad.RunWorkerAsync();
@@ -470,14 +469,11 @@ namespace JalmeMex {
             }
         }
 
-        // The form's thread, where BW_InitialLoad_DoWork opens the project.
-        private System.Threading.SynchronizationContext m_UIContext;
-
         private void BW_InitialLoad_DoWork(object sender, DoWorkEventArgs e) {
             // OpenProject fills the lists itself, and controls may only be touched on the thread
             // that made them (under Mono a list filled from this thread hangs in GDI+), so it runs
             // on the form's thread; the page rows and thumbnails still come through ReportProgress.
-            m_UIContext.Send(state => OpenProject(this.m_comboBox_ProjectFolders_Text), null);
+            Invoke(new Action(() => OpenProject(this.m_comboBox_ProjectFolders_Text)));
         }
         
         private void BW_InitialLoad_Completed(object sender, RunWorkerCompletedEventArgs e) {

@@ -2714,7 +2714,6 @@ namespace JalmeMex
             // label_Preview_PageName
             // 
             this.label_Preview_PageName.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label_Preview_PageName.AutoSize = true;
             this.label_Preview_PageName.AutoSize = false;
             this.label_Preview_PageName.Location = new System.Drawing.Point(0, 20);
             this.label_Preview_PageName.Size = new System.Drawing.Size(500, 18);
@@ -2910,7 +2909,6 @@ namespace JalmeMex
             // label_Text_Tab
             // 
             this.label_Text_Tab.Dock = System.Windows.Forms.DockStyle.Top;
-            this.label_Text_Tab.AutoSize = true;
             this.label_Text_Tab.AutoSize = false;
             this.label_Text_Tab.Location = new System.Drawing.Point(0, 0);
             this.label_Text_Tab.Size = new System.Drawing.Size(400, 18);

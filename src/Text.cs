@@ -92,7 +92,7 @@ namespace JalmeMex
             GetTextFiles(ref listView_Text1, sProjectPath);
         }
 
-        private void UpdateTextFileInListView(ref ListView listView_Text1, string sFullFileName, ListViewItem Item)
+        internal static void UpdateTextFileInListView(ref ListView listView_Text1, string sFullFileName, ListViewItem Item)
         {
             FileInfo FI = new FileInfo(sFullFileName);
             Item.Text = Path.GetFileName(sFullFileName);
@@ -102,7 +102,7 @@ namespace JalmeMex
             Item.SubItems[1].Text = FI.Length.ToString("N0");
             Item.SubItems[2].Text = FI.LastWriteTime.ToString();
         }
-        private void AddTextFileToListView(ref ListView listView_Text1, string sFileName)
+        internal static void AddTextFileToListView(ref ListView listView_Text1, string sFileName)
         {
             try
             {

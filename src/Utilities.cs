@@ -179,10 +179,7 @@ namespace JalmeMex
         public static string GetToolsLogFolder()
         {
             string sFolder = Path.Combine(GetToolsDataFolder(), "Logs");
-            if (!Directory.Exists(sFolder))
-            {
-                Directory.CreateDirectory(sFolder);
-            }
+            Directory.CreateDirectory(sFolder);
             return sFolder;
         }
 
@@ -190,10 +187,7 @@ namespace JalmeMex
         private static string GetToolsDataFolder()
         {
             string sFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "QuaveZaTools");
-            if (!Directory.Exists(sFolder))
-            {
-                Directory.CreateDirectory(sFolder);
-            }
+            Directory.CreateDirectory(sFolder);
             return sFolder;
         }
 
@@ -696,27 +690,35 @@ namespace JalmeMex
             return false;
         }
 
-        /// <summary>Sends one command to the unit on its own connection. False when it was not sent.</summary>
-        public bool SendText(string sText, string sIP)
+        /// <summary>
+        /// Sends one command to the unit on its own connection and reads the answer with read;
+        /// tFail when the unit cannot be reached or the exchange fails (logged under sWhere).
+        /// </summary>
+        private T Query<T>(string sIP, string sCommand, Func<CEthernetIO, T> read, T tFail, string sWhere)
         {
-            bool bSent = false;
             try
             {
                 if (ConnectToQuaveZa(sIP))
                 {
-                    m_lclEthernetIO.SendText(sText);
-                    bSent = true;
+                    m_lclEthernetIO.SendText(sCommand);
+                    return read(m_lclEthernetIO);
                 }
             }
             catch (Exception ex)
             {
-                CaptureException(ex, "Utilities::SendText()");
+                CaptureException(ex, sWhere);
             }
             finally
             {
                 CloseConnection();
             }
-            return bSent;
+            return tFail;
+        }
+
+        /// <summary>Sends one command to the unit on its own connection. False when it was not sent.</summary>
+        public bool SendText(string sText, string sIP)
+        {
+            return Query(sIP, sText, io => true, false, "Utilities::SendText()");
         }
 
         private void CloseConnection()
@@ -731,28 +733,13 @@ namespace JalmeMex
         // Sends a command whose answer is fetched with \GN\ (byte count) and \GD\n\ (the bytes).
         private string QueryString(string sIP, string sCommand)
         {
-            string sResult = null;
-            try
+            return Query(sIP, sCommand, io =>
             {
-                if (ConnectToQuaveZa(sIP))
-                {
-                    m_lclEthernetIO.SendText(sCommand);
-                    m_lclEthernetIO.SendText("\\GN\\\\");
-                    int nBytes = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
-                    m_lclEthernetIO.SendText("\\GD\\" + nBytes.ToString() + "\\\\");
-                    sResult = m_lclEthernetIO.GetStringFromChyTV2(nBytes) ?? "";
-                }
-            }
-            catch (Exception ex)
-            {
-                CaptureException(ex, "Utilities::QueryString(" + sCommand + ")");
-                sResult = null;
-            }
-            finally
-            {
-                CloseConnection();
-            }
-            return sResult;
+                io.SendText("\\GN\\\\");
+                int nBytes = io.GetNumberofByteToReadFromChyTV();
+                io.SendText("\\GD\\" + nBytes.ToString() + "\\\\");
+                return io.GetStringFromChyTV2(nBytes) ?? "";
+            }, null, "Utilities::QueryString(" + sCommand + ")");
         }
 
         /// <summary>
@@ -779,24 +766,9 @@ namespace JalmeMex
         /// <summary>Asks the unit its type number (\TP\, answered as one number).</summary>
         public bool GetBridarixTV_Type(string sIP, ref int iType)
         {
-            try
-            {
-                if (ConnectToQuaveZa(sIP))
-                {
-                    m_lclEthernetIO.SendText("\\TP\\\\");
-                    iType = m_lclEthernetIO.GetNumberofByteToReadFromChyTV();
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-                CaptureException(ex, "Utilities::GetBridarixTV_Type()");
-            }
-            finally
-            {
-                CloseConnection();
-            }
-            return false;
+            int? iAnswer = Query<int?>(sIP, "\\TP\\\\", io => io.GetNumberofByteToReadFromChyTV(), null, "Utilities::GetBridarixTV_Type()");
+            iType = iAnswer ?? iType;
+            return iAnswer.HasValue;
         }
 
         /// <summary>
@@ -829,24 +801,9 @@ namespace JalmeMex
         /// <summary>The unit's ID number (\ID\I\, answered as one number).</summary>
         public bool GetBridarixTV_UnitID(string sIP, ref int iUnitID)
         {
-            try
-            {
-                if (ConnectToQuaveZa(sIP))
-                {
-                    m_lclEthernetIO.SendText("\\ID\\I\\\\");
-                    iUnitID = m_lclEthernetIO.GetInt32FromChyTV();
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-                CaptureException(ex, "Utilities::GetBridarixTV_UnitID()");
-            }
-            finally
-            {
-                CloseConnection();
-            }
-            return false;
+            int? iAnswer = Query<int?>(sIP, "\\ID\\I\\\\", io => io.GetInt32FromChyTV(), null, "Utilities::GetBridarixTV_UnitID()");
+            iUnitID = iAnswer ?? iUnitID;
+            return iAnswer.HasValue;
         }
 
         /// <summary>The unit's name (\ID\G\), as set with \ID\S\name\.</summary>
@@ -952,27 +909,12 @@ namespace JalmeMex
         /// </summary>
         public static string GetQuaveZaConfStringValue(ref Utilities util, string sIP, string sItem, string sDefault)
         {
-            try
+            return util.Query(sIP, "\\GI\\" + sItem + "=\\\\", io =>
             {
-                if (util.ConnectToQuaveZa(sIP))
-                {
-                    util.LclEthernetIO.SendText("\\GI\\" + sItem + "=\\\\");
-                    string sReply = util.LclEthernetIO.GetStringFromChyTV() ?? "";
-                    sReply = sReply.Trim().TrimEnd('\0');
-                    int iPos = sReply.IndexOf('=');
-                    if (iPos > 0 && sReply.Substring(0, iPos).Trim() == sItem)
-                        return sReply.Substring(iPos + 1).Trim();
-                }
-            }
-            catch (Exception ex)
-            {
-                CaptureException(ex, "Utilities::GetQuaveZaConfStringValue(" + sItem + ")");
-            }
-            finally
-            {
-                util.CloseConnection();
-            }
-            return sDefault;
+                string sReply = (io.GetStringFromChyTV() ?? "").Trim().TrimEnd('\0');
+                int iPos = sReply.IndexOf('=');
+                return iPos > 0 && sReply.Substring(0, iPos).Trim() == sItem ? sReply.Substring(iPos + 1).Trim() : sDefault;
+            }, sDefault, "Utilities::GetQuaveZaConfStringValue(" + sItem + ")");
         }
 
         /// <summary>As GetQuaveZaConfStringValue, for a whole number.</summary>
@@ -1275,12 +1217,7 @@ namespace JalmeMex
         /// <summary>Swaps red and blue in BGRA / RGBA pixels.</summary>
         public static void SwapBGRA_RBs(ref byte[] buffer)
         {
-            for (int i = 0; i + 3 < buffer.Length; i += 4)
-            {
-                byte b = buffer[i];
-                buffer[i] = buffer[i + 2];
-                buffer[i + 2] = b;
-            }
+            ChannelReorderS(ref buffer, new byte[] { 2, 1, 0, 3 });
         }
 
         public void SwapBGRA_RB(ref byte[] buffer)

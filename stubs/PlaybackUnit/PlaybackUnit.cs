@@ -26,6 +26,8 @@ namespace PlaybackUnitStandIn
         public const string Version = "BridarixTV 7.40.0.100";
         public const int UnitType = 100;
         public const string ProjectBase = "data";
+        // the folders of a project, in the order of the \PF\P\GA..GV\ codes
+        private static readonly string[] Kinds = { "ad", "audio", "flipbooks", "logos", "pages", "playlist", "text", "vclips" };
 
         private readonly TcpListener m_listener;
         private readonly object m_lock = new object();
@@ -399,9 +401,6 @@ namespace PlaybackUnitStandIn
                         SendBytes(link, Encoding.UTF8.GetBytes(sKey + "=" + sValue));
                     }
                     break;
-                case "SI":
-                    m_conf[Field(f, 1)] = Field(f, 2);
-                    break;
                 case "DI":
                     {
                         string sItem = Field(f, 1);
@@ -469,6 +468,7 @@ namespace PlaybackUnitStandIn
                         SendBytes(link, new byte[] { 0, bcd(now.Second), bcd(now.Minute), bcd(now.Hour), 0, bcd(now.Year - 2000), bcd(now.Day), bcd(now.Month) });
                     }
                     break;
+                case "SI":      // sets a configuration value (read back with GI)
                 case "SD":      // sets a diagnostic item (read back with DI)
                 case "UI":      // applies a configuration value at once
                     m_conf[Field(f, 1)] = Field(f, 2);
@@ -524,9 +524,8 @@ namespace PlaybackUnitStandIn
                         {
                             // GA GU GF GL GG GP GT GV: the project's folder name for each kind
                             string[] codes = { "GA", "GU", "GF", "GL", "GG", "GP", "GT", "GV" };
-                            string[] kinds = { "ad", "audio", "flipbooks", "logos", "pages", "playlist", "text", "vclips" };
                             int i = Array.IndexOf(codes, sWhat);
-                            link.Pending = Text(link, i >= 0 ? kinds[i] : "");
+                            link.Pending = Text(link, i >= 0 ? Kinds[i] : "");
                         }
                     }
                     break;
@@ -674,7 +673,7 @@ namespace PlaybackUnitStandIn
             {
                 return;
             }
-            foreach (string sKind in new[] { "ad", "audio", "flipbooks", "fonts", "logos", "pages", "playlist", "text", "vclips" })
+            foreach (string sKind in Kinds.Concat(new[] { "fonts" }))
             {
                 Directory.CreateDirectory(Resolve(Path.Combine(ProjectBase, sProject, sKind)));
             }
@@ -882,7 +881,7 @@ namespace PlaybackUnitStandIn
             sb.AppendLine("Playlist: " + (Playing ? (Paused ? "paused" : "playing") : "stopped"));
             sb.AppendLine("Page on screen: " + CurrentPage);
             sb.AppendLine(string.Format("Disk: {0} MB free of {1} MB", drive.AvailableFreeSpace >> 20, drive.TotalSize >> 20));
-            foreach (string sKind in new[] { "pages", "playlist", "ad", "text", "audio", "logos", "flipbooks", "vclips" })
+            foreach (string sKind in Kinds)
             {
                 string sDir = ProjectFolder(sKind);
                 sb.AppendLine(string.Format("Files in {0}: {1}", sKind, Directory.Exists(sDir) ? Directory.GetFiles(sDir).Length : 0));

@@ -239,7 +239,7 @@ namespace EvreBex.Tests
                 CBridarixTVDotNetUpdateInfo info = new CBridarixTVDotNetUpdateInfo() { m_CBridarixTVDotNet = dotNet };
 
                 Assert.True(dotNet.LoadFromServer("Show", ref info));
-                FileObj file = (FileObj)info.m_aFilesOnServer.Cast<object>().Single();
+                FileObj file = info.m_aFilesOnServer.Single();
                 Assert.Equal("Show/CF/pages/news.ctv", file.remoteName);
                 Assert.Equal(data.Length, file.size);
 

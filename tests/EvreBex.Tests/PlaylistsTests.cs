@@ -359,10 +359,10 @@ namespace EvreBex.Tests
             using (Form_CSVFileNewEdit form = new Form_CSVFileNewEdit(ref lv, m_sProject, "menu.csv", false, ref settings, ref devices))
             {
                 form.Show();
-                DataGridView grid = (DataGridView)form.Controls.Find("dataGridView_CSV", true)[0];
+                DataGridView grid = Find<DataGridView>(form, "dataGridView_CSV");
                 Assert.Equal("Tea, hot", grid.Rows[1].Cells[0].Value);
                 grid.Rows[1].Cells[1].Value = "say \"3\"";
-                ((Button)form.Controls.Find("button_Save", true)[0]).PerformClick();
+                Find<Button>(form, "button_Save").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             Assert.Equal("Name,Price\r\n\"Tea, hot\",\"say \"\"3\"\"\"\r\n", File.ReadAllText(Path.Combine(m_sProject, "CF", "text", "menu.csv")));

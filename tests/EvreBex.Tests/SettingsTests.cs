@@ -30,8 +30,8 @@ namespace EvreBex.Tests
             string sVersion = "test";
             string[] args = new string[0];
             m_Main = new MainForm(ref sVersion, ref args);
-            typeof(EvreBexSettings).GetProperty("Port").SetValue(m_Main.mSettings, m_Unit.Port);
-            typeof(EvreBexSettings).GetProperty("EthernetTimeoutSeconds").SetValue(m_Main.mSettings, 5);
+            m_Main.mSettings.Port = m_Unit.Port;
+            m_Main.mSettings.EthernetTimeoutSeconds = 5;
         }
 
         public void Dispose()

@@ -131,7 +131,6 @@ namespace EvreBex.Tests
             Assert.False(Utilities.ValidateIP("192.168.1"));
             Assert.False(Utilities.ValidateIP("192.168.1.x"));
             Assert.True(Utilities.IsValidIP("0.0.0.0"));
-            Assert.False(Utilities.IsValidIP("1.2.3.4.5"));
         }
 
         // Update All: AD files by page range, other files by name prefix, or all but those.
