@@ -598,6 +598,10 @@ namespace JalmeMex {
       formCSVEdit.ShowDialog();
     }
 
+    void Leave_textBox_Device_Text(object sender, EventArgs e) {
+      mDevices.Leave_textBox_Device_Text(sender, e, ref listView_Device_Text_Pages, ref textBox_Device_Text);
+    }
+
     void contextMenuStrip_Device_Text_Files_Insert_Newline_Click(object sender, EventArgs e) {
       mDevices.toolStripMenuItem_For_Text_Files_InsertNewline_Click(sender, e, ref textBox_Device_Text);
     }

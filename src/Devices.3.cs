@@ -987,6 +987,8 @@ namespace JalmeMex
         {
             try
             {
+                // an empty file shows an empty box, not the text of the file shown before it
+                textBox_Device_Text.Clear();
                 FileEntry thisEntry = findBridarixTVFile(sFileName, "text");
                 if (thisEntry != null)
                 {
@@ -1002,7 +1004,7 @@ namespace JalmeMex
                         // mark, whether or not one is present.
                         if (Unicode)
                         {
-                            sText = Encoding.Unicode.GetString(data, 2, data.Length - 2);
+                            sText = Encoding.Unicode.GetString(data, 2, iFileSize - 2);
                         }
                         else
                         {
@@ -1010,13 +1012,13 @@ namespace JalmeMex
                             // mark (FF FE) selects Unicode, anything else is read as UTF-8 from
                             // byte 0.
                             if ((data[0] == 0xFF) && (data[1] == 0xFE))
-                                sText = Encoding.Unicode.GetString(data, 2, data.Length - 2);
+                                sText = Encoding.Unicode.GetString(data, 2, iFileSize - 2);
                             else
-                                sText = Encoding.UTF8.GetString(data, 0, data.Length);
+                                sText = Encoding.UTF8.GetString(data, 0, iFileSize);
                         }
 
                         if (sText.Length > 0)
-                            if (sText.Substring(0, 19) == "#%$*(Crawl-LAF)*$%#")
+                            if (sText.StartsWith("#%$*(Crawl-LAF)*$%#", StringComparison.Ordinal))
                             {
                                 //found a crawl-logo assoc file
                                 List<string> logoFiles = new List<string>();

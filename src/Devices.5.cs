@@ -32,9 +32,8 @@ namespace JalmeMex
                     {
                         // Read the CSV File
                         byte[] dataToRead = new byte[n + 1000];
-                        // The buffer is 1000 bytes larger than the reported size, so the text
-                        // decoded below runs to the end of the buffer, not to the file's real
-                        // length.
+                        // The buffer is 1000 bytes larger than the reported size; only the
+                        // file's own bytes are decoded below.
                         GetBridarixTV_File(sFileName, "TEXT", ref dataToRead);
                         string sCSVText = "";
                         if (Unicode == true)
@@ -42,7 +41,7 @@ namespace JalmeMex
                             // In Unicode mode the first two bytes are always skipped, on the
                             // assumption that they are a byte order mark. Encoding.Unicode decodes
                             // UTF-16 little-endian.
-                            sCSVText = Encoding.Unicode.GetString(dataToRead, 2, dataToRead.Length-2);
+                            sCSVText = Encoding.Unicode.GetString(dataToRead, 2, n - 2);
                         }
                         else
                         {
@@ -51,13 +50,12 @@ namespace JalmeMex
                             // not in Unicode mode.
                             if (dataToRead[0] == 0xFF && dataToRead[1] == 0xFE)
                             {
-                                sCSVText = Encoding.Unicode.GetString(dataToRead, 2, dataToRead.Length - 2);
+                                sCSVText = Encoding.Unicode.GetString(dataToRead, 2, n - 2);
                             }
                             else
                             {
-                                // With no byte order mark the whole buffer, mark position
-                                // included, is decoded as UTF-8.
-                                sCSVText = Encoding.UTF8.GetString(dataToRead, 0, dataToRead.Length);
+                                // With no byte order mark the file is decoded as UTF-8 from byte 0.
+                                sCSVText = Encoding.UTF8.GetString(dataToRead, 0, n);
                             }
                         }
 

@@ -207,6 +207,7 @@ namespace JalmeMex
                     else if (mDevices.comboBox_ChyTV_Units_SelectedIndexChanged(sender, e, ref comboBox_ChyTV_Units, ref toolStripContainer_Devices_Buttons, ref textBox_Progress_Folder, ref textBox_Progress_Files, ref progressBar_Progress, ref comboBox_CurrentDeviceProject))
                     {
                         EnableDeviceButtons();
+                        EnableDeviceControlButtons();
 
 
                         // A fresh unit starts with the reload flag cleared. A project change sets
@@ -242,6 +243,7 @@ namespace JalmeMex
                     else
                     {
                         ClearDeviceDataArea();
+                        DisableDeviceControlButtons();
                     }
                 }
                 catch (Exception ex)

@@ -304,6 +304,16 @@ namespace JalmeMex
 
         private void displayLocalTimeToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // GetLocalTime reads the clock only from these units; others would show an old time
+            if (mDevices.MajorVer != 9 || mDevices.MinorVer < 32 || mDevices.Type != 782)
+            {
+                MessageBox.Show("This Feature is only Available on Type 782 Units, Version 9.32 or Higher.", "Display Local Time");
+                return;
+            }
+            mDevices.GetLocalTime();
+            // the unit's clock as a C struct tm: months count from 0, years from 1900
+            MessageBox.Show(String.Format("{0}/{1}/{2} {3}:{4:00}:{5:00} {6}", mDevices.tm_mon + 1, mDevices.tm_mday, mDevices.tm_year + 1900,
+                mDevices.tm_hour, mDevices.tm_min, mDevices.tm_sec, mDevices.tm_zone), "Display Local Time");
         }
 
         #endregion

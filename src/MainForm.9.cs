@@ -106,6 +106,7 @@ namespace JalmeMex
         private void button_MainForm_Create_Project_To_Device_Click(object sender, EventArgs e)
         {
             string sProject = mDevices.button_MainForm_Add_Project_To_Device_Click(sender, e, Path.GetFileName(comboBox_ProjectFolders.Text.TrimEnd('\\')));
+            mDevices.GetBridarixTV_Projects();
             LoadDeviceComboProjectsList();
             int iIndex = comboBox_CurrentDeviceProject.FindStringExact(sProject);
             if (iIndex >= 0)
@@ -117,6 +118,7 @@ namespace JalmeMex
         private void button_MainForm_Delete_Project_From_Device_Click(object sender, EventArgs e)
         {
             mDevices.button_MainForm_Delete_Project_From_Device_Click(sender, e, comboBox_CurrentDeviceProject.Text);
+            mDevices.GetBridarixTV_Projects();
             LoadDeviceComboProjectsList();
         }
 

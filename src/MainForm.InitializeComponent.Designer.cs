@@ -2000,6 +2000,7 @@ namespace JalmeMex
             this.textBox_Device_Text.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.textBox_Device_Text.Visible = false;
             this.textBox_Device_Text.Name = "textBox_Device_Text";
+            this.textBox_Device_Text.Leave += new System.EventHandler(this.Leave_textBox_Device_Text);
             // 
             // columnHeader45
             // 

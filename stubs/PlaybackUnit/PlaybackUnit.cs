@@ -7,8 +7,9 @@
 // Play/pause/stop/restart/page requests only change its state and are written to its logs
 // (<folder>/var/log/chytv.log and the playlist log <folder>/data/plog/<date>.csv).
 //
-// Run:  mono stubs/PlaybackUnit/bin/Debug/PlaybackUnit.exe <folder> [port]   (after dotnet build stubs/PlaybackUnit)
-// Host: var unit = PlaybackUnitStandIn.PlaybackUnit.Start(folder); ... unit.Stop();
+// Run:  mono stubs/PlaybackUnit/bin/Debug/PlaybackUnit.exe <folder> [port] [version] [type]   (after dotnet build stubs/PlaybackUnit)
+//       e.g. <folder> 2002 "BridarixTV 9.32.0.782" 782 for a 782 at 9.32 (the version's last item and the type agree)
+// Host: var unit = PlaybackUnitStandIn.PlaybackUnit.Start(folder, port, version, type); ... unit.Stop();
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,8 +24,8 @@ namespace PlaybackUnitStandIn
     public class PlaybackUnit : IDisposable
     {
         // "name major.minor.build.type": Devices.GetBridarixTV_Version reads items 1, 2 and 4.
-        public const string Version = "BridarixTV 7.40.0.100";
-        public const int UnitType = 100;
+        public const string DefaultVersion = "BridarixTV 7.40.0.100";
+        public const int DefaultUnitType = 100;
         public const string ProjectBase = "data";
         // the folders of a project, in the order of the \PF\P\GA..GV\ codes
         private static readonly string[] Kinds = { "ad", "audio", "flipbooks", "logos", "pages", "playlist", "text", "vclips" };
@@ -37,6 +38,9 @@ namespace PlaybackUnitStandIn
 
         public string Folder { get; private set; }
         public int Port { get; private set; }
+        /// <summary>What \GV\ answers and \TP\ answers: the model the unit reports.</summary>
+        public string Version { get; }
+        public int UnitType { get; }
         public string CurrentProject { get; private set; }
         public bool Playing { get; private set; }
         public bool Paused { get; private set; }
@@ -48,23 +52,26 @@ namespace PlaybackUnitStandIn
         {
             if (args.Length < 1)
             {
-                Console.WriteLine("usage: PlaybackUnit.exe <folder> [port]");
+                Console.WriteLine("usage: PlaybackUnit.exe <folder> [port] [version] [type]   e.g. <folder> 2002 \"BridarixTV 9.32.0.782\" 782");
                 return 1;
             }
-            PlaybackUnit unit = Start(args[0], args.Length > 1 ? int.Parse(args[1]) : 2002);
-            Console.WriteLine("Playback unit stand-in on 127.0.0.1:{0}, folder {1}. Ctrl+C stops it.", unit.Port, unit.Folder);
+            PlaybackUnit unit = Start(args[0], args.Length > 1 ? int.Parse(args[1]) : 2002, args.Length > 2 ? args[2] : DefaultVersion,
+                                      args.Length > 3 ? int.Parse(args[3]) : DefaultUnitType);
+            Console.WriteLine("Playback unit stand-in ({2}, type {3}) on 127.0.0.1:{0}, folder {1}. Ctrl+C stops it.", unit.Port, unit.Folder, unit.Version, unit.UnitType);
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }
 
-        public static PlaybackUnit Start(string folder, int port = 2002)
+        public static PlaybackUnit Start(string folder, int port = 2002, string version = DefaultVersion, int unitType = DefaultUnitType)
         {
-            return new PlaybackUnit(folder, port);
+            return new PlaybackUnit(folder, port, version, unitType);
         }
 
-        private PlaybackUnit(string folder, int port)
+        private PlaybackUnit(string folder, int port, string version, int unitType)
         {
             Folder = Path.GetFullPath(folder);
+            Version = version;
+            UnitType = unitType;
             Directory.CreateDirectory(Path.Combine(Folder, ProjectBase, "plog"));
             m_conf["PROJBASE"] = ProjectBase;
             CurrentProject = Projects().FirstOrDefault() ?? "default";
@@ -423,13 +430,17 @@ namespace PlaybackUnitStandIn
                     link.Pending = Text(link, CurrentPage);
                     break;
                 case "PG":
-                    link.Pending = Text(link, Playing ? (Paused ? "PAUSED" : "PLAYING") : "STOPPED");
+                    // the playlist trigger as SetFilePlaylistFileTriggerStatus reads it ("Playlist=pause")
+                    link.Pending = Text(link, "Playlist=" + (Playing ? (Paused ? "pause" : "play") : "stop"));
                     break;
                 case "CI":
                     {
+                        // the clock as C's struct tm: hour, min, sec, mon (0-11), year-1900, mday, wday, isdst, gmtoff, yday, zone
                         DateTime now = DateTime.Now;
+                        bool bDst = TimeZoneInfo.Local.IsDaylightSavingTime(now);
                         link.Pending = Text(link, string.Join(",", now.Hour, now.Minute, now.Second, now.Month - 1, now.Year - 1900,
-                            now.Day, (int)now.DayOfWeek, 0, (int)TimeZoneInfo.Local.GetUtcOffset(now).TotalSeconds, now.DayOfYear - 1, "UTC"));
+                            now.Day, (int)now.DayOfWeek, bDst ? 1 : 0, (int)TimeZoneInfo.Local.GetUtcOffset(now).TotalSeconds, now.DayOfYear - 1,
+                            bDst ? TimeZoneInfo.Local.DaylightName : TimeZoneInfo.Local.StandardName));
                     }
                     break;
                 case "GE":

@@ -167,8 +167,28 @@ namespace EvreBex.Tests
                 list.Columns.Add("File Name");
                 list.Items.Add("long.txt").Selected = true;
                 m_Devices.listView_Device_Text_Pages_SelectedIndexChanged(null, null, ref list, ref box, ref logos);
-                Assert.Equal(sText, box.Text.TrimEnd('\0'));
+                Assert.Equal(sText, box.Text);
             }
+        }
+
+        // Text tab: a unit text file edited in the box is written back to the unit on leaving it.
+        [Fact]
+        public void UnitTextFileEditedInTheBoxIsWrittenBackOnLeave()
+        {
+            string sUnitFile = Path.Combine(m_Unit.ProjectFolder("text"), "news.txt");
+            File.WriteAllText(sUnitFile, "Old news");
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("text"));
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            TabControl tabs = (TabControl)typeof(MainForm).GetField("customTabControl_ProjectTabs", flags).GetValue(m_Main);
+            TextBox box = (TextBox)typeof(MainForm).GetField("textBox_Device_Text", flags).GetValue(m_Main);
+            // unshown, the tabs and the list raise SelectedIndexChanged only once their handles are made
+            IntPtr hTabs = tabs.Handle, hList = m_Main.listView_Device_Text_Pages.Handle;
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "Text");
+            m_Main.listView_Device_Text_Pages.Items.Cast<ListViewItem>().First(i => i.Text == "news.txt").Selected = true;
+            Assert.Equal("Old news", box.Text);
+            box.Text = "New news";
+            typeof(Control).GetMethod("OnLeave", flags).Invoke(box, new object[] { EventArgs.Empty });
+            Assert.Equal("New news", File.ReadAllText(sUnitFile));
         }
 
         [Fact]
@@ -205,7 +225,7 @@ namespace EvreBex.Tests
             {
                 TextBox text = (TextBox)status.Controls.Find("textBox_Status", true)[0];
                 Assert.Contains("Current project: " + m_Unit.CurrentProject, text.Text);
-                Assert.Contains(PlaybackUnit.Version, text.Text);
+                Assert.Contains(m_Unit.Version, text.Text);
             }
         }
 
@@ -291,6 +311,124 @@ namespace EvreBex.Tests
                 Application.Idle -= idle;
             }
             WaitFor(() => m_Unit.Received.Any(s => s.Contains("AC\\7\\Doors open at 8")));
+        }
+
+        private T Field<T>(string sName)
+        {
+            return (T)typeof(MainForm).GetField(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main);
+        }
+
+        // Selecting a paused unit lights Pause and shows its disk-usage gauge and the Monitor Page
+        // box; working offline hides the gauge again.
+        [Fact]
+        public void SelectedUnitShowsItsPauseStateAndDiskUsage()
+        {
+            m_Devices.button_Device_Pause_Click(null, null);
+            WaitFor(() => m_Unit.Paused);
+            // a main window of its own, shown and closed inside the test
+            string sVersion = "test";
+            string[] args = new string[0];
+            using (MainForm main = new MainForm(ref sVersion, ref args))
+            {
+                Func<string, Control> field = s => (Control)typeof(MainForm).GetField(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+                ((Timer)typeof(MainForm).GetField("timer3", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main)).Enabled = false;
+                main.mSettings.Port = m_Unit.Port;
+                main.Show();
+                main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("Stand-in (127.0.0.1)");
+
+                Assert.Equal(Color.Gold, field("button_Device_Pause").BackColor);
+                Assert.True(field("pictureBox_DiskUsage").Visible);
+                Assert.True(field("checkBox_MonitorPage").Visible);
+                Assert.True(field("label_CurrentPageOnScreen").Visible);
+                DriveInfo drive = new DriveInfo(Path.GetPathRoot(m_sFolder));
+                int iExpected = 100 - (int)((float)(drive.AvailableFreeSpace / 4096) / (drive.TotalSize / 4096) * 100.0);
+                Assert.InRange(int.Parse(field("label_MainForm_DiskUsagePercent").Text.TrimEnd('%')), iExpected - 1, iExpected + 1);
+
+                main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("-- Work Offline --");
+                Assert.False(field("pictureBox_DiskUsage").Visible);
+            }
+        }
+
+        // Create "Shop2" on the unit, then Delete it, answering both dialogs as the user does.
+        [Fact]
+        public void DeletedUnitProjectLeavesTheListAndTheUnit()
+        {
+            EventHandler idle = (sender, e) =>
+            {
+                FormCreate_Device_Project create = Application.OpenForms.OfType<FormCreate_Device_Project>().FirstOrDefault(f => f.Visible);
+                Form delete = Application.OpenForms.OfType<FormDelete_Device_Project>().FirstOrDefault(f => f.Visible);
+                if (create != null)
+                {
+                    create.textBox_BridarixTV_Project_Name.Text = "Shop2";
+                    create.Controls.OfType<Button>().First(b => b.Text == "Create").PerformClick();
+                }
+                else if (delete != null)
+                {
+                    delete.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                ComboBox projects = m_Main.comboBox_CurrentDeviceProject;
+                Action<string> click = s => typeof(MainForm).GetMethod(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(m_Main, new object[] { null, EventArgs.Empty });
+                click("button_MainForm_Create_Project_To_Device_Click");
+                Assert.Equal("Shop2", projects.Text);
+                Assert.True(Directory.Exists(Path.Combine(m_Unit.Folder, "data", "Shop2")));
+
+                click("button_MainForm_Delete_Project_From_Device_Click");
+                Assert.DoesNotContain("Shop2", projects.Items.Cast<string>());
+                Assert.NotEqual("Shop2", projects.Text);
+                Assert.False(Directory.Exists(Path.Combine(m_Unit.Folder, "data", "Shop2")));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        // Control > Display Local Time shows the clock of a 782 at 9.32; an older unit is told no.
+        [Fact]
+        public void DisplayLocalTimeShowsTheClockOfA782At932()
+        {
+            PlaybackUnit unit = null;
+            for (int iPort = m_Unit.Port + 1; unit == null; iPort++)
+            {
+                try { unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit782"), iPort, "BridarixTV 9.32.0.782", 782); }
+                catch (System.Net.Sockets.SocketException) { }
+            }
+            m_Main.mSettings.Port = unit.Port;
+            string sShown = null;
+            // the message box is answered as the user would, noting what it shows
+            EventHandler idle = (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Display Local Time");
+                if (box != null)
+                {
+                    sShown = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                // selecting the unit reads its type and version
+                m_Main.comboBox_ChyTV_Units.SelectedIndex = m_Main.comboBox_ChyTV_Units.Items.Add("Stand-in (127.0.0.1)");
+                ToolStripMenuItem item = Field<ToolStripMenuItem>("displayLocalTimeToolStripMenuItem");
+                item.PerformClick();
+                DateTime shown = DateTime.ParseExact(sShown.Substring(0, sShown.LastIndexOf(' ')), "M/d/yyyy H:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+                Assert.InRange((DateTime.Now - shown).TotalSeconds, 0, 10);
+
+                m_Devices.MinorVer = 31;
+                item.PerformClick();
+                Assert.Contains("9.32 or Higher", sShown);
+                Assert.Equal(1, unit.Received.Count(s => s == "CI"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                unit.Stop();
+            }
         }
 
         private static void WaitFor(Func<bool> condition)
