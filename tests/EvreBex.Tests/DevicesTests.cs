@@ -28,15 +28,34 @@ namespace EvreBex.Tests
                 try { m_Unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit"), iPort); }
                 catch (System.Net.Sockets.SocketException) { }
             }
+            m_Main = NewMainForm(m_Unit.Port);
+            m_Devices = m_Main.mDevices;
+        }
+
+        /// <summary>
+        /// A main window for the unit on iPort. Tests that show it or its dialogs make their own and
+        /// close it before they end.
+        /// </summary>
+        private MainForm NewMainForm(int iPort)
+        {
             string sVersion = "test";
             string[] args = new string[0];
-            m_Main = new MainForm(ref sVersion, ref args);
+            MainForm main = new MainForm(ref sVersion, ref args);
+            // the PC project the window works on, as the first start asks for one
+            foreach (string s in new[] { "pages", "playlist", "ad", "audio", "text", "vclips", "logos", "flipbooks" })
+                Directory.CreateDirectory(Path.Combine(m_sFolder, "pc", "Show", "CF", s));
+            main.comboBox_ProjectFolders.Text = Path.Combine(m_sFolder, "pc", "Show");
             // no first-start dialogs (timer3) popping up over the ones these tests answer
-            ((Timer)typeof(MainForm).GetField("timer3", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main)).Enabled = false;
-            m_Main.mSettings.Port = m_Unit.Port;
-            m_Main.mSettings.EthernetTimeoutSeconds = 5;
-            m_Devices = m_Main.mDevices;
-            m_Devices.BridarixTVIP = "127.0.0.1";
+            Field<Timer>(main, "timer3").Enabled = false;
+            main.mSettings.Port = iPort;
+            main.mSettings.EthernetTimeoutSeconds = 5;
+            main.mDevices.BridarixTVIP = "127.0.0.1";
+            return main;
+        }
+
+        private static T Field<T>(MainForm main, string sName)
+        {
+            return (T)typeof(MainForm).GetField(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
         }
 
         public void Dispose()
@@ -313,11 +332,6 @@ namespace EvreBex.Tests
             WaitFor(() => m_Unit.Received.Any(s => s.Contains("AC\\7\\Doors open at 8")));
         }
 
-        private T Field<T>(string sName)
-        {
-            return (T)typeof(MainForm).GetField(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main);
-        }
-
         // Selecting a paused unit lights Pause and shows its disk-usage gauge and the Monitor Page
         // box; working offline hides the gauge again.
         [Fact]
@@ -325,14 +339,9 @@ namespace EvreBex.Tests
         {
             m_Devices.button_Device_Pause_Click(null, null);
             WaitFor(() => m_Unit.Paused);
-            // a main window of its own, shown and closed inside the test
-            string sVersion = "test";
-            string[] args = new string[0];
-            using (MainForm main = new MainForm(ref sVersion, ref args))
+            using (MainForm main = NewMainForm(m_Unit.Port))
             {
-                Func<string, Control> field = s => (Control)typeof(MainForm).GetField(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
-                ((Timer)typeof(MainForm).GetField("timer3", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main)).Enabled = false;
-                main.mSettings.Port = m_Unit.Port;
+                Func<string, Control> field = s => Field<Control>(main, s);
                 main.Show();
                 main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("Stand-in (127.0.0.1)");
 
@@ -353,7 +362,7 @@ namespace EvreBex.Tests
         [Fact]
         public void DeletedUnitProjectLeavesTheListAndTheUnit()
         {
-            EventHandler idle = (sender, e) =>
+            EventHandler answer = (sender, e) =>
             {
                 FormCreate_Device_Project create = Application.OpenForms.OfType<FormCreate_Device_Project>().FirstOrDefault(f => f.Visible);
                 Form delete = Application.OpenForms.OfType<FormDelete_Device_Project>().FirstOrDefault(f => f.Visible);
@@ -367,11 +376,14 @@ namespace EvreBex.Tests
                     delete.Controls.OfType<Button>().First(b => b.Text == "Yes").PerformClick();
                 }
             };
-            Application.Idle += idle;
-            try
+            // a timer keeps ticking inside the dialog's loop, until the dialog is ready to be answered
+            using (Timer timer = new Timer() { Interval = 100 })
+            using (MainForm main = NewMainForm(m_Unit.Port))
             {
-                ComboBox projects = m_Main.comboBox_CurrentDeviceProject;
-                Action<string> click = s => typeof(MainForm).GetMethod(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(m_Main, new object[] { null, EventArgs.Empty });
+                timer.Tick += answer;
+                timer.Start();
+                ComboBox projects = main.comboBox_CurrentDeviceProject;
+                Action<string> click = s => typeof(MainForm).GetMethod(s, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
                 click("button_MainForm_Create_Project_To_Device_Click");
                 Assert.Equal("Shop2", projects.Text);
                 Assert.True(Directory.Exists(Path.Combine(m_Unit.Folder, "data", "Shop2")));
@@ -380,10 +392,6 @@ namespace EvreBex.Tests
                 Assert.DoesNotContain("Shop2", projects.Items.Cast<string>());
                 Assert.NotEqual("Shop2", projects.Text);
                 Assert.False(Directory.Exists(Path.Combine(m_Unit.Folder, "data", "Shop2")));
-            }
-            finally
-            {
-                Application.Idle -= idle;
             }
         }
 
@@ -397,10 +405,9 @@ namespace EvreBex.Tests
                 try { unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit782"), iPort, "BridarixTV 9.32.0.782", 782); }
                 catch (System.Net.Sockets.SocketException) { }
             }
-            m_Main.mSettings.Port = unit.Port;
             string sShown = null;
             // the message box is answered as the user would, noting what it shows
-            EventHandler idle = (sender, e) =>
+            EventHandler answer = (sender, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Display Local Time");
                 if (box != null)
@@ -409,26 +416,25 @@ namespace EvreBex.Tests
                     box.Close();
                 }
             };
-            Application.Idle += idle;
-            try
+            // a timer keeps ticking inside the dialog's loop, until the dialog is ready to be answered
+            using (Timer timer = new Timer() { Interval = 100 })
+            using (MainForm main = NewMainForm(unit.Port))
             {
+                timer.Tick += answer;
+                timer.Start();
                 // selecting the unit reads its type and version
-                m_Main.comboBox_ChyTV_Units.SelectedIndex = m_Main.comboBox_ChyTV_Units.Items.Add("Stand-in (127.0.0.1)");
-                ToolStripMenuItem item = Field<ToolStripMenuItem>("displayLocalTimeToolStripMenuItem");
+                main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("Stand-in (127.0.0.1)");
+                ToolStripMenuItem item = Field<ToolStripMenuItem>(main, "displayLocalTimeToolStripMenuItem");
                 item.PerformClick();
                 DateTime shown = DateTime.ParseExact(sShown.Substring(0, sShown.LastIndexOf(' ')), "M/d/yyyy H:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                 Assert.InRange((DateTime.Now - shown).TotalSeconds, 0, 10);
 
-                m_Devices.MinorVer = 31;
+                main.mDevices.MinorVer = 31;
                 item.PerformClick();
                 Assert.Contains("9.32 or Higher", sShown);
                 Assert.Equal(1, unit.Received.Count(s => s == "CI"));
             }
-            finally
-            {
-                Application.Idle -= idle;
-                unit.Stop();
-            }
+            unit.Stop();
         }
 
         private static void WaitFor(Func<bool> condition)
