@@ -22,14 +22,20 @@ namespace EvreBex.Tests
 
         public DevicesTests()
         {
-            // CEthernetIO reads the port as a 16-bit number, so the unit takes a free one below 32768.
-            for (int iPort = 21002; m_Unit == null; iPort++)
-            {
-                try { m_Unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit"), iPort); }
-                catch (System.Net.Sockets.SocketException) { }
-            }
+            m_Unit = StartUnit("unit", 21002, PlaybackUnit.DefaultVersion, PlaybackUnit.DefaultUnitType);
             m_Main = NewMainForm(m_Unit.Port);
             m_Devices = m_Main.mDevices;
+        }
+
+        /// <summary>A stand-in unit in the test's folder, on the first free port from iPort.</summary>
+        private PlaybackUnit StartUnit(string sName, int iPort, string sVersion, int iType)
+        {
+            // CEthernetIO reads the port as a 16-bit number, so the unit takes a free one below 32768.
+            for (; ; iPort++)
+            {
+                try { return PlaybackUnit.Start(Path.Combine(m_sFolder, sName), iPort, sVersion, iType); }
+                catch (System.Net.Sockets.SocketException) { }
+            }
         }
 
         /// <summary>
@@ -197,16 +203,15 @@ namespace EvreBex.Tests
             string sUnitFile = Path.Combine(m_Unit.ProjectFolder("text"), "news.txt");
             File.WriteAllText(sUnitFile, "Old news");
             Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("text"));
-            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            TabControl tabs = (TabControl)typeof(MainForm).GetField("customTabControl_ProjectTabs", flags).GetValue(m_Main);
-            TextBox box = (TextBox)typeof(MainForm).GetField("textBox_Device_Text", flags).GetValue(m_Main);
+            TabControl tabs = Field<TabControl>(m_Main, "customTabControl_ProjectTabs");
+            TextBox box = Field<TextBox>(m_Main, "textBox_Device_Text");
             // unshown, the tabs and the list raise SelectedIndexChanged only once their handles are made
             IntPtr hTabs = tabs.Handle, hList = m_Main.listView_Device_Text_Pages.Handle;
             tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "Text");
             m_Main.listView_Device_Text_Pages.Items.Cast<ListViewItem>().First(i => i.Text == "news.txt").Selected = true;
             Assert.Equal("Old news", box.Text);
             box.Text = "New news";
-            typeof(Control).GetMethod("OnLeave", flags).Invoke(box, new object[] { EventArgs.Empty });
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
             Assert.Equal("New news", File.ReadAllText(sUnitFile));
         }
 
@@ -322,7 +327,7 @@ namespace EvreBex.Tests
             Application.Idle += idle;
             try
             {
-                ToolStripMenuItem item = (ToolStripMenuItem)typeof(MainForm).GetField("digitEZEditToolStripMenuItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Main);
+                ToolStripMenuItem item = Field<ToolStripMenuItem>(m_Main, "digitEZEditToolStripMenuItem");
                 item.PerformClick();
             }
             finally
@@ -341,20 +346,19 @@ namespace EvreBex.Tests
             WaitFor(() => m_Unit.Paused);
             using (MainForm main = NewMainForm(m_Unit.Port))
             {
-                Func<string, Control> field = s => Field<Control>(main, s);
                 main.Show();
                 main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("Stand-in (127.0.0.1)");
 
-                Assert.Equal(Color.Gold, field("button_Device_Pause").BackColor);
-                Assert.True(field("pictureBox_DiskUsage").Visible);
-                Assert.True(field("checkBox_MonitorPage").Visible);
-                Assert.True(field("label_CurrentPageOnScreen").Visible);
+                Assert.Equal(Color.Gold, Field<Control>(main, "button_Device_Pause").BackColor);
+                Assert.True(Field<Control>(main, "pictureBox_DiskUsage").Visible);
+                Assert.True(Field<Control>(main, "checkBox_MonitorPage").Visible);
+                Assert.True(Field<Control>(main, "label_CurrentPageOnScreen").Visible);
                 DriveInfo drive = new DriveInfo(Path.GetPathRoot(m_sFolder));
                 int iExpected = 100 - (int)((float)(drive.AvailableFreeSpace / 4096) / (drive.TotalSize / 4096) * 100.0);
-                Assert.InRange(int.Parse(field("label_MainForm_DiskUsagePercent").Text.TrimEnd('%')), iExpected - 1, iExpected + 1);
+                Assert.InRange(int.Parse(Field<Control>(main, "label_MainForm_DiskUsagePercent").Text.TrimEnd('%')), iExpected - 1, iExpected + 1);
 
                 main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("-- Work Offline --");
-                Assert.False(field("pictureBox_DiskUsage").Visible);
+                Assert.False(Field<Control>(main, "pictureBox_DiskUsage").Visible);
             }
         }
 
@@ -399,12 +403,7 @@ namespace EvreBex.Tests
         [Fact]
         public void DisplayLocalTimeShowsTheClockOfA782At932()
         {
-            PlaybackUnit unit = null;
-            for (int iPort = m_Unit.Port + 1; unit == null; iPort++)
-            {
-                try { unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit782"), iPort, "BridarixTV 9.32.0.782", 782); }
-                catch (System.Net.Sockets.SocketException) { }
-            }
+            PlaybackUnit unit = StartUnit("unit782", m_Unit.Port + 1, "BridarixTV 9.32.0.782", 782);
             string sShown = null;
             // the message box is answered as the user would, noting what it shows
             EventHandler answer = (sender, e) =>
