@@ -441,8 +441,23 @@ namespace JalmeMex {
     }
 
     void toolStripMenuItem_PlayList_Pages_Convert_Click(object sender, EventArgs e) {
-      Form_CreateBridarixTVFile formCreateQuaveZaFile = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, this);
-      formCreateQuaveZaFile.test();
+      if (openFileDialog_AddFile.InitialDirectory.Length == 0) {
+        openFileDialog_AddFile.InitialDirectory = comboBox_ProjectFolders.Text;
+        openFileDialog_AddFile.FileName = "";
+      }
+      if (openFileDialog_AddFile.ShowDialog() == DialogResult.OK) {
+        openFileDialog_AddFile.InitialDirectory = Path.GetDirectoryName(openFileDialog_AddFile.FileName);
+        Form_CreateBridarixTVFile formCreateQuaveZaFile = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, this);
+        bool bCreatedAtLeastOnePage = false;
+        foreach (string s in openFileDialog_AddFile.FileNames) {
+          // As in a drop, the orientation and fit are asked for the first picture only.
+          if (!formCreateQuaveZaFile.CreateBridarixTVPage(s, comboBox_ProjectFolders.Text + "\\CF", "pages", bCreatedAtLeastOnePage))
+            break;
+          bCreatedAtLeastOnePage = true;
+        }
+        mPages.RefreshFiles(ref listView_PC_Playlists_Page_Files, ref pagesLargeImageList, comboBox_ProjectFolders.Text);
+        mPages.RefreshFilesFromPlaylist(ref listView_PC_Pages_Pages_Files, ref pagesLargeImageList, comboBox_ProjectFolders.Text, ref listView_PC_Playlists_Page_Files);
+      }
     }
 
     void instantQuaveZaPageCreateToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -477,7 +492,7 @@ namespace JalmeMex {
     /// Copies selected data values to the clipboard. Each value is cut at its first NUL and
     /// followed by a line holding a single BEL character ('\a'), which marks where one item ends on
     /// paste. An empty value, or one that starts with NUL, is copied as a single space so the item
-    /// count is kept.
+    /// count is kept. Lines end in "\r\n", which the paste strips, under Mono too (not AppendLine).
     /// </summary>
     void CopySelectedValuesToClipboard() {
       System.Text.StringBuilder copy_buffer = new System.Text.StringBuilder();
@@ -499,12 +514,12 @@ namespace JalmeMex {
                 stringADText = " ";
               }
             }
-            copy_buffer.AppendLine(stringADText);
-            copy_buffer.AppendLine(new string('\a', 1));
+            copy_buffer.Append(stringADText).Append("\r\n");
+            copy_buffer.Append(new string('\a', 1)).Append("\r\n");
           }
           else {
-            copy_buffer.AppendLine(" ");
-            copy_buffer.AppendLine(new string('\a', 1));
+            copy_buffer.Append(" \r\n");
+            copy_buffer.Append(new string('\a', 1)).Append("\r\n");
           }
         }
         // This result is discarded; the next line builds the string again.
@@ -679,6 +694,10 @@ namespace JalmeMex {
         System.Diagnostics.Process.Start("iexplore.exe", sI.FileName);
       }
     }
+    private void aboutChyTVToolsToolStripMenuItem_Click(object sender, EventArgs e) {
+      FormAbout frmAbout = new FormAbout();
+      frmAbout.ShowDialog();
+    }
     /*****
      *  Website 
      *****/
@@ -718,12 +737,12 @@ namespace JalmeMex {
               stringADText = " ";
             }
           }
-          copy_buffer.AppendLine(stringADText);
-          copy_buffer.AppendLine(new string('\a', 1));
+          copy_buffer.Append(stringADText).Append("\r\n");
+          copy_buffer.Append(new string('\a', 1)).Append("\r\n");
         }
         else {
-          copy_buffer.AppendLine(" ");
-          copy_buffer.AppendLine(new string('\a', 1));
+          copy_buffer.Append(" \r\n");
+          copy_buffer.Append(new string('\a', 1)).Append("\r\n");
         }
       }
       Clipboard.SetText(copy_buffer.ToString());

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace JalmeMex
 {
     /// <summary>
-    /// Picks a removable drive and opens one of the two copy dialogs for it: the unit's projects
+    /// Picks a ready drive and opens one of the two copy dialogs for it: the unit's projects
     /// (FormCopy_NEC_ProjectsToUSB_PC_Thumbdrive) or the PC's projects
     /// (FormCopy_PC_ProjectsToUSB_PC_Thumbdrive).
     /// </summary>
@@ -24,7 +24,7 @@ namespace JalmeMex
             InitializeComponent();
             foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
-                if (drive.DriveType == DriveType.Removable && drive.IsReady)
+                if (drive.IsReady)
                 {
                     comboBox_NEC_Options_Drives.Items.Add(drive.Name);
                 }

@@ -408,10 +408,10 @@ namespace JalmeMex
                     string sDriveLetter = mSelectedDrive.Name; // Will be transferred to the USB Thumbdrive
 
                     // If the Project Folder does not exist, then create it on the thumbdrive
-                    string sTargetProjectFolder = sDriveLetter + sPCProjectName;
+                    string sTargetProjectFolder = Path.Combine(sDriveLetter, sPCProjectName);
                     // The folders are created only when the list has at least one file, so empty
-                    // subfolders never appear on the drive. The drive name ends in a backslash, so
-                    // "E:\" + "Project22" gives "E:\Project22", and a clip lands at
+                    // subfolders never appear on the drive. "E:\" and "Project22" give
+                    // "E:\Project22", and a clip lands at
                     // "E:\Project22\vclips\clip.mpg".
                     if (!Directory.Exists(sTargetProjectFolder))
                     {
@@ -423,7 +423,7 @@ namespace JalmeMex
                     }
 
                     // Now generate the target file for the item we want to copy
-                    string sCopyDestinationDriveletter = sDriveLetter + sPCProjectName + "\\" + QuaveZaPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sDeviceFilename; // Write to the USB thumbdrive, not the QuaveZa Device Project SD card Drive
+                    string sCopyDestinationDriveletter = sTargetProjectFolder + "\\" + QuaveZaPort2002UpdateInfo.m_sDeviceProjectSubFolder + "\\" + sDeviceFilename; // Write to the USB thumbdrive, not the QuaveZa Device Project SD card Drive
 
                     FileEntry newestFileEntry = null;
                     // A file the device lookup does not return is skipped silently.

@@ -176,9 +176,9 @@ namespace JalmeMex
 					m_lCurrentProgressInBytes = 0;
 					sProject = s;
 					
-					// DriveInfo.Name ends with a backslash, so "E:\" + "Show1" gives "E:\Show1".
+					// "E:\" and "Show1" give "E:\Show1" (a drive mounted on Mono has no trailing separator).
 					// Only the project's CF subfolder is copied into it.
-					string sDestination = mSelectedDrive.Name + Path.GetFileName(s);
+					string sDestination = Path.Combine(mSelectedDrive.Name, Path.GetFileName(s));
 					Utilities.DirectoryCopy(s + @"\CF",sDestination,true,ref m_QuaveZaDotNetUpdateInfo);
 					// Thumbnail folders are removed from the copy on the drive after each project
 					// is copied.

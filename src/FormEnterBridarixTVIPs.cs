@@ -186,7 +186,7 @@ namespace JalmeMex
                 }
 
                 // Letter keys give their upper-case key codes here.
-                char keystroke = System.Convert.ToChar ( e.KeyValue );
+                char keystroke = System.Convert.ToChar ( ( int ) e.KeyCode );
                 if ( char.IsDigit ( keystroke ) || keystroke == '.' )
                 {
                     // Repainting makes CellPainting re-check and recolour the cell as each key is

@@ -550,7 +550,7 @@ namespace JalmeMex
 
                 textBox_AVO_HD151_Screen_Size.Text = mBridarixTV_HD_151_Settings.ScreenSize;
                 checkBox_AVO_HD151_Always_Load_AD_Files.Checked = mBridarixTV_HD_151_Settings.AlwaysLoadADFiles;
-                textBox_AVO_HD151_Screen_Size.Text = mBridarixTV_HD_151_Settings.ScreenSizeA;
+                textBox_AVO_HD151_Screen_Size_Aspect.Text = mBridarixTV_HD_151_Settings.ScreenSizeA;
                 checkBox_AVO_HD151_System_Log_Active.Checked = mBridarixTV_HD_151_Settings.SystemLogActive;
                 checkBox_AVO_HD151_Playlist_Log_Active.Checked = mBridarixTV_HD_151_Settings.PlaylistLogActive;
 

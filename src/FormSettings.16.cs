@@ -45,6 +45,16 @@ namespace JalmeMex
             this.buttonDynamicTrace.UseVisualStyleBackColor = true;
             this.buttonDynamicTrace.Click += new System.EventHandler(this.Click_buttonDynamicTrace);
             // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(204, 567);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(190, 33);
+            this.button1.TabIndex = 14;
+            this.button1.Text = "Form_TEST";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
             // label_Test_Status
             // 
             this.label_Test_Status.Location = new System.Drawing.Point(204, 629);

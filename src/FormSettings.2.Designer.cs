@@ -563,6 +563,7 @@ namespace JalmeMex
             this.tabPagetabPage_FormSettings_SoftwareTest = new System.Windows.Forms.TabPage();
             this.button_BuildQuaveZaCommand = new System.Windows.Forms.Button();
             this.buttonDynamicTrace = new System.Windows.Forms.Button();
+            this.button1 = new System.Windows.Forms.Button();
             this.label_Test_Status = new System.Windows.Forms.Label();
             this.buttonTestSocketRecovery = new System.Windows.Forms.Button();
             this.textBox_SW_Test_Reply = new System.Windows.Forms.TextBox();

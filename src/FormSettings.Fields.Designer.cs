@@ -556,6 +556,7 @@ namespace JalmeMex
         private System.Windows.Forms.TabPage tabPagetabPage_FormSettings_SoftwareTest;
         private System.Windows.Forms.Button button_BuildQuaveZaCommand;
         private System.Windows.Forms.Button buttonDynamicTrace;
+        private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Label label_Test_Status;
         private System.Windows.Forms.Button buttonTestSocketRecovery;
         private System.Windows.Forms.TextBox textBox_SW_Test_Reply;

@@ -645,6 +645,7 @@ namespace JalmeMex
             this.openToolStripMenuItem.Click += new System.EventHandler(this.openToolStripMenuItem_Click);
             this.tabPagetabPage_FormSettings_SoftwareTest.Controls.Add(this.button_BuildQuaveZaCommand);
             this.tabPagetabPage_FormSettings_SoftwareTest.Controls.Add(this.buttonDynamicTrace);
+            this.tabPagetabPage_FormSettings_SoftwareTest.Controls.Add(this.button1);
             this.tabPagetabPage_FormSettings_SoftwareTest.Controls.Add(this.label_Test_Status);
             this.tabPagetabPage_FormSettings_SoftwareTest.Controls.Add(this.buttonTestSocketRecovery);
             this.tabPagetabPage_FormSettings_SoftwareTest.Controls.Add(this.textBox_SW_Test_Reply);

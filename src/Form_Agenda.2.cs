@@ -34,9 +34,8 @@ namespace JalmeMex
                     // ---------------------------------------------------------
                     for(iEndRows = dataGridView_Agenda_Display.RowCount, i = 0; i < iEndRows - 1; i++)
                     {
-                        // This stops one row short. The last remaining row is kept rather than
-                        // removed, and the full-init branch below writes the "0000" label into
-                        // Rows[0] on the assumption that a row is still there.
+                        // This stops one row short, at the add-row line, which cannot be removed;
+                        // it goes with the columns below.
                         dataGridView_Agenda_Display.Rows.RemoveAt(0);
                     }
                     for(iEndCols = dataGridView_Agenda_Display.ColumnCount, i = 0; i < iEndCols; i++)
@@ -74,6 +73,14 @@ namespace JalmeMex
 
                         // Create the 0000 Label in the first cell. 
                         // ----------------------------------------
+                        // Mono does not bring the add-row line back with the columns, so a row is
+                        // added here. It is left unselected: Mono reads the last row's cells as
+                        // empty, and CellValueChanged would rewrite a selected one without end.
+                        if(dataGridView_Agenda_Display.RowCount == 0)
+                        {
+                            dataGridView_Agenda_Display.Rows.Add();
+                            dataGridView_Agenda_Display.CurrentCell = null;
+                        }
                         dataGridView_Agenda_Display.Rows[0].Cells[0].Value = "0000";
 
                         // Append the grid with the necessary rows      

@@ -1026,21 +1026,8 @@ namespace JalmeMex
 
         private void Click_button_OK(object sender, EventArgs e)
         {
-            // START Error Trap ==========================
-            try
-            {
-                // "<new>" stands for a file that has not been named yet, so it is not saved.
-                if (comboBox_CSVSourceFileName.Text != "<new>")
-                {
-                    // Save the CSV File before closing  // 2.9.9g Jan 13 2017
-                    SaveCSVData(comboBox_CSVSourceFileName.Text);
-                }
-            }
-            catch (System.Exception e1)
-            {
-                Utilities.CaptureException(e1, "Form_Agenda::Click_button_OK()");
-            }
-            // END Error Trap ============================
+            // FormClosing_Form_Agenda saves the grid on OK; on Mono it runs before this handler
+            // and disposes the grid.
         }
 
         private void Click_button_CANCEL(object sender, EventArgs e)

@@ -91,6 +91,7 @@ namespace JalmeMex
             this.label_Command_Fields.Text = "Fields (one a line)";
             this.textBox_Command_Fields.Location = new Point(140, 47);
             this.textBox_Command_Fields.Multiline = true;
+            this.textBox_Command_Fields.AcceptsReturn = true;
             this.textBox_Command_Fields.Size = new Size(330, 90);
             this.textBox_Command_Fields.TextChanged += new EventHandler(this.Changed_Command);
             this.label_Command_Built.Location = new Point(12, 153);

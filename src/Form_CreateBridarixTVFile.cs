@@ -989,10 +989,10 @@ namespace JalmeMex
                 
             }
 
-            // The frame count is the highest ID minus the lowest among files whose ID parses.
-            // Example: IDs 3 to 12 give iID = 9. If no name yields a number, iID is 0 - 99999999
-            // and both loops below are skipped.
-            iID = maxVal - minVal;
+            // The frame count is the highest ID minus the lowest plus one among files whose ID
+            // parses. Example: IDs 3 to 12 give iID = 10. If no name yields a number, iID is
+            // 0 - 99999999 + 1 and both loops below are skipped.
+            iID = maxVal - minVal + 1;
 
             
 
@@ -1853,7 +1853,7 @@ namespace JalmeMex
 
             }
 
-            iID = maxVal - minVal;
+            iID = maxVal - minVal + 1;
 
 
 

@@ -8,8 +8,9 @@ namespace JalmeMex
     {
         /// <summary>
         /// Lists each page of listView_PC_Pages_Pages and each AD file of the project that names
-        /// the file. sFileName is the file's full path in the project (Proj\CF\text\news.txt), so
-        /// the pages and AD folders are its CF folder's "pages" and "ad".
+        /// the file (an AD field also as Insert Text File writes it, |/news/). sFileName is the
+        /// file's full path in the project (Proj\CF\text\news.txt), so the pages and AD folders
+        /// are its CF folder's "pages" and "ad".
         /// </summary>
         public Form_LocateItem(String sFileName, ref ListView listView_PC_Pages_Pages)
         {
@@ -18,6 +19,7 @@ namespace JalmeMex
             try
             {
                 String sItem = Path.GetFileName(sFileName);
+                String sADItem = "|/" + Path.GetFileNameWithoutExtension(sFileName) + "/";
                 String sCFFolder = Path.GetDirectoryName(Path.GetDirectoryName(sFileName));
 
                 // A page file is compressed, so its tags are read through CTV_Page and each tag's
@@ -43,7 +45,8 @@ namespace JalmeMex
                 {
                     foreach (String sADFile in Directory.GetFiles(sCFFolder + "\\ad", "*.ad"))
                     {
-                        if (File.ReadAllText(sADFile).IndexOf(sItem, StringComparison.OrdinalIgnoreCase) >= 0)
+                        String sAD = File.ReadAllText(sADFile);
+                        if (sAD.IndexOf(sItem, StringComparison.OrdinalIgnoreCase) >= 0 || sAD.IndexOf(sADItem, StringComparison.OrdinalIgnoreCase) >= 0)
                             listBox_LocatedPlaces.Items.Add(Path.GetFileName(sADFile));
                     }
                 }

@@ -698,7 +698,7 @@ namespace JalmeMex
             IDataObject dataObject = Clipboard.GetDataObject();
 
             // Only file lists (FileDrop) are accepted; any other clipboard content is ignored.
-            if (!dataObject.GetDataPresent(DataFormats.FileDrop))
+            if (dataObject == null || !dataObject.GetDataPresent(DataFormats.FileDrop))
             {
                 return;
             }

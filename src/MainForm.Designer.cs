@@ -473,7 +473,10 @@ namespace JalmeMex {
             // OpenProject fills the lists itself, and controls may only be touched on the thread
             // that made them (under Mono a list filled from this thread hangs in GDI+), so it runs
             // on the form's thread; the page rows and thumbnails still come through ReportProgress.
-            Invoke(new Action(() => OpenProject(this.m_comboBox_ProjectFolders_Text)));
+            // Mono raises Load while the form's window is still being made, before Invoke knows the
+            // form's thread, so Invoke would run OpenProject right here; BeginInvoke always posts,
+            // and (unlike Windows) still runs the call after the form is gone.
+            EndInvoke(BeginInvoke(new Action(() => { if (!IsDisposed) OpenProject(this.m_comboBox_ProjectFolders_Text); })));
         }
         
         private void BW_InitialLoad_Completed(object sender, RunWorkerCompletedEventArgs e) {

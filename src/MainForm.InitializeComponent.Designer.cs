@@ -51,6 +51,7 @@ namespace JalmeMex
             this.chyTVHelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Help_ViewHelpFiles = new System.Windows.Forms.ToolStripMenuItem();
             this.chyTVWebsiteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutChyTVToolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.removeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -631,12 +632,19 @@ namespace JalmeMex
             this.chyTVWebsiteToolStripMenuItem.Name = "chyTVWebsiteToolStripMenuItem";
             this.chyTVWebsiteToolStripMenuItem.Click += new System.EventHandler(this.bridarixTVWebsiteToolStripMenuItem_Click_1);
             // 
+            // aboutChyTVToolsToolStripMenuItem
+            // 
+            this.aboutChyTVToolsToolStripMenuItem.Text = "About ChyTV Tools...";
+            this.aboutChyTVToolsToolStripMenuItem.Name = "aboutChyTVToolsToolStripMenuItem";
+            this.aboutChyTVToolsToolStripMenuItem.Click += new System.EventHandler(this.aboutChyTVToolsToolStripMenuItem_Click);
+            // 
             // helpToolStripMenuItem
             // 
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.chyTVHelpToolStripMenuItem,
             this.Help_ViewHelpFiles,
-            this.chyTVWebsiteToolStripMenuItem});
+            this.chyTVWebsiteToolStripMenuItem,
+            this.aboutChyTVToolsToolStripMenuItem});
             this.helpToolStripMenuItem.Text = "&Help";
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             // 
@@ -2264,6 +2272,7 @@ namespace JalmeMex
             this.tabPage_ActiveData.UseVisualStyleBackColor = true;
             this.tabPage_ActiveData.Name = "tabPage_ActiveData";
             this.tabPage_ActiveData.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage_ActiveData.Enter += new System.EventHandler(this.ActiveData_Enter);
             // 
             // tabPage_Text
             // 
@@ -2817,7 +2826,6 @@ namespace JalmeMex
             this.listView_PC_ActiveData.Name = "listView_PC_ActiveData";
             this.listView_PC_ActiveData.SelectedIndexChanged += new System.EventHandler(this.listView_ActiveData_SelectedIndexChanged);
             this.listView_PC_ActiveData.KeyUp += new System.Windows.Forms.KeyEventHandler(this.listView_PC_ActiveData_KeyUp);
-            this.listView_PC_ActiveData.Enter += new System.EventHandler(this.ActiveData_Enter);
             // 
             // columnHeader10
             // 

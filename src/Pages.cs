@@ -109,8 +109,8 @@ namespace JalmeMex
             // The thumbnail is always produced here; the branches below only choose whether it
             // reaches the UI directly or through the background worker.
             Image img = CreateCTVThumbnail(sFileName, 200, 150);
-            // During the initial load this runs on the BackgroundWorker thread, so controls are
-            // not touched and results go out through ReportProgress instead.
+            // During the initial load controls are not touched here; results go out through
+            // ReportProgress instead.
             if (Util.Main.m_bInitialLoad)
             {
                 CInitialLoadProgress p = new CInitialLoadProgress();

@@ -1451,6 +1451,7 @@ namespace JalmeMex
 	                if (listView_Playlist.SelectedItems.Count > 0)
 	                {
 	                    listView_Playlist.SelectedItems[0].Text = frmRS232.RS232Command;
+	                    listView_Playlist.SelectedItems[0].SubItems[Utilities.PL_PAGE].Text = frmRS232.RS232Command;    // the text SavePlaylist writes
 	                }
 	                else
 	                {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -105,6 +106,8 @@ namespace EvreBex.Tests
             WritePage(Path.Combine(sCF, "pages", "Other.ctv"), "<AD 3> {0,0,720,40}{F1}\n");
             File.WriteAllText(Path.Combine(sCF, "ad", "slots.ad"), "1=|/news.txt/\r\n");
             File.WriteAllText(Path.Combine(sCF, "ad", "empty.ad"), "1=hello\r\n");
+            // an AD slot holding the text file as Insert Text File writes it
+            File.WriteAllText(Path.Combine(sCF, "ad", "ad_00000.ad"), new string('\0', 1024) + "|/news/".PadRight(512, '\0'));
 
             var listView = new ListView();
             listView.Items.Add("Uses.ctv");
@@ -115,12 +118,29 @@ namespace EvreBex.Tests
                 using (var form = new Form_LocateItem(Path.Combine(sCF, "text", "news.txt"), ref listView))
                 {
                     var found = Find<ListBox>(form, "listBox_LocatedPlaces").Items;
-                    Assert.Equal(new object[] { "Uses.ctv", "slots.ad" }, found.Cast<object>().ToArray());
+                    Assert.Equal(new[] { "Uses.ctv", "ad_00000.ad", "slots.ad" }, found.Cast<string>().OrderBy(s => s, System.StringComparer.Ordinal));
                 }
             }
             finally
             {
                 Directory.Delete(Path.GetDirectoryName(sCF), true);
+            }
+        }
+
+        // Ctrl+A in the IP cell of Units... is held back like any other key that is no digit
+        // (Mono's KeyValue carries the modifier bits).
+        [Fact]
+        public void CtrlKeyInTheUnitIpCellIsSuppressed()
+        {
+            EvreBexSettings settings = new EvreBexSettings();
+            using (var form = new FormEnterBridarixTVIPs(ref settings))
+            {
+                form.Show();
+                DataGridView grid = Find<DataGridView>(form, "dataGridView_Devices_EnterBridarixTVIPs");
+                grid.CurrentCell = grid[1, 0];
+                KeyEventArgs e = new KeyEventArgs(Keys.Control | Keys.A);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { e });
+                Assert.True(e.SuppressKeyPress);
             }
         }
     }

@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using JalmeMex;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace EvreBex.Tests
 {
@@ -15,7 +20,8 @@ namespace EvreBex.Tests
     [CollectionDefinition("MainForm", DisableParallelization = true)]
     public class MainFormCollection { }
 
-    // The main window: start, project tabs, folder watching, first-start dialogs and /L logging.
+    // The main window: start, project tabs, folder watching, first-start dialogs, /L logging, and
+    // the jobs of its menus and keys.
     [Collection("MainForm")]
     public class MainFormTests : IDisposable
     {
@@ -66,6 +72,31 @@ namespace EvreBex.Tests
         private static string[] Names(ListView lv)
         {
             return lv.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        // The window over the listed project, with no first-start dialog (timer3) over the ones a
+        // test answers.
+        private MainForm ProjectMainForm()
+        {
+            WriteProjectList(m_sProject);
+            MainForm main = NewMainForm();
+            Field<Timer>(main, "timer3").Enabled = false;
+            return main;
+        }
+
+        // Shows the window and waits for the start's worker to open the project, as at a start.
+        private static MainForm Shown(MainForm main)
+        {
+            main.Show();
+            for (DateTime end = DateTime.Now.AddSeconds(30); main.m_bInitialLoad && DateTime.Now < end; )
+                Application.DoEvents();
+            return main;
+        }
+
+        // Raises a control's event (sOn is its On... method) where Mono raises none or a key is meant.
+        private static void Raise(Control c, string sOn, EventArgs e)
+        {
+            c.GetType().GetMethod(sOn, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
         }
 
         // Opening the listed project fills each tab's PC list, and each tab caption brings its
@@ -142,7 +173,7 @@ namespace EvreBex.Tests
             using (MainForm f = NewMainForm())
             {
                 Assert.Empty(f.comboBox_ProjectFolders.Items);
-                Assert.True(Field<System.Windows.Forms.Timer>(f, "timer3").Enabled);
+                Assert.True(Field<Timer>(f, "timer3").Enabled);
 
                 Utilities util = new Utilities();
                 ComboBox projects = f.comboBox_ProjectFolders;
@@ -208,6 +239,190 @@ namespace EvreBex.Tests
             {
                 Directory.SetCurrentDirectory(sOld);
             }
+        }
+
+        // The project's lists are filled on the window's own thread while it is shown: Mono raises
+        // Load before the window knows that thread, and a list filled from the worker ended the start.
+        [Fact]
+        public void StartOpensTheProjectOnTheWindowsThread()
+        {
+            using (MainForm main = ProjectMainForm())
+            {
+                TextBox adText = Field<TextBox>(main, "textBox_ActiveData");
+                adText.Text = "x";
+                Thread opener = null;
+                adText.TextChanged += (s, e) => opener = Thread.CurrentThread;   // OpenProject clears it
+                Shown(main);
+                Assert.Same(Thread.CurrentThread, opener);
+                Assert.Equal(10000, Field<ListView>(main, "listView_PC_ActiveData").Items.Count);
+            }
+        }
+
+        // Two pictures typed into the Convert dialog become two pages of the project, in the list.
+        [Fact]
+        public void ConvertTurnsEachChosenPictureIntoAPage()
+        {
+            string sPics = Path.Combine(m_sRoot, "pics");
+            Directory.CreateDirectory(sPics);
+            using (Bitmap bmp = new Bitmap(64, 36))
+            {
+                bmp.Save(Path.Combine(sPics, "red.jpg"), ImageFormat.Jpeg);
+                bmp.Save(Path.Combine(sPics, "green.png"), ImageFormat.Png);
+            }
+            using (Timer timer = new Timer() { Interval = 100 })
+            using (MainForm main = Shown(ProjectMainForm()))
+            {
+                OpenFileDialog dialog = Field<OpenFileDialog>(main, "openFileDialog_AddFile");
+                timer.Tick += (sender, e) =>
+                {
+                    Form fit = Application.OpenForms.OfType<Form_AutoPageCreate>().FirstOrDefault(f => f.Visible);
+                    if (fit != null)
+                        Field<Button>(fit, "button_AutoPageCreate_OK").PerformClick();
+                    else if (Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Text == "Open"))
+                    {
+                        // Mono's own file dialog: the paths typed into its file box, then Open
+                        Func<string, object> part = s => typeof(FileDialog).GetField(s, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                        ((ComboBox)part("fileNameComboBox")).Text = "\"" + Path.Combine(sPics, "red.jpg") + "\" \"" + Path.Combine(sPics, "green.png") + "\"";
+                        ((Button)part("openSaveButton")).PerformClick();
+                    }
+                };
+                timer.Start();
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem_PlayList_Pages_Convert").PerformClick();
+
+                Assert.True(File.Exists(Path.Combine(m_sProject, "CF", "pages", "red.ctv")));
+                Assert.True(File.Exists(Path.Combine(m_sProject, "CF", "pages", "green.ctv")));
+                Assert.Equal(new[] { "green.ctv", "news.ctv", "red.ctv" }, Names(main.listView_PC_Playlists_Page_Files).OrderBy(s => s).ToArray());
+            }
+        }
+
+        // A row selected in the Active Data list is what Copy puts on the clipboard, its lines ending
+        // in "\r\n" under Mono too (the paste strips them), once the user, in the tab (entering it put
+        // the focus in the text box), moves to the list. The list's Enter is raised as Windows
+        // raises it; Mono raises none between a SplitContainer's panes.
+        [Fact]
+        public void ActiveDataRowIsCopiedFromTheList()
+        {
+            File.WriteAllBytes(Path.Combine(m_sProject, "CF", "ad", "ad_00000.ad"), Encoding.UTF8.GetBytes("Hello".PadRight(512, '\0')));
+            using (MainForm main = Shown(ProjectMainForm()))
+            {
+                Field<TabControl>(main, "customTabControl_ProjectTabs").SelectedTab = Field<TabPage>(main, "tabPage_ActiveData");
+                Field<TextBox>(main, "textBox_ActiveData").Focus();
+                ListView list = Field<ListView>(main, "listView_PC_ActiveData");
+                list.Items[0].Selected = true;
+                list.Focus();
+                Raise(list, "OnEnter", EventArgs.Empty);
+                Application.DoEvents();
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem_PC_ActiveData_Copy").PerformClick();
+                Assert.Equal("Hello\r\n\a\r\n", Clipboard.GetText());
+            }
+        }
+
+        // Ctrl+V on the Pages list with nothing on the clipboard (Mono gives no data object then)
+        // starts no page creation.
+        [Fact]
+        public void PasteOnPagesWithAnEmptyClipboardDoesNothing()
+        {
+            using (MainForm main = ProjectMainForm())
+            {
+                Clipboard.Clear();
+                Raise(main.listView_PC_Pages_Pages_Files, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.V));
+                Assert.False(Field<BackgroundWorker>(main, "BW_AutoCreatePages").IsBusy);
+            }
+        }
+
+        // File > Copy Projects to USB Drive... offers a ready drive that does not call itself
+        // removable (Mono reports a USB stick as fixed); here the drive the project is on.
+        // A mounted stick itself needs root, so it is checked by hand only.
+        [Fact]
+        public void UsbDriveListOffersAFixedReadyDrive()
+        {
+            string[] drives = null;
+            using (Timer timer = new Timer() { Interval = 100 })
+            using (MainForm main = ProjectMainForm())
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.OfType<FormChyTV_NEC_Options>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    drives = Field<ComboBox>(dialog, "comboBox_NEC_Options_Drives").Items.Cast<string>().ToArray();
+                    dialog.Close();
+                };
+                timer.Start();
+                Field<ToolStripMenuItem>(main, "chyTVNECUSBDriveToolStripMenuItem").PerformClick();
+            }
+            Assert.Contains(new DriveInfo(Path.GetPathRoot(m_sProject)).Name, drives);
+        }
+
+        private string AgendaFile(string sName, params string[] aFirstColumn)
+        {
+            string sFile = Path.Combine(m_sProject, "CF", "text", sName);
+            File.WriteAllText(sFile, "###(8)###%$*(Agenda-CSV_A)*$%#\r\n\"1\",\"2\"\r\n\"AD-1\",\"AD-2\"\r\n" +
+                string.Join("\r\n", aFirstColumn.Select(s => "\"" + s + "\",\"\"")));
+            return sFile;
+        }
+
+        // Control > Apps > Agenda... with sLast as the last agenda file; act gets the open dialog
+        // once and closes it (the project warning before it is answered OK).
+        private void OpenAgenda(string sLast, Action<Form_Agenda> act)
+        {
+            using (MainForm main = ProjectMainForm())
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                main.m_bInitialLoad = false;
+                main.comboBox_ProjectFolders.SelectedIndex = -1;
+                main.comboBox_ProjectFolders.SelectedIndex = 0;
+                main.mSettings.Agenda_LastCSVFileLoaded = sLast;
+                bool bActed = false;
+                timer.Tick += (sender, e) =>
+                {
+                    Form_Agenda agenda = Application.OpenForms.OfType<Form_Agenda>().FirstOrDefault(f => f.Visible);
+                    Form warning = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Warning");
+                    if (warning != null)
+                        warning.Close();
+                    else if (agenda != null && !bActed)
+                    {
+                        bActed = true;
+                        act(agenda);
+                    }
+                };
+                timer.Start();
+                Field<ToolStripMenuItem>(main, "agendaToolStripMenuItem").PerformClick();
+                Assert.True(bActed);
+            }
+        }
+
+        // Two rows entered, OK: the file keeps them (under Mono OK closes the dialog before its
+        // Click handler runs, and that handler saved again from the disposed grid).
+        [Fact]
+        public void AgendaOkKeepsTheRowsEntered()
+        {
+            string sFile = AgendaFile("Agenda_One.csv", "", "", "", "");
+            OpenAgenda("Agenda_One.csv", agenda =>
+            {
+                agenda.SetCellColor("Alpha", 0, 0);
+                agenda.SetCellColor("Beta", 1, 0);
+                Field<Button>(agenda, "button_OK").PerformClick();
+            });
+            Assert.Contains("\r\n\"1\",\"2\"\r\n\"AD-1\",\"AD-2\"\r\n\"Alpha\",\"\"\r\n\"Beta\",\"\"\r\n", File.ReadAllText(sFile));
+        }
+
+        // Choosing another agenda file in the dialog's file box shows that file's rows.
+        [Fact]
+        public void AnotherAgendaFileChosenInTheDialogShowsItsRows()
+        {
+            AgendaFile("Agenda_A.csv", "a1", "b1", "e1");
+            AgendaFile("Agenda_B.csv", "c1", "d1", "f1");
+            object[] shown = null;
+            OpenAgenda("Agenda_A.csv", agenda =>
+            {
+                ComboBox files = Field<ComboBox>(agenda, "comboBox_CSVSourceFileName");
+                files.SelectedItem = "Agenda_B.csv";
+                Raise(files, "OnSelectionChangeCommitted", EventArgs.Empty);
+                shown = Field<DataGridView>(agenda, "dataGridView_Agenda_Display").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+                agenda.Close();
+            });
+            Assert.Equal(new object[] { "c1", "d1", "f1" }, shown);
         }
     }
 }

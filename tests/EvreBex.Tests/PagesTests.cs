@@ -171,7 +171,7 @@ namespace EvreBex.Tests
 
             Flipbooks fb = new Flipbooks();
             Assert.Equal(Utilities.Load_Results.Success, fb.LoadFlipbookFile(sCtf));
-            Assert.True(fb.NumFrames >= 2);
+            Assert.Equal(colors.Length, fb.NumFrames);
             PictureBox pic = new PictureBox();
             PropertyGrid grid = new PropertyGrid();
             SplitContainer split = new SplitContainer { Width = 200 };

@@ -224,6 +224,35 @@ namespace EvreBex.Tests
             }, reloaded.Items.Cast<ListViewItem>().Select(i => i.SubItems[Utilities.PL_PAGE].Text).ToArray());
         }
 
+        // RS232 on a selected line changes the command that is saved, not only the one shown.
+        [Fact]
+        public void RS232EditOfTheSelectedLineIsSaved()
+        {
+            ListView lv = new ListView();
+            Playlist p = OpenPlaylist(lv);
+            Queue<string> commands = new Queue<string>(new[] { "OLD", "NEW" });
+            using (Timer timer = new Timer() { Interval = 100 })
+            using (Host(lv))
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    FormRS232 dialog = Application.OpenForms.OfType<FormRS232>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Find<TextBox>(dialog, "txtCommand").Text = commands.Dequeue();
+                    Find<Button>(dialog, "button_OK").PerformClick();
+                };
+                timer.Start();
+                p.RS232ToolStripMenuItem_Click(null, EventArgs.Empty, ref lv);
+                lv.Items[0].Selected = true;
+                p.RS232ToolStripMenuItem_Click(null, EventArgs.Empty, ref lv);
+            }
+
+            ListView reloaded = new ListView();
+            OpenPlaylist(reloaded);
+            Assert.Equal(new[] { "<RS232>NEW" }, reloaded.Items.Cast<ListViewItem>().Select(i => i.SubItems[Utilities.PL_PAGE].Text).ToArray());
+        }
+
         [Fact]
         public void AgendaOpensItsLastFileSavesItAndCopiesAndRenamesIt()
         {

@@ -120,6 +120,8 @@ namespace EvreBex.Tests
                 SelectUnit(form);
                 Assert.Contains("7.40", Get<Label>(form, "label_FormSettings_General_Version_From_Device").Text);
                 Get<TextBox>(form, "textBox_AVO_HD151_Infor_Display_Time_Value").Text = "12";
+                Get<TextBox>(form, "textBox_AVO_HD151_Screen_Size").Text = "1280x720";
+                Get<TextBox>(form, "textBox_AVO_HD151_Screen_Size_Aspect").Text = "4:3";
                 Get<RadioButton>(form, "radioButton_AVO_HD151_Portrait_Left").Checked = true;
                 Call(form, "Click_radioButton_AVO_HD151_Portrait_Left", null, EventArgs.Empty);
                 Call(form, "SaveAVO");
@@ -129,6 +131,9 @@ namespace EvreBex.Tests
             {
                 SelectUnit(form);
                 Assert.Equal("12", Get<TextBox>(form, "textBox_AVO_HD151_Infor_Display_Time_Value").Text);
+                // the screen size and its aspect are read back each into its own box
+                Assert.Equal("1280x720", Get<TextBox>(form, "textBox_AVO_HD151_Screen_Size").Text);
+                Assert.Equal("4:3", Get<TextBox>(form, "textBox_AVO_HD151_Screen_Size_Aspect").Text);
                 Assert.True(Get<RadioButton>(form, "radioButton_AVO_HD151_Portrait_Left").Checked);
             }
         }
