@@ -34,8 +34,7 @@ namespace JalmeMex
                     // ---------------------------------------------------------
                     for(iEndRows = dataGridView_Agenda_Display.RowCount, i = 0; i < iEndRows - 1; i++)
                     {
-                        // This stops one row short, at the add-row line, which cannot be removed;
-                        // it goes with the columns below.
+                        // This stops one row short; the last row goes with the columns below.
                         dataGridView_Agenda_Display.Rows.RemoveAt(0);
                     }
                     for(iEndCols = dataGridView_Agenda_Display.ColumnCount, i = 0; i < iEndCols; i++)
@@ -73,14 +72,10 @@ namespace JalmeMex
 
                         // Create the 0000 Label in the first cell. 
                         // ----------------------------------------
-                        // Mono does not bring the add-row line back with the columns, so a row is
-                        // added here. It is left unselected: Mono reads the last row's cells as
-                        // empty, and CellValueChanged would rewrite a selected one without end.
+                        // The grid has no add-row line (every row is an agenda row), so the
+                        // first row is added here.
                         if(dataGridView_Agenda_Display.RowCount == 0)
-                        {
                             dataGridView_Agenda_Display.Rows.Add();
-                            dataGridView_Agenda_Display.CurrentCell = null;
-                        }
                         dataGridView_Agenda_Display.Rows[0].Cells[0].Value = "0000";
 
                         // Append the grid with the necessary rows      

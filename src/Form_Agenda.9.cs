@@ -117,6 +117,7 @@ namespace JalmeMex
             // dataGridView_Agenda_Display
             // 
             dataGridViewCellStyle1.Font = new System.Drawing.Font( "Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( ( byte )( 0 ) ) );
+            this.dataGridView_Agenda_Display.AllowUserToAddRows = false;
             this.dataGridView_Agenda_Display.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
             this.dataGridView_Agenda_Display.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dataGridView_Agenda_Display.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCellsExceptHeaders;

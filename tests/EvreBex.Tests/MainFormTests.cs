@@ -392,19 +392,21 @@ namespace EvreBex.Tests
             }
         }
 
-        // Two rows entered, OK: the file keeps them (under Mono OK closes the dialog before its
-        // Click handler runs, and that handler saved again from the disposed grid).
+        // Two rows entered, the last one typed, OK: the file keeps both (under Mono OK closes the
+        // dialog before its Click handler runs, and that handler saved again from the disposed grid).
         [Fact]
         public void AgendaOkKeepsTheRowsEntered()
         {
-            string sFile = AgendaFile("Agenda_One.csv", "", "", "", "");
+            string sFile = AgendaFile("Agenda_One.csv", "", "");
             OpenAgenda("Agenda_One.csv", agenda =>
             {
+                DataGridView grid = Field<DataGridView>(agenda, "dataGridView_Agenda_Display");
                 agenda.SetCellColor("Alpha", 0, 0);
-                agenda.SetCellColor("Beta", 1, 0);
+                grid.CurrentCell = grid[0, 1];
+                grid.CurrentCell.Value = "Beta";
                 Field<Button>(agenda, "button_OK").PerformClick();
             });
-            Assert.Contains("\r\n\"1\",\"2\"\r\n\"AD-1\",\"AD-2\"\r\n\"Alpha\",\"\"\r\n\"Beta\",\"\"\r\n", File.ReadAllText(sFile));
+            Assert.EndsWith("\r\n\"1\",\"2\"\r\n\"AD-1\",\"AD-2\"\r\n\"Alpha\",\"\"\r\n\"Beta\",\"\"", File.ReadAllText(sFile));
         }
 
         // Choosing another agenda file in the dialog's file box shows that file's rows.

@@ -293,9 +293,7 @@ namespace EvreBex.Tests
             Assert.Equal(File.ReadAllText(sFile), File.ReadAllText(Path.Combine(m_sProject, "CF", "text", "Agenda_Two.csv")));
             string sSaved = File.ReadAllText(sFile);
             Assert.StartsWith("###(8)###%$*(Agenda-CSV_A)*$%#\r\n", sSaved);
-            // (Under Mono the grid's last row, the one the user adds rows in, drops its cells, so
-            // only the rows above it are checked.)
-            Assert.Contains("\r\n\"Page\",\"Title\"\r\n\"1\",\"2\"\r\n\"101\",\"Hello, all\"\r\n", sSaved);
+            Assert.EndsWith("\r\n\"Page\",\"Title\"\r\n\"1\",\"2\"\r\n\"101\",\"Hello, all\"\r\n\"102\",\"World\"", sSaved);
         }
 
         [Theory]
