@@ -441,23 +441,8 @@ namespace JalmeMex {
     }
 
     void toolStripMenuItem_PlayList_Pages_Convert_Click(object sender, EventArgs e) {
-      if (openFileDialog_AddFile.InitialDirectory.Length == 0) {
-        openFileDialog_AddFile.InitialDirectory = comboBox_ProjectFolders.Text;
-        openFileDialog_AddFile.FileName = "";
-      }
-      if (openFileDialog_AddFile.ShowDialog() == DialogResult.OK) {
-        openFileDialog_AddFile.InitialDirectory = Path.GetDirectoryName(openFileDialog_AddFile.FileName);
-        Form_CreateBridarixTVFile formCreateQuaveZaFile = new Form_CreateBridarixTVFile(ref mSettings, ref mUtil, this);
-        bool bCreatedAtLeastOnePage = false;
-        foreach (string s in openFileDialog_AddFile.FileNames) {
-          // As in a drop, the orientation and fit are asked for the first picture only.
-          if (!formCreateQuaveZaFile.CreateBridarixTVPage(s, comboBox_ProjectFolders.Text + "\\CF", "pages", bCreatedAtLeastOnePage))
-            break;
-          bCreatedAtLeastOnePage = true;
-        }
-        mPages.RefreshFiles(ref listView_PC_Playlists_Page_Files, ref pagesLargeImageList, comboBox_ProjectFolders.Text);
-        mPages.RefreshFilesFromPlaylist(ref listView_PC_Pages_Pages_Files, ref pagesLargeImageList, comboBox_ProjectFolders.Text, ref listView_PC_Playlists_Page_Files);
-      }
+      // Pages > Add asks for the files and turns each picture into a page through the drop's worker.
+      toolStripMenuItem_Playlist_Pages_Add_Click(sender, e);
     }
 
     void instantQuaveZaPageCreateToolStripMenuItem_Click(object sender, EventArgs e) {

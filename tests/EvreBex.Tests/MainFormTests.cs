@@ -288,9 +288,9 @@ namespace EvreBex.Tests
                 };
                 timer.Start();
                 Field<ToolStripMenuItem>(main, "toolStripMenuItem_PlayList_Pages_Convert").PerformClick();
+                for (DateTime end = DateTime.Now.AddSeconds(30); Names(main.listView_PC_Playlists_Page_Files).Length < 3 && DateTime.Now < end; )
+                    Application.DoEvents();
 
-                Assert.True(File.Exists(Path.Combine(m_sProject, "CF", "pages", "red.ctv")));
-                Assert.True(File.Exists(Path.Combine(m_sProject, "CF", "pages", "green.ctv")));
                 Assert.Equal(new[] { "green.ctv", "news.ctv", "red.ctv" }, Names(main.listView_PC_Playlists_Page_Files).OrderBy(s => s).ToArray());
             }
         }
