@@ -638,21 +638,26 @@ namespace JalmeMex
                     string item = AD_Item;
                     if (bExcelFlag)
                     {
-                        if ((item[0] == '\r') || (item[0] == '\n'))
+                        if ((item.Length > 0) && ((item[0] == '\r') || (item[0] == '\n')))
                         {
                             item = item.Remove(0, 1);
                         }
-                        if ((item[0] == '\r') || (item[0] == '\n'))
+                        if ((item.Length > 0) && ((item[0] == '\r') || (item[0] == '\n')))
                         {
                             item = item.Remove(0, 1);
                         }
+                        item = TrimCopiedLineEnd(item);
                     }
-                    listView_PC_ActiveData.Items[iStartValue - 1].SubItems[1].Text = item;
-
-                    // True only for the first pasted line, which is also shown in the text box.
-                    if (iValue++ == 0)
+                    // An empty piece (the line end after the last mark) leaves its row unchanged.
+                    if (item.Length > 0)
                     {
-                        textBox_ActiveData.Text = item;
+                        listView_PC_ActiveData.Items[iStartValue - 1].SubItems[1].Text = item;
+
+                        // True only for the first pasted line, which is also shown in the text box.
+                        if (iValue++ == 0)
+                        {
+                            textBox_ActiveData.Text = item;
+                        }
                     }
                     iStartValue++;
                 }
@@ -665,6 +670,23 @@ namespace JalmeMex
             {
                 mActiveData.SaveADFFile(i, ref listView_PC_ActiveData);
             }
+        }
+        // Drops the copy's line end after a pasted value: trailing CR/LF are trimmed only when the
+        // piece is longer than 2 characters, and at most two are removed.
+        private static string TrimCopiedLineEnd(string item)
+        {
+            if (item.Length > 2)
+            {
+                if ((item[item.Length - 1] == '\r') || (item[item.Length - 1] == '\n'))
+                {
+                    item = item.Remove(item.Length - 1, 1);
+                }
+                if ((item[item.Length - 1] == '\r') || (item[item.Length - 1] == '\n'))
+                {
+                    item = item.Remove(item.Length - 1, 1);
+                }
+            }
+            return item;
         }
         public void PasteClipboardValuesToAD_Device(ref ListView listView_Device_ActiveData, ref ActiveData mActiveData, ref TextBox textBox_ActiveData, ref ComboBox comboBox_AD_Start, ref Devices mDevices)
         {
@@ -749,19 +771,7 @@ namespace JalmeMex
                             {
                                 item = item.Remove(0, 1);
                             }
-                            // Trailing CR/LF are trimmed only when the piece is longer than 2
-                            // characters, and at most two are removed.
-                            if (item.Length > 2)
-                            {
-                                if ((item[item.Length - 1] == '\r') || (item[item.Length - 1] == '\n'))
-                                {
-                                    item = item.Remove(item.Length - 1, 1);
-                                }
-                                if ((item[item.Length - 1] == '\r') || (item[item.Length - 1] == '\n'))
-                                {
-                                    item = item.Remove(item.Length - 1, 1);
-                                }
-                            }
+                            item = TrimCopiedLineEnd(item);
                         }
                         // An empty piece leaves the list row unchanged but is still passed to
                         // SaveADField2 below.

@@ -295,25 +295,42 @@ namespace EvreBex.Tests
             }
         }
 
-        // A row selected in the Active Data list is what Copy puts on the clipboard, its lines ending
-        // in "\r\n" under Mono too (the paste strips them), once the user, in the tab (entering it put
-        // the focus in the text box), moves to the list. The list's Enter is raised as Windows
-        // raises it; Mono raises none between a SplitContainer's panes.
+        // Rows selected in the Active Data list are what Copy puts on the clipboard, its lines ending
+        // in "\r\n" under Mono too, once the user, in the tab (entering it put the focus in the text
+        // box), moves to the list. The list's Enter is raised as Windows raises it; Mono raises none
+        // between a SplitContainer's panes. Pasted at row 6 they fill rows 6 and 7 of the file without
+        // line ends and row 8 is kept; a bare item mark from the empty text box pastes nothing.
         [Fact]
-        public void ActiveDataRowIsCopiedFromTheList()
+        public void ActiveDataRowsAreCopiedAndPastedInTheList()
         {
-            File.WriteAllBytes(Path.Combine(m_sProject, "CF", "ad", "ad_00000.ad"), Encoding.UTF8.GetBytes("Hello".PadRight(512, '\0')));
+            string sFile = Path.Combine(m_sProject, "CF", "ad", "ad_00000.ad");
+            string[] slots = { "Row one", "Row two", "Row three", "Row four", "", "", "", "Row eight keep" };
+            File.WriteAllBytes(sFile, slots.SelectMany(s => Encoding.UTF8.GetBytes(s.PadRight(512, '\0'))).ToArray());
+            Func<int, string> slot = n => Encoding.UTF8.GetString(File.ReadAllBytes(sFile), (n - 1) * 512, 512).TrimEnd('\0');
             using (MainForm main = Shown(ProjectMainForm()))
             {
                 Field<TabControl>(main, "customTabControl_ProjectTabs").SelectedTab = Field<TabPage>(main, "tabPage_ActiveData");
-                Field<TextBox>(main, "textBox_ActiveData").Focus();
+                TextBox text = Field<TextBox>(main, "textBox_ActiveData");
+                text.Focus();
                 ListView list = Field<ListView>(main, "listView_PC_ActiveData");
-                list.Items[0].Selected = true;
+                list.Items[0].Selected = list.Items[1].Selected = true;
                 list.Focus();
                 Raise(list, "OnEnter", EventArgs.Empty);
                 Application.DoEvents();
                 Field<ToolStripMenuItem>(main, "toolStripMenuItem_PC_ActiveData_Copy").PerformClick();
-                Assert.Equal("Hello\r\n\a\r\n", Clipboard.GetText());
+                Assert.Equal("Row one\r\n\a\r\nRow two\r\n\a\r\n", Clipboard.GetText());
+                list.SelectedItems.Clear();
+                list.Items[5].Selected = true;
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem_PC_ActiveData_Paste").PerformClick();
+                Assert.Equal(new[] { "Row one", "Row two", "Row eight keep" }, new[] { slot(6), slot(7), slot(8) });
+
+                text.Focus();
+                text.SelectionLength = 0;
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem_PC_ActiveData_Copy").PerformClick();
+                Assert.Equal("\a", Clipboard.GetText());
+                list.Focus();
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem_PC_ActiveData_Paste").PerformClick();
+                Assert.Equal(new[] { "Row one", "Row two", "Row eight keep" }, new[] { list.Items[5].SubItems[1].Text, slot(7), slot(8) });
             }
         }
 
