@@ -763,18 +763,18 @@ namespace JalmeMex
                         string item = AD_Item;
                         if (bExcelFlag)
                         {
-                            if ((item[0] == '\r') || (item[0] == '\n'))
+                            if ((item.Length > 0) && ((item[0] == '\r') || (item[0] == '\n')))
                             {
                                 item = item.Remove(0, 1);
                             }
-                            if ((item[0] == '\r') || (item[0] == '\n'))
+                            if ((item.Length > 0) && ((item[0] == '\r') || (item[0] == '\n')))
                             {
                                 item = item.Remove(0, 1);
                             }
                             item = TrimCopiedLineEnd(item);
                         }
-                        // An empty piece leaves the list row unchanged but is still passed to
-                        // SaveADField2 below.
+                        // An empty piece (the line end after the last mark) leaves the list row
+                        // and the device field unchanged.
                         if (item.Length > 0)
                         {
 
@@ -784,9 +784,9 @@ namespace JalmeMex
                             {
                                 textBox_ActiveData.Text = item;
                             }
+                            int iDeviceADLocation = iStartValue + iADStart;
+                            mDevices.SaveADField2(iDeviceADLocation, item);
                         }
-                        int iDeviceADLocation = iStartValue + iADStart;
-                        mDevices.SaveADField2(iDeviceADLocation, item);
 
                         iStartValue++;
                     }

@@ -337,6 +337,40 @@ namespace EvreBex.Tests
             WaitFor(() => m_Unit.Received.Any(s => s.Contains("AC\\7\\Doors open at 8")));
         }
 
+        // Active Data: two copied PC rows pasted at the unit's entry 1 set fields 1 and 2 alone; a copy
+        // of the bare item mark pasted there sets none.
+        [Fact]
+        public void CopiedRowsPastedOnTheUnitListSetOnlyTheirFields()
+        {
+            string[] fields = { "Unit one", "Unit two", "Unit three" };
+            File.WriteAllBytes(Path.Combine(m_Unit.ProjectFolder("ad"), "ad_00000.ad"), fields.SelectMany(s => System.Text.Encoding.UTF8.GetBytes(s.PadRight(512, '\0'))).ToArray());
+            using (MainForm main = NewMainForm(m_Unit.Port))
+            {
+                main.Show();
+                main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("Stand-in (127.0.0.1)");
+                Field<TabControl>(main, "customTabControl_ProjectTabs").SelectedTab = Field<TabPage>(main, "tabPage_ActiveData");
+                ListView list = Field<ListView>(main, "listView_Device_ActiveData");
+                ToolStripMenuItem paste = Field<ToolStripMenuItem>(main, "toolStripMenuItem_Devices_ActiveData_ListView_Paste");
+                Func<string[]> sent = () => m_Unit.Received.Where(s => s.Contains("AC\\")).ToArray();
+                Assert.Equal(new[] { "1", "Unit one" }, new[] { list.Items[1].Text, list.Items[1].SubItems[1].Text });
+
+                // as the PC list's Copy leaves it
+                Clipboard.SetText("PC first\r\n\a\r\nPC second\r\n\a\r\n");
+                list.Items[1].Selected = true;
+                paste.PerformClick();
+                // each field goes on a link of its own: a third, had one been sent, would be in by now
+                WaitFor(() => sent().Length >= 2);
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(new[] { "AC\\1\\PC first", "AC\\2\\PC second" }, sent());
+
+                Clipboard.SetText("\a");
+                list.Items[0].Selected = true;
+                paste.PerformClick();
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(2, sent().Length);
+            }
+        }
+
         // Selecting a paused unit lights Pause and shows its disk-usage gauge and the Monitor Page
         // box; working offline hides the gauge again.
         [Fact]
