@@ -357,7 +357,7 @@ namespace JalmeMex {
     void contextMenuStrip_Devices_ActiveData_Text_Clear_Text_Undo_Click(object sender, EventArgs e) {
       int iADNumber = Get_Current_Device_AD_List_Item_Number();
       textBox_Device_ActiveData.Focus();
-      mTextActiveDataMenu.toolStripMenuItem_ActiveData_Text_Clear_Text_Undo_Click(sender, e, ref textBox_ActiveData, iADNumber, ref listView_PC_ActiveData);
+      mTextActiveDataMenu.toolStripMenuItem_ActiveData_Text_Clear_Text_Undo_Click(sender, e, ref textBox_Device_ActiveData, iADNumber, ref listView_PC_ActiveData);
       InsertInto_Device_AD_List();
     }
 
@@ -510,7 +510,9 @@ namespace JalmeMex {
         // This result is discarded; the next line builds the string again.
         copy_buffer.ToString();
         // Clipboard.SetText throws on an empty string, which happens when nothing is selected.
-        Clipboard.SetText(copy_buffer.ToString());
+        if (copy_buffer.Length > 0) {
+          Clipboard.SetText(copy_buffer.ToString());
+        }
       }
     }
 
@@ -730,7 +732,9 @@ namespace JalmeMex {
           copy_buffer.Append(new string('\a', 1)).Append("\r\n");
         }
       }
-      Clipboard.SetText(copy_buffer.ToString());
+      if (copy_buffer.Length > 0) {
+        Clipboard.SetText(copy_buffer.ToString());
+      }
     }
 
     void PasteClipboardValuesToAD_ADList_Devices() {
