@@ -295,10 +295,11 @@ namespace JalmeMex
             int end = -1;
             string[] strParamset = null;
             string strParam = "";
+            bool bOldDataChange = false;
 
             try
             {
-                bool bOldDataChange = m_bInternalChange;
+                bOldDataChange = m_bInternalChange;
                 m_bInternalChange = true;
                 SetCommonConstructorInformation();
 
@@ -526,6 +527,7 @@ namespace JalmeMex
                     catch ( Exception ex )
                     {
                         Utilities.CaptureException( ex, "ActiveDataTag(CTV_Page pg, string strFullTag) " );
+                        strParam = strParam.Substring( end + 1 );
                     }
                     finally
                     {
@@ -541,13 +543,13 @@ namespace JalmeMex
             {
                 strParamset = null;
                 strParam = null;
+                m_bInternalChange = bOldDataChange;
             }
         }
 
         /// <summary>
         /// Builds the copy through the single-page constructor and then overwrites its fields.
-        /// Scroll-up, exit-on-blank, skip-on-empty and end-page priority are not in the list and
-        /// keep their defaults.
+        /// Scroll-up, exit-on-blank, skip-on-empty and end-page priority are copied as well.
         /// </summary>
         public override object Clone()
         {
@@ -583,7 +585,12 @@ namespace JalmeMex
                     FontItalic = this.FontItalic,
                     FontName = this.FontName,
                     FontSize = this.FontSize,
-                    mSizeToFit = this.mSizeToFit
+                    mSizeToFit = this.mSizeToFit,
+                    mScrollUp = this.mScrollUp,
+                    miScrollUpCount = this.miScrollUpCount,
+                    mSkipOnEmpty = this.mSkipOnEmpty,
+                    mExitPageWhenEmpty = this.mExitPageWhenEmpty,
+                    mPriorityEndPage = this.mPriorityEndPage
                 };
             }
             catch ( Exception ex )
