@@ -239,7 +239,7 @@ namespace JalmeMex
                     {
                         start = strParam.IndexOf( "{" );
                         end = strParam.IndexOf( "}" );
-                        if ( ( start == -1 ) ^ ( end == -1 ) )
+                        if ( ( ( start == -1 ) ^ ( end == -1 ) ) || ( end < start ) )
                         {
                             m_bTagMalformed = true;
                         }
@@ -257,6 +257,10 @@ namespace JalmeMex
                                     // A bad number, or a negative one that the setter rejects, is
                                     // logged and looping is switched off.
                                     this.LoopCount = int.Parse( temp.Trim() );
+                                    if ( this.LoopCount == 0 )
+                                    {
+                                        this.LoopStyle = LoopStyles.Indefinite;
+                                    }
                                 }
                                 catch ( Exception ex )
                                 {
