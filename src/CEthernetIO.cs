@@ -100,6 +100,21 @@ namespace JalmeMex
             closeSocket_EAS();
         }
 
+        private int ReceiveAll(byte[] byteBuffer, int iSize)
+        {
+            int iTotal = m_socClient.Receive(byteBuffer, iSize, SocketFlags.None);
+            while (iTotal > 0 && iTotal < iSize)
+            {
+                int iMore = m_socClient.Receive(byteBuffer, iTotal, iSize - iTotal, SocketFlags.None);
+                if (iMore == 0)
+                {
+                    break;
+                }
+                iTotal += iMore;
+            }
+            return iTotal;
+        }
+
         public int GetInt32FromChyTV()
         {
             int iInt32 = 0;
@@ -113,7 +128,7 @@ namespace JalmeMex
                     // timeout, on success and on every catch path, so later blocking calls on this
                     // socket do not inherit it.
                     m_socClient.ReceiveTimeout = MaxReceiveTimeoutMS;
-                    int iBytesReceived = m_socClient.Receive(byteBuffer, 4, SocketFlags.None);
+                    int iBytesReceived = ReceiveAll(byteBuffer, 4);
                     // The four bytes are read least significant first (little-endian), so bytes 10
                     // 00 00 00 give 16 and 00 01 00 00 give 256.
                     iInt32 |= ((int)byteBuffer[3]) << 24 | ((int)byteBuffer[2]) << 16 | ((int)byteBuffer[1]) << 8 | (int)byteBuffer[0];
@@ -227,7 +242,7 @@ namespace JalmeMex
             try
             {
                 m_socClient.ReceiveTimeout = MaxReceiveTimeoutMS;
-                int iBytesReceived = m_socClient.Receive(byteBuffer, 8, SocketFlags.None);
+                int iBytesReceived = ReceiveAll(byteBuffer, 8);
                 lNumberOfBytes = BitConverter.ToInt64(byteBuffer, 0);
                 m_socClient.ReceiveTimeout = 0;
             }
@@ -365,6 +380,7 @@ namespace JalmeMex
             try
             {
                 DateTime CurrentTime = DateTime.Now;
+                Decoder utf8Decoder = null;
                 while (iNumberOfBytes > 0)
                 {
                     int iNumOfBytesToRead = iNumberOfBytes;
@@ -394,19 +410,19 @@ namespace JalmeMex
                     }
                     m_socClient.ReceiveTimeout = 0;
                     iNumberOfBytes -= iNumOfBytesReceived;
-                    // Each piece gets a fresh decoder and a char buffer sized to the byte count.
-                    // That is enough because UTF-8 and UTF-16 never produce more chars than input
-                    // bytes. The buffer is then trimmed to the number of chars actually decoded.
-                    char[] charBuffer = new char[iNumOfBytesReceived];
-                    Decoder utf8Decoder;
-                    if (Unicode)
+                    // One decoder serves all pieces, so a character split across pieces is kept
+                    // and completed. The char buffer is sized by the decoder's own count, which
+                    // includes bytes held from the previous piece. The buffer is then trimmed to
+                    // the number of chars actually decoded.
+                    if (utf8Decoder == null && Unicode)
                     {
                         utf8Decoder = Encoding.Unicode.GetDecoder();
                     }
-                    else
+                    else if (utf8Decoder == null)
                     {
                         utf8Decoder = Encoding.UTF8.GetDecoder();
                     }
+                    char[] charBuffer = new char[utf8Decoder.GetCharCount(byteBuffer, 0, iNumOfBytesReceived)];
                     int iNumBytes = utf8Decoder.GetChars(byteBuffer, 0, iNumOfBytesReceived, charBuffer, 0);
                     Array.Resize(ref charBuffer, iNumBytes);
                     if (retString == null)
@@ -905,6 +921,10 @@ namespace JalmeMex
                         iNumBytes = 1024;
                     }
                     int iNumBytesReceived = m_socClient.Receive(byteData, 0, iNumBytes, SocketFlags.None);
+                    if (iNumBytesReceived == 0)
+                    {
+                        break;
+                    }
                     iNumberOfBytes -= iNumBytesReceived;
                 }
             }
