@@ -359,10 +359,14 @@ namespace JalmeMex
                 sCmd = string.Format("\\SI\\TV(INPUT)\\{0}\\\\", sInput);
                 mUtil.SendText(sCmd, sChyTVIP);
 
-                // Only SVideo_Org is reset after the input command. The Composite0/1/2, Composite
-                // and Component baselines stay as they were, so IsDifferent can still report a
-                // change for those fields after a successful save.
+                // The input command covers SVideo, Composite0/1/2, Composite and Component, so
+                // all of their baselines are reset after it is sent.
                 SVideo_Org = SVideo;
+                Composite0_Org = Composite0;
+                Composite1_Org = Composite1;
+                Composite2_Org = Composite2;
+                Composite_Org = Composite;
+                Component_Org = Component;
 
                 // Send Hue setting
                 sCmd = string.Format("\\SI\\TV(HUE)\\{0}\\\\", Hue);
@@ -387,7 +391,7 @@ namespace JalmeMex
                 //TV Standard
                 string sTVStandard = "";
                 // The standard is a single choice: NTSC when that flag is set, otherwise PAL. The
-                // PAL flag itself is never read, and PAL_Org is not updated here.
+                // PAL flag itself is never read, but PAL_Org is updated with NTSC_Org.
                 if (NTSC)
                     sTVStandard = "NTSC";
                 else
@@ -395,6 +399,7 @@ namespace JalmeMex
                 sCmd = string.Format("\\SI\\TV\\{0}\\\\", sTVStandard);
                 mUtil.SendText(sCmd, sChyTVIP);
                 NTSC_Org = NTSC;
+                PAL_Org = PAL;
             }
             catch (Exception ex)
             {
@@ -674,7 +679,7 @@ namespace JalmeMex
                         sReply = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
-                        if (sReply.StartsWith("DSPINF"))
+                        if (sReply.StartsWith("DSPINF") && sReply.Length > 6)
                         {
                             // Substring(7) skips the six-character "DSPINF" plus one more
                             // separator character. Unlike the other replies, the value is not
