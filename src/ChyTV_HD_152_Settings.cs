@@ -712,9 +712,9 @@ namespace JalmeMex
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
-                        // Substring(7) skips "DSPINF" and the one character after it. A reply of
-                        // exactly "DSPINF" throws, which skips all the reads that follow.
-                        if (sMessageReceived.StartsWith("DSPINF"))
+                        // Substring(7) skips "DSPINF" and the one character after it. A reply with
+                        // nothing after that character leaves the value empty.
+                        if ((sMessageReceived.StartsWith("DSPINF")) && (sMessageReceived.Length > 7))
                         {
                             /*
                              * The display in seconds a message is displayed.
