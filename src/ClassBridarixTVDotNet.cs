@@ -224,11 +224,11 @@ namespace JalmeMex
                                 sYear = a[7].ToString();
                                 f.m_ModDate = CreateLastModDate(sMonth, sDay, sYear);
 
-                                // Name fields are joined with no separator, so a name with spaces
-                                // loses those spaces.
+                                // Name fields are joined with single spaces, so runs of spaces in
+                                // a name collapse to one.
                                 for (int i = 8; i < a.Count; i++)
                                 {
-                                    f.remoteName = f.remoteName + a[i].ToString();
+                                    f.remoteName = (i > 8) ? f.remoteName + " " + a[i].ToString() : a[i].ToString();
                                 }
                             }
                             else
@@ -289,11 +289,16 @@ namespace JalmeMex
                 Int32.TryParse(sDay, out iDay);
 
                 // Listings show a time in place of the year for recent files, so the current year
-                // is assumed. Example: "Mar 4 10:15" becomes 4 March of this year, with the time
+                // is assumed, or the previous year if that date would be in the future. Example:
+                // "Mar 4 10:15" becomes 4 March of the most recent such year, with the time
                 // dropped.
                 if (sYear.Contains(":"))
                 {
                     iYear = DateTime.Now.Year;
+                    if (iMonth > DateTime.Now.Month || (iMonth == DateTime.Now.Month && iDay > DateTime.Now.Day))
+                    {
+                        iYear = iYear - 1;
+                    }
                 }
                 else
                 {
@@ -380,7 +385,7 @@ namespace JalmeMex
 
                                 for (int i = 8; i < a.Count; i++)
                                 {
-                                    f.remoteName = f.remoteName + a[i].ToString();
+                                    f.remoteName = (i > 8) ? f.remoteName + " " + a[i].ToString() : a[i].ToString();
                                 }
                             }
                             else
