@@ -954,12 +954,13 @@ namespace JalmeMex
         public bool TransferFileToPC_FTP(string inFTPServerAndPath, ClassFileToTransfer FileTo_Transfer, string inUsername, string inPassword, ref CBridarixTVFileUpdateInfo BridarixTVFileUpdateInfo)
         {
             bool bCancelled = false;
+            string sTempFileFullPath = "";
             try
             {
                 //
-                // make sure the file is deleted
+                // download into a temporary file, so the existing file stays until the new one is complete
                 //
-                File.Delete(FileTo_Transfer.PCFileFullPath);
+                sTempFileFullPath = Path.GetTempFileName();
                 
                 string sFilename = Path.GetFileName(FileTo_Transfer.PCFileFullPath);
                 FtpWebRequest ftpRequest = (FtpWebRequest)WebRequest.Create(inFTPServerAndPath + "/" + sFilename);
@@ -978,12 +979,12 @@ namespace JalmeMex
                 //
                 BridarixTVFileUpdateInfo.m_lTotalTransferSizeThisFile = FileTo_Transfer.FileSize;
                 BridarixTVFileUpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
-                BridarixTVFileUpdateInfo.m_sPCFileFullPath = FileTo_Transfer.PCFileFullPath;
+                BridarixTVFileUpdateInfo.m_sPCFileFullPath = sTempFileFullPath;
                
                 //
                 // Copy the contents of the file to the request stream.
                 //
-                using (FileStream writeStream = new FileStream(FileTo_Transfer.PCFileFullPath, FileMode.Create))
+                using (FileStream writeStream = new FileStream(sTempFileFullPath, FileMode.Create))
                 {
                     long contentLen = ftpResponse.ContentLength;
                     string sResponse = ftpResponse.StatusDescription;
@@ -1044,6 +1045,13 @@ namespace JalmeMex
                     bCancelled = true;
                 }
 
+                if (!bCancelled)
+                {
+                    File.Delete(FileTo_Transfer.PCFileFullPath);
+                    File.Move(sTempFileFullPath, FileTo_Transfer.PCFileFullPath);
+                    BridarixTVFileUpdateInfo.m_sPCFileFullPath = FileTo_Transfer.PCFileFullPath;
+                }
+
                 //
                 // show that the file is done transferring
                 //
@@ -1053,6 +1061,10 @@ namespace JalmeMex
             }
             catch (Exception ex)
             {
+                if (sTempFileFullPath.Length > 0 && File.Exists(sTempFileFullPath))
+                {
+                    File.Delete(sTempFileFullPath);
+                }
                 Utilities.CaptureException(ex, "ClassFTPFileTransfer::TransferFileToPC_FTP()");
                 MessageBox.Show(new Form() { TopMost = true }, ex.Message, "ClassFTPFileTransfer.cs  TransferFileToPC_FTP() Error");
                 throw ex;
@@ -1108,6 +1120,7 @@ namespace JalmeMex
                             m_FormUpdateAll.DeletePartialFile(sBridarixTVFilePath, sFilename);
                         }
                         m_sPCFileFullPath = "";
+                        break;
                     }
                     else
                     {
