@@ -67,16 +67,16 @@ namespace JalmeMex
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            // Bar sizes come from the clip rectangle, so with Width 200, Value 50 and Maximum 100
+            // Bar sizes come from the client rectangle, so with Width 200, Value 50 and Maximum 100
             // the fill is 200*0.5-4 = 96 pixels wide.
-            Rectangle rect = e.ClipRectangle;
+            Rectangle rect = this.ClientRectangle;
 
             // Calculate the width of the progress bar based on the current value
             rect.Width = (int)(rect.Width * (((double)Value / (double)Maximum))) - 4;
 
             // Set the visual style so that we can render the background
             if (ProgressBarRenderer.IsSupported)
-                ProgressBarRenderer.DrawHorizontalBar(e.Graphics, e.ClipRectangle);
+                ProgressBarRenderer.DrawHorizontalBar(e.Graphics, this.ClientRectangle);
 
             rect.Height -= 4;
 
