@@ -228,10 +228,10 @@ namespace JalmeMex
                                 {
                                     this.Persistent = true;
                                     string strEAS = strTempParam.Substring(PARAMKEY_PERSISTENT.Length);
-                                    // A missing or non-integer count throws here. For example,
+                                    // A missing or non-numeric count throws here. For example,
                                     // "{PT}" resets every option parsed so far, including the
                                     // picture id, to its default.
-                                    this.EASMinutes = int.Parse(strEAS.Trim());
+                                    this.EASMinutes = decimal.Parse(strEAS.Trim());
                                 }
                                 catch (Exception exLoop)
                                 {
@@ -326,6 +326,7 @@ namespace JalmeMex
                     catch (Exception exLoop)
                     {
                         Utilities.CaptureException(exLoop, "ClipTag(CTV_Page pg, string strFullTag)-7");
+                        strParameters = "";
                     }
                     finally
                     {
@@ -431,8 +432,7 @@ namespace JalmeMex
 
                 if (this.Persistent)
                 {
-                    // EASMinutes is decimal, but the parser reads it with int.Parse. A fractional
-                    // value written here would fail on the next load and reset the options.
+                    // EASMinutes is decimal, and the parser reads it back with decimal.Parse.
                     tmpPersistent = "{PT " + EASMinutes.ToString().Trim() + "}";
                 }
                 // Zero or a negative value is omitted, which the parser reads back as 0.
