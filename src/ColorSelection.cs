@@ -687,7 +687,7 @@ namespace JalmeMex
 				{
 					m_clrOld = clr;
 
-					textBox_picOld.BackColor = clr;
+					textBox_picOld.BackColor = Color.FromArgb(255, clr.R, clr.G, clr.B);
 					spnRed.Value = clr.R;
 					spnGreen.Value = clr.G;
 					spnBlue.Value = clr.B;
@@ -1186,7 +1186,7 @@ namespace JalmeMex
 				else
 				{
 					m_clrNew = clr;
-					textBox_picNew.BackColor = clr;
+					textBox_picNew.BackColor = Color.FromArgb(255, clr.R, clr.G, clr.B);
 				}
 			}
 			catch (Exception ex)
