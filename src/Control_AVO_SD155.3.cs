@@ -144,8 +144,8 @@ namespace JalmeMex
         }
 
         /// <summary>
-        /// The button steps the slider down by one. The change itself is handled in ValueChanged,
-        /// so the label and device update follow from the Value assignment.
+        /// The button steps the slider down by one. ValueChanged updates the label, and the Scroll
+        /// handler, called here, sends the new gain to the device.
         /// </summary>
         private void Click_button_Settings_SD155_AVO_VideoIn_Luma_Decrement(object sender, System.EventArgs e)
         {             
@@ -156,6 +156,7 @@ namespace JalmeMex
                 if (this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value > this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Minimum)
                 {
                     this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value--;
+                    this.Scroll_trackBar_Settings_SD155_AVO_VideoIn_Luma(sender, e);
                 }			
             }
             catch(System.Exception ex)
@@ -175,6 +176,7 @@ namespace JalmeMex
                 if (this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value < this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Maximum)
                 {
                     this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value++;
+                    this.Scroll_trackBar_Settings_SD155_AVO_VideoIn_Luma(sender, e);
                 }			
             }
             catch(System.Exception ex)
@@ -451,6 +453,7 @@ namespace JalmeMex
                 this.trackBar_Settings_SD155_AVO_VideoIn_Red_Chroma.Value = 0;
                 this.trackBar_Settings_SD155_AVO_VideoIn_Chroma.Value = 0;
                 this.trackBar_Settings_SD155_AVO_VideoIn_Luma.Value = 0;
+                this.Scroll_trackBar_Settings_SD155_AVO_VideoIn_Luma(sender, e);
             }
             catch(System.Exception ex)
             {
