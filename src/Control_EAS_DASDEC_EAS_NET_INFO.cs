@@ -539,6 +539,12 @@ namespace JalmeMex
             {
                 mControl_EAS.progressBar_backgroundWorker_GetEASNetInfo.Visible = false;
 
+                // A load cancelled by HideEAS or Leave must not show the control or restart polling.
+                if (e.Cancelled || backgroundWorker_GetEASNetInfo.CancellationPending)
+                {
+                    return;
+                }
+
                 mControl_EAS.panel_EAS_Text_Box.Visible = false;
                 mControl_EAS.groupBox_EAS_Provider.Visible = false;
                 // Moves the anchor panel up into the space the hidden provider group used and
