@@ -48,8 +48,10 @@ namespace JalmeMex
                 StopBits sabStopBits = StopBits.One;
                 Parity paryParity = Parity.None;
 
-                int.TryParse(comboBox_SAGE_BAUD.Text, out intBaudRate);
-                int.TryParse(comboBox_SAGE_Bits.Text, out intDataBits);
+                if (!int.TryParse(comboBox_SAGE_BAUD.Text, out intBaudRate))
+                    intBaudRate = 9600;
+                if (!int.TryParse(comboBox_SAGE_Bits.Text, out intDataBits))
+                    intDataBits = 8;
 
                 // Any text other than "2", including an empty box, keeps one stop bit.
                 if (comboBox_SAGE_StopBits.Text == "2")
