@@ -517,10 +517,9 @@ namespace JalmeMex
                             else if (strCurParam.StartsWith(PARAMVALUE_CRAWLLOGOS)) //Only check for the {L ...} codes.
                             {
                                 // Drops "L " plus one more character, then the last character, so
-                                // "L 'logo'" yields logo; a shorter value throws and the catch
-                                // skips this group.
+                                // "L 'logo'" yields logo; a shorter value yields an empty name.
                                 this.CrawlLogoFile = strCurParam.Substring(3);
-                                this.CrawlLogoFile = this.CrawlLogoFile.Substring(0, this.CrawlLogoFile.Length - 1);
+                                this.CrawlLogoFile = this.CrawlLogoFile.Substring(0, Math.Max(0, this.CrawlLogoFile.Length - 1));
                             }
                             else if (strCurParam.Equals(PARAMVALUE_SOFTMASK))
                                 this.SoftMaskStyle = CrawlTag.SoftMaskStyles.Enabled;
@@ -574,7 +573,7 @@ namespace JalmeMex
                                     {
                                         Utilities.CaptureException(exc, "CrawlTag::CrawlTag()-2");
                                         this.LoopStyle = LoopStyles.Disabled;
-                                        this.LoopCount = 0;
+                                        this.LoopCount = -1;
                                     }
                                 }
                             }
