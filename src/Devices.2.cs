@@ -496,10 +496,9 @@ namespace JalmeMex
                         {
                             FileEntry fileEntry = new FileEntry();
                             fileEntry.FileName = currentFileObj.remoteName;
-                            // Sizes are stored here already grouped with "N0", for example
-                            // "12,345". Int64.TryParse below then fails on them and shows 0. The
-                            // other lists store plain digits.
-                            fileEntry.FileSize = currentFileObj.size.ToString("N0");
+                            // Sizes are stored as plain digits, as in the other lists; the
+                            // grouping is added when the size is shown below.
+                            fileEntry.FileSize = currentFileObj.size.ToString();
                             fileEntry.FileModTime = currentFileObj.m_ModDate;
 
                             PlaylistFileList.Add(fileEntry);
