@@ -23,8 +23,8 @@ namespace JalmeMex
                 string BridarixTVPath = "A:\\TEXT\\" + sTextName;
                 DateTime now = DateTime.Now;
                 Byte[] fileData = null;
-                // In Unicode mode the text is big-endian UTF-16 with a byte-order mark, which
-                // UnicodeEncoding(true, true) yields. Otherwise it is UTF-8 with no BOM, since
+                // In Unicode mode the text is big-endian UTF-16 with no byte-order mark, as
+                // UpdateCSVFileOnDevice sends it too. Otherwise it is UTF-8 with no BOM, since
                 // GetBytes never emits a preamble.
                 if (this.Unicode)
                     fileData = new UnicodeEncoding(true, true).GetBytes(textBox_Device_Text.Text);
@@ -1014,8 +1014,8 @@ namespace JalmeMex
             DateTime mTime_PC_Project_File = File.GetLastWriteTime(sDeviceSaveFilePath);
             FileInfo file = new FileInfo(sDeviceSaveFilePath);
             // FileInfo.Length throws when the playlist does not exist locally, and this handler
-            // has no catch.
-            if (file.Length > 0)
+            // has no catch, so a missing file is skipped.
+            if (file.Exists && file.Length > 0)
 	        {
                  CopyProjectFileFrom_PC_To_BridarixTV(sPlaylistFile, sDeviceSaveFilePath, sFolder);                    
 	         }
