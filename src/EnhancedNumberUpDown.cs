@@ -18,7 +18,7 @@ namespace JalmeMex
             // The base step runs first, so UpButtonClick handlers see the already incremented
             // Value.
             base.UpButton();
-            MessageBox.Show("UpButton was pressed");
+            System.Diagnostics.Debug.WriteLine("UpButton was pressed");
             if (UpButtonClick != null)
                 UpButtonClick(null, null);
         }
@@ -28,7 +28,7 @@ namespace JalmeMex
             // The base step runs first, so DownButtonClick handlers see the already decremented
             // Value.
             base.DownButton();
-            MessageBox.Show("DownButton was pressed");
+            System.Diagnostics.Debug.WriteLine("DownButton was pressed");
             if (DownButtonClick != null)
                 DownButtonClick(null, null);
         }
