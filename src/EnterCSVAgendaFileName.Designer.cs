@@ -129,7 +129,7 @@ namespace JalmeMex
             this.textBox1_Text_EnterCSVAgendaFileName.TabIndex = 9;
             this.toolTip1.SetToolTip(this.textBox1_Text_EnterCSVAgendaFileName, "Enter the Name of the Agenda file to be created.\r\nThe name should be formatted wi" +
         "th the word Agenda_\r\nfollowed by the name you choose.");
-            this.textBox1_Text_EnterCSVAgendaFileName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.KeyUp_textBox1_Text_EnterCSVAgendaFileName);
+            this.textBox1_Text_EnterCSVAgendaFileName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KeyDown_textBox1_Text_EnterCSVAgendaFileName);
             // 
             // label1_Text_EnterMenuCSVFileName
             // 

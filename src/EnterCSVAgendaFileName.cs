@@ -65,12 +65,11 @@ namespace JalmeMex
             }
         }
 
-        private void KeyUp_textBox1_Text_EnterCSVAgendaFileName(object sender, KeyEventArgs e)
+        private void KeyDown_textBox1_Text_EnterCSVAgendaFileName(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
+                Click_button1_EnterMenuCSVAgendaFileName_OK(sender, EventArgs.Empty);
             }
         }
 
