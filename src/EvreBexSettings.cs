@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Xml;
 using System.IO;
+using System.Security;
 
 namespace JalmeMex
 {
@@ -139,6 +140,7 @@ namespace JalmeMex
                 {
                    GetEvreBexSettings_FromRegistry();
                 }
+                success = true;
             }
             catch (Exception e1)
             {
@@ -728,14 +730,14 @@ namespace JalmeMex
                     // Don't save this to a file on a network drive - users do not have permission to save files there
                     StreamWriter genList = new StreamWriter(newFilePath);
                     genList.WriteLine("<settings>");
-                    genList.WriteLine("    <PageProgram>" + PageProgram + "</PageProgram>");
-                    genList.WriteLine("    <LogoProgram>" + LogoProgram + "</LogoProgram>");
-                    genList.WriteLine("    <FlipBookProgram>" + FlipbookProgram + "</FlipBookProgram>");
-                    genList.WriteLine("    <Edge>" + FontEdge + "</Edge>");
-                    genList.WriteLine("    <Conversion>" + Conversion + "</Conversion>");
-                    genList.WriteLine("    <Scaling>" + FontScaling + "</Scaling>");
-                    genList.WriteLine("    <ADPageLow>" + ADPageLow + "</ADPageLow>");
-                    genList.WriteLine("    <ADPageHigh>" + ADPageHigh + "</ADPageHigh>");
+                    genList.WriteLine("    <PageProgram>" + SecurityElement.Escape(PageProgram) + "</PageProgram>");
+                    genList.WriteLine("    <LogoProgram>" + SecurityElement.Escape(LogoProgram) + "</LogoProgram>");
+                    genList.WriteLine("    <FlipBookProgram>" + SecurityElement.Escape(FlipbookProgram) + "</FlipBookProgram>");
+                    genList.WriteLine("    <Edge>" + SecurityElement.Escape(FontEdge) + "</Edge>");
+                    genList.WriteLine("    <Conversion>" + SecurityElement.Escape(Conversion) + "</Conversion>");
+                    genList.WriteLine("    <Scaling>" + SecurityElement.Escape(FontScaling) + "</Scaling>");
+                    genList.WriteLine("    <ADPageLow>" + SecurityElement.Escape(ADPageLow) + "</ADPageLow>");
+                    genList.WriteLine("    <ADPageHigh>" + SecurityElement.Escape(ADPageHigh) + "</ADPageHigh>");
                     if (Unicode)
                     {
                         genList.WriteLine("    <Unicode>" + "true" + "</Unicode>");
@@ -750,7 +752,7 @@ namespace JalmeMex
                     // CurrentProject is written, but GetEvreBexSettings_FromXML does not read it
                     // back. The current project is kept in the registry through
                     // Save_ChyTVTools_CurrentProject.
-                    genList.WriteLine("    <CurrentProject>" + CurrentProjectPath + "</CurrentProject>");
+                    genList.WriteLine("    <CurrentProject>" + SecurityElement.Escape(CurrentProjectPath) + "</CurrentProject>");
                     genList.WriteLine("    <EthernetTimeoutSeconds>" + EthernetTimeoutSeconds.ToString() + "</EthernetTimeoutSeconds>");
                     if (FTPFileTransfer)
                     {
@@ -770,9 +772,9 @@ namespace JalmeMex
                     }
                     genList.WriteLine("    <AutoPageCreateScreenOrientation>" + AutoPageCreateScreenOrientation.ToString() + "</AutoPageCreateScreenOrientation>");
                     genList.WriteLine("    <AutoPageCreateFitToPage>" + AutoPageCreateFitToPage.ToString() + "</AutoPageCreateFitToPage>");
-                    genList.WriteLine("    <chytvNetLogin>" + ChyTVNet_Login + "</chytvNetLogin>");
-                    genList.WriteLine("    <chytvNetPW>" + ChyTVNet_Password + "</chytvNetPW>");
-                    genList.WriteLine("    <chytvNetURL>" + ChyTVNet_URL + "</chytvNetURL>");
+                    genList.WriteLine("    <chytvNetLogin>" + SecurityElement.Escape(ChyTVNet_Login) + "</chytvNetLogin>");
+                    genList.WriteLine("    <chytvNetPW>" + SecurityElement.Escape(ChyTVNet_Password) + "</chytvNetPW>");
+                    genList.WriteLine("    <chytvNetURL>" + SecurityElement.Escape(ChyTVNet_URL) + "</chytvNetURL>");
                     if (ChyTVNet_bDeleteUnusedFiles)
                     {
                         genList.WriteLine("    <chytvNetDeleteUnusedFiles>" + "true" + "</chytvNetDeleteUnusedFiles>");
@@ -781,7 +783,7 @@ namespace JalmeMex
                     {
                         genList.WriteLine("    <chytvNetDeleteUnusedFiles>" + "false" + "</chytvNetDeleteUnusedFiles>");
                     }
-                    genList.WriteLine("    <fileFilter>" + FileFilter + "</fileFilter>");
+                    genList.WriteLine("    <fileFilter>" + SecurityElement.Escape(FileFilter) + "</fileFilter>");
                     if (FileFilterExclude)
                     {
                         genList.WriteLine("    <fileFilterExclude>" + "true" + "</fileFilterExclude>");
@@ -795,13 +797,13 @@ namespace JalmeMex
                         genList.WriteLine("    <ShowFirstTimeIPDialog>" + "false" + "</ShowFirstTimeIPDialog>");
                     }
                     DefaultDisplayTime_Org = DefaultDisplayTime;
-                    genList.WriteLine("    <DefaultDisplayTime>" + DefaultDisplayTime + "</DefaultDisplayTime>");
+                    genList.WriteLine("    <DefaultDisplayTime>" + SecurityElement.Escape(DefaultDisplayTime) + "</DefaultDisplayTime>");
                     // This format must stay in step with the fillColor parser, which takes the
                     // numbers from split positions 2, 4, 6 and 8.
                     string sK = String.Format("Color [A={0}, R={1}, G={2}, B={3}]", FillColor.A, FillColor.R, FillColor.G, FillColor.B);
                     genList.WriteLine("    <fillColor>" + sK + "</fillColor>");
-                    genList.WriteLine("    <landScapeAspectPosition>" + LandscapeAspectPosition + "</landScapeAspectPosition>");
-                    genList.WriteLine("    <portraitAspectPosition>" + PortraitAspectPosition + "</portraitAspectPosition>");
+                    genList.WriteLine("    <landScapeAspectPosition>" + SecurityElement.Escape(LandscapeAspectPosition) + "</landScapeAspectPosition>");
+                    genList.WriteLine("    <portraitAspectPosition>" + SecurityElement.Escape(PortraitAspectPosition) + "</portraitAspectPosition>");
                     if (Agenda_AutoClearPageNumberAfterRead)
                     {
                         genList.WriteLine("    <Agenda_AutoClearPageNumberAfterRead>" + "true" + "</Agenda_AutoClearPageNumberAfterRead>");
@@ -849,13 +851,13 @@ namespace JalmeMex
                         // afterwards.
                         Agenda_LastCSVFileLoaded = " ";  // Need to have something so that an "emppty" xml tag is not saved
                     }
-                    genList.WriteLine("    <Agenda_LastCSVFileLoaded>" + Agenda_LastCSVFileLoaded + "</Agenda_LastCSVFileLoaded>");
+                    genList.WriteLine("    <Agenda_LastCSVFileLoaded>" + SecurityElement.Escape(Agenda_LastCSVFileLoaded) + "</Agenda_LastCSVFileLoaded>");
                     genList.WriteLine("    <AgendaDialogHeight>" + AgendaDialogHeight.ToString() + "</AgendaDialogHeight>");
                     genList.WriteLine("    <AgendaDialogWidth>" + AgendaDialogWidth.ToString() + "</AgendaDialogWidth>");
                     genList.WriteLine("    <AgendaDialogLocationX>" + AgendaDialogLocationX.ToString() + "</AgendaDialogLocationX>");
                     genList.WriteLine("    <AgendaDialogLocationY>" + AgendaDialogLocationY.ToString() + "</AgendaDialogLocationY>");
-                    genList.WriteLine("    <Agenda_CustomColors>" + Agenda_CustomColorsString + "</Agenda_CustomColors>");
-                    genList.WriteLine("    <MENU_CustomColors>" + MENU_CustomColorsString + "</MENU_CustomColors>");
+                    genList.WriteLine("    <Agenda_CustomColors>" + SecurityElement.Escape(Agenda_CustomColorsString) + "</Agenda_CustomColors>");
+                    genList.WriteLine("    <MENU_CustomColors>" + SecurityElement.Escape(MENU_CustomColorsString) + "</MENU_CustomColors>");
                     if (MENUEdit_EnableToolTips)
                     {
                         genList.WriteLine("    <MENUEdit_EnableToolTips>" + "true" + "</MENUEdit_EnableToolTips>");
@@ -866,7 +868,7 @@ namespace JalmeMex
                     }
                     genList.WriteLine("    <Form_Settings_Dialog_Height>" + Form_Settings_Dialog_Height.ToString() + "</Form_Settings_Dialog_Height>");
                     genList.WriteLine("    <Form_Settings_Dialog_Width>" + Form_Settings_Dialog_Width.ToString() + "</Form_Settings_Dialog_Width>");
-                    genList.WriteLine("    <AutoPageCreateLandscapeVerticalPosition>" + AutoPageCreateLandscapeVerticalPosition + "</AutoPageCreateLandscapeVerticalPosition>");
+                    genList.WriteLine("    <AutoPageCreateLandscapeVerticalPosition>" + SecurityElement.Escape(AutoPageCreateLandscapeVerticalPosition) + "</AutoPageCreateLandscapeVerticalPosition>");
                     genList.WriteLine("    <AutoPageCreateLandscapeVerticalPosition_LowerThird_Percentage>" + AutoPageCreateLandscapeVerticalPosition_LowerThird_Percentage.ToString() + "</AutoPageCreateLandscapeVerticalPosition_LowerThird_Percentage>");
 
                     genList.WriteLine("</settings>");
@@ -1453,6 +1455,18 @@ namespace JalmeMex
                 {
                     return true;
                 }
+                else if (FillColor.ToArgb() != FillColor_Org.ToArgb())
+                {
+                    return true;
+                }
+                else if (LandscapeAspectPosition != LandscapeAspectPosition_Org)
+                {
+                    return true;
+                }
+                else if (PortraitAspectPosition != PortraitAspectPosition_Org)
+                {
+                    return true;
+                }
             }
             catch (Exception e1)
             {
@@ -1498,6 +1512,9 @@ namespace JalmeMex
                 DefaultDisplayTime = DefaultDisplayTime_Org;
                 AutoPageCreateLandscapeVerticalPosition = AutoPageCreateLandscapeVerticalPosition_Org;
                 AutoPageCreateLandscapeVerticalPosition_LowerThird_Percentage = AutoPageCreateLandscapeVerticalPosition_LowerThird_Percentage_Org;
+                FillColor = FillColor_Org;
+                LandscapeAspectPosition = LandscapeAspectPosition_Org;
+                PortraitAspectPosition = PortraitAspectPosition_Org;
             }
             catch (Exception e1)
             {
