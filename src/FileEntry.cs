@@ -67,6 +67,11 @@ namespace JalmeMex
             }
         }
 
+        public override int GetHashCode ()
+        {
+            return FileName == null ? 0 : FileName.GetHashCode ();
+        }
+
         public int SortByNameAscending ( string name1, string name2 )
         {
             // Throws NullReferenceException if name1 is null.
