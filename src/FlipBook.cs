@@ -151,7 +151,10 @@ namespace JalmeMex
             {
                 double dblRatio = (double)fr.Delay / (double)lngTotalTime;
 
-                fr.Delay += (int)(lngDroppedTime * dblRatio);
+                int iAddedTime = (int)(lngDroppedTime * dblRatio);
+
+                fr.Delay += iAddedTime;
+                m_lAnimationTime += iAddedTime;
             }
         }
 
@@ -165,6 +168,8 @@ namespace JalmeMex
 			{
 				frm.Data.Crop(region);
 			}
+
+			UpdateDimensions();
 		}
 
 		/// <summary>
@@ -180,6 +185,8 @@ namespace JalmeMex
 			{
 				frm.Data.Crop(x, y, width, height);
 			}
+
+			UpdateDimensions();
 		}
 
 		/// <summary>
@@ -240,11 +247,13 @@ namespace JalmeMex
 				{
 					if (r.X < calc.X)
 					{
+						calc.Width += calc.X - r.X;
 						calc.X = r.X;
 					}
 
 					if (r.Y < calc.Y)
 					{
+						calc.Height += calc.Y - r.Y;
 						calc.Y = r.Y;
 					}
 
@@ -313,6 +322,20 @@ namespace JalmeMex
             foreach (Frame frm in m_arrFrames)
 			{
                 frm.Data.Resize(newWidth, newHeight, interpolationMode);
+			}
+
+			UpdateDimensions();
+		}
+
+		/// <summary>
+		/// Store the current frame dimensions of the animation.
+		/// </summary>
+		private void UpdateDimensions()
+		{
+			if (m_arrFrames != null && m_arrFrames.Count > 0)
+			{
+				m_iWidth = (m_arrFrames[0] as Frame).Data.Image.Width;
+				m_iHeight = (m_arrFrames[0] as Frame).Data.Image.Height;
 			}
 		}
 		#endregion Public Animation Methods
@@ -901,7 +924,7 @@ namespace JalmeMex
             }
         }
 
-        public FlipBook(string strFileName)
+        public FlipBook(string strFileName) : this()
         {
             try
             {
