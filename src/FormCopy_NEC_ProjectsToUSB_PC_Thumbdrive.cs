@@ -668,7 +668,8 @@ namespace JalmeMex
                     // The status the worker posted is copied into this row's own entry, and
                     // painting shows it from there. Other rows keep the last status copied into
                     // them.
-                    statusInfo.m_sStatusString = this.m_QuaveZaDotNetUpdateInfo.m_sStatusString;
+                    if (!string.IsNullOrEmpty(this.m_QuaveZaDotNetUpdateInfo.m_sStatusString))
+                        statusInfo.m_sStatusString = this.m_QuaveZaDotNetUpdateInfo.m_sStatusString;
                     statusInfo.m_iProgress = 0;
                     if (this.m_QuaveZaDotNetUpdateInfo.m_iTotalFilesToCopy > 0)
                     {
