@@ -166,12 +166,12 @@ namespace JalmeMex
 				foreach (string s in m_QuaveZaDotNetUpdateInfo.m_aProjectsToUpload)
 				{
 					SetInfoLine(Environment.NewLine + "COPYING PROJECT TO USB THUMBDRIVE: " + Path.GetFileName(s) + Environment.NewLine,true);
-					m_QuaveZaDotNetUpdateInfo.m_sStatusString = "(COPYING)";
-					m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);
-
 					// m_aDataGridRowIndex runs parallel to m_aProjectsToUpload, so this index has
 					// to advance once per project.
 					m_iRowIndexOfUpdatingProject = (int) m_QuaveZaDotNetUpdateInfo.m_aDataGridRowIndex[iDataGridViewIndex++];
+					m_QuaveZaDotNetUpdateInfo.m_sStatusString = "(COPYING)";
+					m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);
+
 					m_iProgress = 0;
 					m_lCurrentProgressInBytes = 0;
 					sProject = s;
@@ -193,6 +193,9 @@ namespace JalmeMex
 						m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);
 						break;
 					}
+					// The row takes DONE on the UI thread while the worker waits, before the next
+					// project moves the updating row on.
+					Invoke((MethodInvoker) delegate { statusColumnInfoList[m_iRowIndexOfUpdatingProject].m_sStatusString = "(DONE)"; m_QuaveZaDotNetUpdateInfo.m_sStatusString = ""; dataGridView_Projects.InvalidateCell(ST, m_iRowIndexOfUpdatingProject); });
 					m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);
 				}
 				
@@ -354,11 +357,12 @@ namespace JalmeMex
 					statusColumnInfoCell.m_sStatusString = "";
 				
 				// The shared status string is taken by the first paint of the updating row and
-				// then cleared. Later paints of that row pick up an empty string until the worker
-				// sets a new one.
+				// then cleared. Later paints of that row keep the last status taken until the
+				// worker sets a new one.
 				if (e.RowIndex == m_iRowIndexOfUpdatingProject)
 				{
-					statusColumnInfoCell.m_sStatusString = m_QuaveZaDotNetUpdateInfo.m_sStatusString;
+					if (!string.IsNullOrEmpty(m_QuaveZaDotNetUpdateInfo.m_sStatusString))
+						statusColumnInfoCell.m_sStatusString = m_QuaveZaDotNetUpdateInfo.m_sStatusString;
 					statusColumnInfoCell.m_iProgress = 0;
 					if (m_QuaveZaDotNetUpdateInfo.m_iTotalFilesToCopy > 0)
 					{
