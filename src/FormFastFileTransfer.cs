@@ -38,6 +38,9 @@ namespace JalmeMex
 			m_iIdx = 0;
 			m_sCurrentProjectFolder = sCurrentProjectFolder;
 
+			// Setup the progress bar range.
+			progressBar_FormUpdateAll.Maximum = 100;
+
 			// Run the file uploads as a thread.
 			backgroundWorker_FileUpload.RunWorkerAsync();
 		}
@@ -50,7 +53,7 @@ namespace JalmeMex
 		private void backgroundWorker_FileUpload_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			// If we are finished.
-			if (m_iIdx == m_sPCFilesToTransfer.Length)
+			if (m_iIdx >= m_sPCFilesToTransfer.Length)
 			{
 				// Each worker run sends exactly one file, and this handler restarts it until the
 				// index reaches the list length.
@@ -73,8 +76,7 @@ namespace JalmeMex
 			try
 			{
 				// Setup the progress bar.
-				progressBar_FormUpdateAll.Maximum = 100;
-				progressBar_FormUpdateAll.Value = 0;
+				backgroundWorker_FileUpload.ReportProgress(0);
 
 				// Setup the FTP endpoint.
 				string inFTPServerAndPath = String.Format("ftp://{0}", m_sBridarixTVIP + "/" + m_sCurrentProjectFolder);
@@ -87,7 +89,7 @@ namespace JalmeMex
 				string inPassword = "<ftp-password>";
 	
 				// Do the file upload.
-				UploadToFTP(inFTPServerAndPath, inFullPathToLocalFile, inUsername, inPassword, ref backgroundWorker_FileUpload, progressBar_FormUpdateAll.Value);
+				UploadToFTP(inFTPServerAndPath, inFullPathToLocalFile, inUsername, inPassword, ref backgroundWorker_FileUpload, 0);
 
 				// Force progress to the completion of this file.
 				backgroundWorker_FileUpload.ReportProgress(100);
