@@ -100,11 +100,11 @@ namespace JalmeMex
                         // get the path with page name.
                         string ss = s.Substring(pos + 1).TrimEnd();
                         
-                        string path = Path.GetDirectoryName(ss);
+                        string path = ss.Length > 0 ? Path.GetDirectoryName(ss) : null;
                         // GetDirectoryName returns backslashes on Windows, so they are turned back
                         // into '/'; "/data/default/ft/alert.txt" gives "/data/default/ft" with no
                         // trailing slash.
-                        this.comboBox_FileTriggerPath.Items.Add(path.Replace('\\', '/'));
+                        this.comboBox_FileTriggerPath.Items.Add((path ?? "").Replace('\\', '/'));
 
                         // the filename will be: /path/page_name
 
@@ -127,10 +127,10 @@ namespace JalmeMex
                     // get the path with file filename.
                     string ss = msPlaylistLine.Substring(pos + 1).TrimEnd();
                     
-                    string path = Path.GetDirectoryName(ss);
+                    string path = ss.Length > 0 ? Path.GetDirectoryName(ss) : null;
                     // Same conversion as the path list, so the shown path has no trailing slash
                     // and CreatePlaylistLine adds one.
-                    this.comboBox_FileTriggerPath.Text = path.Replace('\\', '/');
+                    this.comboBox_FileTriggerPath.Text = (path ?? "").Replace('\\', '/');
 
                     // the filename will be: /path/page_name
 
@@ -142,7 +142,8 @@ namespace JalmeMex
                 int pos2 = msPlaylistLine.IndexOf('[');
                 // The page name is the text between the first '[' and the first ']', so
                 // "<O><FT>[Weather]/data/default/ft/alert.txt" gives "Weather".
-                this.comboBox_FileTriggeredChyTVPage.Text = msPlaylistLine.Substring(pos2 + 1, pos - pos2 - 1);
+                if (pos > pos2)
+                    this.comboBox_FileTriggeredChyTVPage.Text = msPlaylistLine.Substring(pos2 + 1, pos - pos2 - 1);
 
             }
             else
