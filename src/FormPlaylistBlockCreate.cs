@@ -418,6 +418,7 @@ namespace JalmeMex
         private void MouseDown_dateTimePicker_Start_At_SpecificTime(object sender, MouseEventArgs e)
         {
             this.radioButton_PlaylistSpecificTime.Checked = true;
+            VerifySpecificTimes();
         }
 
         private void MouseDown_dateTimePicker_TimeRelativeToTopOfHour(object sender, MouseEventArgs e)
@@ -433,6 +434,8 @@ namespace JalmeMex
         {
             // Force the Forms Radio Buttons to the picked display type.
             this.radioButton_PlaylistTimeRealtiveToTopOfHour.Checked = true;
+
+            VerifyDuration();
         }
 
         private void ValueChanged_dateTimePicker_DisplayTime(object sender, EventArgs e)
@@ -504,6 +507,7 @@ namespace JalmeMex
         private void MouseDown_dateTimePicker_End_At_SpecificTime(object sender, MouseEventArgs e)
         {
             this.radioButton_PlaylistSpecificTime.Checked = true;
+            VerifySpecificTimes();
         }
 
         private void HelpButtonClicked_FormPlaylistBlockCreate(object sender, CancelEventArgs e)
