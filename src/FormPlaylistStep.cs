@@ -62,7 +62,7 @@ namespace JalmeMex
                             Int32 tempJumpPointID = 0;
                             // A jump ID that does not parse falls back to 1, which is also the
                             // Minimum of the jump ID control.
-                            if (Int32.TryParse(splitString[3], out tempJumpPointID) == true)
+                            if ((splitString.Length >= 4) && (Int32.TryParse(splitString[3], out tempJumpPointID) == true))
                             {
                                 numericUpDown_PlaylistJumpID.Value = tempJumpPointID;
                             }
