@@ -141,10 +141,9 @@ namespace JalmeMex
 
                 foreach (string sFile in Files)
                 {
-                    // EnumerateFiles returns full paths, so the folder and one separator are cut
-                    // off. For example, "C:\x\a.bin" with sPath "C:\x" gives "a.bin". A trailing
-                    // backslash in sPath would also cut the first character of the name.
-                    ListViewItem lvi = new ListViewItem(sFile.Substring(sPath.Length + 1));
+                    // EnumerateFiles returns full paths, so only the file name is kept. For
+                    // example, "C:\x\a.bin" with sPath "C:\x" or "C:\x\" gives "a.bin".
+                    ListViewItem lvi = new ListViewItem(Path.GetFileName(sFile));
                     listView_SWUpdate_From_PC_Files.Items.Add(lvi);
                 }
 
