@@ -143,7 +143,7 @@ namespace JalmeMex
                     comboBox_AVO_HD251_StopBits.Text = "";
                     comboBox_AVO_HD251_Bits.Text = "";
                     comboBox_AVO_HD251_Parity.Text = "";
-                    radioButton_AVO_HD152_Landscape.Checked = false;
+                    radioButton_AVO_HD251_Landscape.Checked = false;
                     radioButton_AVO_HD251_Portrait_Right.Checked = false;
                     radioButton_AVO_HD251_Portrait_Left.Checked = false;
                     textBox_AVO_HD251_Screen_Size.Text = "";
@@ -185,7 +185,7 @@ namespace JalmeMex
 
                     // All three radio buttons are set in turn. If the player reports more than one
                     // as true, the last one set is the one left checked.
-                    radioButton_AVO_HD152_Landscape.Checked = mBridarixTV_HD_251_Settings.Landscape;
+                    radioButton_AVO_HD251_Landscape.Checked = mBridarixTV_HD_251_Settings.Landscape;
                     radioButton_AVO_HD251_Portrait_Right.Checked = mBridarixTV_HD_251_Settings.PortraitRight;
                     radioButton_AVO_HD251_Portrait_Left.Checked = mBridarixTV_HD_251_Settings.PortraitLeft;
                     textBox_AVO_HD251_Screen_Size.Text = mBridarixTV_HD_251_Settings.ScreenSize;
