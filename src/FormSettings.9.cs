@@ -394,7 +394,7 @@ namespace JalmeMex
                     radioButton_AVO_HD250_Landscape.Checked = mBridarixTV_HD_250_Settings.Landscape;
                     textBox_AVO_HD250_Screen_Size.Text = mBridarixTV_HD_250_Settings.ScreenSize;
                     checkBox_AVO_HD250_Always_Load_AD_Files.Checked = mBridarixTV_HD_250_Settings.AlwaysLoadADFiles;
-                    textBox_AVO_HD250_Screen_Size.Text = mBridarixTV_HD_250_Settings.ScreenSizeA;
+                    textBox_AVO_HD250_Screen_Size_Aspect.Text = mBridarixTV_HD_250_Settings.ScreenSizeA;
                     checkBox_AVO_HD250_System_Log_Active.Checked = mBridarixTV_HD_250_Settings.SystemLogActive;
                     checkBox_AVO_HD250_Playlist_Log_Active.Checked = mBridarixTV_HD_250_Settings.PlaylistLogActive;
                     checkBox_AVO_HD250_ALERT_PageLog.Checked = mBridarixTV_HD_250_Settings.ALERT_PageLog;
