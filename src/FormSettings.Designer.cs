@@ -486,7 +486,7 @@ namespace JalmeMex
                 int iLastSel_ItemNum = 0;
                 foreach (string sIPOrgName in sOrgNameList)
                 {
-                    if (sIPOrgName.Length > 0)
+                    if (!string.IsNullOrEmpty(sIPOrgName))
                     {
                         if (m_Devices.BridarixTVUnit == sIPOrgName)
                         {
