@@ -254,11 +254,11 @@ namespace JalmeMex
                         e.DrawBackground();
                         e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), e.Bounds);
                     }
-                    // The row position comes from the index times ItemHeight, so each item is
-                    // drawn at a fixed row offset.
+                    // The row position comes from the item bounds, so each item is drawn in its
+                    // own visible row.
                     e.Graphics.DrawString(Mylbox.Message, listBox_FormSettings_Devices.Font,
                             new SolidBrush(Mylbox.ItemColor),
-                            0, e.Index * listBox_FormSettings_Devices.ItemHeight);
+                            e.Bounds.X, e.Bounds.Y);
                 }
             }
         }
@@ -345,7 +345,7 @@ namespace JalmeMex
 
                     // Out-of-range values make the DateTime constructor throw. The catch then logs
                     // the error and the method returns false.
-                    DTQuaveZa = new DateTime(iYear, iDay, iMonth, iHour, iMinute, iSecond);
+                    DTQuaveZa = new DateTime(iYear, iMonth, iDay, iHour, iMinute, iSecond);
                     bQuaveZaClockFound = true;
                    
                 }

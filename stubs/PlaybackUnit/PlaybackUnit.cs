@@ -473,10 +473,10 @@ namespace PlaybackUnitStandIn
                     break;
                 case "UE":
                     {
-                        // the clock as 8 BCD bytes: time (-, second, minute, hour), date (-, year-2000, day, month)
+                        // the clock as 8 BCD bytes: time (-, second, minute, hour), date (-, year-2000, month, day)
                         DateTime now = DateTime.Now;
                         Func<int, byte> bcd = i => (byte)(((i / 10) << 4) | (i % 10));
-                        SendBytes(link, new byte[] { 0, bcd(now.Second), bcd(now.Minute), bcd(now.Hour), 0, bcd(now.Year - 2000), bcd(now.Day), bcd(now.Month) });
+                        SendBytes(link, new byte[] { 0, bcd(now.Second), bcd(now.Minute), bcd(now.Hour), 0, bcd(now.Year - 2000), bcd(now.Month), bcd(now.Day) });
                     }
                     break;
                 case "SI":      // sets a configuration value (read back with GI)
