@@ -122,9 +122,9 @@ namespace JalmeMex
                                 dataGridView_Agenda_Display.Columns.Add(sColumnNameLabel, sColumnLabel);
                                 dataGridView_Agenda_Display.Columns[iColumnPos].Tag = Blank;
 
-                                // Each new column is filled for iADRows rows. The rows must
-                                // already exist when columns grow before rows are added below.
-                                for(i = 0; i < iADRows; i++)
+                                // Each new column is filled for the rows that already exist, up to
+                                // iADRows. Rows added below are filled in every column there.
+                                for(i = 0; i < Math.Min(iADRows, dataGridView_Agenda_Display.RowCount); i++)
                                 {
                                     if(IsImageCell(i, iColumnPos))
                                         dataGridView_Agenda_Display.Rows[i].Cells[iColumnPos].Value = newEmptyBitmap();
