@@ -1018,6 +1018,8 @@ namespace JalmeMex
         #endregion
 
         #region "CTVSaveCSVData"
+        private bool CSVTextSaved;
+
         private DialogResult SaveCSVData(string sCSVAgendaFileName)
         {
             DialogResult CSVFileNameResult = DialogResult.OK;
@@ -1053,6 +1055,7 @@ namespace JalmeMex
                         if (OrgCheckboxChecked) AddImageColumns();
                         LastRightMouseMenuHit = null;
                     }
+                    else if (OrgCheckboxChecked) AddImageColumns();
                 }
                 else
                 {
@@ -1103,6 +1106,7 @@ namespace JalmeMex
                         OrgADRows = ADRows;
                         OrgADCols = ADCols;
                         OrgCSVFileText = sCSVFileText;
+                        CSVTextSaved = true;
                     }
                 }
             }
@@ -1110,6 +1114,7 @@ namespace JalmeMex
             catch (Exception exc)
             {
                 Utilities.CaptureException(exc, "Form_Agenda::SaveCVSTextData()");
+                MessageBox.Show(string.Format("File Error: {0}", exc.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
@@ -1122,10 +1127,11 @@ namespace JalmeMex
             try
             {
 
-                // The status label is set even when the save was cancelled.
+                // The status label is set only when the file was actually written.
+                CSVTextSaved = false;
                 SaveCSVData(CSVFileName);
 
-                label_Status.Text = "Agenda File Saved.";
+                if (CSVTextSaved) label_Status.Text = "Agenda File Saved.";
 
             }
             catch (Exception exc)
