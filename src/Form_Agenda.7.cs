@@ -120,6 +120,10 @@ namespace JalmeMex
 			{
 				Utilities.CaptureException(ex, "Form_Agenda::Click_toolStripMenuItem_PasteColumn()");
 			}
+			finally
+			{
+				InternalChange = false;
+			}
 		}
 		void CutColumn(int iCol)
 		{
@@ -181,6 +185,10 @@ namespace JalmeMex
 			catch (Exception ex)
 			{
 				Utilities.CaptureException(ex, "Form_Agenda::CopyColumn()");
+			}
+			finally
+			{
+				this.InternalChange = false;
 			}
 		}
 		void PasteColumn(int iCol)
@@ -283,7 +291,7 @@ namespace JalmeMex
 				// Parses CSV text into a table. The first record becomes each column's Caption and
 				// the second record its ColumnName. The first record is also added as data row 0,
 				// so row 0 of the table always repeats the header and data starts at row 1.
-				TextFieldParser myReader = new TextFieldParser(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(sCSVString)));
+				TextFieldParser myReader = new TextFieldParser(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(sCSVString)));
 				// The table passed in is disposed here and then filled anyway, so callers keep
 				// using the same reference.
 				agendaDataTable.Dispose();
@@ -593,6 +601,10 @@ namespace JalmeMex
 							if (!IsImageColumn(iCol))
 							{
 								int iADF = GetADFFromColumn(iCol);
+								if (iADF == -1)
+								{
+									continue;
+								}
 								// Builds the device query for one field. For example, field 12
 								// gives the text \AU\12\\.
 								string sCommand = string.Format("\\AU\\{0}\\\\", iADF);
@@ -962,10 +974,10 @@ namespace JalmeMex
 					string sBakFileName = sFileName + ".bak";
 
 					// The current file is deleted before the move, because File.Move fails when
-					// the target exists. If no .bak exists, the file is simply gone.
-					File.Delete(sFileName);
+					// the target exists. If no .bak exists, the file is left as it is.
 					if (File.Exists(sBakFileName))
 					{
+						File.Delete(sFileName);
 						File.Move(sBakFileName, sFileName);
 					}
 				}
@@ -1120,12 +1132,12 @@ namespace JalmeMex
 					dataGridView_Agenda_Display.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.Ascending;
 				}
 
-				r = 0;
+				r = NonBlankBoundaries_dataGridView_Agenda_Display.X;
 				foreach (DataGridViewRow MyRow in MyDataGridView.Rows)
 				{
-					// Sorted rows whose first cell is null are not written back, and the rows that
-					// are written back start at row 0.
-					if (MyRow.Cells[0].Value != null)
+					// The placeholder new row is not written back, and the rows that are written
+					// back start at the first row of the sorted span.
+					if (!MyRow.IsNewRow)
 					{
 						for (int c = 0; c < ADCols; c++)
 						{
