@@ -188,9 +188,22 @@ namespace JalmeMex
 		private void RunorkerCompleted_backgroundWorker_FileLoad(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			textBox_TempFile.Text = m_sTo_PCFilePathName;
+			if (e.Error != null)
+			{
+				Utilities.CaptureException(e.Error, "Form_BridarixTVLogFile::RunorkerCompleted_backgroundWorker_FileLoad()");
+				label_Status.Text = "Failed.";
+				return;
+			}
 			label_Status.Text = "Complete.";
 			button_RemoveBridarixTVLogFIle.Enabled = true;
-			System.Diagnostics.Process.Start(m_sTo_PCFilePathName);
+			try
+			{
+				System.Diagnostics.Process.Start(m_sTo_PCFilePathName);
+			}
+			catch (Exception exp)
+			{
+				Utilities.CaptureException(exp, "Form_BridarixTVLogFile::RunorkerCompleted_backgroundWorker_FileLoad()");
+			}
 		}
 
 		#endregion
