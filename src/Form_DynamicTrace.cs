@@ -68,6 +68,8 @@ namespace JalmeMex
         {
             // "-1" is the empty-slot value, and LoadPuTTYItem shows it as a blank box.
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[0]","-1");
+            // Cleared before the reload too, so the reload's own text change is not written.
+            textBox_DevPtsTTY_1.Tag = "";
             // The box is refreshed from what the device now returns rather than from the value
             // just sent.
             LoadPuTTYItem(0);
