@@ -697,11 +697,13 @@ namespace JalmeMex {
 		private void BW_DragDropCopy_ProgressChanged(object sender, ProgressChangedEventArgs e) {
 		}
 		/// <summary>
-		/// Runs whether or not the transfer was marked cancelled.
+		/// Displays the page only when the transfer was not marked cancelled.
 		/// </summary>
 		private void BW_DragDropCopy_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
 			// Display Page On ChyTV
-			DisplayPageOnChyTV(this.label_Preview_PageName.Text);
+			if (!e.Cancelled) {
+				DisplayPageOnChyTV(this.label_Preview_PageName.Text);
+			}
 		}
 
 
