@@ -174,7 +174,7 @@ namespace JalmeMex
                         iLaterBracketLoc = strOutstandingParameters.IndexOf("}");
                         // One brace without the other marks the tag malformed, which ends parsing
                         // on the next check.
-                        if ((iPriorBracketLoc == -1) ^ (iLaterBracketLoc == -1))
+                        if (((iPriorBracketLoc == -1) ^ (iLaterBracketLoc == -1)) || (iLaterBracketLoc < iPriorBracketLoc))
                             m_bTagMalformed = true;
                         if ((iPriorBracketLoc != iLaterBracketLoc) && (this.IsMalformed == false))
                         {
@@ -199,7 +199,9 @@ namespace JalmeMex
                                             int iResult;
                                             // Non-numeric text leaves the current value; numbers
                                             // are clamped by the PinNumber setter.
-                                            if (int.TryParse(arrResult[0].Trim(), out iResult))
+                                            if (arrResult[0].Trim().Equals(GPIOTag.PARAMKEY_RESET))
+                                                AllPins = true;
+                                            else if (int.TryParse(arrResult[0].Trim(), out iResult))
                                                 PinNumber = iResult;
                                         }
                                         catch (System.Exception exc)
