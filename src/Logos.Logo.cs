@@ -50,9 +50,8 @@ namespace JalmeMex
         {
             Rectangle r = new Rectangle(0, 0, m_bmp.Width, m_bmp.Height);
 
-            // Premultiplied ARGB makes every fully transparent pixel read as 0, matching
-            // Color.Transparent.ToArgb only if that value is also 0, so transparency filtering
-            // depends on that.
+            // Premultiplied ARGB makes every fully transparent pixel read as 0; the filter colour
+            // is converted to the same format below so that matching pixels compare equal.
             BitmapData data = m_bmp.LockBits(r, ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
 
             byte[] bgr = new byte[data.Stride * data.Height];
@@ -74,7 +73,14 @@ namespace JalmeMex
             m_bmp.UnlockBits(data);
 
             //End of expensive image grab.
-            uint colFilter = (uint)filter.ToArgb();
+            uint colFilter;
+            using (Bitmap bmpFilter = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format32bppArgb))
+            {
+                using (Graphics graphics = Graphics.FromImage(bmpFilter)) graphics.Clear(filter);
+                BitmapData fd = bmpFilter.LockBits(new Rectangle(0, 0, 1, 1), ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+                colFilter = (uint)Marshal.ReadInt32(fd.Scan0);
+                bmpFilter.UnlockBits(fd);
+            }
 
             int Ysize = img.GetLength(1);
             int Xsize = img.GetLength(0);
@@ -100,8 +106,9 @@ namespace JalmeMex
                 }
             }
 
-            // If every pixel matches the filter, min stays at the size and max at 0, giving a
-            // width and height of 1 - size, which is zero or negative.
+            // If every pixel matches the filter there is nothing to crop to, so the whole image
+            // bounds are returned.
+            if (vMaxX < vMinX || vMaxY < vMinY) return r;
             return new Rectangle(vMinX, vMinY, vMaxX - vMinX + 1, vMaxY - vMinY + 1);
         }//public Rectangle CalculateSmartCropBounds(Color filter)
 
