@@ -284,7 +284,7 @@ namespace JalmeMex {
                         bmpOriginal.UnlockBits(bmpdOriginal); bmpdOriginal = null;
 
                         bmpdOriginal = bmpTemp.LockBits(new Rectangle(0, 0, bmpTemp.Width, bmpTemp.Height),
-                            ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+                            ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                         //Copy the pixel data back into the Bitmap
                         System.Runtime.InteropServices.Marshal.Copy(bTemp, 0, bmpdOriginal.Scan0, bTemp.Length);
                         bmpTemp.UnlockBits(bmpdOriginal);
