@@ -678,12 +678,15 @@ namespace JalmeMex
                     // The preview page name is read here on the UI thread and handed to the
                     // worker, which must not read the label itself.
                     cDragAndDropAndCopyAndPaste.m_sPreviewPageDisplaying = label_Preview_PageName.Text;
+                    if (BW_AutoCreatePages.IsBusy)
+                    {
+                        return;
+                    }
                      // Both watchers are turned off so the files the import writes do not raise
                      // watcher events. RunWorkerCompleted turns them back on.
                      mWatcher_Playlist.EnableRaisingEvents = false;
                      mWatcher_Pages.EnableRaisingEvents = false;
 
-                    // RunWorkerAsync throws if the worker is still busy from an earlier import.
                     BW_AutoCreatePages.RunWorkerAsync(cDragAndDropAndCopyAndPaste);
                 }
             }
