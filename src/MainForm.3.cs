@@ -210,9 +210,9 @@ namespace JalmeMex
                         EnableDeviceControlButtons();
 
 
-                        // A fresh unit starts with the reload flag cleared. A project change sets
-                        // it to true so the active data window is fetched again.
-                        mbReLoadAD = false;
+                        // A fresh unit sets the reload flag, as a project change does, so the
+                        // active data window is fetched again.
+                        mbReLoadAD = true;
                         mDevices.LoadDiskUsage(ref m_iDiskUsagePercent);
                         pictureBox_DiskUsage.Refresh();
 
