@@ -713,6 +713,10 @@ namespace JalmeMex
             // Folder watchers are switched off while the background worker copies and creates
             // pages, so its own file writes do not trigger refreshes. The completion handler is
             // expected to turn them back on.
+            if (BW_AutoCreatePages.IsBusy)
+            {
+                return;
+            }
             mWatcher_Playlist.EnableRaisingEvents = false;
             mWatcher_Pages.EnableRaisingEvents = false;
             BW_AutoCreatePages.RunWorkerAsync(mCDragAndDropAndCopyAndPaste);
@@ -960,7 +964,8 @@ namespace JalmeMex
                 {
                     if(aBridarixTVDotNet.LoadFromServer(arg.m_comboBox_ProjectFolder, ref arg))
                     {
-
+                        this.Invoke((MethodInvoker)delegate
+                        {
                         mDevices.PopulateProjectADFilesList(
                             ref listView_Device_AD_Files, arg);
                         mDevices.PopulateProjectAudioFilesList(
@@ -977,6 +982,7 @@ namespace JalmeMex
                             ref listView_Device_VideoClips_Pages, arg);
                         mDevices.PopulateProjectPlaylistFilesList( 
                             ref listView_Device_Playlist_Files, arg);
+                        });
                     }
                 }
                 else if (arg.m_sFunctionToRun == "DragDrop_Device_Text_Files")
@@ -997,6 +1003,8 @@ namespace JalmeMex
                     {
                         if (((String[])arg.m_e.Data.GetData(DataFormats.FileDrop) != null))
                         {
+                            this.Invoke((MethodInvoker)delegate
+                            {
                             this.Activate();
                             mDevices.DragDrop_Files_From_Windows_Explorer(
                                 sender, arg.m_e,
@@ -1005,6 +1013,7 @@ namespace JalmeMex
                                 ref textBox_Progress_Files,
                                 ref progressBar_Progress,
                                 null);
+                            });
                         }
                         else
                         {
