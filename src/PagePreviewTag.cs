@@ -14,6 +14,7 @@ namespace JalmeMex {
 		
 		private PageTag mTag;
 		private Image mColorImage = null;
+		private bool mColorSaved = false;
 		private IContainer components = null;
 		private PictureBox mLabel;
 		public PictureBox mBody;
@@ -113,15 +114,16 @@ namespace JalmeMex {
 		public void SelectTag() {
 			// Only the first call saves the colour, so repeated selects do not store the highlight
 			// as the original.
-			if (mColorImage == null) {
+			if (!mColorSaved) {
 				mColorImage = mBody.BackgroundImage;
+				mColorSaved = true;
 			}
 			mBody.BackgroundImage = Properties.Resources.PageColor_GraphicTag;
 			BringToFront();
 		}
 
 		public void DeselectTag() {
-			if (mColorImage != null) {
+			if (mColorSaved) {
 				mBody.BackgroundImage = mColorImage;
 			}
 			mBody.BackColor = Color.Transparent;
