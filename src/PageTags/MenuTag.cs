@@ -412,9 +412,8 @@ namespace JalmeMex.PageTags
         {
             try
             {
-                // The array properties are assigned by reference. The copy and the original share
-                // the position and justification arrays, so editing one changes the other. Returns
-                // null if copying throws.
+                // The array properties are copied, so the copy and the original do not share the
+                // position and justification arrays. Returns null if copying throws.
                 return new MenuTag(this.m_pg)
                 {
                     m_pg = this.m_pg,
@@ -433,12 +432,12 @@ namespace JalmeMex.PageTags
                     m_guid = this.m_guid,
                     MenuRows = this.MenuRows,
                     MenuCols = this.MenuCols,
-                    MenuColumnPositions = this.MenuColumnPositions,
-                    MenuColumnPositionsMouseDown = this.MenuColumnPositionsMouseDown,
-                    MenuRowPositions = this.MenuRowPositions,
+                    MenuColumnPositions = this.MenuColumnPositions == null ? null : (float[])this.MenuColumnPositions.Clone(),
+                    MenuColumnPositionsMouseDown = this.MenuColumnPositionsMouseDown == null ? null : (float[])this.MenuColumnPositionsMouseDown.Clone(),
+                    MenuRowPositions = this.MenuRowPositions == null ? null : (float[])this.MenuRowPositions.Clone(),
                     ResizeMenuColumn = this.ResizeMenuColumn,
                     ColumnSelected = this.ColumnSelected,
-                    MenuColumnJustifications = this.MenuColumnJustifications,
+                    MenuColumnJustifications = this.MenuColumnJustifications == null ? null : (int[])this.MenuColumnJustifications.Clone(),
                     MenuDisplayGridLines = this.MenuDisplayGridLines,
                     CSVFileName = this.CSVFileName,
                     CSVFileText = this.CSVFileText
