@@ -292,9 +292,8 @@ namespace JalmeMex
                         {
                             File.Delete(delete_filename);
 
-                            // SelectedItems[0] is removed rather than Item, which relies on the
-                            // current item being first in the selection at that point.
-                            ListViewItem selectedItem = listView_Playlists_Pages.SelectedItems[0];
+                            // The row for the file just deleted is removed from the list.
+                            ListViewItem selectedItem = Item;
                             listView_Playlists_Pages.Items.Remove(selectedItem);
 
                             //delete from playlist as well
