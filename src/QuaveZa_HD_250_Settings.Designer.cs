@@ -2313,8 +2313,6 @@ namespace JalmeMex
                             }//Zero length
 
                         }//End connect
-
-                        return;
                     }
                     else
                     {
@@ -2367,7 +2365,7 @@ namespace JalmeMex
                         }//End connect
                     }
 
-                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
+                    if (iMajorVer != Utilities.HD250 && mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string sCmd = "\\GI\\BMTV=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -2390,7 +2388,7 @@ namespace JalmeMex
 
                     }//End connect
 
-                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
+                    if (iMajorVer != Utilities.HD250 && mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string sCmd = "\\GI\\BMTV_KEY=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -2433,7 +2431,7 @@ namespace JalmeMex
 
                     }
 
-                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
+                    if (iMajorVer != Utilities.HD250 && mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string sCmd = "\\GI\\BMTV_Use3G=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -2459,7 +2457,7 @@ namespace JalmeMex
 
                     }//End connect
 
-                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
+                    if (iMajorVer != Utilities.HD250 && mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string sCmd = "\\GI\\BMTV_NotPsF=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
@@ -2487,7 +2485,7 @@ namespace JalmeMex
 
                     }//End connect
 
-                    if (mUtil.ConnectToQuaveZa(sChyTVIP))
+                    if (iMajorVer != Utilities.HD250 && mUtil.ConnectToQuaveZa(sChyTVIP))
                     {
                         string sCmd = "\\GI\\BMTV_TIMING=\\\\";
                         mUtil.LclEthernetIO.SendText(sCmd);
