@@ -913,8 +913,8 @@ namespace JalmeMex
                     // FTP-SERVER
                     DotNetServer_Org = DotNetServer = Utilities.GetQuaveZaConfStringValue(ref mUtil, sChyTVIP, "FTP-SERVER", "");
 
-                    // FTP-SWA
-                    FontSpaceWidthAdjust_Org = FontSpaceWidthAdjust = Utilities.GetQuaveZaConfStringValue(ref mUtil, sChyTVIP, "FTP-SWA", "");
+                    // SWA
+                    FontSpaceWidthAdjust_Org = FontSpaceWidthAdjust = Utilities.GetQuaveZaConfStringValue(ref mUtil, sChyTVIP, "SWA", "");
                 }
             }
             catch (Exception excp)
@@ -1008,7 +1008,7 @@ namespace JalmeMex
                 DotNetServer_Org = DotNetServer.Trim();
 
 
-                // FTP-SWA=40
+                // SWA=40
                 if (FontSpaceWidthAdjust.Trim() == "")
                 { if (!Utilities.SaveQuaveZaConfStringValue(ref mUtil, sChyTVIP, "#SWA", "40")) { return false; } }
                 else
@@ -1537,7 +1537,9 @@ namespace JalmeMex
                 VideoOut_Component_Chroma_Red = VideoOut_Component_Chroma_Red_Org;
                 VideoOut_Component_Chroma_Blue = VideoOut_Component_Chroma_Blue_Org;
 
+                InfoDisplayTime = InfoDisplayTime_Org;
                 AlwaysLoadADFiles = AlwaysLoadADFiles_Org;
+                PlaylistLogActive_CSV = PlaylistLogActive_CSV_Org;
                 SystemLogActive = SystemLogActive_Org;
                 PlaylistLogActive = PlaylistLogActive_Org;
                 ALERT_PageLog = ALERT_PageLog_Org;
