@@ -195,7 +195,7 @@ namespace JalmeMex
 	                    }
 	                    // Both indexes are -1 only when no braces remain, which sends the
 	                    // remaining text to the else branch.
-	                    if (iStart != iEnd && ! this.IsMalformed)
+	                    if (iStart < iEnd && ! this.IsMalformed)
 	                    {
 	                        // Process the parameter.
 	                        strParam = strChyTVMultFX.Substring(iStart + 1, iEnd - (iStart + 1)).ToUpper().Trim();
