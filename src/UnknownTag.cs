@@ -72,10 +72,9 @@ namespace JalmeMex
     	    	
                 // Save internal parameters.
                 iStart = this.m_strFullTag.IndexOf(" ");
-                // If the full tag has no space, iStart is -1 and this branch still runs, taking
-                // the text from the start of the string up to '>'. A space that appears only after
-                // '>' skips this branch.
-                if (iStart < iEnd)
+                // If the full tag has no space, iStart is -1 and this branch is skipped. A space
+                // that appears only after '>' skips this branch.
+                if (iStart != -1 && iStart < iEnd)
                 {
                     strTmp = this.m_strFullTag.Substring(iStart, iEnd - iStart).Trim();
                     this.InternalParams = strTmp;
