@@ -171,14 +171,13 @@ namespace JalmeMex
 
                             if (strParam.StartsWith(PARAMKEY_IP_STREAM, System.StringComparison.InvariantCultureIgnoreCase))
                             {
-                                // The stream address is read from a fixed offset of 5 in the
-                                // remaining text and ends at the first ']'. If there is no ']',
+                                // The stream address is read from after the '[' of this group
+                                // and ends at the first ']'. If there is no ']',
                                 // Substring throws and the error is caught per group, so the loop
                                 // moves on without this value.
-                                this.sStreamIPAddress = strChyTVExtraInfo.Substring(5);
-                                int i = this.sStreamIPAddress.IndexOf(']');
-                                this.sStreamIPAddress = this.sStreamIPAddress.Substring(0, i);
-                                this.sStreamIPAddress = this.sStreamIPAddress.Trim();
+                                string strStream = strChyTVExtraInfo.Substring(strChyTVExtraInfo.IndexOf('[', iStart) + 1);
+                                int i = strStream.IndexOf(']');
+                                this.sStreamIPAddress = strStream.Substring(0, i).Trim();
                             }
                             
                             // Just capture the value of the volume.
@@ -204,6 +203,8 @@ namespace JalmeMex
                         }
                     } catch (Exception ex) {
                         Utilities.CaptureException(ex, "VideoClipTag::VideoClipTag(CTV_Page pg, string strFullTag)");
+                        // Move past the group that could not be read so the loop keeps going.
+                        strChyTVExtraInfo = iEnd >= 0 ? strChyTVExtraInfo.Substring(iEnd + 1) : "";
                     } finally {
                         strParam = null;
                     }
