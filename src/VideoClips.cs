@@ -164,7 +164,7 @@ namespace JalmeMex
 					}
 				}
 			}
-			catch (System.IO.IOException exp)
+			catch (Exception exp)
 			{
 				Utilities.CaptureException(exp, "VideoClips::toolStripMenuItem_Files_Rename_Click()");
 				MessageBox.Show(string.Format("File Error: {0}", exp.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Question);
