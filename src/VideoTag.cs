@@ -129,7 +129,7 @@ namespace JalmeMex
                     {
                         #region Retrieve data within next brackets and set up for iteration through additional parameters of tag
                         iIndex1 = strAdditionalParameters.IndexOf("{");
-                        iIndex2 = strAdditionalParameters.IndexOf("}");
+                        iIndex2 = strAdditionalParameters.IndexOf("}", iIndex1 + 1);
 
                         if ((iIndex1 == -1) ^ (iIndex2 == -1)) //One, but not the other, is -1... thus there is a malformity
                             m_bTagMalformed = true;
