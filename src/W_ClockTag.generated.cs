@@ -190,6 +190,7 @@ namespace JalmeMex
                     catch (Exception e)
                     {
                         Utilities.CaptureException(e, "ClockTag::ClockTag(CTV_Page pg, string strFullTag)");
+                        break;
                     }
                     finally
                     {
@@ -218,7 +219,7 @@ namespace JalmeMex
             try
             {
                 // m_bInternalChange is copied as well, so a clone taken mid-parse also marks data
-                // changes. The time zone fields are not copied.
+                // changes. The time zone fields are copied too.
                 return new ClockTag(m_pg)
                 {
                     m_pg = this.m_pg,
@@ -240,7 +241,10 @@ namespace JalmeMex
                     mVerticalAlignment = this.mVerticalAlignment,
                     m_bLocked = this.m_bLocked,
                     m_guid = this.m_guid,
-                    m_eStyle = this.m_eStyle
+                    m_eStyle = this.m_eStyle,
+                    m_strTimeZone = this.m_strTimeZone,
+                    m_strTimeZonePath = this.m_strTimeZonePath,
+                    m_strWindowsTimeZonePath = this.m_strWindowsTimeZonePath
                 };
             }
             catch (Exception e)
