@@ -231,12 +231,12 @@ namespace JalmeMex
             int iEnd = -1;              // Gets the last index of the tag.
             string[] strRange = null;   // Gets the ranges seperated by commas.
             string strTemp = "";        // Gets a temporary string to parse.
+            bool bOld = false;          // Gets the old value so it doesn't mark data changes unnecessarily.
 
             try
             {
-                // Unlike the other constructor, bOld is never restored, so m_bInternalChange stays
-                // true after parsing.
-                bool bOld = m_bInternalChange;
+                // As in the other constructor, bOld is restored once parsing ends.
+                bOld = m_bInternalChange;
                 m_bInternalChange = true;
 
                 SetCommonConstructorInformation();
@@ -415,6 +415,7 @@ namespace JalmeMex
                     catch (Exception e)
                     {
                         Utilities.CaptureException(e, "LayersTag::LayersTag(CTV_Page pg, string strFullTag)");
+                        strTemp = (iEnd >= 0) ? strTemp.Substring(iEnd + 1) : "";
                     }
                     finally
                     {
@@ -430,6 +431,7 @@ namespace JalmeMex
             {
                 strRange = null;
                 strTemp = null;
+                m_bInternalChange = bOld;
             }
         }
 
@@ -473,6 +475,9 @@ namespace JalmeMex
                     mEffectSpeed = this.mEffectSpeed,
                     m_iOrder = this.m_iOrder,
                     m_bStaggered = this.m_bStaggered,
+                    mSizeToFit = this.mSizeToFit,
+                    mSkipOnEmpty = this.mSkipOnEmpty,
+                    mExitPageWhenEmpty = this.mExitPageWhenEmpty,
                     FontBold = this.FontBold,
                     FontItalic = this.FontItalic,
                     FontName = this.FontName,
