@@ -76,14 +76,15 @@ namespace JalmeMex
 
         /// <summary>
         /// Reads no width or height from the markup, so ChyTVWidth, ChyTVHeight and PageSize keep
-        /// their defaults. The saved internal-change flag is never restored, so it stays true.
+        /// their defaults. The saved internal-change flag is restored once construction ends.
         /// </summary>
         public BackgroundTag( CTV_Page pg, string strFullTag )
             : base( pg, strFullTag )
         {
+            bool bOldDataChange = false;
             try
             {
-                bool bOldDataChange = m_bInternalChange;
+                bOldDataChange = m_bInternalChange;
                 m_bInternalChange = true;
 
                 SetCommonConstructorInformation();
@@ -91,6 +92,10 @@ namespace JalmeMex
             catch ( Exception ex )
             {
                 Utilities.CaptureException( ex, "BackroundTagTag::BackgroundTag(CTV_Page pg, string strFullTag)" );
+            }
+            finally
+            {
+                m_bInternalChange = bOldDataChange;
             }
         }
         #endregion
