@@ -623,7 +623,7 @@ namespace JalmeMex
             try
             {
                 // Fields are copied directly so no setter runs and no change events fire;
-                // m_strCrawlLogoFile and m_strMessage are not copied.
+                // m_strMessage is not copied.
                 return new CrawlTag(m_pg) { m_pg = m_pg, m_strFullTag = m_strFullTag,
                     m_strTagName = m_strTagName, m_strAdditionalParameters = m_strAdditionalParameters,
                     m_bInternalChange = m_bInternalChange, m_bTagMalformed = m_bTagMalformed,
@@ -633,7 +633,8 @@ namespace JalmeMex
                     m_bLocked = m_bLocked, m_guid = m_guid, m_eDataSource = m_eDataSource, m_iActiveDataField = m_iActiveDataField,
                     m_strTextFile = m_strTextFile, m_bTextFileExists = m_bTextFileExists, m_eCrawlSpeed = m_eCrawlSpeed,
                     m_eSoftMaskStyle = m_eSoftMaskStyle, m_eLoopStyle = m_eLoopStyle, m_iLoopCount = m_iLoopCount,
-                    m_bTimePriority = m_bTimePriority, m_bRepeatAudio = m_bRepeatAudio, m_bPriority = m_bPriority
+                    m_bTimePriority = m_bTimePriority, m_bRepeatAudio = m_bRepeatAudio, m_bPriority = m_bPriority,
+                    m_strCrawlLogoFile = m_strCrawlLogoFile
                 };
             }
             catch (System.Exception exc)
