@@ -358,7 +358,8 @@ namespace JalmeMex
 					m_strStreamIPAddress = this.m_strStreamIPAddress,
 					_MuteAudio = this._MuteAudio,
 					sPriorityPlayMode = this.sPriorityPlayMode,
-					sContinuousLoop = this.sContinuousLoop
+					sContinuousLoop = this.sContinuousLoop,
+					m_sVolume = this.m_sVolume
                 };
             }
             catch (Exception ex) {
