@@ -107,10 +107,39 @@ namespace EvreBex.Tests
         [Theory]
         [InlineData("<RS232> {10,20,300,40}{PLAY 1}")]
         [InlineData("<CLIP> {10,20,300,200}{P7}{DP}{AT 50}")]
+        [InlineData("<CLIP> {10,20,300,200}{P7}{PT 1.5}")]
+        [InlineData("<GPIO> {0,0,0,0}{R,1}")]
+        [InlineData("<AUDIO> {0,0,1,1}{F1}{C 000000,000000}{JL}{ON}{R 0} x.mp3")]
         public void TagWritesBackTheLineItWasReadFrom(string sLine)
         {
             CTV_Page pg = new CTV_Page();
             Assert.Equal(sLine, PageTag.Parse(pg, sLine).ToChyTVString());
+        }
+
+        // A group that the tag cannot read is skipped: the line is read in, with the groups after it.
+        [Theory]
+        [InlineData("<VCLIP> {0,0,320,240}{V}{M} clip.mp4", "{M}clip.mp4")]
+        [InlineData("<CRAWL> {0,0,1024,57}{L x}{SM} news.txt", "{SM}")]
+        public void TagWithAnUnreadableGroupIsReadIn(string sLine, string sKept)
+        {
+            CTV_Page pg = new CTV_Page();
+            System.Threading.Tasks.Task<PageTag> parse = System.Threading.Tasks.Task.Run(() => PageTag.Parse(pg, sLine));
+            Assert.True(parse.Wait(5000), "reading the tag did not end");
+            Assert.Contains(sKept, parse.Result.ToChyTVString());
+        }
+
+        // A tag read from a page still marks the page changed when it is edited afterwards.
+        [Theory]
+        [InlineData("<AD 1-3> {0,0,100,20}")]
+        [InlineData("<LAYERS 1> {0,0,100,20}")]
+        [InlineData("<BACKGROUND> {0,0,720,480}")]
+        public void EditOfAReadTagMarksThePageChanged(string sLine)
+        {
+            CTV_Page pg = new CTV_Page();
+            PageTag tag = PageTag.Parse(pg, sLine);
+            Assert.False(pg.Changed);
+            tag.BoundsX = 5;
+            Assert.True(pg.Changed);
         }
 
         // A line that names no known tag is kept, so a page saved again does not lose it.
