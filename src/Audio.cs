@@ -192,8 +192,7 @@ namespace JalmeMex
                     }
                     string oldfile = msProjectAudioClipsFilePath + oldfilename;
                     string newfile = msProjectAudioClipsFilePath + s;
-                    // File.Move throws if the target already exists. Only IOException is caught
-                    // here, so other exceptions reach the caller.
+                    // File.Move throws if the target already exists; the catch below reports it.
                     File.Move(oldfile, newfile);
                     // Updates the row in place so it keeps its selection and position without
                     // reloading the list.
@@ -201,7 +200,7 @@ namespace JalmeMex
                     bRes = true;
                 }
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 MessageBox.Show(String.Format("File Error: {0}", ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Question);
                 Utilities.CaptureException(ex, "Audio::toolStripMenuItem_Files_Rename_Click()");
