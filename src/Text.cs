@@ -428,13 +428,12 @@ namespace JalmeMex
                     string sCurrentFilePath = msProjectTextFilePath + sSelectedFileName;
                     string sNewFilePath = msProjectTextFilePath + sFileName;
                     // File.Move throws IOException when the target already exists; it is caught
-                    // below and shown to the user. Other exceptions are not handled here and reach
-                    // the caller.
+                    // below and shown to the user.
                     File.Move(sCurrentFilePath, sNewFilePath);
                     UpdateTextFileInListView(ref listView_Text1, sNewFilePath, Item);
                 }
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 Utilities.CaptureException(ex, "Text::toolStripMenuItem1_Text_Rename_Click()");
                 MessageBox.Show(String.Format("File Error: {0}", ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Question);
