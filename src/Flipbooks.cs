@@ -556,7 +556,7 @@ namespace JalmeMex
                     UpdateFileInListView(sNewFullFilename, Item);
                 }
             }
-            catch (IOException exp)
+            catch (Exception exp)
             {
                 Utilities.CaptureException(exp, "FlipBook::toolStripMenuItem_FilesWith_Create_Rename_Click()");
                 MessageBox.Show(String.Format("File Error: {0}", exp.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Question);
