@@ -421,7 +421,7 @@ namespace JalmeMex {
                     UpdateFileInListView(sFullNewName, Item);
                 }//if(Enter_FileName.ShowDialog() == DialogResult.OK)
             }
-            catch (IOException ex) { Utilities.CaptureException(ex, "Logos::toolStripMenuItem_FilesWith_Create_Rename_Click()"); MessageBox.Show(string.Format("File Error: {0}", ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Question); }
+            catch (Exception ex) { Utilities.CaptureException(ex, "Logos::toolStripMenuItem_FilesWith_Create_Rename_Click()"); MessageBox.Show(string.Format("File Error: {0}", ex.Message), "Error", MessageBoxButtons.OK, MessageBoxIcon.Question); }
         }
         private void UpdateFileInListView(string sFullFileName, ListViewItem Item) {
             FileInfo fi = new FileInfo(sFullFileName);
