@@ -380,7 +380,7 @@ namespace JalmeMex
                     UpdateFileInListView(new_file, Item);
                 }
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 Utilities.CaptureException(ex, "Pages::renameToolStripMenuItem_Click()");
                 MessageBox.Show(String.Format("File Error: {0}", ex.Message), "Error",
