@@ -222,12 +222,12 @@ namespace JalmeMex
                 {
                     SetInfoLine(System.Environment.NewLine + "COPYING PROJECT TO USB THUMBDRIVE: " + System.IO.Path.GetFileName(sUnitName) + System.Environment.NewLine, true);
 
-                    m_QuaveZaDotNetUpdateInfo.m_sStatusString = "(COPYING)";
-                    m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);               
-
                     // Row indexes were stored in the same order as the project names, so the n-th
                     // name maps to the n-th row index.
                     m_iRowIndexOfUpdatingProject = (int)m_QuaveZaDotNetUpdateInfo.m_aDataGridRowIndex[iUnitIndex++];
+                    m_QuaveZaDotNetUpdateInfo.m_sStatusString = "(COPYING)";
+                    m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);               
+
                     m_iProgress = 0;
                     m_lCurrentProgressInBytes = 0;
                     sLastUnitName = sUnitName;
@@ -248,6 +248,9 @@ namespace JalmeMex
                     }
                     else
                     {
+                        // The row takes DONE on the UI thread while the worker waits, before the next
+                        // project moves the updating row on.
+                        Invoke((MethodInvoker)delegate { statusColumnInfoList[m_iRowIndexOfUpdatingProject].m_sStatusString = "(DONE)"; m_QuaveZaDotNetUpdateInfo.m_sStatusString = ""; dataGridView_Projects.InvalidateCell(ST, m_iRowIndexOfUpdatingProject); });
                         m_QuaveZaDotNetUpdateInfo.m_backgroundWorker1.ReportProgress(0);
                     }
                 }
