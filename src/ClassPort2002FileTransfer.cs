@@ -1031,6 +1031,7 @@ namespace JalmeMex
             bool m_bBreakout = false;
             FileStream RxFile = null;
             BinaryWriter BWr = null;
+            string sTempFile = "";
             uint uiHandle = 0;
             int iResult = 0;
             long iGetBlockToRead = 0;
@@ -1045,9 +1046,10 @@ namespace JalmeMex
                     {
                         QuaveZaPort2002UpdateInfo.m_backgroundWorker_TransferFiles.ReportProgress(0x0, QuaveZaPort2002UpdateInfo);
                     }
-                    // FileMode.Create truncates any existing PC file before the device has
-                    // replied.
-                    RxFile = new FileStream(FileTo_TransferTo.PCFileFullPath, FileMode.Create);
+                    // The download goes to a temporary file, so an existing PC file stays until
+                    // the new one is complete.
+                    sTempFile = Path.GetTempFileName();
+                    RxFile = new FileStream(sTempFile, FileMode.Create);
                     BWr = new BinaryWriter(RxFile);
 
                     string sCommand = string.Format(@"\GG\O\[{0}]\\", FileTo_TransferTo.DeviceFileFullPath);
@@ -1149,10 +1151,15 @@ namespace JalmeMex
                     // A cancelled download never keeps its partial PC file.
                     if ((QuaveZaPort2002UpdateInfo.m_backgroundWorker_TransferFiles != null) && QuaveZaPort2002UpdateInfo.m_backgroundWorker_TransferFiles.CancellationPending)
                     {
-                        if (File.Exists(FileTo_TransferTo.PCFileFullPath))
+                        if (File.Exists(sTempFile))
                         {
-                            File.Delete(FileTo_TransferTo.PCFileFullPath);
+                            File.Delete(sTempFile);
                         }
+                    }
+                    else
+                    {
+                        File.Delete(FileTo_TransferTo.PCFileFullPath);
+                        File.Move(sTempFile, FileTo_TransferTo.PCFileFullPath);
                     }
                 }
             }
@@ -1163,7 +1170,7 @@ namespace JalmeMex
                 {
                     RxFile.Close();
                     BWr.Close();
-                    File.Delete(FileTo_TransferTo.PCFileFullPath);
+                    File.Delete(sTempFile);
                 }
 
                 // C is sent only when the socket error is not a timeout.
@@ -1191,7 +1198,7 @@ namespace JalmeMex
                 {
                     RxFile.Close();
                     BWr.Close();
-                    File.Delete(FileTo_TransferTo.PCFileFullPath);
+                    File.Delete(sTempFile);
                 }
                 else
                 {
