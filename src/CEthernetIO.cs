@@ -171,7 +171,7 @@ namespace JalmeMex
             try
             {
                 m_socClient.ReceiveTimeout = MaxReceiveTimeoutMS;
-                int iBytesReceived = m_socClient.Receive(byteBuffer, 4, SocketFlags.None);
+                int iBytesReceived = ReceiveAll(byteBuffer, 4);
                 iNumberofBytes |= ((int)byteBuffer[3]) << 24 | ((int)byteBuffer[2]) << 16 | ((int)byteBuffer[1]) << 8 | (int)byteBuffer[0];
                 m_socClient.ReceiveTimeout = 0;
             }
@@ -204,7 +204,7 @@ namespace JalmeMex
             try
             {
                 m_socClient.ReceiveTimeout = MaxReceiveTimeoutMS;
-                int iBytesReceived = m_socClient.Receive(byteBuffer, 4, SocketFlags.None);
+                int iBytesReceived = ReceiveAll(byteBuffer, 4);
                 iNumberofBytes |= ((int)byteBuffer[3]) << 24 | ((int)byteBuffer[2]) << 16 | ((int)byteBuffer[1]) << 8 | (int)byteBuffer[0];
                 m_socClient.ReceiveTimeout = 0;
             }
@@ -281,7 +281,7 @@ namespace JalmeMex
             try
             {
                 m_socClient.ReceiveTimeout = iTimeoutInSeconds * 1000;
-                int iBytesReceived = m_socClient.Receive(byteBuffer, 4, SocketFlags.None);
+                int iBytesReceived = ReceiveAll(byteBuffer, 4);
                 iStatus |= ((int)byteBuffer[3]) << 24 | ((int)byteBuffer[2]) << 16 | ((int)byteBuffer[1]) << 8 | (int)byteBuffer[0];
                 m_socClient.ReceiveTimeout = 0;
             }
