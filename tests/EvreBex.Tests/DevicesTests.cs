@@ -470,6 +470,49 @@ namespace EvreBex.Tests
             unit.Stop();
         }
 
+        // The unit closes the link while a reply is being flushed: the flush ends, it does not spin.
+        [Fact]
+        public void FlushEndsWhenTheUnitClosesTheLink()
+        {
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            System.Net.Sockets.Socket socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+            socket.Connect((System.Net.IPEndPoint)listener.LocalEndpoint);
+            listener.AcceptTcpClient().Close();
+            CEthernetIO io = new CEthernetIO(socket);
+            Assert.True(System.Threading.Tasks.Task.Run(() => io.FlushBytesFromChyTV(100)).Wait(5000));
+            socket.Close();
+            listener.Stop();
+        }
+
+        // A download from an unreachable unit fails and leaves the PC's own copy of the file as it was.
+        [Fact]
+        public void FailedDownloadKeepsThePcFile()
+        {
+            string sPcFile = PcPage("Keep.ctv", new byte[] { 1, 2, 3 }, DateTime.Now);
+            ClassFileToTransfer file = new ClassFileToTransfer(sPcFile, "Keep.ctv", "pages", DateTime.Now, 3, "A:\\PAGES\\Keep.ctv", "Show", "data");
+            CBridarixTVFileUpdateInfo info = new CBridarixTVFileUpdateInfo() { m_backgroundWorker_TransferFiles = new System.ComponentModel.BackgroundWorker() };
+            MainForm main = m_Main;
+            // the error box is closed as the user would
+            using (Timer timer = new Timer() { Interval = 100 })
+            {
+                timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Text.Contains("TransferFileToPC_FTP")).ToList().ForEach(f => f.Close());
+                timer.Start();
+                m_Unit.Stop();
+                Assert.ThrowsAny<Exception>(() => new ClassFTPFileTransfer("127.0.0.1", ref main).TransferFileToPC_FTP("ftp://127.0.0.1:" + m_Unit.Port + "/Show/pages", file, "", "", ref info));
+            }
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(sPcFile));
+        }
+
+        // Copy Playlist to the unit with no playlist in the PC project sends nothing and does not throw.
+        [Fact]
+        public void CopyPlaylistToTheUnitWithoutALocalPlaylistSendsNothing()
+        {
+            ComboBox projects = new ComboBox() { Text = Path.Combine(m_sFolder, "pc", "Show") };
+            m_Devices.copyPlaylistToBridarixTVToolStripMenuItem_Click(null, null, ref projects);
+            Assert.False(File.Exists(Path.Combine(m_Unit.ProjectFolder("playlist"), "playlist.txt")));
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             DateTime end = DateTime.Now.AddSeconds(5);
