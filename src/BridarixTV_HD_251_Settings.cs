@@ -284,13 +284,12 @@ namespace JalmeMex
                         STemp = mUtil.LclEthernetIO.GetStringFromChyTV();
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
-                        if (STemp.StartsWith("DSPINF") == true)
+                        if (STemp.StartsWith("DSPINF") == true && STemp.Length > 6)
                         {
                             string sTempA;
                             // The reply starts with "DSPINF" and one separator character, so
                             // Substring(7) keeps the value after them. For example, "DSPINF=15"
-                            // gives "15". A reply of exactly "DSPINF" makes Substring throw, and
-                            // that exception is caught below.
+                            // gives "15". A reply of exactly "DSPINF" is skipped.
                             sTempA = STemp.Substring(7);
                             InfoDisplayTime = InfoDisplayTime_Org = sTempA;
                         }
