@@ -249,12 +249,11 @@ namespace JalmeMex
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
-                        if (sResultText.StartsWith("DSPINF"))
+                        if (sResultText.StartsWith("DSPINF") && sResultText.Length > 6)
                         {
                             // Skips the 6-character tag plus one separator character. For example,
-                            // a reply of "DSPINF=15" gives "15". A reply of exactly "DSPINF" has
-                            // length 6, and Substring(7) throws; the catch block then ends every
-                            // remaining read.
+                            // a reply of "DSPINF=15" gives "15". A reply of exactly "DSPINF" is
+                            // skipped.
                             InfoDisplayTime = InfoDisplayTime_Org = sResultText.Substring(7);
                         }
                     }
