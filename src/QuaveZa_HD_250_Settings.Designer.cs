@@ -1487,7 +1487,7 @@ namespace JalmeMex
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
-                        if (sResult.StartsWith("DSPINF"))
+                        if (sResult.StartsWith("DSPINF") && sResult.Length > 6)
                         {
                             this.InfoDisplayTime = this.InfoDisplayTime_Org = sResult.Substring(7);
                         }
