@@ -383,7 +383,7 @@ namespace JalmeMex
                     this.comboBox_AVO_HD153_StopBits.Text = "";
                     this.comboBox_AVO_HD153_Bits.Text = "";
                     this.comboBox_AVO_HD153_Parity.Text = "";
-                    this.radioButton_AVO_HD152_Landscape.Checked = false;
+                    this.radioButton_AVO_HD153_Landscape.Checked = false;
                     this.radioButton_AVO_HD153_Portrait_Right.Checked = false;
                     this.radioButton_AVO_HD153_Portrait_Left.Checked = false;
                     
@@ -419,7 +419,7 @@ namespace JalmeMex
                     {
                         this.comboBox_AVO_HD153_Parity.Text = this.mBridarixTV_HD_153_Settings.PARITY;
                     }
-                    this.radioButton_AVO_HD152_Landscape.Checked = this.mBridarixTV_HD_153_Settings.Landscape;
+                    this.radioButton_AVO_HD153_Landscape.Checked = this.mBridarixTV_HD_153_Settings.Landscape;
                     this.radioButton_AVO_HD153_Portrait_Right.Checked = this.mBridarixTV_HD_153_Settings.PortraitRight;
                     this.radioButton_AVO_HD153_Portrait_Left.Checked = this.mBridarixTV_HD_153_Settings.PortraitLeft;
                    
