@@ -428,9 +428,7 @@ namespace JalmeMex
                 textBox_AVO_HD152_Screen_Size.Text = mBridarixTV_HD_152_Settings.ScreenSize;
                 checkBox_AVO_HD152_Always_Load_AD_Files.Checked = mBridarixTV_HD_152_Settings.AlwaysLoadADFiles;
 
-                // This overwrites the ScreenSize value set a few lines above, so the text box ends
-                // up showing ScreenSizeA.
-                textBox_AVO_HD152_Screen_Size.Text = mBridarixTV_HD_152_Settings.ScreenSizeA;
+                textBox_AVO_HD152_Screen_Size_Aspect.Text = mBridarixTV_HD_152_Settings.ScreenSizeA;
                 checkBox_AVO_HD152_System_Log_Active.Checked = mBridarixTV_HD_152_Settings.SystemLogActive;
                 checkBox_AVO_HD152_Playlist_Log_Active.Checked = mBridarixTV_HD_152_Settings.PlaylistLogActive;
                 checkBox_AVO_HD152_ALERT_PageLog.Checked = mBridarixTV_HD_152_Settings.ALERT_PageLog;
