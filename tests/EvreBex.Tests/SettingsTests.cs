@@ -112,6 +112,58 @@ namespace EvreBex.Tests
             }
         }
 
+        // A filter and a password holding "&" and "<" are saved as the file's own text, so the
+        // file still reads, these and the other settings in it.
+        [Fact]
+        public void ProgramSettingsHoldingAnAmpersandOrALessThanSignAreReadBack()
+        {
+            string sFile = Utilities.Get_ChyTVTools_FilePath(0);
+            byte[] before = File.Exists(sFile) ? File.ReadAllBytes(sFile) : null;
+            try
+            {
+                EvreBexSettings settings = m_Main.mSettings;
+                settings.FileFilter = "*.ctv&*.ply";
+                settings.ChyTVNet_Password = "a<b&c";
+                Assert.True(settings.SaveChyTVTools_Settings());
+                string sValue;
+                Assert.True(m_Main.Util.GetBridarixTVTools_Setting("fileFilter", out sValue));
+                Assert.Equal("*.ctv&*.ply", sValue);
+                Assert.True(m_Main.Util.GetBridarixTVTools_Setting("chytvNetPW", out sValue));
+                Assert.Equal("a<b&c", sValue);
+                Assert.True(m_Main.Util.GetBridarixTVTools_Setting("Port", out sValue));
+                Assert.Equal(m_Unit.Port.ToString(), sValue);
+            }
+            finally
+            {
+                if (before != null) File.WriteAllBytes(sFile, before); else File.Delete(sFile);
+            }
+        }
+
+        // Unit settings written by a save come back on the next read: an SD155's font space width
+        // (under SWA, the key every model's unit keeps it in) and an HD250's clip buffer size and
+        // field priority.
+        [Fact]
+        public void UnitSettingsSavedAreReadBackByTheNextRead()
+        {
+            Utilities util = m_Main.Util;
+            QuaveZa_SD155_Settings sd155 = new QuaveZa_SD155_Settings();
+            sd155.FontSpaceWidthAdjust = "30";
+            Assert.True(sd155.SaveOtherSettingsToQuaveZa("127.0.0.1", ref util));
+            Assert.Contains(@"SI\SWA\30", m_Unit.Received);
+            sd155 = new QuaveZa_SD155_Settings();
+            sd155.GetOtherSettingsFromQuaveZa("127.0.0.1", ref util);
+            Assert.Equal("30", sd155.FontSpaceWidthAdjust);
+
+            QuaveZa_HD_250_Settings hd250 = new QuaveZa_HD_250_Settings();
+            hd250.VideoClipBufferSize = 50;
+            hd250.FieldPriority = 1;
+            hd250.SaveVideoSettingsToQuaveZa("127.0.0.1", ref util, Utilities.HD250, 0);
+            hd250 = new QuaveZa_HD_250_Settings();
+            hd250.GetVideoSettingsFromQuaveZa("127.0.0.1", ref util, Utilities.HD250, 0);
+            Assert.Equal(50, hd250.VideoClipBufferSize);
+            Assert.Equal(1, hd250.FieldPriority);
+        }
+
         [Fact]
         public void ModelTabReadsTheUnitAndAChangeWrittenToItIsReadBack()
         {
