@@ -352,9 +352,7 @@ namespace JalmeMex
                         RemoveImageColumns();
                         checkBox_DisplayImages.Checked = false;
                     }
-                    // The text is encoded as ASCII, so any non-ASCII character reaches the parser
-                    // as '?'.
-                    csvParser = new Microsoft.VisualBasic.FileIO.TextFieldParser(new MemoryStream(Encoding.ASCII.GetBytes(sCSVFileText)));
+                    csvParser = new Microsoft.VisualBasic.FileIO.TextFieldParser(new MemoryStream(Encoding.UTF8.GetBytes(sCSVFileText)));
                     LoadDataTableFromTextFieldParser(csvParser, true);
                 }
             }
