@@ -424,6 +424,7 @@ namespace JalmeMex
         private void MouseDown_dateTimePicker_TimeRelativeToTopOfHour(object sender, MouseEventArgs e)
         {
             this.radioButton_PlaylistTimeRealtiveToTopOfHour.Checked = true;
+            VerifyDuration();
         }
 
         /// <summary>
@@ -468,6 +469,7 @@ namespace JalmeMex
         private void MouseDown_dateTimePicker_DisplayTime(object sender, MouseEventArgs e)
         {
             this.radioButton_PlaylistTimeRealtiveToTopOfHour.Checked = true;
+            VerifyDuration();
         }
 
         private void ValueChanged_dateTimePicker_Start_At_SpecificTime(object sender, EventArgs e)
