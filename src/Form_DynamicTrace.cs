@@ -198,6 +198,7 @@ namespace JalmeMex
             // The same index offset applies here: button 2 clears "m_iPuttyID[1]" and reloads
             // index 1.
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[1]","-1");
+            textBox_DevPtsTTY_2.Tag = "";
             LoadPuTTYItem(1);
             textBox_DevPtsTTY_2.Tag = "";
         }//END: Click_button_DevPtsTTY_Delete_2(object sender, EventArgs e)
@@ -205,6 +206,7 @@ namespace JalmeMex
         private void Click_button_DevPtsTTY_Delete_3(object sender, EventArgs e)
         {
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[2]","-1");
+            textBox_DevPtsTTY_3.Tag = "";
             LoadPuTTYItem(2);
             textBox_DevPtsTTY_3.Tag = "";
         }//END: Click_button_DevPtsTTY_Delete_3(object sender, EventArgs e)
@@ -212,6 +214,7 @@ namespace JalmeMex
         private void Click_button_DevPtsTTY_Delete_4(object sender, EventArgs e)
         {
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[3]","-1");
+            textBox_DevPtsTTY_4.Tag = "";
             LoadPuTTYItem(3);
             textBox_DevPtsTTY_4.Tag = "";
         }//END: Click_button_DevPtsTTY_Delete_4(object sender, EventArgs e)
@@ -219,6 +222,7 @@ namespace JalmeMex
         private void Click_button_DevPtsTTY_Delete_5(object sender, EventArgs e)
         {
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[4]","-1");
+            textBox_DevPtsTTY_5.Tag = "";
             LoadPuTTYItem(4);
             textBox_DevPtsTTY_5.Tag = "";
         }//END: Click_button_DevPtsTTY_Delete_5(object sender, EventArgs e)
@@ -226,6 +230,7 @@ namespace JalmeMex
         private void Click_button_DevPtsTTY_Delete_6(object sender, EventArgs e)
         {
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[5]","-1");
+            textBox_DevPtsTTY_6.Tag = "";
             LoadPuTTYItem(5);
             textBox_DevPtsTTY_6.Tag = "";
         }//END: Click_button_DevPtsTTY_Delete_6(object sender, EventArgs e)
@@ -233,6 +238,7 @@ namespace JalmeMex
         private void Click_button_DevPtsTTY_Delete_7(object sender, EventArgs e)
         {
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[6]","-1");
+            textBox_DevPtsTTY_7.Tag = "";
             LoadPuTTYItem(6);
             textBox_DevPtsTTY_7.Tag = "";
         }//END: Click_button_DevPtsTTY_Delete_7(object sender, EventArgs e)
@@ -240,6 +246,7 @@ namespace JalmeMex
         private void Click_button_DevPtsTTY_Delete_8(object sender, EventArgs e)
         {
             mUtil.SetBridarixTVDiagnosticItem(msBridarixTVIP,"m_iPuttyID[7]","-1");
+            textBox_DevPtsTTY_8.Tag = "";
             LoadPuTTYItem(7);
             textBox_DevPtsTTY_8.Tag = "";
         }//END: Click_button_DevPtsTTY_Delete_8(object sender, EventArgs e)
