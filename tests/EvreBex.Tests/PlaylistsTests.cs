@@ -296,6 +296,86 @@ namespace EvreBex.Tests
             Assert.EndsWith("\r\n\"Page\",\"Title\"\r\n\"1\",\"2\"\r\n\"101\",\"Hello, all\"\r\n\"102\",\"World\"", sSaved);
         }
 
+        private Form_Agenda NewAgenda(string sLast)
+        {
+            ListView textFiles = new ListView();
+            Text text = new Text { Util = NewUtil() };
+            text.OpenProjectText(ref textFiles, m_sProject);
+            EvreBexSettings settings = new EvreBexSettings { Agenda_LastCSVFileLoaded = sLast };
+            Devices devices = new Devices(null, false);
+            List<FileEntry> none = new List<FileEntry>();
+            Form_Agenda agenda = new Form_Agenda(ref textFiles, m_sProject, false, ref devices, ref text, ref settings,
+                "", "", NewUtil(), none, none, none, none, none, none);
+            agenda.Show();
+            Application.DoEvents();
+            return agenda;
+        }
+
+        // A renamed agenda has no backup; closing with Cancel and not saving keeps the file.
+        [Fact]
+        public void AgendaRenamedThenClosedWithoutSavingIsKept()
+        {
+            File.WriteAllText(Path.Combine(m_sProject, "CF", "text", "Agenda_Test.csv"), "###(8)###%$*(Agenda-CSV_A)*$%#\r\n## An Agenda CSV File\r\n" +
+                "\"Page\",\"Title\"\r\n\"1\",\"2\"\r\n\"101\",\"Hello\"\r\n");
+            string sRenamed = Path.Combine(m_sProject, "CF", "text", "Agenda_Two.csv");
+            using (Form_Agenda agenda = NewAgenda("Agenda_Test.csv"))
+            {
+                Answer<FormRenameFile>(f =>
+                {
+                    Find<TextBox>(f, "textBox1_Text_EnterFileName").Text = "Agenda_Two.csv";
+                    Find<Button>(f, "button1_EnterFileName_OK").PerformClick();
+                });
+                Find<ComboBox>(agenda, "comboBox_CSVSourceFileName").ContextMenuStrip.Items["ToolStripMenuItem_FileRename"].PerformClick();
+
+                // "Save Changes?" answered No, then the window closed as with its close box.
+                EventHandler idle = null;
+                idle = (sender, e) =>
+                {
+                    Form ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Agenda Table Changed");
+                    if (ask == null)
+                        return;
+                    Application.Idle -= idle;
+                    ask.DialogResult = DialogResult.No;
+                };
+                Application.Idle += idle;
+                agenda.DialogResult = DialogResult.Cancel;
+                agenda.Close();
+            }
+            Assert.Contains("\"101\",\"Hello\"", File.ReadAllText(sRenamed));
+        }
+
+        // Save with no agenda file to write to writes nothing, and does not say it saved.
+        [Fact]
+        public void AgendaSaveThatWritesNothingIsNotReportedSaved()
+        {
+            using (Form_Agenda agenda = NewAgenda(""))
+            {
+                Find<Button>(agenda, "button_SAVE").PerformClick();
+                Assert.NotEqual("Agenda File Saved.", Find<Label>(agenda, "label_Status").Text);
+            }
+            Assert.Empty(Directory.GetFiles(Path.Combine(m_sProject, "CF", "text")));
+        }
+
+        // Cut Column and its Undo save the agenda again; accented text stays as it was.
+        [Fact]
+        public void AgendaColumnCutAndUndoKeepAccentedText()
+        {
+            string sFile = Path.Combine(m_sProject, "CF", "text", "Agenda_Test.csv");
+            File.WriteAllText(sFile, "###(8)###%$*(Agenda-CSV_A)*$%#\r\n## An Agenda CSV File\r\n" +
+                "\"Page\",\"Title\"\r\n\"1\",\"2\"\r\n\"101\",\"Café\"\r\n");
+            using (Form_Agenda agenda = NewAgenda("Agenda_Test.csv"))
+            {
+                DataGridView grid = Find<DataGridView>(agenda, "dataGridView_Agenda_Display");
+                grid.CurrentCell = grid[0, 0];
+                ToolStripMenuItem Item(string sName) => (ToolStripMenuItem)typeof(Form_Agenda).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(agenda);
+                Item("toolStripMenuItem_CutColumn").PerformClick();
+                Assert.Contains("\"Café\"", File.ReadAllText(sFile));
+                Item("toolStripMenuItem_UndoLastCutPasteColumn").Enabled = true;    // as the grid's right click does
+                Item("toolStripMenuItem_UndoLastCutPasteColumn").PerformClick();
+                Assert.Contains("\"101\",\"Café\"", File.ReadAllText(sFile));
+            }
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
