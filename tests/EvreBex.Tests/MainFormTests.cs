@@ -334,6 +334,64 @@ namespace EvreBex.Tests
             }
         }
 
+        // Picking the download service in "ChyTV Unit" lists the project's files kept there (a served
+        // FTP server, Debian's python3-pyftpdlib) in the unit lists; the worker that fetches them
+        // has the lists filled on the window's thread (a control changed from another thread can
+        // end the program under Mono).
+        [Fact]
+        public void DownloadServiceUnitListsItsFilesOnTheWindowsThread()
+        {
+            string sFtp = Path.Combine(m_sRoot, "ftp");
+            Directory.CreateDirectory(Path.Combine(sFtp, "Demo", "CF", "pages"));
+            File.WriteAllText(Path.Combine(sFtp, "Demo", "CF", "pages", "served.ctv"), "page");
+            int iPort = 22121 + new Random().Next(500);
+            System.Diagnostics.Process server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
+                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d {1} -u feeduser -P secret", iPort, sFtp)) { UseShellExecute = false });
+            try
+            {
+                using (MainForm main = Shown(ProjectMainForm()))
+                {
+                    for (DateTime end = DateTime.Now.AddSeconds(10); DateTime.Now < end; Thread.Sleep(100))
+                        try { new System.Net.Sockets.TcpClient("127.0.0.1", iPort).Close(); break; } catch (System.Net.Sockets.SocketException) { }
+                    main.mSettings.ChyTVNet_URL = "127.0.0.1:" + iPort;
+                    main.mSettings.ChyTVNet_Login = "feeduser";
+                    main.mSettings.ChyTVNet_Password = ClassAES.Encrypt("secret", Encoding.ASCII.GetBytes("YOUR_KEY_HERE"));
+                    Field<TabControl>(main, "customTabControl_ProjectTabs").SelectedTab = Field<TabPage>(main, "tabPage_Pages");
+                    Thread filler = null;
+                    main.listView_Device_Pages_Pages.Invalidated += (s, e) => filler = filler ?? Thread.CurrentThread;
+                    BackgroundWorker worker = Field<BackgroundWorker>(main, "BW_ChyTVDotNet");
+                    bool bDone = false;
+                    worker.RunWorkerCompleted += (s, e) => bDone = true;
+
+                    main.comboBox_ChyTV_Units.SelectedIndex = main.comboBox_ChyTV_Units.Items.Add("BridarixTV.Net (127.0.0.1)");
+                    for (DateTime end = DateTime.Now.AddSeconds(30); !bDone && DateTime.Now < end; )
+                        Application.DoEvents();
+
+                    Assert.True(bDone);
+                    Assert.Same(Thread.CurrentThread, filler);
+                    Assert.Equal(new[] { "served.ctv" }, Names(main.listView_Device_Pages_Pages));
+                }
+            }
+            finally
+            {
+                server.Kill();
+            }
+        }
+
+        // Copy on the PC or the unit Active Data list with no row selected leaves the clipboard as
+        // it was (an empty text threw out of the handler, on Mono too, which ends the program).
+        [Fact]
+        public void ActiveDataCopyWithNoRowSelectedKeepsTheClipboard()
+        {
+            using (MainForm main = ProjectMainForm())
+            {
+                Clipboard.SetText("kept");
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem_PC_ActiveData_Copy").PerformClick();
+                Field<ToolStripMenuItem>(main, "toolStripMenuItem_Devices_ActiveData_ListView_Copy").PerformClick();
+                Assert.Equal("kept", Clipboard.GetText());
+            }
+        }
+
         // Ctrl+V on the Pages list with nothing on the clipboard (Mono gives no data object then)
         // starts no page creation.
         [Fact]
@@ -344,6 +402,38 @@ namespace EvreBex.Tests
                 Clipboard.Clear();
                 Raise(main.listView_PC_Pages_Pages_Files, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.V));
                 Assert.False(Field<BackgroundWorker>(main, "BW_AutoCreatePages").IsBusy);
+            }
+        }
+
+        // Paste on Pages again while the page import of an earlier paste still runs: the window
+        // stays (RunWorkerAsync on the busy worker threw out of the handler, which ends the program
+        // under Mono), and the first import ends with the page in and the folder watchers back on.
+        [Fact]
+        public void PasteWhileAnImportRunsKeepsTheWindowAndTheWatchers()
+        {
+            string sPage = Path.Combine(m_sRoot, "weather.ctv");
+            File.WriteAllText(sPage, "not a page");
+            using (ManualResetEvent gate = new ManualResetEvent(false))
+            using (MainForm main = Shown(ProjectMainForm()))
+            {
+                BackgroundWorker worker = Field<BackgroundWorker>(main, "BW_AutoCreatePages");
+                worker.DoWork += (s, e) => gate.WaitOne(10000);   // holds the import open
+                bool bDone = false;
+                worker.RunWorkerCompleted += (s, e) => bDone = true;
+                Clipboard.SetDataObject(new DataObject(DataFormats.FileDrop, new[] { sPage }), true);
+                ToolStripMenuItem paste = Field<ToolStripMenuItem>(main, "toolStripMenuItem_PlayList_Pages_Paste");
+
+                paste.PerformClick();
+                Assert.True(worker.IsBusy);
+                paste.PerformClick();
+                gate.Set();
+                for (DateTime end = DateTime.Now.AddSeconds(30); !bDone && DateTime.Now < end; )
+                    Application.DoEvents();
+
+                Assert.True(bDone);
+                Assert.True(File.Exists(Path.Combine(m_sProject, "CF", "pages", "weather.ctv")));
+                Assert.True(Field<FileSystemWatcher>(main, "mWatcher_Pages").EnableRaisingEvents);
+                Assert.True(Field<FileSystemWatcher>(main, "mWatcher_Playlist").EnableRaisingEvents);
             }
         }
 
