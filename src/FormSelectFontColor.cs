@@ -98,7 +98,7 @@ namespace JalmeMex
 			{
 				textBox_FormSelectFontColor_FaceColor.ForeColor = clrSel.NewColor;
 				// Fore and back colours match, so the text box shows as a solid swatch.
-				textBox_FormSelectFontColor_FaceColor.BackColor = clrSel.NewColor;
+				textBox_FormSelectFontColor_FaceColor.BackColor = Color.FromArgb(255, clrSel.NewColor);
 				// Color.ToString gives, for example, "Color [A=255, R=10, G=20, B=30]" for an ARGB
 				// value or "Color [Red]" for a named one.
 				label_FormSelectFontColor_FaceColor.Text = clrSel.NewColor.ToString();
@@ -115,7 +115,7 @@ namespace JalmeMex
 			if (result == DialogResult.OK)
 			{
 				textBox_FormSelectFontColor_EdgeColor.ForeColor = clrSel.NewColor;
-				textBox_FormSelectFontColor_EdgeColor.BackColor = clrSel.NewColor;
+				textBox_FormSelectFontColor_EdgeColor.BackColor = Color.FromArgb(255, clrSel.NewColor);
 				label_FormSelectFontColor_EdgeColor.Text = clrSel.NewColor.ToString();
 				ColorSelected = true;
 			}
