@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-public static class DataGridViewExtensioncs 
+public static class DataGridViewExtension 
 {
     public static void DoubleBuffered(this DataGridView dgv, bool setting) 
     {
