@@ -548,7 +548,7 @@ namespace JalmeMex
                                     strDataEntryID = strCurParam.Substring(PARAMKEY_DATAENTRY.Length);
                                     try
                                     {
-                                        int iDataField = (int)1;
+                                        int iDataField = 1;
                                         // Text that is not a number keeps the current field; a
                                         // number outside [1, 10000] is rejected by the setter.
                                         if (int.TryParse(strDataEntryID.Trim(), out iDataField))
