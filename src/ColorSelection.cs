@@ -224,24 +224,24 @@ namespace JalmeMex
 
 			UpdateGUIColors(false, m_clrOld);
 
-			Color clrBlackTranparent = Color.FromArgb(0, 0, 0, 0);
+			Color clrBlackTransparent = Color.FromArgb(0, 0, 0, 0);
 			// One entry per chip, 14 in all. UpdateCustomColorDisplay indexes 0 to 13, and nothing
 			// in this class adds or removes entries afterwards; slots are only overwritten in
 			// place.
-			CustomColorsList.AddRange(new Color[]{clrBlackTranparent
-				, clrBlackTranparent
-				, clrBlackTranparent 
-				, clrBlackTranparent 
-				, clrBlackTranparent 
-				, clrBlackTranparent 
-				, clrBlackTranparent 
-				, clrBlackTranparent 
-				,clrBlackTranparent
-				, clrBlackTranparent
-				, clrBlackTranparent
-				, clrBlackTranparent
-				, clrBlackTranparent
-				, clrBlackTranparent
+			CustomColorsList.AddRange(new Color[]{clrBlackTransparent
+				, clrBlackTransparent
+				, clrBlackTransparent 
+				, clrBlackTransparent 
+				, clrBlackTransparent 
+				, clrBlackTransparent 
+				, clrBlackTransparent 
+				, clrBlackTransparent 
+				,clrBlackTransparent
+				, clrBlackTransparent
+				, clrBlackTransparent
+				, clrBlackTransparent
+				, clrBlackTransparent
+				, clrBlackTransparent
 				});
 
 			CustomColorsCount = 0;
