@@ -587,7 +587,7 @@ namespace JalmeMex
                     throw new InvalidOperationException("The current frame does not exist.");
                 }
 
-                ((Frame)(m_arrFrames[m_iCurrentFrame])).Data.Image = (Bitmap)value;
+                ((Frame)(m_arrFrames[m_iCurrentFrame])).Data.Image = value;
             }
 		}
 

@@ -116,8 +116,8 @@ namespace JalmeMex
                 CInitialLoadProgress p = new CInitialLoadProgress();
                 if (img != null)
                 {
-                    p.image = (Image)img;
-                    Util.Main.BW_InitialLoad.ReportProgress(4, (object)(p));
+                    p.image = img;
+                    Util.Main.BW_InitialLoad.ReportProgress(4, p);
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace JalmeMex
                     // of a real thumbnail.
                     p.iTotalCount = -1;
                     p.iCurrentCount = -1;
-                    Util.Main.BW_InitialLoad.ReportProgress(4, (object)(p));
+                    Util.Main.BW_InitialLoad.ReportProgress(4, p);
                 }
             }
             else
@@ -154,7 +154,7 @@ namespace JalmeMex
                 p.iCurrentCount = iFileIndex;
                 // Progress code 3 carries the list row and code 4 the image; the image goes first
                 // so its index exists before the row refers to it.
-                Util.Main.BW_InitialLoad.ReportProgress(3, (object)(p));
+                Util.Main.BW_InitialLoad.ReportProgress(3, p);
             }
             else
             {
