@@ -185,7 +185,7 @@ namespace JalmeMex
 		/// Exceptions are caught inside DoWork, so this runs even after a failed download and opens
 		/// whatever was written, possibly an empty file.
 		/// </summary>
-		private void RunorkerCompleted_backgroundWorker_FileLoad(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+		private void RunWorkerCompleted_backgroundWorker_FileLoad(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			textBox_TempFile.Text = m_sTo_PCFilePathName;
 			if (e.Error != null)
@@ -452,7 +452,7 @@ namespace JalmeMex
 			this.backgroundWorker_FileLoad.WorkerSupportsCancellation = true;
 			this.backgroundWorker_FileLoad.DoWork += new System.ComponentModel.DoWorkEventHandler(this.DoWork_backgroundWorker_FileLoad);
 			this.backgroundWorker_FileLoad.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.ProgressChanged_backgroundWorker_FileLoad);
-			this.backgroundWorker_FileLoad.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RunorkerCompleted_backgroundWorker_FileLoad);
+			this.backgroundWorker_FileLoad.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RunWorkerCompleted_backgroundWorker_FileLoad);
 			// 
 			// label_Status
 			// 
