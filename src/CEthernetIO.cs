@@ -33,7 +33,7 @@ namespace JalmeMex
             get { return m_iMaxReceiveTimeoutMS; }
             set { m_iMaxReceiveTimeoutMS = value; }
         }
-        private int m_iMaxReceiveTomeoutLimitMS = 60000;
+        private int m_iMaxReceiveTimeoutLimitMS = 60000;
         private Socket m_socClient_EAS;
         private Socket m_socClient;
 
@@ -317,9 +317,9 @@ namespace JalmeMex
             MaxReceiveTimeoutMS += 1000;
             // The cap is checked after adding the second, so any value above the limit, including
             // one set through the public property, is brought back down to the limit.
-            if (MaxReceiveTimeoutMS > m_iMaxReceiveTomeoutLimitMS)
+            if (MaxReceiveTimeoutMS > m_iMaxReceiveTimeoutLimitMS)
             {
-                MaxReceiveTimeoutMS = m_iMaxReceiveTomeoutLimitMS;
+                MaxReceiveTimeoutMS = m_iMaxReceiveTimeoutLimitMS;
             }
             // The reset uses m_szIPSelected, which only the address/port constructor sets. For an
             // instance built from an existing Socket, this is the empty string it was initialised
