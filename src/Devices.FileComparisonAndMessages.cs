@@ -788,7 +788,7 @@ namespace JalmeMex
         /// Runs a shell command under /usr/bin/sudo on the device at sChyTVIP. This may be a
         /// different address from m_sChyTVIP.
         /// </summary>
-        public void IssueLinuxCommand(string sChyTVIP, string sLinuxCommnad)
+        public void IssueLinuxCommand(string sChyTVIP, string sLinuxCommand)
         {
             try
             {
@@ -804,9 +804,9 @@ namespace JalmeMex
                     // Versions 4.x up to .985 take \LX\ with the bare command. All later versions
                     // take \SC\ with the command in brackets.
                     if (m_iMajorVer == 4 && m_iMinorVer <= 985)
-                        s1 = string.Format(@"\\LX\\/usr/bin/sudo {0}\\\\", sLinuxCommnad);
+                        s1 = string.Format(@"\\LX\\/usr/bin/sudo {0}\\\\", sLinuxCommand);
                     else
-                        s1 = string.Format(@"\\SC\\[/usr/bin/sudo {0}]\\\\", sLinuxCommnad);
+                        s1 = string.Format(@"\\SC\\[/usr/bin/sudo {0}]\\\\", sLinuxCommand);
 
                     m_lclEthernetIO.SendText(s1);
 
