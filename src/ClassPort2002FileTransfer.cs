@@ -369,7 +369,7 @@ namespace JalmeMex
                 int iEthernetTimeoutSeconds = m_iMaxBufferSizeToTransfer;
                 QuaveZaPort2002UpdateInfo.m_lCurrentBytesTransferredThisFile = 0;
                 string sError = "";
-                if (CanFileCanBeTransferredToDevice(fi_PC_File, ref m_bD1DA, m_iMaxBufferSizeToTransfer, ref sError) == false)
+                if (CanFileBeTransferredToDevice(fi_PC_File, ref m_bD1DA, m_iMaxBufferSizeToTransfer, ref sError) == false)
                 {
                     // A refused file still counts its bytes as transferred, so the total bar
                     // reaches 100% even when files are skipped.
@@ -632,7 +632,7 @@ namespace JalmeMex
         /// This returns false, with sError set, when the device version cannot take a file of this
         /// size. It also decides whether the D1 command is used.
         /// </summary>
-        private bool CanFileCanBeTransferredToDevice(FileInfo fi_PC_File, ref bool m_bD1DA,
+        private bool CanFileBeTransferredToDevice(FileInfo fi_PC_File, ref bool m_bD1DA,
             int iMaxBufferSizeToTransfer, ref string sError)
         {
             bool bCanBx300Transfer = true;
@@ -1483,7 +1483,7 @@ namespace JalmeMex
                     iMaxBufferSizeToTransfer = (int)FileTo_Transfer.FileSize;
 
                 string sError = "";
-                if (CanFileCanBeTransferredToDevice(fi_PC_File, ref m_bD1DA, iMaxBufferSizeToTransfer, ref sError) == false)
+                if (CanFileBeTransferredToDevice(fi_PC_File, ref m_bD1DA, iMaxBufferSizeToTransfer, ref sError) == false)
                 {
                     formMultiUnitUpdate.StatusString = "(ERROR) "+sError;
                     formMultiUnitUpdate.InfoLine = "(ERROR) " + sError;
@@ -1774,7 +1774,7 @@ namespace JalmeMex
                 int m_iMaxBufferSizeToTransfer = mMain.mDevices.Settings.FileTransferSize;
                 int iEthernetTimeoutSeconds = m_iMaxBufferSizeToTransfer;
                 string sError = "";
-                if (CanFileCanBeTransferredToDevice(fi_PC_File, ref m_bD1DA, m_iMaxBufferSizeToTransfer, ref sError) == false)
+                if (CanFileBeTransferredToDevice(fi_PC_File, ref m_bD1DA, m_iMaxBufferSizeToTransfer, ref sError) == false)
                 {
                     // This decrement offsets the copy count just as in the progress-reporting
                     // variant, but no error text is passed on.
