@@ -911,8 +911,8 @@ namespace JalmeMex
             // 
             this.backgroundWorker_TestSocketRecovery_GUI.WorkerReportsProgress = true;
             this.backgroundWorker_TestSocketRecovery_GUI.DoWork += new System.ComponentModel.DoWorkEventHandler(this.DoWork_backgroundWorker_TestSocketRecovery_GUI);
-            this.backgroundWorker_TestSocketRecovery_GUI.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.ProgeessChanged_backgroundWorker_TestSocketRecovery_GUI);
-            this.backgroundWorker_TestSocketRecovery_GUI.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RunWorkCompleted_backgroundWorker_TestSocketRecovery_GUI);
+            this.backgroundWorker_TestSocketRecovery_GUI.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.ProgressChanged_backgroundWorker_TestSocketRecovery_GUI);
+            this.backgroundWorker_TestSocketRecovery_GUI.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RunWorkerCompleted_backgroundWorker_TestSocketRecovery_GUI);
             // 
             // FormSettings
             // 

@@ -56,7 +56,7 @@ namespace JalmeMex
         }
 
         // This function fires in the backgroundWorker_TestSocketRecovery_GUI.ProgressChanged event
-        private void ProgeessChanged_backgroundWorker_TestSocketRecovery_GUI(object sender, ProgressChangedEventArgs e)
+        private void ProgressChanged_backgroundWorker_TestSocketRecovery_GUI(object sender, ProgressChangedEventArgs e)
         {
             // The reported percentage is ignored. Each report appends one "x", so a full run adds
             // 36 of them after the text already in the label.
@@ -68,7 +68,7 @@ namespace JalmeMex
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void RunWorkCompleted_backgroundWorker_TestSocketRecovery_GUI(object sender, RunWorkerCompletedEventArgs e)
+        private void RunWorkerCompleted_backgroundWorker_TestSocketRecovery_GUI(object sender, RunWorkerCompletedEventArgs e)
         {
         }
 
