@@ -913,7 +913,7 @@ namespace JalmeMex
             this.comboBox_AVO_HD152_VideoInFormats.Size = new System.Drawing.Size(180, 28);
             this.comboBox_AVO_HD152_VideoInFormats.TabIndex = 63;
             this.toolTip1.SetToolTip(this.comboBox_AVO_HD152_VideoInFormats, resources.GetString("comboBox_AVO_HD152_VideoInFormats.ToolTip"));
-            this.comboBox_AVO_HD152_VideoInFormats.SelectionChangeCommitted += new System.EventHandler(this.SelectionChangeComitted__comboBox_AVO_HD152_VideoInFormats);
+            this.comboBox_AVO_HD152_VideoInFormats.SelectionChangeCommitted += new System.EventHandler(this.SelectionChangeCommitted_comboBox_AVO_HD152_VideoInFormats);
             // 
             // labelVideoInFormats_152
             // 

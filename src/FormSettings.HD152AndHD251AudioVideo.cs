@@ -728,7 +728,7 @@ namespace JalmeMex
         /// SelectedItem is not checked for null, so a commit with no selection throws and is only
         /// logged.
         /// </summary>
-        private void SelectionChangeComitted_comboBox_AVO_HD251_VideoInFormats ( System.Object sender, System.EventArgs e )
+        private void SelectionChangeCommitted_comboBox_AVO_HD251_VideoInFormats ( System.Object sender, System.EventArgs e )
         {
             try
             {
@@ -922,7 +922,7 @@ namespace JalmeMex
         /// As with the HD251 combo, a null SelectedItem throws here and the exception is only
         /// logged.
         /// </summary>
-        private void SelectionChangeComitted__comboBox_AVO_HD152_VideoInFormats ( object sender, System.EventArgs e )
+        private void SelectionChangeCommitted_comboBox_AVO_HD152_VideoInFormats ( object sender, System.EventArgs e )
         {
             try
             {

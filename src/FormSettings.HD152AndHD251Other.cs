@@ -780,7 +780,7 @@ namespace JalmeMex
             }
         }
 
-        private void SelectionChangeComitted__comboBox_AVO_HD250_VideoInFormats(System.Object sender, System.EventArgs e)
+        private void SelectionChangeCommitted_comboBox_AVO_HD250_VideoInFormats(System.Object sender, System.EventArgs e)
         {
             try
             {

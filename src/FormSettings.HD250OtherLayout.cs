@@ -325,7 +325,7 @@ namespace JalmeMex
             this.comboBox_AVO_HD250_VideoInFormats.Size = new System.Drawing.Size(180, 28);
             this.comboBox_AVO_HD250_VideoInFormats.TabIndex = 46;
             this.toolTip1.SetToolTip(this.comboBox_AVO_HD250_VideoInFormats, resources.GetString("comboBox_AVO_HD250_VideoInFormats.ToolTip"));
-            this.comboBox_AVO_HD250_VideoInFormats.SelectionChangeCommitted += new System.EventHandler(this.SelectionChangeComitted__comboBox_AVO_HD250_VideoInFormats);
+            this.comboBox_AVO_HD250_VideoInFormats.SelectionChangeCommitted += new System.EventHandler(this.SelectionChangeCommitted_comboBox_AVO_HD250_VideoInFormats);
             // 
             // label_BM_VideoInFormats
             // 

@@ -302,7 +302,7 @@ namespace JalmeMex
             this.toolTip1.SetToolTip(this.comboBox_AVO_HD251_VideoInFormats, "Please Select the Video Format\r\nthat matches the Video Format\r\nof the Source Vid" +
         "eo that is feeding\r\nthe BridarixTV.  If they do not match\r\nyou will only see Black wher" +
         "e your\r\nvideo should appear.\r\n\r\n\r\n\r\n");
-            this.comboBox_AVO_HD251_VideoInFormats.SelectionChangeCommitted += new System.EventHandler(this.SelectionChangeComitted_comboBox_AVO_HD251_VideoInFormats);
+            this.comboBox_AVO_HD251_VideoInFormats.SelectionChangeCommitted += new System.EventHandler(this.SelectionChangeCommitted_comboBox_AVO_HD251_VideoInFormats);
             // 
             // label85
             // 
