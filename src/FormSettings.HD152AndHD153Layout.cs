@@ -599,7 +599,7 @@ namespace JalmeMex
             this.toolTip1.SetToolTip(this.radioButton_AVO_HD153_Portrait_Left, "This sets the Video Output Orientation to Portrait by\r\nrotating the screen displ" +
         "ay to the left by 90 degrees.\r\n\r\n\r\n");
             this.radioButton_AVO_HD153_Portrait_Left.UseVisualStyleBackColor = true;
-            this.radioButton_AVO_HD153_Portrait_Left.Click += new System.EventHandler(this.CLick_radioButton_AVO_HD153_Portrait_Left);
+            this.radioButton_AVO_HD153_Portrait_Left.Click += new System.EventHandler(this.Click_radioButton_AVO_HD153_Portrait_Left);
             // 
             // radioButton_AVO_HD153_Portrait_Right
             // 

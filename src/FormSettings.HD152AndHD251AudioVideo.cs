@@ -775,7 +775,7 @@ namespace JalmeMex
             }
         }
 
-        private void CLick_radioButton_AVO_HD251_Portrait_Left ( object sender, System.EventArgs e )
+        private void Click_radioButton_AVO_HD251_Portrait_Left ( object sender, System.EventArgs e )
         {
             try
             {

@@ -70,7 +70,7 @@ namespace JalmeMex
             this.mBridarixTV_HD_153_Settings.PortraitRight = this.radioButton_AVO_HD153_Portrait_Right.Checked;
             ItemChanged_153();
         }
-        private void CLick_radioButton_AVO_HD153_Portrait_Left(object sender, EventArgs e)
+        private void Click_radioButton_AVO_HD153_Portrait_Left(object sender, EventArgs e)
         {
             this.mBridarixTV_HD_153_Settings.Landscape = this.radioButton_AVO_HD153_Landscape.Checked;
             this.mBridarixTV_HD_153_Settings.PortraitLeft = this.radioButton_AVO_HD153_Portrait_Left.Checked;

@@ -734,7 +734,7 @@ namespace JalmeMex
         "ay to the left by 90 degrees.\r\n\r\n\r\n\r\n");
             this.radioButton_AVO_HD250_Portrait_Left.UseVisualStyleBackColor = true;
             this.radioButton_AVO_HD250_Portrait_Left.Visible = false;
-            this.radioButton_AVO_HD250_Portrait_Left.Click += new System.EventHandler(this.CLick_radioButton_AVO_HD250_Portrait_Left);
+            this.radioButton_AVO_HD250_Portrait_Left.Click += new System.EventHandler(this.Click_radioButton_AVO_HD250_Portrait_Left);
             // 
             // radioButton_AVO_HD250_Portrait_Right
             // 
