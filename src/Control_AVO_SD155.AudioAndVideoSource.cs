@@ -655,7 +655,7 @@ namespace JalmeMex
 		/// YUV is the reverse of composite and S-Video. The single chroma controls are disabled and
 		/// the red and blue chroma controls are enabled for both in and out.
 		/// </summary>
-		private void CheckChanged_radioButton_Settings_SD155_AVO_VideoIn_Source_YUV(object sender, EventArgs e)
+		private void CheckedChanged_radioButton_Settings_SD155_AVO_VideoIn_Source_YUV(object sender, EventArgs e)
 		{
 			try
 			{

@@ -938,7 +938,7 @@ namespace JalmeMex
             this.radioButton_Settings_SD155_AVO_VideoIn_Source_YUV.Text = "YUV (Component)";
             this.toolTip1.SetToolTip(this.radioButton_Settings_SD155_AVO_VideoIn_Source_YUV, "Select to use YUV Component Video In/Out.");
             this.radioButton_Settings_SD155_AVO_VideoIn_Source_YUV.UseVisualStyleBackColor = true;
-            this.radioButton_Settings_SD155_AVO_VideoIn_Source_YUV.CheckedChanged += new System.EventHandler(this.CheckChanged_radioButton_Settings_SD155_AVO_VideoIn_Source_YUV);
+            this.radioButton_Settings_SD155_AVO_VideoIn_Source_YUV.CheckedChanged += new System.EventHandler(this.CheckedChanged_radioButton_Settings_SD155_AVO_VideoIn_Source_YUV);
             this.radioButton_Settings_SD155_AVO_VideoIn_Source_YUV.Click += new System.EventHandler(this.Click_radioButton_Settings_SD155_AVO_VideoIn_Source_YUV);
             // 
             // radioButton_Settings_SD155_AVO_VideoIn_Source_SVideo
