@@ -4,7 +4,7 @@ namespace JalmeMex
     {
         /// <summary>
         /// The part of InitializeComponent between Part2 and Part4: the rest of the SD Video tab,
-        /// the SD Other tab and the HD153 tab set with its Audio tab, laid out like their twins.
+        /// the SD Other tab and the HD153 tab set with its Audio tab.
         /// </summary>
         private void InitializeComponentPart3()
         {
