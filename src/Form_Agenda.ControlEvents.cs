@@ -723,7 +723,7 @@ namespace JalmeMex
 			return AD_count;
 		}
         //--------------------------------------
-		private void RowLeave_dataGridView_Agenda_DisplaydataGridView_Agenda_Display(object sender, DataGridViewCellEventArgs e)
+		private void RowLeave_dataGridView_Agenda_Display(object sender, DataGridViewCellEventArgs e)
 		{
 			try
 			{

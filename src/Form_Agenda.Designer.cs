@@ -175,7 +175,7 @@ namespace JalmeMex
             this.dataGridView_Agenda_Display.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.EditingControlShowing_dataGridView_Agenda);
             this.dataGridView_Agenda_Display.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler( this.RowContextMenuStripNeeded_dataGridView_Agenda_Display );
             this.dataGridView_Agenda_Display.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler( this.RowEnter_dataGridView_Agenda );
-            this.dataGridView_Agenda_Display.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler( this.RowLeave_dataGridView_Agenda_DisplaydataGridView_Agenda_Display );
+            this.dataGridView_Agenda_Display.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler( this.RowLeave_dataGridView_Agenda_Display );
             this.dataGridView_Agenda_Display.SelectionChanged += new System.EventHandler( this.SelectionChanged_dataGridView_Agenda_Display );
             this.dataGridView_Agenda_Display.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler( this.SortCompare_dataGridView_Agenda_Display );
             this.dataGridView_Agenda_Display.Sorted += new System.EventHandler( this.Sorted_dataGridView_Agenda_Display );
