@@ -692,7 +692,7 @@ namespace JalmeMex
                     // listChyTVPageNumbers so both stay in step.
                     listBoxChyTVPages_AllPages.Items.Add(listBoxChyTVPages.Items[i]);
 
-                    if (IsANumereredFile(listBoxChyTVPages.Items[i].ToString()))
+                    if (IsANumberedFile(listBoxChyTVPages.Items[i].ToString()))
                     {
                         string ssFile = PrefixNumberedPageswithSpace(listBoxChyTVPages.Items[i].ToString());
                         listBoxChyTVPages_WithNumbersOnly.Items.Add(ssFile);
@@ -709,7 +709,7 @@ namespace JalmeMex
 
         }
 
-        private bool IsANumereredFile(string sChyTVPageName)
+        private bool IsANumberedFile(string sChyTVPageName)
         {
             // START Error Trap ==========================
             bool bRetVal = true;
@@ -787,7 +787,7 @@ namespace JalmeMex
                 button_DisplayAllPages.UseVisualStyleBackColor = true;
                 // The numbers-only list holds padded names, so the last page name is padded the
                 // same way before it is looked up.
-                if (IsANumereredFile(LastChyTVPageSelected_Name))
+                if (IsANumberedFile(LastChyTVPageSelected_Name))
                 {
                     string ssLastChyTVPageSelected_Name = PrefixNumberedPageswithSpace(LastChyTVPageSelected_Name);
                     SelectItemInPagesList(0, ssLastChyTVPageSelected_Name);
@@ -975,7 +975,7 @@ namespace JalmeMex
             long lRetVal = -1;
             try
             {
-                if (IsANumereredFile(sPageNumberFile))
+                if (IsANumberedFile(sPageNumberFile))
                 {
                     // The name is trimmed before parsing, so the padding added by
                     // PrefixNumberedPageswithSpace does not stop the parse. A digit string too
