@@ -1030,13 +1030,13 @@ namespace JalmeMex
                 // row and column fields in that dialog are locked.
                 if (sCSVAgendaFileName == "<new>")
                 {
-                    string yy = "Agenda_";
+                    string sFileName = "Agenda_";
 
                     bool OrgCheckboxChecked = checkBox_DisplayImages.Checked;
                     // Image columns are taken out so the saved CSV holds only data columns.
                     if (OrgCheckboxChecked) RemoveImageColumns();
                     EnterCSVAgendaFileName Popup = new EnterCSVAgendaFileName("Enter Agenda CSV File Name", "Agenda_", TextDirectory);
-                    Popup.FileName = yy;
+                    Popup.FileName = sFileName;
                     Popup.MenuCols = ADCols;
                     Popup.MenuRows = ADRows;
                     Popup.numericUpDown_MenuRows.Enabled = false;
@@ -1049,9 +1049,9 @@ namespace JalmeMex
                     // returns OK. On Cancel that result is passed back to the caller.
                     if (CSVFileNameResult == DialogResult.OK)
                     {
-                        yy = Popup.FileName;
+                        sFileName = Popup.FileName;
                         CSVFileText = CreateCSVString();
-                        SaveCVSTextData(yy, CSVFileText);
+                        SaveCVSTextData(sFileName, CSVFileText);
                         if (OrgCheckboxChecked) AddImageColumns();
                         LastRightMouseMenuHit = null;
                     }
@@ -1059,11 +1059,11 @@ namespace JalmeMex
                 }
                 else
                 {
-                    string yy = sCSVAgendaFileName;
+                    string sFileName = sCSVAgendaFileName;
                     bool OrgCheckboxChecked = checkBox_DisplayImages.Checked;
                     if (OrgCheckboxChecked) RemoveImageColumns();
                     CSVFileText = CreateCSVString();
-                    SaveCVSTextData(yy, CSVFileText);
+                    SaveCVSTextData(sFileName, CSVFileText);
                     if (OrgCheckboxChecked) AddImageColumns();
                     LastRightMouseMenuHit = null;
                 }
