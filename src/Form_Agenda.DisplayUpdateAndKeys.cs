@@ -922,8 +922,8 @@ namespace JalmeMex
                     {
                         // The tag is rebuilt as "column (field)". For column index 2 and field 12
                         // it becomes "3 (12)", the form the send code parses.
-                        string xxx = string.Format("{0} ({1})", (e.ColumnIndex + 1), Form_EnterADFieldNumberPopup.ADFieldNumber);
-                        dataGridView_Agenda_Display.Columns[e.ColumnIndex].Tag = xxx;
+                        string sColumnTag = string.Format("{0} ({1})", (e.ColumnIndex + 1), Form_EnterADFieldNumberPopup.ADFieldNumber);
+                        dataGridView_Agenda_Display.Columns[e.ColumnIndex].Tag = sColumnTag;
                         dataGridView_Agenda_Display.Columns[e.ColumnIndex].HeaderText = Form_EnterADFieldNumberPopup.HeaderText;
                     }
                 }
