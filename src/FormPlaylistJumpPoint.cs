@@ -173,14 +173,14 @@ namespace JalmeMex
             if (this.msPlaylistLine.Contains("<JP>"))
             {
                 int index = this.msPlaylistLine.IndexOf('(');
-                int num4 = this.msPlaylistLine.IndexOf(')');
+                int closeIndex = this.msPlaylistLine.IndexOf(')');
                 if (index != -1)
                 {
-                    if (num4 != -1)
+                    if (closeIndex != -1)
                     {
                         // The text strictly between the brackets; for "<JP> 12 (Intro)" that is 14
                         // - 8 - 1 = 5 characters.
-                        int length = (num4 - index) - 1;
+                        int length = (closeIndex - index) - 1;
                         // An empty char array makes TrimEnd remove trailing whitespace.
                         this.textBox_JumpPointName.Text = this.msPlaylistLine.Substring(index + 1, length).TrimEnd(new char[0]);
                     }
@@ -191,9 +191,9 @@ namespace JalmeMex
                     // Four is the length of the "<JP>" prefix, so this is the length of the ID
                     // text before '('. For "<JP> 12 (Intro)", '(' is at 8 and " 12 " is parsed;
                     // int.TryParse accepts the surrounding spaces.
-                    int num1 = index - 4;
+                    int idLength = index - 4;
                     int result = 0;
-                    if (int.TryParse(this.msPlaylistLine.Substring(4, num1), out result))
+                    if (int.TryParse(this.msPlaylistLine.Substring(4, idLength), out result))
                     {
                         this.numericUpDown_JumpPointID.Value = result;
                     }
@@ -204,10 +204,10 @@ namespace JalmeMex
                 }
                 else
                 {
-                    int num5 = 0;
-                    if (int.TryParse(this.msPlaylistLine.Substring(4), out num5))
+                    int id = 0;
+                    if (int.TryParse(this.msPlaylistLine.Substring(4), out id))
                     {
-                        this.numericUpDown_JumpPointID.Value = num5;
+                        this.numericUpDown_JumpPointID.Value = id;
                     }
                     else
                     {
