@@ -78,7 +78,7 @@ namespace JalmeMex
                 // Only IOException is caught here. Other exceptions reach the catch in GetFiles
                 // and stop the listing.
                 FileInfo fi = new FileInfo(sFileName);
-                var item = new ListViewItem(fi.Name, (int)0);
+                var item = new ListViewItem(fi.Name, 0);
                 item.SubItems.Add(fi.Length.ToString());
                 // Size is in bytes, and the time is the local last-write time.
                 item.SubItems.Add(fi.LastWriteTime.ToString());
@@ -113,7 +113,7 @@ namespace JalmeMex
 	
 	                // The visible Text is the filtered form of the page, while the last column
 	                // keeps the full page text that SavePlaylist writes.
-	                var lines = new ListViewItem(Utilities.HideReadPageText(sPage), (int)0);
+	                var lines = new ListViewItem(Utilities.HideReadPageText(sPage), 0);
 	                // The order of these Add calls fixes the column layout. It must match the
 	                // Utilities.PL_ indexes used to read lines back in SavePlaylist,
 	                // SelectedIndexChanged and the drop handlers.
@@ -145,7 +145,7 @@ namespace JalmeMex
 	
 	                string sOriginalText = "";
 	
-	                var lines = new ListViewItem(sPage, (int)0);
+	                var lines = new ListViewItem(sPage, 0);
 	                lines.SubItems.Add(sOriginalText);
 	                lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 	                lines.SubItems.Add(sEffect);
@@ -200,7 +200,7 @@ namespace JalmeMex
 			                    string sEffect = "";
 			                    string sOriginalText = "";
 
-                                var lines = new ListViewItem(Utilities.HideReadPageText(frmFileTrigger.PlaylistLine), (int)0);
+                                var lines = new ListViewItem(Utilities.HideReadPageText(frmFileTrigger.PlaylistLine), 0);
                                 lines.SubItems.Add(sOriginalText);																	// OriginalText
                                 lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
                                 lines.SubItems.Add(sEffect);
@@ -238,7 +238,7 @@ namespace JalmeMex
                             string sEffect = "";
                             string sOriginalText = "";
 
-                            var lines = new ListViewItem(Utilities.HideReadPageText(frmFileTrigger.PlaylistLine), (int)0);
+                            var lines = new ListViewItem(Utilities.HideReadPageText(frmFileTrigger.PlaylistLine), 0);
                             lines.SubItems.Add(sOriginalText);																	// OriginalText
                             lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
                             lines.SubItems.Add(sEffect);
@@ -406,7 +406,7 @@ namespace JalmeMex
 			                    // dropped text.
 			                    string sAddItem = Path.GetFileNameWithoutExtension(sItem);
 
-                                var lines = new ListViewItem(sAddItem, (int)0);
+                                var lines = new ListViewItem(sAddItem, 0);
                                 lines.SubItems.Add(sOriginalText);	// OriginalText
                                 lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 				                lines.SubItems.Add(sEffect);	                    
@@ -439,7 +439,7 @@ namespace JalmeMex
 			                    string sOriginalText = "";
 			                    string sAddItem = Path.GetFileNameWithoutExtension(sItem);
 
-                                var lines = new ListViewItem(sAddItem, (int)0);
+                                var lines = new ListViewItem(sAddItem, 0);
                                 lines.SubItems.Add(sOriginalText);	// OriginalText
                                 lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 				                lines.SubItems.Add(sEffect);	                    
@@ -491,7 +491,7 @@ namespace JalmeMex
 			                    string sOriginalText = item.Text;
 			                    string sItem = item.SubItems[Utilities.PL_PAGE].Text;
 
-                                var lines = new ListViewItem(sOriginalText, (int)0);
+                                var lines = new ListViewItem(sOriginalText, 0);
                                 lines.SubItems.Add(sCutSwitch);	
                                 lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 				                lines.SubItems.Add(sEffect);	                    
@@ -534,7 +534,7 @@ namespace JalmeMex
 			                    string sOriginalText = item.Text;
 			                    string sItem = item.SubItems[Utilities.PL_PAGE].Text;
 
-                                var lines = new ListViewItem(sOriginalText, (int)0);
+                                var lines = new ListViewItem(sOriginalText, 0);
                                 lines.SubItems.Add(sCutSwitch);
                                 lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 				                lines.SubItems.Add(sEffect);	                    
@@ -1234,7 +1234,7 @@ namespace JalmeMex
 			            string sDispTime = "00:00:00";
 			            string sCutSwitch = "";
 			            string sEffect = "";
-                        var lines = new ListViewItem(sItem, (int)0);
+                        var lines = new ListViewItem(sItem, 0);
                         lines.SubItems.Add(sCutSwitch);																	// OriginalText
                         lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 			            lines.SubItems.Add(sEffect);
@@ -1278,7 +1278,7 @@ namespace JalmeMex
 								return false;
 						}
 					}
-                    var lines = new ListViewItem(sItem, (int)0);
+                    var lines = new ListViewItem(sItem, 0);
                     lines.SubItems.Add(sCutSwitch);														// OriginalText
                     lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
                     lines.SubItems.Add(sEffect);
@@ -1328,7 +1328,7 @@ namespace JalmeMex
 			            string sDispTime = "00:00:00";
 			            string sCutSwitch = "";
 			            string sEffect = "";
-                        var lines = new ListViewItem(frmPlaylistJumpPoint.PlaylistLine, (int)0);
+                        var lines = new ListViewItem(frmPlaylistJumpPoint.PlaylistLine, 0);
                         lines.SubItems.Add(sCutSwitch);																		// OriginalText
                         lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 			            lines.SubItems.Add(sEffect);                    
@@ -1374,7 +1374,7 @@ namespace JalmeMex
 			            string sDispTime = "00:00:00";
 			            string sCutSwitch = "";
 			            string sEffect = "";
-                        var lines = new ListViewItem(frmPlaylistStep.PlaylistLine, (int)0);
+                        var lines = new ListViewItem(frmPlaylistStep.PlaylistLine, 0);
                         lines.SubItems.Add(sCutSwitch);																		// OriginalText
                         lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 			            lines.SubItems.Add(sEffect);	                    
@@ -1413,7 +1413,7 @@ namespace JalmeMex
 			        string sDispTime = "";
 			        string sCutSwitch = "";
 			        string sEffect = "";
-                    var lines = new ListViewItem("", (int)0);
+                    var lines = new ListViewItem("", 0);
                     lines.SubItems.Add(sCutSwitch);																		// OriginalText
                     lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 			        lines.SubItems.Add(sEffect);
@@ -1464,7 +1464,7 @@ namespace JalmeMex
 			            string sDispTime = "00:00:00";
 			            string sCutSwitch = "";
 			            string sEffect = "";
-                        var lines = new ListViewItem(frmRS232.RS232Command, (int)0);
+                        var lines = new ListViewItem(frmRS232.RS232Command, 0);
                         lines.SubItems.Add(sCutSwitch);																			// OriginalText
                         lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 			            lines.SubItems.Add(sEffect);
@@ -1558,7 +1558,7 @@ namespace JalmeMex
 						    return false;
 				    }
 			    }
-                var lines = new ListViewItem(sItem, (int)0);
+                var lines = new ListViewItem(sItem, 0);
                 lines.SubItems.Add(sCutSwitch);																				// OriginalText
                 lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
                 lines.SubItems.Add(sEffect);
@@ -1616,7 +1616,7 @@ namespace JalmeMex
 				        string sDispTime = Settings.DefaultDisplayTime;
                         string sCutSwitch = "";
 				        string sEffect = "";
-                        var lines = new ListViewItem(Utilities.HideReadPageText(frmReadPageAtTime.PlayListLine), (int)0);
+                        var lines = new ListViewItem(Utilities.HideReadPageText(frmReadPageAtTime.PlayListLine), 0);
                         lines.SubItems.Add(sCutSwitch);																	// OriginalText
                         lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
                         lines.SubItems.Add(sEffect);
@@ -1681,7 +1681,7 @@ namespace JalmeMex
 							string sDispTime = "";
 	                        string sCutSwitch = "";
 					        string sEffect = "";
-                            var lines = new ListViewItem(Utilities.HideReadPageText(frmCreate.PlaylistBlockLine_End), (int)0);
+                            var lines = new ListViewItem(Utilities.HideReadPageText(frmCreate.PlaylistBlockLine_End), 0);
                             lines.SubItems.Add(sCutSwitch);																		// OriginalText
                             lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 				            lines.SubItems.Add(sEffect);
@@ -1720,8 +1720,8 @@ namespace JalmeMex
 
                         // A new block always goes at the top of the list: start at index 0, end at
                         // index 1, and a blank line at index 2.
-                        var lines = new ListViewItem(sOriginalText1, (int)0);
-                        var lines2 = new ListViewItem(sOriginalText2, (int)0);
+                        var lines = new ListViewItem(sOriginalText1, 0);
+                        var lines2 = new ListViewItem(sOriginalText2, 0);
                         lines.SubItems.Add(sCutSwitch);																		// OriginalText
 				        lines.SubItems.Add(mUtil.FormatTime(sDispTime, 0));
 				        lines.SubItems.Add(sEffect);
@@ -1759,7 +1759,7 @@ namespace JalmeMex
 					        listView_Playlist.Items.Insert( 1, lines2 );
 					        
 					    // Empty Line after Block
-                        var dum = new ListViewItem("", (int)0);
+                        var dum = new ListViewItem("", 0);
                         // The blank line gets ten added sub-items, the same count as every other
                         // line. This keeps every Utilities.PL_ index valid for it in ReNumberPos
                         // and SavePlaylist.
