@@ -88,7 +88,7 @@ namespace JalmeMex
                 this.AddNewLine = false;
 
                 // Param String for Add/Edit.
-                this.PlaylistBlockLine_Start = SelectedItem.SubItems[10].Text;
+                this.PlaylistBlockLine_Start = SelectedItem.SubItems[Utilities.PL_PAGE].Text;
 
                 // Try to split the Playlist Line into its Elements.
                 if (this.SplitPlaylistLine() == false)
