@@ -507,8 +507,6 @@ namespace JalmeMex {
             copy_buffer.Append(new string('\a', 1)).Append("\r\n");
           }
         }
-        // This result is discarded; the next line builds the string again.
-        copy_buffer.ToString();
         // Clipboard.SetText throws on an empty string, which happens when nothing is selected.
         if (copy_buffer.Length > 0) {
           Clipboard.SetText(copy_buffer.ToString());
