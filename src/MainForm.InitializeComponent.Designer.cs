@@ -3281,7 +3281,7 @@ namespace JalmeMex
             this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.ResizeEnd += new System.EventHandler(this.ResizeEnd_Main);
             this.LocationChanged += new System.EventHandler(this.LocationChanged_MainForm);
-            this.MaximumSizeChanged += new System.EventHandler(this.MaximimSizeChanged_Main);
+            this.MaximumSizeChanged += new System.EventHandler(this.MaximumSizeChanged_Main);
             this.MinimumSizeChanged += new System.EventHandler(this.MinimumSizeChanged_Main);
             this.MinimumSizeChanged += new System.EventHandler(this.MainForm_MinimumSizeChanged);
             this.ResumeLayout(false);

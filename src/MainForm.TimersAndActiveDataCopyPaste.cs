@@ -651,7 +651,7 @@ namespace JalmeMex {
       }
     }
 
-    void MaximimSizeChanged_Main(object sender, EventArgs e) {
+    void MaximumSizeChanged_Main(object sender, EventArgs e) {
       if (((TabControl)customTabControl_ProjectTabs).SelectedTab.Text == "Pages") {
         mPreview.Render(ref panel_Preview, ref panel_Preview_Base, ref treeView_Layout, this);
       }
