@@ -207,7 +207,7 @@ namespace JalmeMex
             }
         }
 
-        private void ColumnWidthChanged_Device_Playlist(object sender, ColumnWidthChangingEventArgs e)
+        private void ColumnWidthChanging_Device_Playlist(object sender, ColumnWidthChangingEventArgs e)
         {
             if (e.ColumnIndex == 3)
             {

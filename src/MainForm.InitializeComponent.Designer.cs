@@ -1920,7 +1920,7 @@ namespace JalmeMex
             this.listView_Device_Playlist.DragEnter += new System.Windows.Forms.DragEventHandler(this.DragEnter_listView_Device_Playlist);
             this.listView_Device_Playlist.DragOver += new System.Windows.Forms.DragEventHandler(this.DragOver_listView_Device_Playlist);
             this.listView_Device_Playlist.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.ItemDrag_listView_Device_Playlist);
-            this.listView_Device_Playlist.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.ColumnWidthChanged_Device_Playlist);
+            this.listView_Device_Playlist.ColumnWidthChanging += new System.Windows.Forms.ColumnWidthChangingEventHandler(this.ColumnWidthChanging_Device_Playlist);
             this.listView_Device_Playlist.KeyUp += new System.Windows.Forms.KeyEventHandler(this.listView_Devices_KeyUp);
             // 
             // columnHeader37
