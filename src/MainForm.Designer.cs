@@ -398,7 +398,7 @@ namespace JalmeMex {
             }
         }
 
-        private void BW_IngestToPCProject_ProgessChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e) {
+        private void BW_IngestToPCProject_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e) {
             try {
                 CBridarixTVFileUpdateInfo chyTVPort2002UpdateInfo;
 

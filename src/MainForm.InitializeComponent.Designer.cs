@@ -443,7 +443,7 @@ namespace JalmeMex
             this.BW_IngestToPCProject.WorkerReportsProgress = true;
             this.BW_IngestToPCProject.WorkerSupportsCancellation = true;
             this.BW_IngestToPCProject.DoWork += new System.ComponentModel.DoWorkEventHandler(this.BW_IngestToPCProject_DoWork);
-            this.BW_IngestToPCProject.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BW_IngestToPCProject_ProgessChanged);
+            this.BW_IngestToPCProject.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.BW_IngestToPCProject_ProgressChanged);
             this.BW_IngestToPCProject.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.BW_IngestToPCProject_RunWorkerCompleted);
             // 
             // BW_InitialLoad
