@@ -45,7 +45,7 @@ namespace JalmeMex
         private FormSelectFile mFormSelectLogo = new FormSelectFile();
         private FormSelectFile mFormSelectFlipbook = new FormSelectFile();
         private FormSelectFile mFormSelectTextFile = new FormSelectFile();
-        private FormSetRandomNumberControl mFormSelectRandonNumberControl = new FormSetRandomNumberControl();
+        private FormSetRandomNumberControl mFormSelectRandomNumberControl = new FormSetRandomNumberControl();
         private FormSetClockControl mFormSetClockControl = new FormSetClockControl();
         private FormSetVClip mFormSelectVClipFile = new FormSetVClip();
         public EvreBexSettings Settings;
@@ -335,11 +335,11 @@ namespace JalmeMex
         public void toolStripMenuItem_ActiveData_Text_InsertRandomNumber_Click(object sender, EventArgs e, ref TextBox textBox_ActiveData)
         {
             // Inserts '~R' or '~R{0-99}' in Active Data TextBox
-            if (mFormSelectRandonNumberControl.ShowDialog() == DialogResult.OK)
+            if (mFormSelectRandomNumberControl.ShowDialog() == DialogResult.OK)
             {
                 int iCarat = textBox_ActiveData.SelectionStart;
 
-                if (mFormSelectRandonNumberControl.radioButton_FormSetRandomNumber_5Digits.Checked == true)
+                if (mFormSelectRandomNumberControl.radioButton_FormSetRandomNumber_5Digits.Checked == true)
                 {
                     textBox_ActiveData.Text = textBox_ActiveData.Text.Insert(iCarat, "~R");
                     textBox_ActiveData.Select((iCarat + 2), 0);
@@ -350,8 +350,8 @@ namespace JalmeMex
 
                     // Doubled braces are literal in String.Format, so start 1 and end 99 give
                     // "~R{1-99}". The range texts are inserted as typed.
-                    sRandomNumberControl = String.Format(@"~R{{{0}-{1}}}", mFormSelectRandonNumberControl.textBox_FormSetRandomNumber_Start_Range.Text,
-                        mFormSelectRandonNumberControl.textBox_FormSetRandomNumber_End_Range.Text);
+                    sRandomNumberControl = String.Format(@"~R{{{0}-{1}}}", mFormSelectRandomNumberControl.textBox_FormSetRandomNumber_Start_Range.Text,
+                        mFormSelectRandomNumberControl.textBox_FormSetRandomNumber_End_Range.Text);
 
                     textBox_ActiveData.Text = textBox_ActiveData.Text.Insert(iCarat, sRandomNumberControl);
                     textBox_ActiveData.Select((iCarat + sRandomNumberControl.Length), 0);
