@@ -122,34 +122,34 @@ namespace JalmeMex
                     MessageBox.Show("For Agenda to Work Best the ChyTV Project Selected\non the PC must be the same as the ChyTV Project\nRunning on the ChyTV Device.", "Warning");
                 }
 
-                var logorous      = new List<FileEntry>();
-                logorous          = mUtil.Load_FileList(listView_PC_Logo_Files);
+                var logos         = new List<FileEntry>();
+                logos             = mUtil.Load_FileList(listView_PC_Logo_Files);
                 var flipbooks     = new List<FileEntry>();
                 flipbooks         = mUtil.Load_FileList(listView_PC_Flipbook_Files);
-                var pagerous      = new List<FileEntry>();
-                pagerous          = mUtil.Load_FileList(listView_Device_Playlist_Pages);
+                var devicePages   = new List<FileEntry>();
+                devicePages       = mUtil.Load_FileList(listView_Device_Playlist_Pages);
                 // Page list fallback order: device playlist pages, then device pages, then device
                 // pages after repopulating them. An empty result from all three is passed on as
                 // empty.
-                if (pagerous.Count == 0)
+                if (devicePages.Count == 0)
                 {
-                    pagerous      = mUtil.Load_FileList(listView_Device_Pages_Pages);
+                    devicePages   = mUtil.Load_FileList(listView_Device_Pages_Pages);
                 }
-                if (pagerous.Count == 0)
+                if (devicePages.Count == 0)
                 {
                     PopulateDevice_Pages();
-                    pagerous      = mUtil.Load_FileList(listView_Device_Pages_Pages);
+                    devicePages   = mUtil.Load_FileList(listView_Device_Pages_Pages);
                 }
-                var pcpagerous    = new List<FileEntry>();
-                pcpagerous        = mUtil.Load_FileList(listView_PC_Playlists_Page_Files);
-                if (pcpagerous.Count == 0)
+                var pcPages       = new List<FileEntry>();
+                pcPages           = mUtil.Load_FileList(listView_PC_Playlists_Page_Files);
+                if (pcPages.Count == 0)
                 {
-                    pcpagerous    = mUtil.Load_FileList(listView_PC_Pages_Pages_Files);
+                    pcPages       = mUtil.Load_FileList(listView_PC_Pages_Pages_Files);
                 }
-                if (pcpagerous.Count == 0)
+                if (pcPages.Count == 0)
                 {
                     PopulateDevice_Pages();
-                    pcpagerous    = mUtil.Load_FileList(listView_PC_Pages_Pages_Files);
+                    pcPages       = mUtil.Load_FileList(listView_PC_Pages_Pages_Files);
                 }
                 var crousels      = new List<FileEntry>();
                 crousels          = mUtil.Load_FileList(listView_PC_Text_Files);
@@ -162,7 +162,7 @@ namespace JalmeMex
                 timer1.Enabled = false;
                 mWatcher_Text.EnableRaisingEvents = false;
 
-                var newForm = new Form_Agenda(ref listView_PC_Text_Files, comboBox_ProjectFolders.Text, false, ref mDevices, ref mText, ref mSettings, comboBox_CurrentDeviceProject.Text, Path.GetFileNameWithoutExtension(comboBox_ProjectFolders.Text), Util, logorous, pagerous, flipbooks, crousels, videoclips, pcpagerous);
+                var newForm = new Form_Agenda(ref listView_PC_Text_Files, comboBox_ProjectFolders.Text, false, ref mDevices, ref mText, ref mSettings, comboBox_CurrentDeviceProject.Text, Path.GetFileNameWithoutExtension(comboBox_ProjectFolders.Text), Util, logos, devicePages, flipbooks, crousels, videoclips, pcPages);
                 newForm.ShowDialog();
 
                 timer1.Enabled = true;
