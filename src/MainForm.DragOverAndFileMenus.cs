@@ -132,7 +132,7 @@ namespace JalmeMex
 				// and skipped.
 				foreach (System.Windows.Forms.ListViewItem item in listView_Device_Text_Pages.SelectedItems)
 				{
-					string sFileName = (string)item.Text;
+					string sFileName = item.Text;
 				
 					string sSrc = "";
 					// The device-side path is fixed under A:\TEXT, while the PC-side path is built
@@ -265,7 +265,7 @@ namespace JalmeMex
 		
 				foreach (System.Windows.Forms.ListViewItem item in listView_Device_Playlist_Pages.SelectedItems)
 				{
-					string sFileName = (string)item.Text;
+					string sFileName = item.Text;
 				
 					string sSrc = "";
 					// The device-side path is fixed under A:\PAGES for these entries.
