@@ -1004,7 +1004,7 @@ namespace JalmeMex
             textBox_Device_ActiveData.Focus();
             // Logo, flipbook, text file and video clip inserts pass the device's file list so the
             // operator picks from what is on the unit, then refresh the device active data list.
-            this.mTextActiveDataMenu.toolStripMenuItem_ActiveData_Text_InsertInsertLogo_Click(sender, e, ref this.textBox_Device_ActiveData, mDevices.LogoFileList, ref listView_PC_ActiveData);
+            this.mTextActiveDataMenu.toolStripMenuItem_ActiveData_Text_InsertLogo_Click(sender, e, ref this.textBox_Device_ActiveData, mDevices.LogoFileList, ref listView_PC_ActiveData);
             this.InsertInto_Device_AD_List();
         }//end of "toolStripMenuItem_Device_ActiveData_Text_InsertLogo_Click"
 

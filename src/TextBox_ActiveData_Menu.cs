@@ -151,7 +151,7 @@ namespace JalmeMex
             textBox_ActiveData.Text = textBox_ActiveData.Text.Insert(iCarat, "%MA%");
             textBox_ActiveData.Select((iCarat + 4), 0);
         }
-        public void toolStripMenuItem_ActiveData_Text_InsertInsertLogo_Click(object sender, EventArgs e, ref TextBox textBox_ActiveData, List<FileEntry> FileList, ref ListView listView_PC_ActiveData)
+        public void toolStripMenuItem_ActiveData_Text_InsertLogo_Click(object sender, EventArgs e, ref TextBox textBox_ActiveData, List<FileEntry> FileList, ref ListView listView_PC_ActiveData)
         {
             // Set selected logo in Active Data TextBox
             FormReplaceText mFormReplaceLogoYesNo = new FormReplaceText("Replace with Logo?");
