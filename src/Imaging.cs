@@ -94,7 +94,7 @@ namespace JalmeMex
             return objClip is IGraphic ? ((IGraphic)objClip).Image : null;
         }
 
-        public static string GetThumbailPath(string sCTVFilePath)
+        public static string GetThumbnailPath(string sCTVFilePath)
         {
             int iSlash = sCTVFilePath.LastIndexOfAny(new char[] { '\\', '/' });
             return sCTVFilePath.Substring(0, iSlash + 1) + THUMBNAIL_FOLDER + "\\" + sCTVFilePath.Substring(iSlash + 1) + THUMBNAIL_EXTENSION;
@@ -107,7 +107,7 @@ namespace JalmeMex
         {
             try
             {
-                string sThumbnail = GetThumbailPath(sCTVFilePath);
+                string sThumbnail = GetThumbnailPath(sCTVFilePath);
                 if (!File.Exists(sThumbnail) || File.GetLastWriteTime(sThumbnail) < File.GetLastWriteTime(sCTVFilePath))
                 {
                     return false;
@@ -130,7 +130,7 @@ namespace JalmeMex
         {
             try
             {
-                string sThumbnail = GetThumbailPath(sCTVFilePath);
+                string sThumbnail = GetThumbnailPath(sCTVFilePath);
                 Directory.CreateDirectory(sThumbnail.Substring(0, sThumbnail.LastIndexOf('\\')));
                 using (FileStream fs = File.Create(sThumbnail))
                 {
@@ -147,7 +147,7 @@ namespace JalmeMex
         {
             try
             {
-                string sThumbnail = GetThumbailPath(sCTVFilePath);
+                string sThumbnail = GetThumbnailPath(sCTVFilePath);
                 if (File.Exists(sThumbnail))
                 {
                     File.Delete(sThumbnail);

@@ -316,15 +316,15 @@ namespace JalmeMex {
                 if (listView_PC_Playlists_Page_Files.SelectedItems.Count > 0) {
                     foreach (ListViewItem lv_item in listView_PC_Playlists_Page_Files.SelectedItems) {
                         string PageFileName = this.comboBox_ProjectFolders.Text + @"\CF\pages\" + lv_item.Text;
-                        string Thumbnail = Imaging.GetThumbailPath(PageFileName); //calls GetChyTVCompatibleThumbnailPath(), checks commands for an alternative externally generated thumbnail
-                        mPages.RefreshThumbail(ref this.listView_PC_Playlists_Page_Files, ref this.pagesLargeImageList, Thumbnail, PageFileName);
+                        string Thumbnail = Imaging.GetThumbnailPath(PageFileName); //calls GetChyTVCompatibleThumbnailPath(), checks commands for an alternative externally generated thumbnail
+                        mPages.RefreshThumbnail(ref this.listView_PC_Playlists_Page_Files, ref this.pagesLargeImageList, Thumbnail, PageFileName);
                     }
                     this.listView_PC_Playlists_Page_Files.Invalidate();
                 } else if (this.listView_PC_Pages_Pages_Files.SelectedItems.Count > 0) {
                     foreach (ListViewItem lv_item in listView_PC_Pages_Pages_Files.SelectedItems) {
                         string PageFileName = this.comboBox_ProjectFolders.Text + @"\CF\pages\" + lv_item.Text;
-                        string Thumbnail = Imaging.GetThumbailPath(PageFileName);//calls GetChyTVCompatibleThumbnailPath(), checks commands for an alternative externally generated thumbnail
-                        mPages.RefreshThumbail(ref this.listView_PC_Pages_Pages_Files, ref this.pagesLargeImageList, Thumbnail, PageFileName);
+                        string Thumbnail = Imaging.GetThumbnailPath(PageFileName);//calls GetChyTVCompatibleThumbnailPath(), checks commands for an alternative externally generated thumbnail
+                        mPages.RefreshThumbnail(ref this.listView_PC_Pages_Pages_Files, ref this.pagesLargeImageList, Thumbnail, PageFileName);
                     }
                     this.listView_PC_Pages_Pages_Files.Invalidate();
                 }
@@ -338,8 +338,8 @@ namespace JalmeMex {
                 Cursor.Current = Cursors.WaitCursor;
                 foreach (ListViewItem lv_item in listView_PC_Playlists_Page_Files.Items) {
                     string PageFileName = this.comboBox_ProjectFolders.Text + @"\CF\pages\" + lv_item.Text;
-                    String Thumbnail = Imaging.GetThumbailPath(PageFileName);//calls GetChyTVCompatibleThumbnailPath(), checks commands for an alternative externally generated thumbnail
-                    Imaging.DeleteThumbnail(PageFileName);				// delete thumbnail is not needed in GetThumbailPath()
+                    String Thumbnail = Imaging.GetThumbnailPath(PageFileName);//calls GetChyTVCompatibleThumbnailPath(), checks commands for an alternative externally generated thumbnail
+                    Imaging.DeleteThumbnail(PageFileName);				// delete thumbnail is not needed in GetThumbnailPath()
                 }
                 mPages.RefreshFiles(ref this.listView_PC_Playlists_Page_Files, ref this.pagesLargeImageList, this.comboBox_ProjectFolders.Text);
                 listView_PC_Playlists_Page_Files.Invalidate();

@@ -434,7 +434,7 @@ namespace JalmeMex
         /// Saves a new thumbnail (gets saved automtically when we re-render) 
         /// and updates the images within the imagelist.
         /// </summary>
-        internal void RefreshThumbail(ref ListView listView_PC_Playlists_Page_Files, ref ImageList pagesLargeImageList, string sCTVThumbnailPath, string sCTVFilePath)
+        internal void RefreshThumbnail(ref ListView listView_PC_Playlists_Page_Files, ref ImageList pagesLargeImageList, string sCTVThumbnailPath, string sCTVFilePath)
         {
             try
             {
