@@ -270,12 +270,10 @@ namespace EvreBex.Tests
             Directory.CreateDirectory(Path.Combine(sRoot, "Show", "CF", "pages"));
             byte[] data = Enumerable.Range(0, 100000).Select(i => (byte)(i % 251)).ToArray();
             File.WriteAllBytes(Path.Combine(sRoot, "Show", "CF", "pages", "news.ctv"), data);
-            int iPort = 21121 + new Random().Next(500);
-            System.Diagnostics.Process server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
-                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d {1} -u feeduser -P secret", iPort, sRoot)) { UseShellExecute = false });
+            int iPort;
+            System.Diagnostics.Process server = StartFtpServer(sRoot, out iPort);
             try
             {
-                WaitFor(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", iPort).Close(); return true; } catch (System.Net.Sockets.SocketException) { return false; } });
                 m_Main.mSettings.ChyTVNet_URL = "127.0.0.1:" + iPort;
                 m_Main.mSettings.ChyTVNet_Login = "feeduser";
                 m_Main.mSettings.ChyTVNet_Password = ClassAES.Encrypt("secret", System.Text.Encoding.ASCII.GetBytes("YOUR_KEY_HERE"));
@@ -511,6 +509,16 @@ namespace EvreBex.Tests
             ComboBox projects = new ComboBox() { Text = Path.Combine(m_sFolder, "pc", "Show") };
             m_Devices.copyPlaylistToBridarixTVToolStripMenuItem_Click(null, null, ref projects);
             Assert.False(File.Exists(Path.Combine(m_Unit.ProjectFolder("playlist"), "playlist.txt")));
+        }
+
+        /// <summary>A served FTP server (Debian's python3-pyftpdlib) on sRoot, user feeduser, password secret, once it answers.</summary>
+        internal static System.Diagnostics.Process StartFtpServer(string sRoot, out int iPort)
+        {
+            int iServerPort = iPort = 21121 + new Random().Next(1000);
+            System.Diagnostics.Process server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
+                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d {1} -u feeduser -P secret", iPort, sRoot)) { UseShellExecute = false });
+            WaitFor(() => { try { new System.Net.Sockets.TcpClient("127.0.0.1", iServerPort).Close(); return true; } catch (System.Net.Sockets.SocketException) { return false; } });
+            return server;
         }
 
         private static void WaitFor(Func<bool> condition)

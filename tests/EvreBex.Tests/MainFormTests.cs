@@ -344,15 +344,12 @@ namespace EvreBex.Tests
             string sFtp = Path.Combine(m_sRoot, "ftp");
             Directory.CreateDirectory(Path.Combine(sFtp, "Demo", "CF", "pages"));
             File.WriteAllText(Path.Combine(sFtp, "Demo", "CF", "pages", "served.ctv"), "page");
-            int iPort = 22121 + new Random().Next(500);
-            System.Diagnostics.Process server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3",
-                string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d {1} -u feeduser -P secret", iPort, sFtp)) { UseShellExecute = false });
+            int iPort;
+            System.Diagnostics.Process server = DevicesTests.StartFtpServer(sFtp, out iPort);
             try
             {
                 using (MainForm main = Shown(ProjectMainForm()))
                 {
-                    for (DateTime end = DateTime.Now.AddSeconds(10); DateTime.Now < end; Thread.Sleep(100))
-                        try { new System.Net.Sockets.TcpClient("127.0.0.1", iPort).Close(); break; } catch (System.Net.Sockets.SocketException) { }
                     main.mSettings.ChyTVNet_URL = "127.0.0.1:" + iPort;
                     main.mSettings.ChyTVNet_Login = "feeduser";
                     main.mSettings.ChyTVNet_Password = ClassAES.Encrypt("secret", Encoding.ASCII.GetBytes("YOUR_KEY_HERE"));

@@ -260,17 +260,8 @@ namespace EvreBex.Tests
                 "\"Page\",\"Title\"\r\n\"1\",\"2\"\r\n\"101\",\"Hello, all\"\r\n\"102\",\"World\"\r\n";
             string sFile = Path.Combine(m_sProject, "CF", "text", "Agenda_Test.csv");
             File.WriteAllText(sFile, sAgenda);
-            ListView textFiles = new ListView();
-            Text text = new Text { Util = NewUtil() };
-            text.OpenProjectText(ref textFiles, m_sProject);
-            EvreBexSettings settings = new EvreBexSettings { Agenda_LastCSVFileLoaded = "Agenda_Test.csv" };
-            Devices devices = new Devices(null, false);
-            List<FileEntry> none = new List<FileEntry>();
-            using (Form_Agenda agenda = new Form_Agenda(ref textFiles, m_sProject, false, ref devices, ref text, ref settings,
-                "", "", NewUtil(), none, none, none, none, none, none))
+            using (Form_Agenda agenda = NewAgenda("Agenda_Test.csv"))
             {
-                agenda.Show();
-                Application.DoEvents();
                 File.Delete(sFile);
                 Find<Button>(agenda, "button_SAVE").PerformClick();
 
