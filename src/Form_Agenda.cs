@@ -408,21 +408,24 @@ namespace JalmeMex
                         }
 
                         InternalChange = true;
-                        // Here the return value is not checked, so the grid is still built from
-                        // whatever ADRows and ADCols hold afterwards.
-                        LoadRowsAndColumnsFromCSVFileData(csvfilePath);
+                        // A file that is not in agenda format, or fails to read, is neither shown
+                        // nor taken as the current file; the status line says why.
+                        bool bLoaded = LoadRowsAndColumnsFromCSVFileData(csvfilePath);
                         InternalChange = false;
-                        OrgADRows = ADRows;
-                        OrgADCols = ADCols;
+                        if (bLoaded)
+                        {
+                            OrgADRows = ADRows;
+                            OrgADCols = ADCols;
 
-                        InitializeGrid(_FULL_INIT_, ADRows, ADCols, ADRows, ADCols);
+                            InitializeGrid(_FULL_INIT_, ADRows, ADCols, ADRows, ADCols);
 
-                        LoadCSVFileIntoGrid(csvfilePath);
+                            LoadCSVFileIntoGrid(csvfilePath);
 
-                        OrgCSVFileText = CreateCSVString();
-                        TextDirectory = sPCProjectPath + @"\CF\text\";
-                        CSVFileName = (csvfilePath);
-                        comboBox_CSVSourceFileName.Text = CSVFileName;
+                            OrgCSVFileText = CreateCSVString();
+                            TextDirectory = sPCProjectPath + @"\CF\text\";
+                            CSVFileName = (csvfilePath);
+                            comboBox_CSVSourceFileName.Text = CSVFileName;
+                        }
                     }
                     else
                     {

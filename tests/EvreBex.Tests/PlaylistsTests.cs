@@ -347,6 +347,21 @@ namespace EvreBex.Tests
             Assert.Empty(Directory.GetFiles(Path.Combine(m_sProject, "CF", "text")));
         }
 
+        // A default Agenda.csv that is not in agenda format is not taken as the agenda, so Save
+        // leaves it as it was.
+        [Fact]
+        public void DefaultAgendaFileNotInAgendaFormatIsNotOverwritten()
+        {
+            string sFile = Path.Combine(m_sProject, "CF", "text", "Agenda.csv");
+            File.WriteAllText(sFile, "Name,Phone\r\nAnn,555-1234\r\nBob,555-9876\r\n");
+            using (Form_Agenda agenda = NewAgenda(""))
+            {
+                Find<Button>(agenda, "button_SAVE").PerformClick();
+                Assert.NotEqual("Agenda File Saved.", Find<Label>(agenda, "label_Status").Text);
+            }
+            Assert.Equal("Name,Phone\r\nAnn,555-1234\r\nBob,555-9876\r\n", File.ReadAllText(sFile));
+        }
+
         // Cut Column and its Undo save the agenda again; accented text stays as it was.
         [Fact]
         public void AgendaColumnCutAndUndoKeepAccentedText()
