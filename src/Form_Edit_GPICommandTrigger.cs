@@ -226,6 +226,7 @@ namespace JalmeMex
                 if (radioButton_ListProjectsOnDevice.Checked)
                 {
                     Load_DeviceProject_ComboBox();
+                    Load_DevicePages_ComboBox();
                 }
             }
             catch (Exception ex)

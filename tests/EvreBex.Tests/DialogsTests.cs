@@ -70,6 +70,34 @@ namespace EvreBex.Tests
             }
         }
 
+        // Listing the unit's projects lists the unit's pages too, not those of the PC project.
+        [Fact]
+        public void ListingProjectsOnTheUnitListsItsPages()
+        {
+            string sProject = Path.Combine(Path.GetTempPath(), "evb-gpi-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(sProject, "CF", "pages"));
+            File.WriteAllText(Path.Combine(sProject, "CF", "pages", "PcPage.ctv"), "");
+            Pages pages = new Pages();
+            Devices devices = new Devices(null, false);
+            devices.PageFileList.Add(new FileEntry { FileName = "UnitPage.ctv" });
+            try
+            {
+                using (var form = new Form_Edit_GPICommandTrigger(GpiHeader, new List<string> { "Lobby" }, new List<string> { sProject }, ref pages, ref devices))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "PcPage" }, Find<ComboBox>(form, "comboBox_GPI_Pages").Items.Cast<string>());
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<RadioButton>(form, "radioButton_ListProjectsOnDevice"), new object[] { System.EventArgs.Empty });
+                    Assert.Equal(new[] { "Lobby" }, Find<ComboBox>(form, "comboBox_GPI_Projects").Items.Cast<string>());
+                    Assert.Equal(new[] { "UnitPage" }, Find<ComboBox>(form, "comboBox_GPI_Pages").Items.Cast<string>());
+                }
+            }
+            finally
+            {
+                Directory.Delete(sProject, true);
+            }
+        }
+
         // A page as the unit reads it: the 44-byte header, then the compressed background record
         // followed by the tag lines.
         static void WritePage(string sPath, string sTagLines)
