@@ -172,9 +172,9 @@ namespace JalmeMex {
 			try {
 				if (e.Data.GetData(DataFormats.FileDrop) != null) {
 					CDragAndDropAndCopyAndPaste obj = new CDragAndDropAndCopyAndPaste();
-					// The drag arguments go to the worker, so the file list is read there rather
-					// than on the UI thread.
-					obj.m_e = e;
+					// The file list is read here, on the UI thread while the drop lasts, and goes to
+					// the worker in drag arguments of its own.
+					obj.m_e = new DragEventArgs(new DataObject(DataFormats.FileDrop, e.Data.GetData(DataFormats.FileDrop)), e.KeyState, e.X, e.Y, e.AllowedEffect, e.Effect);
 					obj.m_sDstFolder = m_ref_comboBox_ProjectFolders.Text;
 					obj.m_backgroundWorker_AutoCreatePages = this.BW_AutoCreatePages;
 					obj.m_sPreviewPageDisplaying = this.label_Preview_PageName.Text;
