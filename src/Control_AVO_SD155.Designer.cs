@@ -1485,7 +1485,6 @@ namespace JalmeMex
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.TabIndex = 67;
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.Text = "PlayList Log Active CSV";
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.UseVisualStyleBackColor = true;
-            this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_SD155_BridarixTV_Dot_Net_Server);
             this.checkBox_AVO_SD155_Playlist_Log_Active_CSV.Click += new System.EventHandler(this.Click_checkBox_AVO_SD155_Playlist_Log_Active_CSV);
             // 
             // checkBox_AVO_SD155_System_Log_Active
@@ -1575,6 +1574,7 @@ namespace JalmeMex
             this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.Name = "textBox_AVO_SD155_ChyTV_Dot_Net_Server";
             this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.Size = new System.Drawing.Size(262, 20);
             this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.TabIndex = 50;
+            this.textBox_AVO_SD155_BridarixTV_Dot_Net_Server.TextChanged += new System.EventHandler(this.TextChanged_textBox_AVO_SD155_BridarixTV_Dot_Net_Server);
             // 
             // checkBox_AVO_SD155_Always_Load_AD_Files
             // 
