@@ -1007,7 +1007,7 @@ namespace JalmeMex
         ls_Msg = string.Format("\\RV\\\\");
         SendText(ls_Msg);
 
-        ItemChanged_250();
+        ItemChanged_151();
       }
       catch (Exception oException)
       {
@@ -1030,7 +1030,7 @@ namespace JalmeMex
         ls_Msg = string.Format("\\RV\\\\");
         SendText(ls_Msg);
 
-        ItemChanged_250();
+        ItemChanged_151();
       }
       catch (Exception oException)
       {
