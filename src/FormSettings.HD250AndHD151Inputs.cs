@@ -1024,7 +1024,7 @@ namespace JalmeMex
         mBridarixTV_HD_151_Settings.Composite1 = false;
         mBridarixTV_HD_151_Settings.Composite2 = false;
 
-        string ls_Msg = "\\SI\\BMTV_IN=\\SVIDEO\\\\";
+        string ls_Msg = "\\SI\\BMTV_IN=\\COMPOSITE\\\\";
         SendText(ls_Msg);
 
         ls_Msg = string.Format("\\RV\\\\");
