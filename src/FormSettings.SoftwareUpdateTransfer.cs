@@ -804,7 +804,10 @@ namespace JalmeMex
                 {
                     String sCommand = String.Format("\\GG\\C\\{0}\\\\", uiFileHandle);
                     if (mUtil.LclEthernetIO != null)
+                    {
+                        mUtil.LclEthernetIO.SendText(sCommand);
                         mUtil.LclEthernetIO.GetInt32FromChyTV();
+                    }
                     fs.Close();
                     bw.Close();
                 }
