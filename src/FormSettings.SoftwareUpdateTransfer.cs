@@ -619,7 +619,7 @@ namespace JalmeMex
                         // The DD request carries the length, the bracketed device path and the
                         // hour, minute, second, month, day and year of the file time. The device
                         // must answer with exactly 1 before any data is sent; any other answer
-                        // skips the upload but still closes the connection.
+                        // skips the upload and fails it, and the connection is still closed.
                         String sCommand = String.Format("\\DD\\{0}\\[{1}]\\{2}\\{3}\\{4}\\{5}\\{6}\\{7}\\\\"
                             , lFileLength, sTo_BridarixTVFilePathName, iHourModified, iMinuteModified, iSecondModified, iMonthModified, iDayModified, iYearModified);
                         mUtil.LclEthernetIO.SendText(sCommand);
@@ -656,6 +656,8 @@ namespace JalmeMex
                                 }
                             }
                         }
+                        else
+                            return (false);
                         mUtil.LclEthernetIO.DisConnect();
                         mUtil.LclEthernetIO = null;
 
