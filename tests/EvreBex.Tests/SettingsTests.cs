@@ -190,6 +190,51 @@ namespace EvreBex.Tests
             }
         }
 
+        // Choosing an HD151 video input sends that input to the unit and marks the HD151 tabs
+        // unsaved.
+        [Theory]
+        [InlineData("SVideo", @"SI\BMTV_IN=\SVIDEO")]
+        [InlineData("Composite0", @"SI\BMTV_IN=\COMPOSITE")]
+        public void HD151InputChosenIsSentAndMarkedUnsaved(string sInput, string sSent)
+        {
+            using (FormSettings form = OpenSettings())
+            {
+                SelectUnit(form);
+                Get<RadioButton>(form, "radioButton_AVO_HD151_" + sInput).Checked = true;
+                Call(form, "Click_radioButton_AVO_HD151_" + sInput, null, EventArgs.Empty);
+                Assert.Contains(sSent, m_Unit.Received);
+                Assert.Equal(form.m_sSaveAndRestartMsg, Get<TextBox>(form, "textBox_AVO_HD151_Status_Video").Text);
+                Assert.True(Get<Button>(form, "button_FormSettings_Save").Enabled);
+            }
+        }
+
+        // An SD155's server address edited on its Other tab goes into its settings and enables Save.
+        [Fact]
+        public void SD155ServerAddressEditedOnTheOtherTabIsTaken()
+        {
+            PlaybackUnit sd155 = null;
+            for (int iPort = 24002; sd155 == null; iPort++)
+            {
+                try { sd155 = PlaybackUnit.Start(Path.Combine(m_sFolder, "sd155"), iPort, "BridarixTV 16.10.0.155", 155); }
+                catch (System.Net.Sockets.SocketException) { }
+            }
+            try
+            {
+                m_Main.mSettings.Port = sd155.Port;
+                using (FormSettings form = OpenSettings())
+                {
+                    SelectUnit(form);
+                    Get<TextBox>(form.aVO_SD155, "textBox_AVO_SD155_BridarixTV_Dot_Net_Server").Text = "server.example";
+                    Assert.Equal("server.example", form.aVO_SD155.BridarixTV_SD_155_Settings.DotNetServer);
+                    Assert.True(Get<Button>(form, "button_FormSettings_Save").Enabled);
+                }
+            }
+            finally
+            {
+                sd155.Stop();
+            }
+        }
+
         [Fact]
         public void SoftwareUpdateSendsAFileToTheUnitAndFetchesItBack()
         {
