@@ -491,8 +491,8 @@ namespace JalmeMex
                             if (MessageBox.Show(this, "EAS Etherent Port Changed. \n\nAfter Changing the Port the ChyTV needs to be Restarted. \n\nOK to Restart the ChyTV?",
                                       "EAS Ethernet Port Changed", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
-                                // Settings.Port_EAS is not set to the new value before this save,
-                                // so only the device gets the new EAS port.
+                                // Settings.Port_EAS already holds the new value (the box's TextChanged
+                                // handler sets it), so the tools and the device get the same EAS port.
                                 SaveQuaveZaTools_Settings();
                                 Save_EAS_Port_To_ChyTV(this.Settings.Port, imtbPort_EAS);
                                 Restart_ChyTV(msBridarixTVIP, this.Settings.Port);
