@@ -292,6 +292,10 @@ namespace JalmeMex
             // list refresh.
             if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 // The unit must be set before GetDeviceProjectBaseFolder and the worker run, so
@@ -362,9 +366,9 @@ namespace JalmeMex
                 // set event handler routines and kick off thread
                 m_ChyTVPort2002UpdateInfo.m_backgroundWorker_TransferFiles = backgroundWorker_DragDropCopy;
                 // RunWorkerAsync throws if the same BackgroundWorker is already busy. All seven
-                // drop handlers share backgroundWorker_DragDropCopy, so a second drop while a
-                // transfer runs reaches that call. Hiding the buttons earlier does not stop new
-                // drops.
+                // drop handlers share backgroundWorker_DragDropCopy, so a drop while a transfer
+                // runs returns at the start, before the shared update info is replaced. Hiding
+                // the buttons does not stop new drops.
                 backgroundWorker_DragDropCopy.RunWorkerAsync(m_ChyTVPort2002UpdateInfo);
             }
 
@@ -380,6 +384,10 @@ namespace JalmeMex
         {
             if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
@@ -441,6 +449,10 @@ namespace JalmeMex
         {
             if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
@@ -503,6 +515,10 @@ namespace JalmeMex
         {
             if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 // The audio player is closed before copying. Otherwise a clip it still has open
                 // could be the one being sent or overwritten.
                 axWindowsMediaPlayer1_AudioClips.close();
@@ -568,6 +584,10 @@ namespace JalmeMex
         {
             if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
@@ -628,6 +648,10 @@ namespace JalmeMex
         {
             if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
@@ -690,6 +714,10 @@ namespace JalmeMex
         {
             if (comboBox_ChyTV_Units.Text.StartsWith("BridarixTV.Net") == false)
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();

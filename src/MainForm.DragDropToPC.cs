@@ -95,6 +95,10 @@ namespace JalmeMex
             else
             {
 
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
@@ -252,6 +256,10 @@ namespace JalmeMex
             {
                 // Port 2002 path for flipbooks: same steps as for video clips, with the
                 // "flipbooks" subfolder and A:\FLIPBOOKS.
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 
@@ -369,6 +377,10 @@ namespace JalmeMex
             }
             else
             {
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 
@@ -481,6 +493,10 @@ namespace JalmeMex
             {
 
 
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 
@@ -615,6 +631,10 @@ namespace JalmeMex
             else
             {
 
+                if (backgroundWorker_DragDropCopy.IsBusy)
+                {
+                    return;
+                }
                 MakeButtonsInvisible();
 
                 
@@ -664,7 +684,7 @@ namespace JalmeMex
                 }
                 m_ChyTVPort2002UpdateInfo.m_backgroundWorker_TransferFiles = backgroundWorker_DragDropCopy;
                 // Both transfer paths share backgroundWorker_DragDropCopy, so a drop of any media
-                // type fails to start while another transfer is still running.
+                // type starts nothing (it returns at the start) while another transfer still runs.
                 backgroundWorker_DragDropCopy.RunWorkerAsync(m_ChyTVPort2002UpdateInfo);
             }
         }

@@ -91,6 +91,10 @@ namespace JalmeMex
 			//handle dragged files from the devices list
 			else
 			{
+				if (backgroundWorker_DragDropCopy.IsBusy)
+				{
+					return;
+				}
 				MakeButtonsInvisible();
 				mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
 				TurnOnProgressBar();
@@ -243,6 +247,10 @@ namespace JalmeMex
 			//handle dragged files from the devices list
 			else
 			{
+				if (backgroundWorker_DragDropCopy.IsBusy)
+				{
+					return;
+				}
 				MakeButtonsInvisible();
 				mDevices.BridarixTVUnit = comboBox_ChyTV_Units.Text.Trim();
 				TurnOnProgressBar();
