@@ -36,18 +36,17 @@ namespace JalmeMex
                         // file's own bytes are decoded below.
                         GetBridarixTV_File(sFileName, "TEXT", ref dataToRead);
                         string sCSVText = "";
-                        if (Unicode == true)
+                        if (Unicode == true && !(dataToRead[0] == 0xFF && dataToRead[1] == 0xFE))
                         {
-                            // In Unicode mode the first two bytes are always skipped, on the
-                            // assumption that they are a byte order mark. Encoding.Unicode decodes
-                            // UTF-16 little-endian.
-                            sCSVText = Encoding.Unicode.GetString(dataToRead, 2, n - 2);
+                            // In Unicode mode a file with no little-endian mark is big-endian
+                            // UTF-16 from byte 0, as UpdateCSVFileOnDevice writes it.
+                            sCSVText = Encoding.BigEndianUnicode.GetString(dataToRead, 0, n);
                         }
                         else
                         {
                             // Bytes FF FE are the UTF-16 little-endian byte order mark. If they
-                            // are present the file is decoded as Unicode even when the device is
-                            // not in Unicode mode.
+                            // are present the file is decoded as little-endian Unicode after the
+                            // mark, in Unicode mode or not.
                             if (dataToRead[0] == 0xFF && dataToRead[1] == 0xFE)
                             {
                                 sCSVText = Encoding.Unicode.GetString(dataToRead, 2, n - 2);

@@ -1000,11 +1000,11 @@ namespace JalmeMex
                         GetBridarixTV_File(sFileName, "TEXT", ref data);
 
                         string sText;
-                        // In Unicode mode the first two bytes are always skipped as a byte order
-                        // mark, whether or not one is present.
-                        if (Unicode)
+                        // In Unicode mode a file with no little-endian mark is big-endian UTF-16
+                        // from byte 0, as Leave_textBox_Device_Text writes it.
+                        if (Unicode && !((data[0] == 0xFF) && (data[1] == 0xFE)))
                         {
-                            sText = Encoding.Unicode.GetString(data, 2, iFileSize - 2);
+                            sText = Encoding.BigEndianUnicode.GetString(data, 0, iFileSize);
                         }
                         else
                         {

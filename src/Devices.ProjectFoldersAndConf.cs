@@ -391,11 +391,11 @@ namespace JalmeMex
                     byte[] data = new byte[nBytes + 1000];
                     GetBridarixTV_File(sFileName, "TEXT", ref data);
 
-                    if (this.Unicode == true)
+                    if (this.Unicode == true && !(data[0] == 0xff && data[1] == 0xfe))
                     {
-                        // In Unicode mode the first two bytes are always skipped as a byte order
-                        // mark, whether or not the file starts with one.
-                        sReturnFileText = System.Text.Encoding.Unicode.GetString(data, 2, data.Length - 2);
+                        // In Unicode mode a file with no little-endian mark is big-endian UTF-16
+                        // from byte zero, as the program writes unit text files.
+                        sReturnFileText = System.Text.Encoding.BigEndianUnicode.GetString(data, 0, data.Length);
                     }
                     else
                     {
