@@ -125,12 +125,11 @@ namespace JalmeMex
             return !(a == b);
         }
 
-        public int GetFileSize ()
+        public long GetFileSize ()
         {
-            int nSize = 0;
-            // A FileSize that is not numeric, or is too large for Int32 (for example
-            // "3000000000"), returns 0.
-            Int32.TryParse ( FileSize, out nSize );
+            long nSize = 0;
+            // A FileSize that is not numeric returns 0.
+            Int64.TryParse ( FileSize, out nSize );
             return nSize;
         }
     }
