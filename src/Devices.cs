@@ -1324,7 +1324,8 @@ namespace JalmeMex
 
         /// <summary>
         /// Loads the current playlist text into m_sPlaylist, either from the online service or from
-        /// the player. Returns false when login fails or no playlist.txt is listed.
+        /// the player. Returns false when login fails, no playlist.txt is listed or the player
+        /// cannot open it.
         /// </summary>
         private bool Get_CurrentPlaylist()
         {
@@ -1418,6 +1419,12 @@ namespace JalmeMex
                                 // The reply to the close request is read so that it does not stay
                                 // unread on the connection.
                                 m_lclEthernetIO.GetInt32FromChyTV();
+                            }
+                            else
+                            {
+                                // A negative size: the unit could not open the file, so the
+                                // stored playlist is kept (finally closes the connection).
+                                return false;
                             }
 
                             m_lclEthernetIO.DisConnect();
