@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using JalmeMex;
 using PlaybackUnitStandIn;
@@ -196,12 +197,17 @@ namespace EvreBex.Tests
             }
         }
 
-        // Text tab: a unit text file edited in the box is written back to the unit on leaving it.
-        [Fact]
-        public void UnitTextFileEditedInTheBoxIsWrittenBackOnLeave()
+        // Text tab: a unit text file edited in the box is written back to the unit on leaving it;
+        // in Unicode mode both ways are big-endian UTF-16 with no mark.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UnitTextFileEditedInTheBoxIsWrittenBackOnLeave(bool bUnicode)
         {
+            Encoding encoding = bUnicode ? Encoding.BigEndianUnicode : (Encoding)new UTF8Encoding(false);
+            m_Devices.Unicode = bUnicode;
             string sUnitFile = Path.Combine(m_Unit.ProjectFolder("text"), "news.txt");
-            File.WriteAllText(sUnitFile, "Old news");
+            File.WriteAllBytes(sUnitFile, encoding.GetBytes("Old news"));
             Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("text"));
             TabControl tabs = Field<TabControl>(m_Main, "customTabControl_ProjectTabs");
             TextBox box = Field<TextBox>(m_Main, "textBox_Device_Text");
@@ -212,7 +218,105 @@ namespace EvreBex.Tests
             Assert.Equal("Old news", box.Text);
             box.Text = "New news";
             typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
-            Assert.Equal("New news", File.ReadAllText(sUnitFile));
+            Assert.Equal("New news", File.ReadAllText(sUnitFile, encoding));
+        }
+
+        // Unicode mode: a unit CSV file as the program writes it (big-endian UTF-16, no mark) opens
+        // in the CSV editor as written and, saved unchanged, goes back the same.
+        [Fact]
+        public void UnicodeUnitCsvFileOpensAndSavesBackAsWritten()
+        {
+            const string sCsv = "Caf\u00e9,Tea\r\n\u00c9clair,Pie\r\n";
+            byte[] data = Encoding.BigEndianUnicode.GetBytes(sCsv);
+            string sUnitFile = Path.Combine(m_Unit.ProjectFolder("text"), "menu.csv");
+            File.WriteAllBytes(sUnitFile, data);
+            m_Devices.Unicode = true;
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("text"));
+            ListView list = new ListView();
+            list.Items.Add("menu.csv").Selected = true;
+            EvreBexSettings settings = m_Main.mSettings;
+            Devices devices = m_Devices;
+            string sShown = null;
+            // the editor is read and saved as the user would
+            using (Timer timer = new Timer() { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    Form_CSVFileNewEdit editor = Application.OpenForms.OfType<Form_CSVFileNewEdit>().FirstOrDefault(f => f.Visible);
+                    if (editor == null)
+                        return;
+                    timer.Stop();
+                    sShown = editor.GetCSVText();
+                    ((Button)editor.Controls.Find("button_Save", true)[0]).PerformClick();
+                };
+                timer.Start();
+                m_Devices.EditMenuCSVFile(ref list, "", "menu.csv", ref settings, ref devices);
+            }
+            Assert.Equal(sCsv, sShown);
+            Assert.Equal(data, File.ReadAllBytes(sUnitFile));
+        }
+
+        // Text dropped on the unit's list again while the first drop still sends: the second drop
+        // starts nothing (RunWorkerAsync on the busy shared worker threw out of the handler, which
+        // ends the program under Mono, after the running transfer's info was replaced), and the
+        // first ends with its file on the unit.
+        [Fact]
+        public void SecondDropWhileATransferRunsLeavesTheFirstToEnd()
+        {
+            File.WriteAllText(Path.Combine(m_sFolder, "pc", "Show", "CF", "text", "news.txt"), "News");
+            // unshown, the list keeps a selection only once its handle is made
+            IntPtr hList = m_Main.listView_PC_Text_Files.Handle;
+            m_Main.listView_PC_Text_Files.Items.Add("news.txt").Selected = true;
+            m_Main.comboBox_CurrentDeviceProject.Text = m_Unit.CurrentProject;
+            System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(m_Main, "backgroundWorker_DragDropCopy");
+            System.Reflection.MethodInfo onDragDrop = typeof(Control).GetMethod("OnDragDrop", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            DragEventArgs drop = new DragEventArgs(new DataObject(), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+            using (System.Threading.ManualResetEvent gate = new System.Threading.ManualResetEvent(false))
+            {
+                worker.DoWork += (sender, e) => gate.WaitOne(10000);   // holds the worker once the file is sent
+                bool bDone = false;
+                worker.RunWorkerCompleted += (sender, e) => bDone = true;
+
+                onDragDrop.Invoke(m_Main.listView_Device_Text_Pages, new object[] { drop });
+                Assert.True(worker.IsBusy);
+                CBridarixTVFileUpdateInfo info = Field<CBridarixTVFileUpdateInfo>(m_Main, "m_ChyTVPort2002UpdateInfo");
+                onDragDrop.Invoke(m_Main.listView_Device_Text_Pages, new object[] { drop });
+                Assert.Same(info, Field<CBridarixTVFileUpdateInfo>(m_Main, "m_ChyTVPort2002UpdateInfo"));
+                gate.Set();
+                for (DateTime end = DateTime.Now.AddSeconds(30); !bDone && DateTime.Now < end; )
+                    Application.DoEvents();
+
+                Assert.True(bDone);
+                Assert.Equal("News", File.ReadAllText(Path.Combine(m_Unit.ProjectFolder("text"), "news.txt")));
+            }
+        }
+
+        // A unit file above 2 GB counts by its size: an empty PC copy is fetched over it.
+        [Fact]
+        public void EmptyPcFileIsFetchedOverAUnitFileAbove2GB()
+        {
+            using (FileStream fs = File.Create(Path.Combine(m_Unit.ProjectFolder("pages"), "Long.ctv")))
+                fs.SetLength(3000000000L);      // sparse: nothing is written
+            string sPcFile = PcPage("Long.ctv", new byte[0], DateTime.Now.AddDays(1));
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("pages"));
+            Assert.True(m_Devices.Test_If_Device_File_Newer_Than_PC_File("Long.ctv", sPcFile, "pages"));
+        }
+
+        // The unit cannot open its playlist (gone since it was listed): the playlist shown stays,
+        // it is not replaced by an empty one.
+        [Fact]
+        public void PlaylistTheUnitCannotOpenKeepsTheOneShown()
+        {
+            string sUnitFile = Path.Combine(m_Unit.ProjectFolder("playlist"), "playlist.txt");
+            File.WriteAllText(sUnitFile, ",,,,10,CUT,,News.ctv\r\n");
+            Assert.True(m_Devices.Refresh_BridarixTV_Device_Files("playlist"));
+            ListView list = new ListView();
+            m_Devices.PopulateProjectPlaylist(ref list);
+            Assert.Equal(new[] { "News.ctv" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            File.Delete(sUnitFile);
+            m_Devices.PopulateProjectPlaylist(ref list);
+            Assert.Equal(new[] { "News.ctv" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
         [Fact]
