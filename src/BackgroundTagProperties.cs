@@ -11,8 +11,7 @@ namespace JalmeMex
     {
 
         /// <summary>
-        /// Stays null when the constructor gets a null tag; Width and Height would then throw when
-        /// the grid reads them.
+        /// Stays null when the constructor gets a null tag; Width and Height then show empty.
         /// </summary>
         private BackgroundTag mTag;
 
@@ -42,13 +41,13 @@ namespace JalmeMex
          DisplayNameAttribute("Width")]
         [ReadOnlyAttribute(true)]
 
-        public string StartEntry { get { return (mTag.ChyTVWidth.ToString()); } set { return; } }
+        public string StartEntry { get { return (mTag?.ChyTVWidth.ToString()); } set { return; } }
 
         [CategoryAttribute("Data"),
          DisplayNameAttribute("Height")]
         [ReadOnlyAttribute(true)]
 
-        public string EndField { get { return (mTag.ChyTVHeight.ToString()); } set { return; } }
+        public string EndField { get { return (mTag?.ChyTVHeight.ToString()); } set { return; } }
         
         public BackgroundTagProperties( BackgroundTag tag )
         {
