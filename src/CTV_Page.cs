@@ -1437,7 +1437,9 @@ gfx = Graphics.FromImage(objBitmap);
 
 gfx.DrawImage(this.m_bmpBackgroundImage, new System.Drawing.Rectangle(0, 0, iWidth, iHeight));
 
-return null;
+System.Drawing.Image objThumbnail = objBitmap;
+objBitmap = null;
+return objThumbnail;
 } catch (System.Exception ex) {
 Utilities.CaptureException(ex, "CTVPageLoad::GenerateThumbnail()");
 System.Windows.Forms.MessageBox.Show(ex.Message, "CTVPageLoad -  GenerateThumbnail() Error");
