@@ -237,7 +237,7 @@ namespace JalmeMex
 
 			foreach (Frame frm in m_arrFrames)
 			{
-				Rectangle r = frm.Data.CalculateSmartCropBounds();
+				Rectangle r = frm.Data.CalculateSmartCropBounds(filter);
 
 				if (calc.Equals(Rectangle.Empty))
 				{
