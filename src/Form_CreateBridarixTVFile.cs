@@ -1050,14 +1050,14 @@ namespace JalmeMex
 
                     try
                     {
-                        // Frame names always run from 0 to iID - 1, padded to the width of the
-                        // selected file's ID. Example: an ID of "0007" sets width 4, so frame 12
-                        // is the base name plus "0012.tga".
+                        // Frame names run from the lowest ID to the highest, padded to the width
+                        // of the selected file's ID. Example: an ID of "0007" sets width 4, so ID
+                        // 12 is the base name plus "0012.tga".
                         string seqValue = string.Format("D{0}", fieldWidth);
-                        string sFileName = strFolder + "\\" + sSrcBaseFileName + i.ToString(seqValue) + ".tga";
+                        string sFileName = strFolder + "\\" + sSrcBaseFileName + (minVal + i).ToString(seqValue) + ".tga";
 
 
-                        textBox_Progress_Files.Text = sSrcBaseFileName + i.ToString(seqValue) + ".tga";
+                        textBox_Progress_Files.Text = sSrcBaseFileName + (minVal + i).ToString(seqValue) + ".tga";
                         textBox_Progress_Files.Refresh();
                     
                         bitmap = targaImage.LoadTargaImage(sFileName);
@@ -1905,10 +1905,10 @@ namespace JalmeMex
                     try
                     {
                         string seqValue = string.Format("D{0}", fieldWidth);
-                        string sFileName = strFolder + "\\" + sSrcBaseFileName + i.ToString(seqValue) + ".tga";
+                        string sFileName = strFolder + "\\" + sSrcBaseFileName + (minVal + i).ToString(seqValue) + ".tga";
 
 
-                        BridarixTVIngestToPCUpdateInfo.m_sThisFileName = sSrcBaseFileName + i.ToString(seqValue) + ".tga";
+                        BridarixTVIngestToPCUpdateInfo.m_sThisFileName = sSrcBaseFileName + (minVal + i).ToString(seqValue) + ".tga";
 
                         // Progress is reported through ReportProgress, with percentProgress 2 and
                         // the info object as user state, rather than through controls.
