@@ -1295,7 +1295,17 @@ namespace JalmeMex
                     writer.Write((Int32)(0));
 
                     if (mEvreBexSettings.Conversion == "NTSC" || mEvreBexSettings.Conversion == "PAL")
-                    { }
+                    {
+                        object[] yuvPlanes = mUtil.ConvertBGRA_YUV(srcBuffer, this.BridarixTVPageWidth, this.BridarixTVPageHeight, 32);
+                        byte[] yPlane = (byte[])yuvPlanes[0];
+                        byte[] uPlane = (byte[])yuvPlanes[1];
+                        byte[] vPlane = (byte[])yuvPlanes[2];
+
+                        writer.Write((Int32)(yPlane.Length + uPlane.Length + vPlane.Length));
+                        writer.Write(yPlane, 0, yPlane.Length);
+                        writer.Write(uPlane, 0, uPlane.Length);
+                        writer.Write(vPlane, 0, vPlane.Length);
+                    }
                     else
                     {
                         writer.Write((Int32)srcBuffer.Length);
@@ -2117,7 +2127,17 @@ namespace JalmeMex
                     writer.Write((Int32)(0));
 
                     if (mEvreBexSettings.Conversion == "NTSC" || mEvreBexSettings.Conversion == "PAL")
-                    { }
+                    {
+                        object[] yuvPlanes = mUtil.ConvertBGRA_YUV(srcBuffer, this.BridarixTVPageWidth, this.BridarixTVPageHeight, 32);
+                        byte[] yPlane = (byte[])yuvPlanes[0];
+                        byte[] uPlane = (byte[])yuvPlanes[1];
+                        byte[] vPlane = (byte[])yuvPlanes[2];
+
+                        writer.Write((Int32)(yPlane.Length + uPlane.Length + vPlane.Length));
+                        writer.Write(yPlane, 0, yPlane.Length);
+                        writer.Write(uPlane, 0, uPlane.Length);
+                        writer.Write(vPlane, 0, vPlane.Length);
+                    }
                     else
                     {
                         writer.Write((Int32)srcBuffer.Length);
