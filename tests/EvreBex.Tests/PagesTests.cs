@@ -91,6 +91,9 @@ namespace EvreBex.Tests
             Point center = new Point((int)((clip.BoundsX + clip.BoundsWidth / 2) * 200 / 1280), (int)((clip.BoundsY + clip.BoundsHeight / 2) * 150 / 720));
             AssertColor(Color.Red, thumb.GetPixel(center.X, center.Y));
             AssertColor(Color.Black, ((Bitmap)pg.BackgroundImage).GetPixel(640, 360));
+            Bitmap background = (Bitmap)pg.GenerateThumbnail(160, 90);
+            Assert.Equal(new Size(160, 90), background.Size);
+            AssertColor(Color.Black, background.GetPixel(80, 45));
 
             Preview preview = new Preview();
             preview.CTV_Page.Util = m_Util;
@@ -99,6 +102,11 @@ namespace EvreBex.Tests
             tree.Nodes.Add("Background");
             tree.Nodes.Add("Tags");
             PropertyGrid grid = new PropertyGrid();
+            // Background picked before any page is open: the grid reads its rows.
+            tree.SelectedNode = tree.Nodes[0];
+            preview.treeView_Layout_AfterSelect(tree, null, ref tree, ref grid);
+            foreach (System.ComponentModel.PropertyDescriptor row in System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject))
+                row.GetValue(grid.SelectedObject);
             preview.OpenPageForPreview("red.ctv", ref panel, ref tree, ref grid, m_sProject);
             Assert.Equal("Graphic", Assert.Single(tree.Nodes[1].Nodes.Cast<TreeNode>()).Text);
         }
@@ -183,19 +191,22 @@ namespace EvreBex.Tests
             AssertColor(Color.Navy, logo.Image.GetPixel(4, 0));
         }
 
-        // A flipbook made from numbered TGA frames steps forward frame by frame and stops at the last.
-        [Fact]
-        public void FlipbookStepsThroughItsFrames()
+        // A flipbook made from numbered TGA frames steps forward frame by frame and stops at the last;
+        // the frames may be numbered from 0 or from 1.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        public void FlipbookStepsThroughItsFrames(int iFirst)
         {
             Color[] colors = { Color.Red, Color.Lime, Color.Blue };
             for (int i = 0; i < colors.Length; i++)
-                WriteTga("anim00" + i + ".tga", 8, 6, (x, y) => colors[i], false);
+                WriteTga("anim00" + (iFirst + i) + ".tga", 8, 6, (x, y) => colors[i], false);
             string sCtf = m_sProject + "\\CF\\flipbooks\\anim.ctf";
             TextBox tb = new TextBox();
             ProgressBar pb = new ProgressBar();
             using (Form_CreateBridarixTVFile f = NewCreator())
             {
-                f.SaveAsBridarixTVFLipbookFile(Path.Combine(m_sProject, "CF", "src", "anim000.tga"), sCtf, "anim", "000", ref tb, ref pb);
+                f.SaveAsBridarixTVFLipbookFile(Path.Combine(m_sProject, "CF", "src", "anim00" + iFirst + ".tga"), sCtf, "anim", "00" + iFirst, ref tb, ref pb);
             }
 
             Flipbooks fb = new Flipbooks();
@@ -216,6 +227,48 @@ namespace EvreBex.Tests
                 Bitmap shown = (Bitmap)pic.Image;
                 AssertColor(colors[iExpected], shown.GetPixel(shown.Width / 2, shown.Height / 2));
             }
+        }
+
+        // Smart crop cuts away the colour it is given; the transparent filter keeps a frame with no
+        // transparent border whole.
+        [Fact]
+        public void FlipBookSmartCropCutsTheFilterColour()
+        {
+            Bitmap bmp = new Bitmap(8, 6);
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.Blue);
+                g.FillRectangle(Brushes.Red, 3, 2, 2, 2);
+            }
+            FlipBook book = new FlipBook();
+            book.AddFrame(bmp, 100);
+            Assert.Equal(new Rectangle(3, 2, 2, 2), book.CalculateSmartCropBounds(Color.Blue));
+            Assert.Equal(new Rectangle(0, 0, 8, 6), book.CalculateSmartCropBounds(SmartCropFilters.Transparent));
+        }
+
+        // A video or audio page made with the NTSC or PAL conversion reloads with its clip line.
+        [Theory]
+        [InlineData("SaveAsBridarixTVPageForVideos", "<VCLIP>")]
+        [InlineData("SaveAsBridarixTVPageForAudios", "<AUDIO>")]
+        public void NtscMediaPageReloadsWithItsClip(string sSave, string sTagName)
+        {
+            string sPage = PagesDir + "\\v.ctv";
+            using (Form_CreateBridarixTVFile f = NewCreator())
+            {
+                f.BridarixTVPageWidth = 720;
+                f.BridarixTVPageHeight = 480;
+                EvreBexSettings settings = (EvreBexSettings)typeof(Form_CreateBridarixTVFile).GetField("mEvreBexSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                settings.Conversion = "NTSC";
+                MethodInfo save = typeof(Form_CreateBridarixTVFile).GetMethod(sSave, BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True((bool)save.Invoke(f, new object[] { "v.mp4", sPage }));
+            }
+
+            CTV_Page pg = new CTV_Page();
+            pg.Util = m_Util;
+            Assert.Equal(CTV_Page.Load_Results.Success, pg.Load(sPage, ""));
+            string sClip = ((PageTag)Assert.Single(pg.ArrTags.ToArray())).ToChyTVString();
+            Assert.StartsWith(sTagName, sClip);
+            Assert.EndsWith("v.mp4", sClip);
         }
 
         // A saved thumbnail is used until the page is written again.
