@@ -23,18 +23,18 @@ namespace EvreBex.Tests
 
         public DevicesTests()
         {
-            m_Unit = StartUnit("unit", 21002, PlaybackUnit.DefaultVersion, PlaybackUnit.DefaultUnitType);
+            m_Unit = StartUnit(Path.Combine(m_sFolder, "unit"), 21002, PlaybackUnit.DefaultVersion, PlaybackUnit.DefaultUnitType);
             m_Main = NewMainForm(m_Unit.Port);
             m_Devices = m_Main.mDevices;
         }
 
-        /// <summary>A stand-in unit in the test's folder, on the first free port from iPort.</summary>
-        private PlaybackUnit StartUnit(string sName, int iPort, string sVersion, int iType)
+        /// <summary>A stand-in unit in sFolder, on the first free port from iPort.</summary>
+        internal static PlaybackUnit StartUnit(string sFolder, int iPort, string sVersion, int iType)
         {
             // CEthernetIO reads the port as a 16-bit number, so the unit takes a free one below 32768.
             for (; ; iPort++)
             {
-                try { return PlaybackUnit.Start(Path.Combine(m_sFolder, sName), iPort, sVersion, iType); }
+                try { return PlaybackUnit.Start(sFolder, iPort, sVersion, iType); }
                 catch (System.Net.Sockets.SocketException) { }
             }
         }
@@ -539,7 +539,7 @@ namespace EvreBex.Tests
         [Fact]
         public void DisplayLocalTimeShowsTheClockOfA782At932()
         {
-            PlaybackUnit unit = StartUnit("unit782", m_Unit.Port + 1, "BridarixTV 9.32.0.782", 782);
+            PlaybackUnit unit = StartUnit(Path.Combine(m_sFolder, "unit782"), m_Unit.Port + 1, "BridarixTV 9.32.0.782", 782);
             string sShown = null;
             // the message box is answered as the user would, noting what it shows
             EventHandler answer = (sender, e) =>

@@ -17,16 +17,12 @@ namespace EvreBex.Tests
     public class SettingsTests : IDisposable
     {
         private readonly string m_sFolder = Path.Combine(Path.GetTempPath(), "evb-settings-" + Guid.NewGuid().ToString("N"));
-        private readonly PlaybackUnit m_Unit = null;
+        private readonly PlaybackUnit m_Unit;
         private readonly MainForm m_Main;
 
         public SettingsTests()
         {
-            for (int iPort = 23002; m_Unit == null; iPort++)
-            {
-                try { m_Unit = PlaybackUnit.Start(Path.Combine(m_sFolder, "unit"), iPort); }
-                catch (System.Net.Sockets.SocketException) { }
-            }
+            m_Unit = DevicesTests.StartUnit(Path.Combine(m_sFolder, "unit"), 23002, PlaybackUnit.DefaultVersion, PlaybackUnit.DefaultUnitType);
             string sVersion = "test";
             string[] args = new string[0];
             m_Main = new MainForm(ref sVersion, ref args);
@@ -212,12 +208,7 @@ namespace EvreBex.Tests
         [Fact]
         public void SD155ServerAddressEditedOnTheOtherTabIsTaken()
         {
-            PlaybackUnit sd155 = null;
-            for (int iPort = 24002; sd155 == null; iPort++)
-            {
-                try { sd155 = PlaybackUnit.Start(Path.Combine(m_sFolder, "sd155"), iPort, "BridarixTV 16.10.0.155", 155); }
-                catch (System.Net.Sockets.SocketException) { }
-            }
+            PlaybackUnit sd155 = DevicesTests.StartUnit(Path.Combine(m_sFolder, "sd155"), 24002, "BridarixTV 16.10.0.155", 155);
             try
             {
                 m_Main.mSettings.Port = sd155.Port;
