@@ -1216,12 +1216,13 @@ namespace JalmeMex
 				if ( listView_Playlist.SelectedItems.Count > 0 )				// item is selected in playlist
 				{
 					ListViewItem iSelected = listView_Playlist.SelectedItems[ 0 ];
-					// A selected bookmark is replaced in place, and only its visible Text changes.
+					// A selected bookmark is replaced in place, in its text and the page column that is saved.
 					// Any other selected line gets the new item inserted above it. In this branch
 					// there is no check for a duplicate bookmark.
 					if ( iSelected.Text.StartsWith( "<BM>", StringComparison.Ordinal ) )		// Special Case Bookmark
 					{
 						iSelected.Text = sItem;
+						iSelected.SubItems[Utilities.PL_PAGE].Text = sItem;    // the text SavePlaylist writes
 			        }
 					else
 					{
