@@ -647,9 +647,7 @@ namespace JalmeMex
                                     }
                                     else if (mEvreBexSettings.AutoPageCreateLandscapeVerticalPosition == "M")
                                     {
-                                        // Logo.ScaleImage runs after this, so Logo.Height here is
-                                        // the height before scaling, not scaledSize.Height.
-                                        y = (this.BridarixTVPageHeight - Logo.Height) / 2;
+                                        y = (this.BridarixTVPageHeight - scaledSize.Height) / 2;
                                     }
                                     else if (mEvreBexSettings.AutoPageCreateLandscapeVerticalPosition == "T")
                                     {
