@@ -258,13 +258,14 @@ namespace EvreBex.Tests
             }
         }
 
-        // Two pictures typed into the Convert dialog become two pages of the project, in the list.
+        // Two pictures typed into the Convert dialog become two pages of the project, in the list;
+        // kept in aspect and placed in the middle, a wide picture is centred on the page.
         [Fact]
         public void ConvertTurnsEachChosenPictureIntoAPage()
         {
             string sPics = Path.Combine(m_sRoot, "pics");
             Directory.CreateDirectory(sPics);
-            using (Bitmap bmp = new Bitmap(64, 36))
+            using (Bitmap bmp = new Bitmap(64, 16))
             {
                 bmp.Save(Path.Combine(sPics, "red.jpg"), ImageFormat.Jpeg);
                 bmp.Save(Path.Combine(sPics, "green.png"), ImageFormat.Png);
@@ -277,7 +278,11 @@ namespace EvreBex.Tests
                 {
                     Form fit = Application.OpenForms.OfType<Form_AutoPageCreate>().FirstOrDefault(f => f.Visible);
                     if (fit != null)
+                    {
+                        Field<RadioButton>(fit, "radioButton_AutoPageCreate_MaintainImageAspectRatio").PerformClick();
+                        Field<RadioButton>(fit, "radioButton_LandscapeVertical_Middle").PerformClick();
                         Field<Button>(fit, "button_AutoPageCreate_OK").PerformClick();
+                    }
                     else if (Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Text == "Open"))
                     {
                         // Mono's own file dialog: the paths typed into its file box, then Open
@@ -293,6 +298,12 @@ namespace EvreBex.Tests
 
                 Assert.Equal(new[] { "green.ctv", "news.ctv", "red.ctv" }, Names(main.listView_PC_Playlists_Page_Files).OrderBy(s => s).ToArray());
             }
+            CTV_Page pg = new CTV_Page();
+            pg.Util = new Utilities();
+            Assert.Equal(CTV_Page.Load_Results.Success, pg.Load(Path.Combine(m_sProject, "CF", "pages", "red.ctv"), ""));
+            ClipTag clip = Assert.IsType<ClipTag>(Assert.Single(pg.ArrTags.ToArray()));
+            Assert.Equal(pg.Size.Width / 4, (int)clip.BoundsHeight);
+            Assert.Equal(pg.Size.Height, (int)(clip.BoundsY * 2 + clip.BoundsHeight));
         }
 
         // Rows selected in the Active Data list are what Copy puts on the clipboard, its lines ending
