@@ -5,9 +5,9 @@ using System.Drawing;
 namespace JalmeMex
 {
     /// <summary>
-    /// Clock display tag parsed from and written back to the markup. Only bounds, font, colours,
-    /// horizontal alignment and style are written out; the three time zone settings are read but
-    /// never emitted by ToBridarixTVString.
+    /// Clock display tag parsed from and written back to the markup. Bounds, font, colours,
+    /// horizontal alignment and style are written out, then each of the three time zone settings
+    /// that is set.
     /// </summary>
     public class ClockTag : PageTag, ICloneable
     {
@@ -287,8 +287,8 @@ namespace JalmeMex
                     FontEdgeColor.G.ToString("X2") +
                     FontEdgeColor.B.ToString("X2") + "}";
 
-                /* Bounds, Font, Color, Horizontal Alignment, Style */
-                return string.Format("<CLOCK> {0}{1}{2}{3}{4}",
+                /* Bounds, Font, Color, Horizontal Alignment, Style, Time Zone, Time Zone Paths */
+                return string.Format("<CLOCK> {0}{1}{2}{3}{4}{5}{6}{7}",
                     "{" + ((int)BoundsRectangle.Left).ToString() + "," +
                         ((int)BoundsRectangle.Top).ToString() + "," +
                         ((int)BoundsRectangle.Width).ToString() + "," +
@@ -296,7 +296,10 @@ namespace JalmeMex
                     "{F" + FontNumber.ToString() + "}",
                     strColor,
                     HorizontalAlignments.ToChyTVRawDataString(HorizontalAlignment),
-                    "{" + PARAMKEY_STYLE + " " + ((int)ClockFormat).ToString() + "}");
+                    "{" + PARAMKEY_STYLE + " " + ((int)ClockFormat).ToString() + "}",
+                    string.IsNullOrEmpty(TimeZone) ? "" : "{" + PARAMKEY_TIMEZONE + TimeZone + "}",
+                    string.IsNullOrEmpty(TimeZonePath) ? "" : "{" + PARAMKEY_TIMEZONEPATH + TimeZonePath + "}",
+                    string.IsNullOrEmpty(WindowsTimeZonePath) ? "" : "{" + PARAMKEY_WINDOWSTIMEZONEPATH + WindowsTimeZonePath + "}");
             }
             catch (Exception e)
             {
