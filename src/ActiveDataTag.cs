@@ -668,7 +668,7 @@ namespace JalmeMex
                 // Slots 4 and 5 form the range in the tag name, such as "<AD 3-7>"; the "-end"
                 // part is left out when start and end are equal. The output ends with a NUL
                 // character.
-                return string.Format( "<AD {4}{5}> {0}{1}{2}{3}{6}{7}{8}{9}{10}{11}{12}{13}\0",
+                return string.Format( "<AD {4}{5}> {0}{1}{2}{3}{6}{7}{8}{9}{10}{11}{12}{13}{14}{15}\0",
                                 "{" + ( (int)BoundsRectangle.Left ).ToString() + "," + ( (int)BoundsRectangle.Top ).ToString() + "," + ( (int)BoundsRectangle.Width ).ToString() + "," + ( (int)BoundsRectangle.Height ).ToString() + "}",    // 0
                                 "{F" + this.FontNumber.ToString() + "}",                                     // 1
                                 rawColors,                                                  // 2
@@ -682,7 +682,9 @@ namespace JalmeMex
                                 VerticalAlignments.ToChyTVRawDataString( this.VerticalAlignment ),    // 10
                                 this.mExitPageWhenEmpty ? "{EB}" : "",  // 11
                                 this.mSkipOnEmpty ? "{SE}" : "",        // 12
-                                this.mSizeToFit ? "{SF}" : ""           // 13
+                                this.mSizeToFit ? "{SF}" : "",          // 13
+                                this.mScrollUp ? "{SU" + ( this.ScrollUpCount != 0 ? this.ScrollUpCount.ToString() : "" ) + "}" : "",   // 14
+                                this.mPriorityEndPage ? "{P}" : ""    // 15
                                 
                                 );
             }
