@@ -374,13 +374,12 @@ namespace JalmeMex
         }
 	
         /// <summary>
-        /// Only bounds, 16x9, full screen, mute and the file are written. Priority, loop, volume
-        /// and stream settings are not written back, and the mute group is written only when the
-        /// value is exactly "Yes".
+        /// Bounds, 16x9, full screen, mute, priority, loop, volume, stream and the file are written.
+        /// The mute, priority and loop groups are written only when the value is exactly "Yes".
         /// </summary>
         public override string ToChyTVString() 
         {
-            string str =  string.Format("<{0}> {1}{2}{3}{4}{5}", PARAMKEY_TAGNAME, "{" + ((int) this.BoundsRectangle.Left).ToString() + "," + ((int) this.BoundsRectangle.Top).ToString() + "," + ((int) this.BoundsRectangle.Width).ToString() + "," + ((int) this.BoundsRectangle.Height).ToString() + "}",_16x9 ? "{16x9}" : "", FullScreen ? "{FS}":"",  _MuteAudio == "Yes" ? "{M}" : "", VideoClipFile);
+            string str =  string.Format("<{0}> {1}{2}{3}{4}{6}{7}{8}{9}{5}", PARAMKEY_TAGNAME, "{" + ((int) this.BoundsRectangle.Left).ToString() + "," + ((int) this.BoundsRectangle.Top).ToString() + "," + ((int) this.BoundsRectangle.Width).ToString() + "," + ((int) this.BoundsRectangle.Height).ToString() + "}",_16x9 ? "{16x9}" : "", FullScreen ? "{FS}":"",  _MuteAudio == "Yes" ? "{M}" : "", VideoClipFile, sPriorityPlayMode == "Yes" ? "{P}" : "", sContinuousLoop == "Yes" ? "{0}" : "", _Volume.Length > 0 ? "{V " + _Volume + "}" : "", sStreamIPAddress.Length > 0 ? "{IP [" + sStreamIPAddress + "]}" : "");
 			return str;
         }
     }    
