@@ -205,8 +205,8 @@ namespace JalmeMex
                                         {
                                             // A font block whose number does not parse leaves the
                                             // font flag unset. A later "F" block can then set it.
-                                            // The failed text is not passed on as an unknown
-                                            // command.
+                                            // The failed text, such as "FS", is passed on as an
+                                            // unknown command.
                                             if(int.TryParse(strCommandText.Substring(PARAMKEY_FONTTYPE.Length).Trim(), out this.m_iFontNum))
                                             {
                                                 m_bUsesFontData = true;
@@ -216,6 +216,7 @@ namespace JalmeMex
                                             {
                                                 m_bUsesFontData = false;
                                                 bFontFlagSet = false;
+                                                bUnknownCommand = true;
                                             }
 
                                         }
