@@ -118,6 +118,11 @@ namespace EvreBex.Tests
         [InlineData("<CLIP> {10,20,300,200}{P7}{PT 1.5}")]
         [InlineData("<GPIO> {0,0,0,0}{R,1}")]
         [InlineData("<AUDIO> {0,0,1,1}{F1}{C 000000,000000}{JL}{ON}{R 0} x.mp3")]
+        [InlineData("<CLOCK> {10,20,300,40}{F1}{C FFFFFF,000000}{JL}{S 3}{Z EST}{P America/New_York}{W Eastern Standard Time}")]
+        [InlineData("<AD 1> {10,20,300,40}{F1}{C FFFFFF,000000}{JL}{EF 1,M,1}{SU3}{P}\0")]
+        [InlineData("<VCLIP> {0,0,320,240}{M}{P}{0}{V 80}clip.mp4")]
+        [InlineData("<VCLIP> {0,0,320,240}{IP [rtsp://10.0.0.5/live]}")]
+        [InlineData("<VCLIP> {0,0,1280,720}{FS}clip.mp4")]
         public void TagWritesBackTheLineItWasReadFrom(string sLine)
         {
             CTV_Page pg = new CTV_Page();
