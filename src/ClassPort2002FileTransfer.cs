@@ -1454,7 +1454,8 @@ namespace JalmeMex
 
         /// <summary>
         /// This is the multi-unit form of the chunked upload. Errors are logged and not rethrown,
-        /// so the caller moves on to the next file.
+        /// so the caller moves on to the next file. It returns true when the file was not sent
+        /// (cancelled, or the unit unreachable), and the caller then skips its date change.
         /// </summary>
         private bool TransferFileToDevice_2002_MultiUnit(ClassFileToTransfer FileTo_Transfer,
             ref BackgroundWorker BackgroundWorker_Update,
@@ -1631,6 +1632,12 @@ namespace JalmeMex
                             }
                             mMain.mDevices.LclEthernetIO = null;
                         }
+                    }
+                    else
+                    {
+                        // An unreachable unit ends the file as not sent.
+                        bCanceled = true;
+                        break;
                     }
 
                     // The info line is filled once per file and only while it is empty.
