@@ -1455,7 +1455,8 @@ namespace JalmeMex
         /// <summary>
         /// This is the multi-unit form of the chunked upload. Errors are logged and not rethrown,
         /// so the caller moves on to the next file. It returns true when the file was not sent
-        /// (cancelled, or the unit unreachable), and the caller then skips its date change.
+        /// (refused, cancelled, or the unit unreachable), and the caller then skips its date
+        /// change and its count.
         /// </summary>
         private bool TransferFileToDevice_2002_MultiUnit(ClassFileToTransfer FileTo_Transfer,
             ref BackgroundWorker BackgroundWorker_Update,
@@ -1494,9 +1495,7 @@ namespace JalmeMex
                     int iPercent = (int)(((float)lCurrentBytesTransferred / (float)lTotalBytesToTransfer) * 100);
                     formMultiUnitUpdate.CurrentProgressInBytes = lCurrentBytesTransferred;
                     BackgroundWorker_Update.ReportProgress(iPercent);
-                    // This decrement offsets the count for a refused file.
-                    formMultiUnitUpdate.NumberOfFilesTransferred--;
-                    return false;
+                    return true;
                 }
                 m_fstream = File.OpenRead(FileTo_Transfer.PCFileFullPath);
                 long lFileSize = m_fstream.Length;
