@@ -335,6 +335,8 @@ namespace JalmeMex
             catch (Exception ex)
             {
                 Utilities.CaptureException(ex, "ClassPort2002FileTransfer::backgroundWorker_FileTransferToDevice_DoWork()");
+                // A failed upload ends the batch as cancelled, not as done.
+                e.Cancel = true;
             }
             GC.Collect(1);
         }
@@ -613,7 +615,8 @@ namespace JalmeMex
                 }
                 data = null;
                 GC.Collect(1);
-                // The exception is rethrown after cleanup. The DoWork caller only logs it.
+                // The exception is rethrown after cleanup. The DoWork caller logs it and marks the
+                // batch cancelled.
                 throw ex;
             }
             finally
