@@ -343,7 +343,7 @@ namespace JalmeMex
 
         /// <summary>
         /// This uploads one file in chunks, opening a fresh connection for each chunk. It returns
-        /// true only when the user cancelled.
+        /// true only when the user cancelled or the unit could not be reached.
         /// </summary>
         public bool TransferFileToDevice_2002(ClassFileToTransfer FileTo_Transfer, ref CBridarixTVFileUpdateInfo QuaveZaPort2002UpdateInfo)
         {
@@ -497,6 +497,7 @@ namespace JalmeMex
                   
                     if (!mMain.mDevices.ConnectToBridarixTV(m_sChyTVIP))
                     {
+                        bCanceled = true;
                         break;
                     }
                     mMain.mDevices.LclEthernetIO.SendText(sCommand);
