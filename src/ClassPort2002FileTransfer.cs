@@ -1744,7 +1744,13 @@ namespace JalmeMex
                             break;
                         }
 
-                        ChangeDeviceFileDate(csedFileTransferTo);
+                        // A refused file gets no date change, which would create it empty on the
+                        // device. Its flag is cleared here, as no drop's progress handler does.
+                        if (QuaveZaPort2002UpdateInfo.m_bFileCannotTransfer == false)
+                        {
+                            ChangeDeviceFileDate(csedFileTransferTo);
+                        }
+                        QuaveZaPort2002UpdateInfo.m_bFileCannotTransfer = false;
                         m_iFilesCopied++;
 
                         QuaveZaPort2002UpdateInfo.m_sProgressBarPCFileFullPath = csedFileTransferTo.PCFileFullPath;
