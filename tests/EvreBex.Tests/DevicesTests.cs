@@ -615,6 +615,109 @@ namespace EvreBex.Tests
             Assert.False(File.Exists(Path.Combine(m_Unit.ProjectFolder("playlist"), "playlist.txt")));
         }
 
+        // Update All to several units: a file the unit's version refuses (above 1.4 GB before 7.10)
+        // is not counted as sent, and the date change leaves no empty file of its name on the unit.
+        [Fact]
+        public void MultiUnitUploadLeavesNoFileWhereTheUnitRefusedIt()
+        {
+            string sPcFile = PcPage("Long.ctv", new byte[0], DateTime.Now);
+            using (FileStream fs = File.OpenWrite(sPcFile))
+                fs.SetLength(1500000000L);      // sparse: nothing is written
+            m_Devices.MajorVer = 7;
+            m_Devices.MinorVer = 5;
+            Assert.Equal(0, MultiUnitUpload(sPcFile, "Long.ctv"));
+            Assert.False(File.Exists(Path.Combine(m_Unit.ProjectFolder("pages"), "Long.ctv")));
+        }
+
+        // Update All to several units with the unit gone: the upload ends by itself and counts
+        // nothing as sent.
+        [Fact]
+        public void MultiUnitUploadToAnUnreachableUnitEnds()
+        {
+            string sPcFile = PcPage("Welcome.ctv", new byte[] { 1, 2, 3 }, DateTime.Now);
+            m_Unit.Stop();
+            Assert.Equal(0, MultiUnitUpload(sPcFile, "Welcome.ctv"));
+        }
+
+        // A file dropped on the unit's list that the unit's version refuses leaves no empty file of
+        // its name there either.
+        [Fact]
+        public void DroppedFileTheUnitRefusesLeavesNoFileThere()
+        {
+            string sPcFile = PcPage("Long.ctv", new byte[0], DateTime.Now);
+            using (FileStream fs = File.OpenWrite(sPcFile))
+                fs.SetLength(1500000000L);      // sparse: nothing is written
+            m_Devices.MajorVer = 7;
+            m_Devices.MinorVer = 5;
+            MainForm main = m_Main;
+            CBridarixTVFileUpdateInfo info = new CBridarixTVFileUpdateInfo()
+            {
+                m_backgroundWorker_TransferFiles = new System.ComponentModel.BackgroundWorker() { WorkerReportsProgress = true },
+                m_sProjectBaseFolderOnDevice = PlaybackUnit.ProjectBase,
+                m_sCurrentDeviceProjectFolder = m_Unit.CurrentProject,
+                m_aFilesToTransfer = new System.Collections.ArrayList
+                {
+                    new ClassFileToTransfer(sPcFile, "Long.ctv", "pages", DateTime.Now, 1500000000L, "", m_Unit.CurrentProject, PlaybackUnit.ProjectBase)
+                }
+            };
+            new ClassPort2002FileTransfer("127.0.0.1", ref main).StartBatchFilesTransferToDevice_2002_DragDrop(ref info);
+            Assert.False(File.Exists(Path.Combine(m_Unit.ProjectFolder("pages"), "Long.ctv")));
+        }
+
+        /// <summary>Sends one PC page to the unit as the multi-unit update does; returns the files counted as sent.</summary>
+        private int MultiUnitUpload(string sPcFile, string sName)
+        {
+            MainForm main = m_Main;
+            FormMultiUnitUpdate form = new FormMultiUnitUpdate(ref main, true, "", "");
+            form.mDevices = new Devices(main, false) { Settings = main.mSettings, Util = main.Util, BridarixTVIP = "127.0.0.1" };
+            System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker() { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            ClassFileToTransfer file = new ClassFileToTransfer(sPcFile, sName, "pages", File.GetLastWriteTime(sPcFile), new FileInfo(sPcFile).Length, "", m_Unit.CurrentProject, PlaybackUnit.ProjectBase);
+            System.Threading.Tasks.Task upload = System.Threading.Tasks.Task.Run(() =>
+                new ClassPort2002FileTransfer("127.0.0.1", ref main).MultiUnitUploadToDevice_2002(new System.Collections.ArrayList { file }, form, PlaybackUnit.ProjectBase, worker));
+            bool bEnded = upload.Wait(20000);
+            worker.CancelAsync();       // the user's Cancel, for an upload that does not end by itself
+            upload.Wait(20000);
+            form.Dispose();
+            Assert.True(bEnded);
+            return form.NumberOfFilesTransferred;
+        }
+
+        // Update All to the unit, and the unit drops the link (or is gone) during the upload: the
+        // status box does not close the batch as done.
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void UpdateAllUploadThatFailsIsNotReportedDone(bool bUnitListens)
+        {
+            string sPcFile = PcPage("Welcome.ctv", new byte[] { 1, 2, 3 }, DateTime.Now);
+            m_Unit.Stop();
+            System.Net.Sockets.TcpListener silentUnit = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, m_Unit.Port);
+            if (bUnitListens)
+                silentUnit.Start();     // takes connections and answers nothing
+            MainForm main = m_Main;
+            TextBox status = new TextBox() { Multiline = true };
+            ClassNewProgressBar bar = new ClassNewProgressBar();
+            ClassNewProgressBar totalBar = new ClassNewProgressBar();
+            Label current = new Label();
+            System.Collections.ArrayList files = new System.Collections.ArrayList
+            {
+                new ClassFileToTransfer(sPcFile, "Welcome.ctv", "pages", DateTime.Now, 3, "", m_Unit.CurrentProject, PlaybackUnit.ProjectBase)
+            };
+            FormUpdateAll updateAll = new FormUpdateAll(main, "", "", false);
+            new ClassPort2002FileTransfer("127.0.0.1", ref main).StartBatchFilesTransferToDevice_2002(files, m_Unit.CurrentProject, ref status, ref bar, updateAll,
+                PlaybackUnit.ProjectBase, ref current, ref totalBar);
+            for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end; )
+                Application.DoEvents();
+            silentUnit.Stop();          // the link it holds is reset
+            for (DateTime end = DateTime.Now.AddSeconds(30); !status.Text.Contains("====") && DateTime.Now < end; )
+                Application.DoEvents();
+
+            updateAll.Dispose();
+
+            Assert.Contains("====", status.Text);
+            Assert.DoesNotContain("Done!", status.Text);
+        }
+
         /// <summary>A served FTP server (Debian's python3-pyftpdlib) on sRoot, user feeduser, password secret, once it answers.</summary>
         internal static System.Diagnostics.Process StartFtpServer(string sRoot, out int iPort)
         {
