@@ -520,11 +520,15 @@ namespace JalmeMex
         }
 
         /// <summary>
-        /// Each click starts _backgroundWorker. RunWorkerAsync throws InvalidOperationException if
-        /// the worker is already busy, and nothing here catches it.
+        /// Each click starts _backgroundWorker. A click while the worker is still busy does
+        /// nothing.
         /// </summary>
         private void Click_button_Send_Cmd_String_To_ChyTV(object sender, EventArgs e)
         {
+            if (_backgroundWorker.IsBusy)
+            {
+                return;
+            }
             _backgroundWorker.RunWorkerAsync();
         }
 
