@@ -79,10 +79,8 @@ namespace JalmeMex
             string[] filesPlayList = null;
             try
             {
-                // The path is resolved from the current working directory, not from the
-                // executable's location, so the result depends on the directory the process was
-                // started in.
-                string sExe = Environment.CurrentDirectory; 
+                // The path is resolved from the executable's folder, where the EAS folder ships.
+                string sExe = Application.StartupPath; 
                 string sDir = sExe + @"\EAS\CF\ad";
                 if (Directory.Exists(sDir))
                 {
