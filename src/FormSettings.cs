@@ -920,9 +920,8 @@ namespace JalmeMex
 
             try
             {
-                // The source path depends on the current working directory, not the executable
-                // folder, so a changed working directory makes the files not found.
-                string sPath = System.Environment.CurrentDirectory;
+                // The source path is the executable's folder, as GetFilesInEASProject lists it.
+                string sPath = Application.StartupPath;
                 string sFilePath = sPath + @"\EAS\CF\" + sSubFolder + "\\" + sFileName;
 
                 if (File.Exists(sFilePath))
