@@ -674,9 +674,10 @@ namespace JalmeMex
     }
     private void Click_radioButton_AVO_HD250_AudioOut_Analog(object sender, System.EventArgs e)
     {
-      // Only AudioOut_Analog is set here; AudioOut_HDMI is left as it was. The status refresh runs
-      // before the restart flag is raised and before the command is sent.
+      // AudioOut_Analog is set and AudioOut_HDMI cleared. The status refresh runs before the
+      // restart flag is raised and before the command is sent.
       mBridarixTV_HD_250_Settings.AudioOut_Analog = true;
+      mBridarixTV_HD_250_Settings.AudioOut_HDMI = false;
 
       ItemChanged_250();
 
