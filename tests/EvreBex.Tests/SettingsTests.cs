@@ -226,6 +226,75 @@ namespace EvreBex.Tests
             }
         }
 
+        // A second click on Send To while the first send is still running is ignored; the
+        // command goes out once.
+        [Fact]
+        public void SendToClickedAgainWhileTheCommandIsStillBeingSentIsIgnored()
+        {
+            using (FormSettings form = OpenSettings())
+            {
+                SelectUnit(form);
+                int iSent = m_Unit.Received.Count(r => r == "GV");
+                Get<TextBox>(form, "textBox_SW_Test").Text = @"\GV\\";
+                Call(form, "Click_button_Send_Cmd_String_To_ChyTV", null, EventArgs.Empty);
+                Call(form, "Click_button_Send_Cmd_String_To_ChyTV", null, EventArgs.Empty);
+                DateTime end = DateTime.Now.AddSeconds(10);
+                while (m_Unit.Received.Count(r => r == "GV") == iSent && DateTime.Now < end)
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
+                System.Threading.Thread.Sleep(1500);
+                Assert.Equal(iSent + 1, m_Unit.Received.Count(r => r == "GV"));
+            }
+        }
+
+        // Analog audio out chosen after HDMI leaves only analog chosen in the HD250 settings.
+        [Fact]
+        public void HD250AnalogAudioOutChosenAfterHDMIIsTheOnlyOneChosen()
+        {
+            using (FormSettings form = OpenSettings())
+            {
+                SelectUnit(form);
+                Get<RadioButton>(form, "radioButton_AVO_HD250_AudioOut_HDMI").Checked = true;
+                Call(form, "Click_radioButton_AVO_HD250_AudioOut_HDMI", null, EventArgs.Empty);
+                Get<RadioButton>(form, "radioButton_AVO_HD250_AudioOut_Analog").Checked = true;
+                Call(form, "Click_radioButton_AVO_HD250_AudioOut_Analog", null, EventArgs.Empty);
+                Assert.True(form.mBridarixTV_HD_250_Settings.AudioOut_Analog);
+                Assert.False(form.mBridarixTV_HD_250_Settings.AudioOut_HDMI);
+            }
+        }
+
+        // The EAS project ships in the program's folder: its files are listed and sent from
+        // there whatever the working directory the program was started in.
+        [Fact]
+        public void EASProjectFilesAreTakenFromTheProgramFolderWhenStartedElsewhere()
+        {
+            string sEAS = Path.Combine(Application.StartupPath, "EAS");
+            Assert.False(Directory.Exists(sEAS));
+            Directory.CreateDirectory(Path.Combine(sEAS, "CF", "pages"));
+            File.WriteAllText(Path.Combine(sEAS, "CF", "pages", "a.ctv"), "page");
+            string sCurrent = Environment.CurrentDirectory;
+            Directory.CreateDirectory(m_sFolder);
+            Environment.CurrentDirectory = m_sFolder;
+            try
+            {
+                using (FormSettings form = OpenSettings())
+                {
+                    SelectUnit(form);
+                    MethodInfo list = typeof(FormSettings).GetMethod("GetFilesInEASProject", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.Equal(new[] { "pages/a.ctv" }, (System.Collections.Generic.List<string>)list.Invoke(form, null));
+                    MethodInfo copy = typeof(FormSettings).GetMethod("CopyEASFileToDevice", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.True((bool)copy.Invoke(form, new object[] { "127.0.0.1", "pages", "a.ctv" }));
+                }
+                Assert.Single(Directory.GetFiles(m_Unit.Folder, "a.ctv", SearchOption.AllDirectories));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = sCurrent;
+                Directory.Delete(sEAS, true);
+            }
+        }
+
         [Fact]
         public void SoftwareUpdateSendsAFileToTheUnitAndFetchesItBack()
         {
