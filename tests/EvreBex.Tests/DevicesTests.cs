@@ -620,11 +620,7 @@ namespace EvreBex.Tests
         [Fact]
         public void MultiUnitUploadLeavesNoFileWhereTheUnitRefusedIt()
         {
-            string sPcFile = PcPage("Long.ctv", new byte[0], DateTime.Now);
-            using (FileStream fs = File.OpenWrite(sPcFile))
-                fs.SetLength(1500000000L);      // sparse: nothing is written
-            m_Devices.MajorVer = 7;
-            m_Devices.MinorVer = 5;
+            string sPcFile = PcPageTheUnitRefuses();
             Assert.Equal(0, MultiUnitUpload(sPcFile, "Long.ctv"));
             Assert.False(File.Exists(Path.Combine(m_Unit.ProjectFolder("pages"), "Long.ctv")));
         }
@@ -644,11 +640,7 @@ namespace EvreBex.Tests
         [Fact]
         public void DroppedFileTheUnitRefusesLeavesNoFileThere()
         {
-            string sPcFile = PcPage("Long.ctv", new byte[0], DateTime.Now);
-            using (FileStream fs = File.OpenWrite(sPcFile))
-                fs.SetLength(1500000000L);      // sparse: nothing is written
-            m_Devices.MajorVer = 7;
-            m_Devices.MinorVer = 5;
+            string sPcFile = PcPageTheUnitRefuses();
             MainForm main = m_Main;
             CBridarixTVFileUpdateInfo info = new CBridarixTVFileUpdateInfo()
             {
@@ -662,6 +654,17 @@ namespace EvreBex.Tests
             };
             new ClassPort2002FileTransfer("127.0.0.1", ref main).StartBatchFilesTransferToDevice_2002_DragDrop(ref info);
             Assert.False(File.Exists(Path.Combine(m_Unit.ProjectFolder("pages"), "Long.ctv")));
+        }
+
+        /// <summary>A PC page of 1.5 GB (sparse), Long.ctv, with the unit taken as a 7.5, which refuses files above 1.4 GB.</summary>
+        private string PcPageTheUnitRefuses()
+        {
+            string sPcFile = PcPage("Long.ctv", new byte[0], DateTime.Now);
+            using (FileStream fs = File.OpenWrite(sPcFile))
+                fs.SetLength(1500000000L);      // sparse: nothing is written
+            m_Devices.MajorVer = 7;
+            m_Devices.MinorVer = 5;
+            return sPcFile;
         }
 
         /// <summary>Sends one PC page to the unit as the multi-unit update does; returns the files counted as sent.</summary>
